@@ -1,0 +1,484 @@
+namespace zentatro.DataProviders
+{
+  /// <summary>
+  /// Page provider for the equipment sign-out listing. It binds the page's main provider to
+  /// tb_saida_armaria through the PK_TB_SAIDA_ARMARIA key and owns one repeater provider over the
+  /// same table.
+  /// </summary>
+  public class Listagem_de_Materiais_CauteladosPageProvider: GeneralProvider
+  {
+    public Listagem_de_Materiais_CauteladosPageProvider.tb_saida_armariaRepeaterDataProvider Repeater1RepeaterProvider;
+    
+    /// <summary>
+    /// The order matters. The data provider has to be attached to MainProvider before its
+    /// PageProvider is set, and the repeater is built last, after this page is fully wired.
+    /// </summary>
+    public Listagem_de_Materiais_CauteladosPageProvider(IGeneralDataProvider Provider): base()
+    {
+      MainProvider = Provider;
+      // The data provider takes the table and database names from the incoming provider, so
+      // whatever Provider reports here decides which table this page reads.
+      MainProvider.DataProvider = (GeneralDataProvider) new torridor_tb_saida_armariaDataProvider((IGeneralDataProvider) MainProvider, MainProvider.TableName, MainProvider.DatabaseName, "PK_TB_SAIDA_ARMARIA", "Listagem_de_Materiais_Cautelados");
+      MainProvider.DataProvider.PageProvider = (GeneralProvider) this;
+      Repeater1RepeaterProvider = new Listagem_de_Materiais_CauteladosPageProvider.tb_saida_armariaRepeaterDataProvider((GeneralProvider) this);
+    }
+    
+    /// <summary>
+    /// Only the page's own data provider gets an item. Any other provider gets null, so callers
+    /// must handle a null item.
+    /// </summary>
+    public override GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider)
+    {
+      if (Provider == MainProvider.DataProvider)
+        return new torridor_tb_saida_armariaItem(MainProvider.DatabaseName);
+      return null;
+    }
+    
+    public override void FillAuxiliarTables()
+    {
+    }
+    
+    /// <summary>
+    /// A limit of 1, fixed here, for any caller that reads GetMaxProcessLanc.
+    /// </summary>
+    public override int GetMaxProcessLanc()
+    {
+      return 1;
+    }
+    
+    /// <summary>
+    /// After an insert, this reads the identity of ID_SAIDA_ARMARIA and reloads that row through
+    /// the primary key. The identity goes in as the only key value, in a one-element array.
+    /// </summary>
+    public override void GetTableIdentity()
+    {
+      MainProvider.DataProvider.FindRecord("PK_TB_SAIDA_ARMARIA", false, (object[]) new string[1]{MainProvider.DataProvider.Dao.GetIdentity(MainProvider.TableName, (string) "ID_SAIDA_ARMARIA")});
+    }
+    
+    public override string CreateProcessBeforeInsert(string FieldName)
+    {
+      return "";
+    }
+    
+    public override void CreateProcess(int Pos)
+    {
+      CreateProcess("", true, Pos);
+    }
+    
+    /// <summary>
+    /// This always rebuilds the process table first, and it only runs the processes when at least
+    /// one exists. CreateProcess leaves the table empty, so as the code stands nothing reaches
+    /// ExecuteProcess.
+    /// </summary>
+    public void ExecuteSingleProcess(string ProcessName)
+    {
+      CreateProcess(ProcessName, false);
+
+      // The list is a snapshot of Process.Values, so it is not affected if the dictionary is
+      // replaced during execution.
+      System.Collections.Generic.List<Process> processes =
+        new System.Collections.Generic.List<Process>((System.Collections.Generic.IEnumerable<Process>) Process.Values);
+      
+      if (processes.Count > 0)
+        DataProcessEntry.ExecuteProcess(processes, MainProvider.DataProvider.Dao);
+    }
+    
+    /// <summary>
+    /// Pos -1 means no particular position is given.
+    /// </summary>
+    public void CreateProcess(string ProcessName, bool AllProcess)
+    {
+      CreateProcess(ProcessName, AllProcess, -1);
+    }
+
+    /// <summary>
+    /// Each call swaps in a new, empty dictionary. Any processes built earlier are dropped, and
+    /// ProcessName and AllProcess have no effect.
+    /// </summary>
+    public void CreateProcess(string ProcessName, bool AllProcess, int Pos)
+    {
+      Process = new System.Collections.Generic.Dictionary<string, Process>();
+        Process.Clear();
+    }
+    
+    /// <summary>
+    /// Reverse processes always start empty for this page, whatever Pos or SituationProcess are.
+    /// </summary>
+    public override void CreateReverseProcess(int Pos, string SituationProcess)
+    {
+      ReverseProcess = (System.Collections.Generic.Dictionary<string, Process>) new System.Collections.Generic.Dictionary<string, Process>();
+      ReverseProcess.Clear();
+    }
+    
+    /// <summary>
+    /// Entries are replaced with an empty dictionary on every call, so no entries are ever
+    /// generated here.
+    /// </summary>
+    public override void CreateEntries(EntryCommand EntryCommand)
+    {
+      Entries = new System.Collections.Generic.Dictionary<string, Entry>();
+        Entries.Clear();
+    }
+    
+    /// <summary>
+    /// This empties the items of the given entry. Entry must not be null.
+    /// </summary>
+    public override void CreateEntriesItems(Entry Entry, int vgNparc)
+    {
+      Entry.EntryItems.Clear();
+    }
+    
+    /// <summary>
+    /// Valid only when the item has collected no errors. This page adds no checks of its own.
+    /// </summary>
+    public override bool Validate(GeneralDataProviderItem ProviderItem)
+    {
+      return ProviderItem.Errors.Count == 0;
+    }
+    
+    /// <summary>
+    /// Provider for the repeater that lists sign-outs. It holds one typed field per column of
+    /// tb_saida_armaria, filled in by InitializeAlias.
+    /// </summary>
+    public class tb_saida_armariaRepeaterDataProvider : GeneralListControlProvider
+    {
+      public long ID_SAIDA_ARMARIAField;
+      
+      public long STATUSField;
+      
+      public long TORRIDOR_REField;
+      
+      public string ARMEIROField;
+      
+      public string TORRIDOR_NOMEField;
+      
+      public System.DateTime DATAField;
+      
+      public long ARMAField;
+      
+      public long ARMA_DEVField;
+      
+      public long MUNICAO_QTDEField;
+      
+      public long MUNICAO_DEV_QTDEField;
+      
+      public long CARREGADORField;
+      
+      public long CARREGADOR_DEVField;
+      
+      public long RADIOHTField;
+      
+      public long RADIOHT_DEVField;
+      
+      public string ALGEMAField;
+      
+      public string ALGEMA_DEVField;
+      
+      public string COLETEField;
+      
+      public string COLETE_DEVField;
+      
+      public string TONFAField;
+      
+      public string TONFA_DEVField;
+      
+      public long SEG_ARMAField;
+      
+      public long SEG_ARMA_DEVField;
+      
+      public string ARMEIRO_DEVField;
+      
+      public System.DateTime DATA_DEVField;
+      
+      public long MUNICAO_QTDE_SEGField;
+      
+      public long MUNICAO_DEV_SEGField;
+      
+      public string RESUMOField;
+      
+      public long MUNICAO_DEVField;
+      
+      public Listagem_de_Materiais_CauteladosPageProvider ParentPageProvider;
+      
+      private torridor_tb_saida_armariaDataProvider _DataProvider;
+      
+      /// <summary>
+      /// The setter keeps the value only when it is a torridor_tb_saida_armariaDataProvider. Any other
+      /// type leaves the getter returning null.
+      /// </summary>
+      public override GeneralDataProvider DataProvider
+      {
+        get
+        {
+          return _DataProvider;
+        }
+        set
+        {
+          _DataProvider = value as torridor_tb_saida_armariaDataProvider;
+        }
+      }
+      
+      public override string TableName
+      {
+        get
+        {
+          return "tb_saida_armaria";
+        }
+      }
+      
+      public override string DatabaseName
+      {
+        get
+        {
+          return "torridor";
+        }
+      }
+      
+      /// <summary>
+      /// Fixed form identifier for this repeater provider.
+      /// </summary>
+      public override string FormID
+      {
+        get
+        {
+          return "29368";
+        }
+      }
+      
+      public override bool Validate(GeneralDataProviderItem ProviderItem)
+      {
+        return ProviderItem.Errors.Count == 0;
+      }
+      
+      /// <summary>
+      /// The repeater acts as its own MainProvider and PageProvider. Its data provider is named
+      /// "tb_saida_armaria", which is the name GetDataProviderItem matches on.
+      /// </summary>
+      public tb_saida_armariaRepeaterDataProvider(Listagem_de_Materiais_CauteladosPageProvider ParentProvider): base()
+      {
+        ParentPageProvider = ParentProvider;
+        // The data provider is assigned before MainProvider, because the next lines reach it
+        // through MainProvider.DataProvider.
+        DataProvider = new torridor_tb_saida_armariaDataProvider((IGeneralDataProvider) this, TableName, DatabaseName, "PK_TB_SAIDA_ARMARIA", "tb_saida_armaria");
+        MainProvider = (GeneralListControlProvider) this;
+        MainProvider.DataProvider.PageProvider = (GeneralProvider) this;
+      }
+      
+      public torridor_tb_saida_armariaItem GetDataProviderItem()
+      {
+        return this.GetDataProviderItem(MainProvider.DataProvider) as torridor_tb_saida_armariaItem;
+      }
+      
+      /// <summary>
+      /// The item is chosen by provider name, not by reference. A provider with any other name gets
+      /// null.
+      /// </summary>
+      public override GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider)
+      {
+        if (Provider.Name == "tb_saida_armaria")
+          return (GeneralDataProviderItem) new torridor_tb_saida_armariaItem(DatabaseName);
+        return (GeneralDataProviderItem) null;
+      }
+      
+      public override void SetParametersValues(GeneralDataProvider Provider)
+      {
+      }
+      
+      /// <summary>
+      /// This copies every column of the current row into its typed field and into AliasVariables,
+      /// under the column name plus "Field". Existing keys are overwritten, so calling it again for
+      /// another row is safe.
+      /// </summary>
+      public override void InitializeAlias(GeneralDataProviderItem Item)
+      {
+        if (AliasVariables == null)
+          AliasVariables = new System.Collections.Generic.Dictionary<string, object>();
+        // Convert.ToInt64 returns 0 for null, but it throws on DBNull or on text that is not
+        // numeric in the current culture. Any empty numeric column in the row stops the whole
+        // method there.
+        long int64_1 = System.Convert.ToInt64(Item["ID_SAIDA_ARMARIA"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        ID_SAIDA_ARMARIAField = int64_1;
+        if (AliasVariables.ContainsKey("ID_SAIDA_ARMARIAField"))
+          AliasVariables["ID_SAIDA_ARMARIAField"] = (object) ID_SAIDA_ARMARIAField;
+        else
+          AliasVariables.Add("ID_SAIDA_ARMARIAField", (object) ID_SAIDA_ARMARIAField);
+        long int64_2 = System.Convert.ToInt64(Item["STATUS"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        STATUSField = int64_2;
+        if (AliasVariables.ContainsKey("STATUSField"))
+          AliasVariables["STATUSField"] = (object) STATUSField;
+        else
+          AliasVariables.Add("STATUSField", (object) STATUSField);
+        long int64_3 = System.Convert.ToInt64(Item["TORRIDOR_RE"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        TORRIDOR_REField = int64_3;
+        if (AliasVariables.ContainsKey("TORRIDOR_REField"))
+          AliasVariables["TORRIDOR_REField"] = (object) TORRIDOR_REField;
+        else
+          AliasVariables.Add("TORRIDOR_REField", (object) TORRIDOR_REField);
+        // Convert.ToString turns null into an empty string and DBNull into an empty string, so the
+        // string fields never throw on a missing value.
+        string str1 = System.Convert.ToString(Item["ARMEIRO"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        ARMEIROField = (string) str1;
+        if (AliasVariables.ContainsKey("ARMEIROField"))
+          AliasVariables["ARMEIROField"] = (object) ARMEIROField;
+        else
+          AliasVariables.Add("ARMEIROField", (object) ARMEIROField);
+        string str2 = System.Convert.ToString(Item["TORRIDOR_NOME"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        TORRIDOR_NOMEField = (string) str2;
+        if (AliasVariables.ContainsKey("TORRIDOR_NOMEField"))
+          AliasVariables["TORRIDOR_NOMEField"] = (object) TORRIDOR_NOMEField;
+        else
+          AliasVariables.Add("TORRIDOR_NOMEField", (object) TORRIDOR_NOMEField);
+        // Convert.ToDateTime returns DateTime.MinValue for null and throws on DBNull. Text dates
+        // are parsed with the server's current culture.
+        System.DateTime dateTime1 = System.Convert.ToDateTime(Item["DATA"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        DATAField = dateTime1;
+        if (AliasVariables.ContainsKey("DATAField"))
+          AliasVariables["DATAField"] = (object) DATAField;
+        else
+          AliasVariables.Add("DATAField", (object) DATAField);
+        long int64_4 = System.Convert.ToInt64(Item["ARMA"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        ARMAField = int64_4;
+        if (AliasVariables.ContainsKey("ARMAField"))
+          AliasVariables["ARMAField"] = (object) ARMAField;
+        else
+          AliasVariables.Add("ARMAField", (object) ARMAField);
+        long int64_5 = System.Convert.ToInt64(Item["ARMA_DEV"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        ARMA_DEVField = int64_5;
+        if (AliasVariables.ContainsKey("ARMA_DEVField"))
+          AliasVariables["ARMA_DEVField"] = (object) ARMA_DEVField;
+        else
+          AliasVariables.Add("ARMA_DEVField", (object) ARMA_DEVField);
+        long int64_6 = System.Convert.ToInt64(Item["MUNICAO_QTDE"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        MUNICAO_QTDEField = int64_6;
+        if (AliasVariables.ContainsKey("MUNICAO_QTDEField"))
+          AliasVariables["MUNICAO_QTDEField"] = (object) MUNICAO_QTDEField;
+        else
+          AliasVariables.Add("MUNICAO_QTDEField", (object) MUNICAO_QTDEField);
+        long int64_7 = System.Convert.ToInt64(Item["MUNICAO_DEV_QTDE"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        MUNICAO_DEV_QTDEField = int64_7;
+        if (AliasVariables.ContainsKey("MUNICAO_DEV_QTDEField"))
+          AliasVariables["MUNICAO_DEV_QTDEField"] = (object) MUNICAO_DEV_QTDEField;
+        else
+          AliasVariables.Add("MUNICAO_DEV_QTDEField", (object) MUNICAO_DEV_QTDEField);
+        long int64_8 = System.Convert.ToInt64(Item["CARREGADOR"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        CARREGADORField = int64_8;
+        if (AliasVariables.ContainsKey("CARREGADORField"))
+          AliasVariables["CARREGADORField"] = (object) CARREGADORField;
+        else
+          AliasVariables.Add("CARREGADORField", (object) CARREGADORField);
+        long int64_9 = System.Convert.ToInt64(Item["CARREGADOR_DEV"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        CARREGADOR_DEVField = int64_9;
+        if (AliasVariables.ContainsKey("CARREGADOR_DEVField"))
+          AliasVariables["CARREGADOR_DEVField"] = (object) CARREGADOR_DEVField;
+        else
+          AliasVariables.Add("CARREGADOR_DEVField", (object) CARREGADOR_DEVField);
+        long int64_10 = System.Convert.ToInt64(Item["RADIOHT"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        RADIOHTField = int64_10;
+        if (AliasVariables.ContainsKey("RADIOHTField"))
+          AliasVariables["RADIOHTField"] = (object) RADIOHTField;
+        else
+          AliasVariables.Add("RADIOHTField", (object) RADIOHTField);
+        long int64_11 = System.Convert.ToInt64(Item["RADIOHT_DEV"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        RADIOHT_DEVField = int64_11;
+        if (AliasVariables.ContainsKey("RADIOHT_DEVField"))
+          AliasVariables["RADIOHT_DEVField"] = (object) RADIOHT_DEVField;
+        else
+          AliasVariables.Add("RADIOHT_DEVField", (object) RADIOHT_DEVField);
+        string str3 = System.Convert.ToString(Item["ALGEMA"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        ALGEMAField = (string) str3;
+        if (AliasVariables.ContainsKey("ALGEMAField"))
+          AliasVariables["ALGEMAField"] = (object) ALGEMAField;
+        else
+          AliasVariables.Add("ALGEMAField", (object) ALGEMAField);
+        string str4 = System.Convert.ToString(Item["ALGEMA_DEV"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        ALGEMA_DEVField = (string) str4;
+        if (AliasVariables.ContainsKey("ALGEMA_DEVField"))
+          AliasVariables["ALGEMA_DEVField"] = (object) ALGEMA_DEVField;
+        else
+          AliasVariables.Add("ALGEMA_DEVField", (object) ALGEMA_DEVField);
+        string str5 = System.Convert.ToString(Item["COLETE"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        COLETEField = (string) str5;
+        if (AliasVariables.ContainsKey("COLETEField"))
+          AliasVariables["COLETEField"] = (object) COLETEField;
+        else
+          AliasVariables.Add("COLETEField", (object) COLETEField);
+        string str6 = System.Convert.ToString(Item["COLETE_DEV"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        COLETE_DEVField = (string) str6;
+        if (AliasVariables.ContainsKey("COLETE_DEVField"))
+          AliasVariables["COLETE_DEVField"] = (object) COLETE_DEVField;
+        else
+          AliasVariables.Add("COLETE_DEVField", (object) COLETE_DEVField);
+        string str7 = System.Convert.ToString(Item["TONFA"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        TONFAField = (string) str7;
+        if (AliasVariables.ContainsKey("TONFAField"))
+          AliasVariables["TONFAField"] = (object) TONFAField;
+        else
+          AliasVariables.Add("TONFAField", (object) TONFAField);
+        string str8 = System.Convert.ToString(Item["TONFA_DEV"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        TONFA_DEVField = (string) str8;
+        if (AliasVariables.ContainsKey("TONFA_DEVField"))
+          AliasVariables["TONFA_DEVField"] = (object) TONFA_DEVField;
+        else
+          AliasVariables.Add("TONFA_DEVField", (object) TONFA_DEVField);
+        long int64_12 = System.Convert.ToInt64(Item["SEG_ARMA"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        SEG_ARMAField = int64_12;
+        if (AliasVariables.ContainsKey("SEG_ARMAField"))
+          AliasVariables["SEG_ARMAField"] = (object) SEG_ARMAField;
+        else
+          AliasVariables.Add("SEG_ARMAField", (object) SEG_ARMAField);
+        long int64_13 = System.Convert.ToInt64(Item["SEG_ARMA_DEV"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        SEG_ARMA_DEVField = int64_13;
+        if (AliasVariables.ContainsKey("SEG_ARMA_DEVField"))
+          AliasVariables["SEG_ARMA_DEVField"] = (object) SEG_ARMA_DEVField;
+        else
+          AliasVariables.Add("SEG_ARMA_DEVField", (object) SEG_ARMA_DEVField);
+        string str9 = System.Convert.ToString(Item["ARMEIRO_DEV"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        ARMEIRO_DEVField = (string) str9;
+        if (AliasVariables.ContainsKey("ARMEIRO_DEVField"))
+          AliasVariables["ARMEIRO_DEVField"] = (object) ARMEIRO_DEVField;
+        else
+          AliasVariables.Add("ARMEIRO_DEVField", (object) ARMEIRO_DEVField);
+        // DATA_DEV follows the same rule as DATA. A row with a DBNull return date throws here, and
+        // none of the fields after it get set.
+        System.DateTime dateTime2 = System.Convert.ToDateTime(Item["DATA_DEV"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        DATA_DEVField = dateTime2;
+        if (AliasVariables.ContainsKey("DATA_DEVField"))
+          AliasVariables["DATA_DEVField"] = (object) DATA_DEVField;
+        else
+          AliasVariables.Add("DATA_DEVField", (object) DATA_DEVField);
+        long int64_14 = System.Convert.ToInt64(Item["MUNICAO_QTDE_SEG"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        MUNICAO_QTDE_SEGField = int64_14;
+        if (AliasVariables.ContainsKey("MUNICAO_QTDE_SEGField"))
+          AliasVariables["MUNICAO_QTDE_SEGField"] = (object) MUNICAO_QTDE_SEGField;
+        else
+          AliasVariables.Add("MUNICAO_QTDE_SEGField", (object) MUNICAO_QTDE_SEGField);
+        long int64_15 = System.Convert.ToInt64(Item["MUNICAO_DEV_SEG"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        MUNICAO_DEV_SEGField = int64_15;
+        if (AliasVariables.ContainsKey("MUNICAO_DEV_SEGField"))
+          AliasVariables["MUNICAO_DEV_SEGField"] = (object) MUNICAO_DEV_SEGField;
+        else
+          AliasVariables.Add("MUNICAO_DEV_SEGField", (object) MUNICAO_DEV_SEGField);
+        string str10 = System.Convert.ToString(Item["RESUMO"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        RESUMOField = (string) str10;
+        if (AliasVariables.ContainsKey("RESUMOField"))
+          AliasVariables["RESUMOField"] = (object) RESUMOField;
+        else
+          AliasVariables.Add("RESUMOField", (object) RESUMOField);
+        long int64_16 = System.Convert.ToInt64(Item["MUNICAO_DEV"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        MUNICAO_DEVField = int64_16;
+        if (AliasVariables.ContainsKey("MUNICAO_DEVField"))
+          AliasVariables["MUNICAO_DEVField"] = (object) MUNICAO_DEVField;
+        else
+          AliasVariables.Add("MUNICAO_DEVField", (object) MUNICAO_DEVField);
+      }
+      
+      /// <summary>
+      /// Left empty on purpose. The repeater only lists rows and never looks up an identity after
+      /// an insert.
+      /// </summary>
+      public override void GetTableIdentity()
+      {
+      }
+    }
+  }
+}
