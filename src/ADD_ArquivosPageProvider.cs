@@ -6,19 +6,9 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
-using Telerik.Reporting;
-using Telerik.Reporting.Drawing;
-using Telerik.Reporting.Processing;
-using Telerik.Reporting.Design;
-using Telerik.Reporting.Map;
-using Telerik.Reporting.Charting;
 
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Data.Filtering;
-using COMPONENTS.Security;
-using COMPONENTS.Util;
-using COMPONENTS.Globalization;
 
 namespace zentatro.DataProviders
 {

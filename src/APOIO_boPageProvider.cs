@@ -6,14 +6,11 @@ using System.Web.SessionState;
 using System.Collections.Generic;
 using System.Data;
 using Microsoft.VisualBasic;
+using COMPONENTS;
 using COMPONENTS.Data;
 using Telerik.Web.UI;
-using COMPONENTS.GenericPage;
-using COMPONENTS.ExceptionManager;
 using COMPONENTS.Configuration;
 using System.Linq;
-using zentatro.LinqEntityManager;
-using zentatro.DataEntity;
 using System.Data.Linq;
 namespace zentatro.DataProviders
 {

@@ -1,14 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using COMPONENTS;
 using COMPONENTS.Data;
 using COMPONENTS.Configuration;
 using System.Web;
 using System.Web.UI;
 using zentatro;
 using Telerik.Web.UI;
-using Telerik.Reporting;
-using Telerik.Reporting.Processing;
 using System.Data.SqlClient;
 
 namespace zentatro.DataProviders

@@ -6,8 +6,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Globalization;
 using System.Collections.Generic;
 using Telerik.Web.UI;
-using zentatro.DataAccess;
-using COMPONENTS.Collections;
 
 namespace zentatro.DataProviders
 {

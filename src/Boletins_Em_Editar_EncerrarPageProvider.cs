@@ -12,11 +12,8 @@ using System.Data;
 using System.Collections.Generic;
 using COMPONENTS;
 using COMPONENTS.Data;
-using COMPONENTS.DataCrud;
 using COMPONENTS.Configuration;
-using COMPONENTS.Data.Process;
 using Telerik.Web.UI;
-using Database;
 
 namespace zentatro.DataProviders
 {

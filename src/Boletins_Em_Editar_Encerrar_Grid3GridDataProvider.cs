@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Web;
 using System.Web.UI;
-using zentatro.DataProvider;
 using zentatro.DataProviders;
 using Telerik.Web.UI;
 

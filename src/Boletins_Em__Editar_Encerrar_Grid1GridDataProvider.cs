@@ -16,7 +16,6 @@ using System.Globalization;
 
 using COMPONENTS;
 using COMPONENTS.Data;
-using zentatro.Controller;
 
 namespace zentatro.DataProviders
 {

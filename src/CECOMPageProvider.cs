@@ -5,7 +5,6 @@ using COMPONENTS.Data;
 using COMPONENTS;
 using COMPONENTS.Configuration;
 using zentatro.DataProviders;
-using zentatro.UserData;
 
 /// <summary>
 /// Summary description for CECOMPageProvider.

@@ -10,7 +10,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.Security;
 
 using Telerik.Web.UI;
-using zentatro.DataAccess;
 
 
 namespace zentatro.DataProviders

@@ -10,9 +10,8 @@ using System.Data.Linq;
 using System.Collections.Generic;
 
 
+using COMPONENTS;
 using COMPONENTS.Configuration;
-using COMPONENTS.Web.UI;
-using COMPONENTS.Web.UI.PDFBuilder;
 using COMPONENTS.Data;
 using Telerik.Web.UI;
 

@@ -8,11 +8,8 @@ namespace zentatro.DataProviders {
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls.WebParts;
     using COMPONENTS;
-    using COMPONENTS.Communication;
     using COMPONENTS.Configuration;
     using COMPONENTS.Data;
-    using COMPONENTS.Exceptions;
-    using COMPONENTS.Logging;
     using Telerik.Web.UI;
 
     /// <summary>

@@ -3,11 +3,7 @@ namespace zentatro.DataProviders
     using System;
     using System.Collections.Generic;
     using Telerik.Web.UI;
-    using Utility = zentatro.PersistenceClasses.Utility;
-    using CompanySetting = zentatro.PersistenceClasses.CompanySetting;
     using DataProviders;
-    using DataProviderEntry;
-    using Generator;
     
     public partial class Cadastro_SubGrupo___MAT_B_licoPageProvider : GeneralProvider
     {

@@ -4,13 +4,9 @@ namespace zentatro.DataProviders
     using System.Data;
     using System.Collections.Generic;
     using Telerik.Web.UI;
-    using Utility = zentatro.PersistenceClasses.Utility;
-    using CompanySetting = zentatro.PersistenceClasses.CompanySetting;
     using System.Globalization;
     using System.Linq.Expressions;
     using DataProviders;
-    using DataProviderEntry;
-    using Generator;
     
     public partial class Cadastro_SubGrupo___MAT_B_lico_Grid1GridDataProvider : GeneralGridProvider
     {    

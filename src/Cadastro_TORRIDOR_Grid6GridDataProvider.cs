@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Net.Mail;
 using COMPONENTS.Data;
-using COMPONENTS.Security;
 
 
 namespace zentatro.DataProviders
@@ -113,7 +112,7 @@ try
 {
     // A missing alias key or any exception from the check counts as empty, so a field never loaded
     // by InitializeAlias is reported as missing rather than crashing the save.
-    ValidData = gDataAccess.Web.ServerValidation.CheckNotEmpty(AliasVariables["FERIAS_ID_TORRIDORField"]);
+    ValidData = zentatro.DataProviders.ServerValidation.CheckNotEmpty(AliasVariables["FERIAS_ID_TORRIDORField"]);
 }
 catch(System.Exception ex)
 {
@@ -132,7 +131,7 @@ if (! ValidData)
 
 try
 {
-    ValidData = gDataAccess.Web.ServerValidation.CheckNotEmpty(AliasVariables["FERIAS_DESCRICAOField"]);
+    ValidData = zentatro.DataProviders.ServerValidation.CheckNotEmpty(AliasVariables["FERIAS_DESCRICAOField"]);
 }
 catch(System.Exception ex)
 {
@@ -151,7 +150,7 @@ if (! ValidData)
 
 try
 {
-    ValidData = gDataAccess.Web.ServerValidation.CheckNotEmpty(AliasVariables["FERIAS_TIPO_FOLGAField"]);
+    ValidData = zentatro.DataProviders.ServerValidation.CheckNotEmpty(AliasVariables["FERIAS_TIPO_FOLGAField"]);
 }
 catch(System.Exception ex)
 {
@@ -173,7 +172,7 @@ if (! ValidData)
 // TIPO_FOLGA, DATA_TERMINO and RESUMO block a save.
 try
 {
-    ValidData = gDataAccess.Web.ServerValidation.CheckNotEmpty(AliasVariables["FERIAS_DATA_TERMINOField"]);
+    ValidData = zentatro.DataProviders.ServerValidation.CheckNotEmpty(AliasVariables["FERIAS_DATA_TERMINOField"]);
 }
 catch(System.Exception ex)
 {
@@ -192,7 +191,7 @@ if (! ValidData)
 
 try
 {
-    ValidData = gDataAccess.Web.ServerValidation.CheckNotEmpty(AliasVariables["FERIAS_RESUMOField"]);
+    ValidData = zentatro.DataProviders.ServerValidation.CheckNotEmpty(AliasVariables["FERIAS_RESUMOField"]);
 }
 catch(System.Exception ex)
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Net.Mail;
 using COMPONENTS.Data;
-using COMPONENTS.Security;
 
 
 namespace zentatro.DataProviders
@@ -102,7 +101,7 @@ try
 {
     // Any exception, including a missing alias key, is treated as an empty value and reported as
     // an error.
-    ValidData = gDataAccess.Web.ServerValidation.CheckNotEmpty(AliasVariables["DATA_AVALIACAOField"]);
+    ValidData = zentatro.DataProviders.ServerValidation.CheckNotEmpty(AliasVariables["DATA_AVALIACAOField"]);
 }
 catch(System.Exception ex)
 {
@@ -121,7 +120,7 @@ if (! ValidData)
 
 try
 {
-    ValidData = gDataAccess.Web.ServerValidation.CheckNotEmpty(AliasVariables["DATA_PROX_AVALIACAOField"]);
+    ValidData = zentatro.DataProviders.ServerValidation.CheckNotEmpty(AliasVariables["DATA_PROX_AVALIACAOField"]);
 }
 catch(System.Exception ex)
 {
@@ -140,7 +139,7 @@ if (! ValidData)
 
 try
 {
-    ValidData = gDataAccess.Web.ServerValidation.CheckNotEmpty(AliasVariables["APTIDAOField"]);
+    ValidData = zentatro.DataProviders.ServerValidation.CheckNotEmpty(AliasVariables["APTIDAOField"]);
 }
 catch(System.Exception ex)
 {
@@ -160,7 +159,7 @@ if (! ValidData)
 // ID and ID_TORRIDOR are not checked here; only the two dates, APTIDAO and RESUMO are required.
 try
 {
-    ValidData = gDataAccess.Web.ServerValidation.CheckNotEmpty(AliasVariables["RESUMOField"]);
+    ValidData = zentatro.DataProviders.ServerValidation.CheckNotEmpty(AliasVariables["RESUMOField"]);
 }
 catch(System.Exception ex)
 {

@@ -5,14 +5,8 @@ using System.Web;
 using COMPONENTS;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Security;
-using COMPONENTS.Logging;
-using COMPONENTS.Errors;
-using COMPONENTS.FormExecution;
 using zentatro.DataProviders;
 using Telerik.Web.UI;
-using Telerik.Reporting;
-using Telerik.Reporting.Processing;
 
 namespace zentatro.DataProviders
 {

@@ -2,11 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using System.Resources;
-using gDataAccess.Configurator;
-using gDataAccess.Security;
-using gDataAccess.Dao;
-using gDataAccess.Helpers;
-using gDataAccess.NHibernate;
 
 namespace zentatro.DataProviders
 {

@@ -6,9 +6,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Data;
 using System.Resources;
-using gDataAccess.Configurator;
-using gDataAccess.Dao;
-using gDataAccess.Helpers;
 
 namespace zentatro.DataProviders
 {

@@ -11,7 +11,6 @@ using System.Web.UI.WebControls.WebParts;
 using COMPONENTS;
 using COMPONENTS.Data;
 using COMPONENTS.Configuration;
-using COMPONENTS.ErrorLog;
 using Telerik.Web.UI;
 namespace zentatro.DataProviders
 {

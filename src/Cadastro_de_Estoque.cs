@@ -9,11 +9,8 @@ using System.Data;
 using COMPONENTS;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using gdata;
-using gdata.Controls.Charts;
 using Telerik.Web.UI;
 using MySql.Data.MySqlClient;
-using gdata.Controls;
 using zentatro.DataProviders;
 
 /// <summary>

@@ -6,11 +6,8 @@ using System.Security.Cryptography;
 using System.Collections.Generic;
 using System.Data;
 using COMPONENTS;
-using COMPONENTS.Components;
 using COMPONENTS.Data;
 using COMPONENTS.Configuration;
-using COMPONENTS.Utilities;
-using gDataAccess.Data;
 
 namespace zentatro.DataProviders
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Valledor;
 using zentatro.Reports;
 
 namespace zentatro.DataProviders

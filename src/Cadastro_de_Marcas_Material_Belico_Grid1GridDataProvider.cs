@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections.Generic;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Valledor;
 using zentatro.Reports;
 
 namespace zentatro.DataProviders

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
-using Universe.Data;
-using Universe.Web;
 using System.Globalization;
 
 namespace zentatro.DataProviders {

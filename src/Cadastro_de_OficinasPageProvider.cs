@@ -2,15 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web.SessionState;
-using COMPONENTS.Extensions;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using SERVICES.Locator;
 using System.Web;
 using System.Data;
-using COMPONENTS.Security;
 using System.Configuration;
-using COMPONENTS.Log.Services;
 
 
 

@@ -14,18 +14,9 @@ using COMPONENTS.Data;
 using COMPONENTS.Configuration;
 
 using zentatro;
-using zentatro.Resources;
-using zentatro.BasePage;
 using zentatro.DataProviders;
-using COMPONENTS.Data.SQLFactory.MySQL;
-using zentatro.MasterPages;
-using Telerik.Pdf;
 
 using System.Web.Services;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
-using iTextSharp.text.pdf.draw;
-using iTextSharp.text.pdf.security;
 
 namespace zentatro.DataProviders
 {

@@ -12,7 +12,6 @@ using Telerik.Web.UI;
 using COMPONENTS;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Helpers;
 
 namespace zentatro.DataProviders {
 /// <summary>

@@ -6,11 +6,8 @@ using System.Collections.Generic;
 
 
 using COMPONENTS.Data;
-using COMPONENTS.Helpers;
-using COMPONENTS.UI.WebControls;
 
 using Telerik.Web.UI;
-using Telerik.Reporting;
 
 namespace zentatro.DataProviders {
 /// <summary>

@@ -10,9 +10,7 @@ namespace zentatro.DataProviders
 	using System.Web.UI.HtmlControls;
 	using COMPONENTS;
 	using COMPONENTS.Data;
-	using COMPONENTS.Security;
 	using Telerik.Web.UI;
-	using Telerik.Reporting;
 	
 	using COMPONENTS.Configuration;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using zentatro.DataProviders;
 using System.Globalization;
 using COMPONENTS.Configuration;
-using COMPONENTS.Util;
 
 namespace zentatro.DataProviders
 {

@@ -11,11 +11,8 @@ using System.Globalization;
 using COMPONENTS;
 using COMPONENTS.Data;
 using COMPONENTS.Configuration;
-using COMPONENTS.Collections;
-using COMPONENTS.Security;
 using COMPONENTS.Localization;
 using Telerik.Web.UI;
-using COMPONENTS.Utils;
 
 namespace zentatro.DataProviders
 {

@@ -1,9 +1,5 @@
 using COMPONENTS;
 using COMPONENTS.Configuration;
-using COMPONENTS.DataValidation;
-using COMPONENTS.Detail;
-using COMPONENTS.Security;
-using COMPONENTS.Themes;
 using System.Collections.Generic;
 using System.Web;
 using System.Web.UI;
@@ -13,12 +9,7 @@ using Telerik.Web.UI;
 using System.Web.Configuration;
 using System.Diagnostics;
 using zentatro.DataProviders;
-using COMPONENTS.Data.Provider;
 using COMPONENTS.Data;
-using XForm;
-using XForm.Application;
-using XForm.Data;
-using zentatro.Pages.tb_config;
 
 namespace zentatro.DataProviders {
     /// <summary>

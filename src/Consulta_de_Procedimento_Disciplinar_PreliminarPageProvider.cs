@@ -4,9 +4,7 @@ using System.Web;
 using System.Data;
 using System.Web.Profile;
 using System.Web.Security;
-using Telerik.Web;
 using Telerik.Web.UI;
-using Telerik.Web.UI.GridExcelBuilder;
 using COMPONENTS.Data;
 
 namespace zentatro.DataProviders

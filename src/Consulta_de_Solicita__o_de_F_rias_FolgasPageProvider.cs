@@ -10,8 +10,6 @@ using COMPONENTS;
 using COMPONENTS.Data;
 using COMPONENTS.Configuration;
 
-using Telerik.ReportViewer.WebForms;
-using Telerik.WebControls;
 using Telerik.Web.UI;
 
 using zentatro.DataProviders;

@@ -11,14 +11,7 @@ using System.Xml.Xsl;
 
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Email;
-using COMPONENTS.Crypto;
-using COMPONENTS.MailTemplate;
-using COMPONENTS.Metadata;
 using Telerik.Web.UI;
-using Telerik.Reporting;
-using Telerik.ReportViewer.WebForms;
-using Telerik.WebControls;
 
 using zentatro.DataProviders;
 

@@ -10,7 +10,6 @@ namespace zentatro.DataProviders
     using System.Collections.Generic;
     
     using COMPONENTS.Data;
-    using Telerik.Reporting;
 
     /// <summary>
     /// PageProvider of Consultas_de_Folgas_e_Ferias

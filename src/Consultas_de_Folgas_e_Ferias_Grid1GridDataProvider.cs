@@ -13,9 +13,7 @@ namespace zentatro.DataProviders
 	using COMPONENTS;
 	using COMPONENTS.Data;
 	using COMPONENTS.Configuration;
-	using COMPONENTS.Security;
 	using Telerik.Web.UI;
-	using Telerik.Reporting;
 
 	/// <summary>
 	/// Grid provider for the time-off and vacation query grid; it binds to table tb_folgas_ferias

@@ -5,8 +5,6 @@ using COMPONENTS;
 using System.Data;
 using System.Web;
 using System.Collections.Generic;
-using Telerik.Reporting;
-using Telerik.Reporting.Drawing;
 using System.Web.UI.WebControls;
 using System.Web.UI;
 using System.Globalization;

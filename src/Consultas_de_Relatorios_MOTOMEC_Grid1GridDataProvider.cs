@@ -9,8 +9,6 @@ using System.Web.UI.WebControls.WebParts;
 using Telerik.Web.UI;
 using COMPONENTS;
 using COMPONENTS.Data;
-using COMPONENTS.Globalization;
-using COMPONENTS.Security;
 
 namespace zentatro.DataProviders
 {

@@ -4,10 +4,8 @@ using System.Data;
 using COMPONENTS;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Util;
 using Telerik.Web.UI;
 using System.Web;
-using static zentatro.Utility;
 
 namespace zentatro.DataProviders
 {

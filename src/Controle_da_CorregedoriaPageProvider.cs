@@ -6,10 +6,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Collections.Generic;
 using Telerik.Web.UI;
-using zentatro.DataAccess;
-using COMPONENTS.Collections;
-using Generic.Data;
-using DataAccess;
 
 namespace zentatro.DataProviders
 {

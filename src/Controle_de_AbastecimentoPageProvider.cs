@@ -3,7 +3,6 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using COMPONENTS;
-using COMPONENTS.Collections;
 using Utility = zentatro.DataProviders.Utility;
 namespace zentatro.DataProviders
 {

@@ -5,7 +5,6 @@ using System.Web;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using COMPONENTS.Data;
-using zentatro.Util;
 using Telerik.Web.UI;
 
 

@@ -11,12 +11,8 @@ using System.Globalization;
 using COMPONENTS;
 using COMPONENTS.Data;
 using COMPONENTS.Configuration;
-using Telerik.Reporting;
-using Telerik.Reporting.Drawing;
 using Telerik.Web.UI;
 
-using zentatro.BusinessProcess;
-using zentatro.ReportClasses;
 using zentatro.DataProviders;
 using zentatro;
 
@@ -87,7 +83,7 @@ namespace zentatro.DataProviders
             Boolean ValSucess = false;
             try
             {
-                ValSucess = COMPONENTS.ServerValidation.CheckNotEmpty(AliasVariables["TIPOField"]);
+                ValSucess = zentatro.DataProviders.ServerValidation.CheckNotEmpty(AliasVariables["TIPOField"]);
             }
             catch(Exception)
             {

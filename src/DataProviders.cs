@@ -6,14 +6,10 @@ using System.Web.Security;
 using System.Web.UI;
 using System.Xml.Xsl;
 using System.Xml.XPath;
-using Telerik.Reporting;
-using Telerik.Reporting.Processing;
 
 using COMPONENTS;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Util;
-using COMPONENTS.Exceptions;
 
 namespace zentatro.DataProviders
 {

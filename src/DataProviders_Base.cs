@@ -4,7 +4,6 @@ using System.Security.Permissions;
 using System.Security.Policy;
 using System.Net.Mail;
 using COMPONENTS.Data;
-using SkyCore.Model;
 using COMPONENTS;
 using COMPONENTS.Configuration;
 using System.Web;

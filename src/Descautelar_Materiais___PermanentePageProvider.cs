@@ -12,16 +12,7 @@ using System.Web.Script.Serialization;
 using COMPONENTS;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Security;
-using COMPONENTS.Web.UI;
-using COMPONENTS.Web.Karlo;
-using COMPONENTS.Collections;
-using COMPONENTS.WCF;
-using Telerik.Reporting.Processing;
-using COMPONENTS.Reports;
 using Telerik.Web.UI;
-using ASP;
-using zentatro.Controls;
 
 namespace zentatro.DataProviders
 {

@@ -1,5 +1,4 @@
 using COMPONENTS.Data;
-using Enterprise;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -12,7 +11,6 @@ using System.Web.UI.WebControls;
 
 using COMPONENTS.Configuration;
 using MySql.Data.MySqlClient;
-using Telerik;
 
 namespace zentatro.DataProviders
 {

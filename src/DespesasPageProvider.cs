@@ -10,8 +10,6 @@ using System.Collections.Generic;
 
 
 using COMPONENTS.Configuration;
-using COMPONENTS.Web.UI;
-using COMPONENTS.Web.UI.PDFBuilder;
 using COMPONENTS.Data;
 using Telerik.Web.UI;
 

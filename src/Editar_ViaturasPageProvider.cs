@@ -4,7 +4,6 @@ using System.Data;
 using System.Web.UI;
 using System.Web;
 using Telerik.Web.UI;
-using Telerik.Reporting;
 namespace zentatro.DataProviders
 {
 	/// <summary>

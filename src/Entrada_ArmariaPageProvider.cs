@@ -8,15 +8,9 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using Telerik.Web.UI;
-using Telerik.Web.UI.GridExcelBuilder;
-using Telerik.Web.UI.GridExcelBuilder.StyleXML;
 using zentatro.DataProviders;
-using zentatro.DataProviders.Providers;
-using zentatro.DataProvider;
-using zentatro.Classes;
 using COMPONENTS;
 using COMPONENTS.Data;
-using COMPONENTS.Dialogs;
 
 using COMPONENTS.Configuration;
 

@@ -6,21 +6,14 @@ namespace zentatro.DataProviders
 	using System.Diagnostics;
 	using System.Web;
 	using COMPONENTS;
-	using COMPONENTS.Dialogs;
 	using System.Web.UI;
 	using System.Web.UI.WebControls;
 	using System.Web.UI.WebControls.WebParts;
 	using System.Web.UI.HtmlControls;
 	using Telerik.Web.UI;
 	using System.Globalization;
-	using zentatro.DataProvider;
-	using zentatro.DataProviders.Providers;
-	using zentatro.Classes;
-	using Telerik.Reporting.Processing;
 	using Microsoft.Reporting.WebForms;
-	using COMPONENTS.Core.Exporting;
 	using COMPONENTS.Configuration;
-	using COMPONENTS.Configuration.Helpers;
 
 	/// <summary>
 	/// Grid provider for the materiel rows (tb_item_ent_mat_bel) of one armory entry. Each row's

@@ -7,7 +7,6 @@ using COMPONENTS.Data;
 using COMPONENTS;
 using COMPONENTS.Configuration;
 using zentatro.DataProviders;
-using zentatro.UserData;
 
 /// <summary>
 /// Summary description for Entrada_Armaria_Grid2GridDataProvider

@@ -7,14 +7,10 @@ using System.Collections.Generic;
 using System.Web;
 using System.Data;
 using COMPONENTS;
-using COMPONENTS.GMC.ExcelWriter;
 using COMPONENTS.Data;
 using COMPONENTS.Configuration;
 using Microsoft.Reporting.WebForms;
-using Telerik.Reporting;
 using System.Linq;
-using EXCEL;
-using gDataAccess;
 
 
 #endregion

@@ -181,7 +181,7 @@ namespace zentatro.DataProviders
 			ParentPageProvider.MainProvider.DataProvider.Dao = MainProvider.DataProvider.Dao;
 			// Re-reads the parent entry at its current page so it reflects changes made by the
 			// grid.
-			ParentPageProvider.MainProvider.DataProvider.SelectItem(ParentPageProvider.MainProvider.DataProvider.PageNumber, COMPONENTS.Data.FormPositioningEnum.Current);
+			ParentPageProvider.MainProvider.DataProvider.SelectItem(ParentPageProvider.MainProvider.DataProvider.PageNumber, FormPositioningEnum.Current);
 		}
 		
 		public override string CreateProcessBeforeInsert(string FieldName)
@@ -245,7 +245,7 @@ namespace zentatro.DataProviders
 		    ProcType["Delete"] = true;
 		    ProcType["Update"] = true;
 			
-			ItemInPosition = MainProvider.GetCurrentItem(COMPONENTS.Data.FormPositioningEnum.Current, false);
+			ItemInPosition = MainProvider.GetCurrentItem(FormPositioningEnum.Current, false);
 			
 			if (ItemInPosition != null)
 			{
@@ -265,7 +265,7 @@ namespace zentatro.DataProviders
 				ReverseProcess.Add("PROCESSO_ATUALIZA_QTDE315888", P);
 				}
 			}
-			ItemInPosition = MainProvider.GetCurrentItem(COMPONENTS.Data.FormPositioningEnum.Current, true);
+			ItemInPosition = MainProvider.GetCurrentItem(FormPositioningEnum.Current, true);
 			
 		}
 		public override void CreateEntries(EntryCommand EntryCommand)

@@ -7,6 +7,6 @@ namespace zentatro.DataProviders
         /// </summary>
         Insert,
         Update,
-        Delete
+        Delete, All, Add, NoDefinedYet, Post, InsertProcess, Create, Save, New, None, NoCommand, Encerrar, Duplicate
     }
 }

@@ -10,12 +10,9 @@ using System.Web.UI.HtmlControls;
 using COMPONENTS;
 using COMPONENTS.Data;
 using COMPONENTS.Configuration;
-using COMPONENTS.Collections;
-using COMPONENTS.Security;
 using COMPONENTS.Localization;
 using Telerik.Web.UI;
 using System.Drawing.Drawing2D;
-using COMPONENTS.Utils;
 
 namespace zentatro.DataProviders
 {
@@ -93,7 +90,7 @@ namespace zentatro.DataProviders
             // AllProcess false limits the build to the named process; nothing runs when it yields
             // none.
             this.CreateProcess(ProcessName, false);
-            List<COMPONENTS.Data.Process> objProcesses = new List<Process>(this.Process.Values);
+            List<Process> objProcesses = new List<Process>(this.Process.Values);
             if (objProcesses.Count > 0)
                 DataProcessEntry.ExecuteProcess(objProcesses, MainProvider.DataProvider.Dao);
         }

@@ -6,18 +6,12 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Collections.Generic;
 
-using Telerik.Web;
-using Telerik.Web.Calendar.Components;
 using Telerik.Web.UI;
-using Telerik.Web.UI.GridExcelBuilder;
-using Telerik.Reporting;
-using Telerik.Reporting.Processing;
 
 
 using COMPONENTS;
 using COMPONENTS.Data;
 using COMPONENTS.Configuration;
-using COMPONENTS.Exceptions;
 
 namespace zentatro.DataProviders
 {
@@ -47,7 +41,7 @@ public class EquipesPageProvider: GeneralProvider
     Equipes_Grid1Provider = new Equipes_Grid1GridDataProvider(this);
     // The handler must be attached before the grid asks for relation fields, since that is when
     // the alias values are copied from the current item.
-    Equipes_Grid1Provider.SetRelationFields += new COMPONENTS.Data.Providers.GeneralGridProvider.SetRelationFieldsEventHandler(Equipes_Grid1Provider_SetRelationFields);
+    Equipes_Grid1Provider.SetRelationFields += new GeneralGridProvider.SetRelationFieldsEventHandler(Equipes_Grid1Provider_SetRelationFields);
   }
 
   // CAUTION: THIS METHOD WILL BE CALLED WHEN THE PAGE REGISTERS VARIABLES USED ON GRID REGISTER'S EDIT PAGES

@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Linq;
 using System.Web;
 using Telerik.Web.UI;
-using COMPONENTS.Serialization;
 using COMPONENTS.Data;
 
 using Color = System.Drawing.Color;

@@ -4,23 +4,10 @@ using System.Web;
 using System.Data;
 using System.Web.UI;
 
-using COMPONENTS.Controls;
 using COMPONENTS.Data;
-using COMPONENTS.Components.DataBindControl;
-using zentatro.Data;
-using zentatro.Controls;
 using COMPONENTS;
-using COMPONENTS.Attribute;
-using COMPONENTS.BaseControls;
-using COMPONENTS.Class;
 using COMPONENTS.Configuration;
-using COMPONENTS.CustomException;
-using COMPONENTS.Entries;
-using Telerik.Reporting;
 using Telerik.Web.UI;
-using zentatro.Class;
-using zentatro.Filters;
-using COMPONENTS.Components.ReportViewer;
 using zentatro.DataProviders;
 
 namespace zentatro.DataProviders
@@ -210,7 +197,7 @@ namespace zentatro.DataProviders
             bool vrTest = false;
             // BOL_DATAField must already be present in AliasVariables. If the key is missing, the
             // lookup throws and the date counts as empty.
-            try { vrTest = zentatro.ServerValidation.CheckNotEmpty(AliasVariables["BOL_DATAField"]); }
+            try { vrTest = zentatro.DataProviders.ServerValidation.CheckNotEmpty(AliasVariables["BOL_DATAField"]); }
 			catch (System.Exception) { vrTest = false; }
 			if (vrTest == false)
 			{

@@ -2,21 +2,11 @@ using System;
 using System.Web;
 using System.Collections.Generic;
 using COMPONENTS;
-using COMPONENTS.Web;
-using COMPONENTS.Web.UI;
 using COMPONENTS.Data;
 using COMPONENTS.Configuration;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
-using COMPONENTS.Tools;
-using Telerik.Reporting.Drawing;
-using Telerik.Reporting.Processing;
-using Telerik.Reporting;
 using System.Net.Mail;
-using COMPONENTS.Messaging;
-using COMPONENTS.Management;
-using COMPONENTS.Cryptography;
-using COMPONENTS.SPP;
 using zentatro.DataProviders;
  
 namespace zentatro.DataProviders {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using COMPONENTS.Data;
-using COMPONENTS.Data.Web;
 
 namespace zentatro.DataProviders
 {

@@ -7,7 +7,6 @@ namespace zentatro.DataProviders
     using System.Web;
     using COMPONENTS;
     using COMPONENTS.Data;
-    using COMPONENTS.Data.Models;
     using Telerik.Web.UI;
     
     public partial class TB_VITIMA_MARIA_DA_PENHAPageProvider : GeneralProvider

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Web;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Util;
 using zentatro.DataProviders;
 namespace zentatro.DataProviders
 {

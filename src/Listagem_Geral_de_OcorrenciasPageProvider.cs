@@ -13,7 +13,7 @@ namespace zentatro.DataProviders
       MainProvider = Provider;
       MainProvider.DataProvider = (GeneralDataProvider) new torridor_tb_cod_ocorrenciaDataProvider((IGeneralDataProvider) MainProvider, MainProvider.TableName, MainProvider.DatabaseName, "PK_TB_COD_OCORRENCIA", "Listagem_Geral_de_Ocorrencias");
       MainProvider.DataProvider.PageProvider = (GeneralProvider) this;
-      TB_COD_OCORRENCIA_Grid_Grid1Provider = new TB_COD_OCORRENCIA_Grid_Grid1GridDataProvider((GeneralProvider) this);
+      TB_COD_OCORRENCIA_Grid_Grid1Provider = new TB_COD_OCORRENCIA_Grid_Grid1GridDataProvider(this);
       // The handler is attached after the grid is built, so the grid raises SetRelationFields back
       // into this page.
       TB_COD_OCORRENCIA_Grid_Grid1Provider.SetRelationFields += new GeneralGridProvider.SetRelationFieldsEventHandler(this.TB_COD_OCORRENCIA_Grid_Grid1Provider_SetRelationFields);

@@ -4,11 +4,7 @@ using System.Data;
 using System.Globalization;
 using System.Web;
 using COMPONENTS.Data;
-using Telerik.Reporting;
-using Telerik.Reporting.Drawing;
-using Telerik.Reporting.Processing;
 using Telerik.Web.UI;
-using Telerik.Charting;
 
 using zentatro;
 namespace zentatro.DataProviders

@@ -10,8 +10,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Security;
-using gdaObjects.Providers;
 
 namespace zentatro.DataProviders
 {

@@ -20,7 +20,7 @@ namespace zentatro.DataProviders
       // whatever Provider reports here decides which table this page reads.
       MainProvider.DataProvider = (GeneralDataProvider) new torridor_tb_saida_armariaDataProvider((IGeneralDataProvider) MainProvider, MainProvider.TableName, MainProvider.DatabaseName, "PK_TB_SAIDA_ARMARIA", "Listagem_de_Materiais_Cautelados");
       MainProvider.DataProvider.PageProvider = (GeneralProvider) this;
-      Repeater1RepeaterProvider = new Listagem_de_Materiais_CauteladosPageProvider.tb_saida_armariaRepeaterDataProvider((GeneralProvider) this);
+      Repeater1RepeaterProvider = new Listagem_de_Materiais_CauteladosPageProvider.tb_saida_armariaRepeaterDataProvider(this);
     }
     
     /// <summary>

@@ -6,11 +6,8 @@ namespace zentatro.DataProviders {
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls.WebParts;
     using COMPONENTS;
-    using COMPONENTS.Communication;
     using COMPONENTS.Configuration;
     using COMPONENTS.Data;
-    using COMPONENTS.Exceptions;
-    using COMPONENTS.Logging;
     
     /// <summary>
     /// Page provider for the open force map; its data provider has no index name and the page adds

@@ -9,10 +9,8 @@ namespace zentatro.DataProviders
 	using System.Collections.Generic;
 	
 	
-	using Telerik.Reporting;
 
 
-	using dbDataBuilder;
 	
 	/// <summary>
 	/// Grid provider for the fixed-post assignment rows of a deployment sheet, bound to table

@@ -5,7 +5,6 @@ using System.Security.Permissions;
 using System.Security.Policy;
 using System.Net.Mail;
 using COMPONENTS.Data;
-using SkyCore.Model;
 using System.Data;
 using COMPONENTS;
 using COMPONENTS.Configuration;

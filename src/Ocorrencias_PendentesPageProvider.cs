@@ -3,8 +3,6 @@ using System.Web.UI;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
-using zentatro.BusinessRules;
-using zentatro.BasicDataAccess;
 using zentatro.DataProviders;
 namespace zentatro.DataProviders
 {

@@ -6,18 +6,13 @@ using System.Data.SqlTypes;
 using System.Net.Mime;
 using System.Collections.Generic;
 using Telerik.Web.UI;
-using Telerik.Web.UI.GridExcelBuilder;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using zentatro.BusinessProvider;
-using zentatro.BusinessProvider.Fields;
-using zentatro.DataAccess;
-using zentatro.DataProviders.Controls;
-using zentatro.General;
 using zentatro.Reports;
 
 namespace zentatro.DataProviders
 {
+#if false // hand-written copies of the two grids: the generated ones in Ocorrencias_PendentesPageProvider.cs are built (README)
     // GRIDS
     // Ocorrencias_Pendentes_Grid1
     // Ocorrencias_Pendentes_Grid2
@@ -62,6 +57,7 @@ namespace zentatro.DataProviders
         }
 
     }
+#endif
 
     // PAGE PROVIDER
     [Serializable()]
@@ -71,7 +67,7 @@ namespace zentatro.DataProviders
         public Ocorrencias_Pendentes_Grid1GridDataProvider Ocorrencias_Pendentes_Grid1Provider;
         public Ocorrencias_Pendentes_Grid2GridDataProvider Ocorrencias_Pendentes_Grid2Provider;
 
-        public Ocorrencias_PendentesPageProvider(zentatro.BusinessProvider.IGeneralDataProvider Provider) : base()
+        public Ocorrencias_PendentesPageProvider(zentatro.DataProviders.IGeneralDataProvider Provider) : base()
         {
             this.MainProvider = Provider;
             // The data provider must exist before the grid providers are built, because their

@@ -6,12 +6,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using gDataAccess;
-using gDataAccess.Providers;
-using gDataAccess.Entries;
-using gDataAccess.Filters;
-using zentatro.Filter;
-using Presenters;
 using System.Collections.Generic;
 using System.Globalization;
 

@@ -3,23 +3,10 @@ using System.Collections.Generic;
 using System.Web;
 using System.Web.UI;
 
-using COMPONENTS.Controls;
 using COMPONENTS.Data;
-using COMPONENTS.Components.DataBindControl;
-using zentatro.Data;
-using zentatro.Controls;
 using COMPONENTS;
-using COMPONENTS.Attribute;
-using COMPONENTS.BaseControls;
-using COMPONENTS.Class;
 using COMPONENTS.Configuration;
-using COMPONENTS.CustomException;
-using COMPONENTS.Entries;
-using Telerik.Reporting;
 using Telerik.Web.UI;
-using zentatro.Class;
-using zentatro.Filters;
-using COMPONENTS.Components.ReportViewer;
 using zentatro.DataProviders;
 
 namespace zentatro.DataProviders

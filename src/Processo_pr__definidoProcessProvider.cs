@@ -7,15 +7,8 @@ using System.Web.UI.HtmlControls;
 using System.Data.Common;
 using COMPONENTS;
 using COMPONENTS.Data;
-using COMPONENTS.Security;
 using Settings = COMPONENTS.Configuration.Settings;
-using COMPONENTS.Controls;
-using COMPONENTS.Security.SecurityRules;
 using zentatro;
-using zentatro.Layout;
-using structures;
-using structures.ControlsDB;
-using structures.SecurityRules;
 using zentatro.DataProviders;
 
 namespace zentatro.DataProviders {

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 // ORM ***********************************************
 using COMPONENTS.Data;
 using COMPONENTS.Configuration;
-using COMPONENTS.Security;
-using COMPONENTS.Cryptography;
 namespace zentatro.DataProviders
 {
 public class torridor_tb_setorItem : GeneralDataProviderItem

@@ -3,12 +3,8 @@ using System.Collections.Generic;
 using System.Web;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Extensions;
 using System.Web.SessionState;
-using SERVICES.Locator;
 using System.Data;
-using COMPONENTS.Security;
-using COMPONENTS.Log.Services;
 
 namespace zentatro.DataProviders
 {

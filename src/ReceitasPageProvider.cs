@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Web.SessionState;
-using COMPONENTS.Extensions;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using SERVICES.Locator;
 using System.Web;
-using COMPONENTS.Security;
-using COMPONENTS.Log.Services;
 
 
 

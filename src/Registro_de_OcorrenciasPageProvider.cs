@@ -6,11 +6,6 @@ using System.Data;
 using COMPONENTS;
 using COMPONENTS.Data;
 using COMPONENTS.Configuration;
-using COMPONENTS.Reporting;
-using COMPONENTS.Extended;
-using COMPONENTS.Security;
-using COMPONENTS.Globalization;
-using zentatro.Components;
 using Telerik.Web.UI;
 
 namespace zentatro.DataProviders

@@ -8,15 +8,8 @@ using System.Data.Common;
 using System.Globalization;
 using COMPONENTS;
 using COMPONENTS.Data;
-using COMPONENTS.Security;
 using Settings = COMPONENTS.Configuration.Settings;
-using COMPONENTS.Controls;
-using COMPONENTS.Security.SecurityRules;
 using zentatro;
-using zentatro.Layout;
-using structures;
-using structures.ControlsDB;
-using structures.SecurityRules;
 using zentatro.DataProviders;
 
 namespace zentatro.DataProviders {

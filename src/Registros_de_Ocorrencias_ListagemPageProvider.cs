@@ -6,11 +6,9 @@ namespace zentatro.DataProviders
   using System.Web.Security;
   using System.Web.SessionState;
   using COMPONENTS;
-  using COMPONENTS.ApplicationBlocks.ExceptionManagement;
   using System.Data.SqlClient;
   using COMPONENTS.Configuration;
   using COMPONENTS.Data;
-  using COMPONENTS.LDAPManager;
   using System.Web.UI.HtmlControls;
   using System.Collections.Generic;
 

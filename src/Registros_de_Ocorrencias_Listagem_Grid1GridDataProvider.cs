@@ -4,10 +4,7 @@ namespace zentatro.DataProviders
 	using System.Data;
     using System.Web.UI.WebControls;
 	using System.Globalization;
-	using COMPONENTS.ApplicationBlocks.ExceptionManagement;
 	using COMPONENTS.Data;
-	using COMPONENTS.EntryManagement;
-	using COMPONENTS.LDAPManager;
 	using System.Collections.Generic;
 
 ///<summary>

@@ -10,17 +10,9 @@ using System.Data;
 using System.Data.SqlClient;
 using Microsoft.VisualBasic;
 using COMPONENTS.Data;
-using COMPONENTS.DataFactory.TableDataFactory;
-using COMPONENTS.DataFactory.FilterFactory;
-using COMPONENTS.DataFactory.TransformerFactory.HierarchyTransformer;
-using COMPONENTS.DataFactory.FilterFactory.UpdateFilter;
 using Telerik.Web.UI;
-using COMPONENTS.GenericPage;
-using COMPONENTS.ExceptionManager;
 using COMPONENTS.Configuration;
 using System.Data.OleDb;
-using zentatro.LinqEntityManager;
-using zentatro.DataEntity;
 using System.Data.Linq;
 namespace zentatro.DataProviders
 {

@@ -7,7 +7,6 @@ using System.Web.UI.HtmlControls;
 using System.Data;
 using System.Collections.Generic;
 using Telerik.Web.UI;
-using Telerik.Web.UI.Upload;
 using COMPONENTS;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;

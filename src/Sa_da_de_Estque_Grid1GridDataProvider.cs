@@ -4,20 +4,10 @@ using System.Data;
 using System.Linq;
 using System.Web;
 using System.Globalization;
-using COMPONENTS.Attribute;
-using COMPONENTS.BaseControls;
-using COMPONENTS.Class;
 using COMPONENTS.Configuration;
-using COMPONENTS.Controls.Grid;
 using COMPONENTS.Data;
-using COMPONENTS.Entries;
 using zentatro;
 using zentatro.DataProviders;
-using zentatro.Data;
-using zentatro.Controls;
-using zentatro.Class;
-using zentatro.Filters;
-using Telerik.Reporting;
 using Telerik.Web.UI;
 
 namespace zentatro.DataProviders
@@ -85,13 +75,13 @@ namespace zentatro.DataProviders
             bool vrTest = false;
             // CheckNotEmpty reads the alias filled by InitializeAlias. If that has not run, the
             // key is missing, the lookup throws, and the catch turns that into a validation error.
-            try { vrTest = zentatro.ServerValidation.CheckNotEmpty(AliasVariables["FD_CODIGO_PRODUTOField"]); }
+            try { vrTest = zentatro.DataProviders.ServerValidation.CheckNotEmpty(AliasVariables["FD_CODIGO_PRODUTOField"]); }
 			catch (System.Exception) { vrTest = false; }
 			if (vrTest == false)
 			{
 				ProviderItem.Errors.Add("ServerValidationError", "FD_CODIGO_PRODUTO não pode ser vazio!");
 			}			
-			try { vrTest = zentatro.ServerValidation.CheckNotEmpty(AliasVariables["FD_QTDE_SAIDAField"]); }
+			try { vrTest = zentatro.DataProviders.ServerValidation.CheckNotEmpty(AliasVariables["FD_QTDE_SAIDAField"]); }
 			catch (System.Exception) { vrTest = false; }
 			if (vrTest == false)
 			{

@@ -4,7 +4,6 @@ using System.Web;
 using Microsoft.VisualBasic;
 using System.Resources;
 using System.Security.Principal;
-using Telerik.Reporting.Processing;
 using System.Web.SessionState;
 using System.Web.UI.WebControls;
 
@@ -35,7 +34,7 @@ public class Status_de_Ocorr_nciasPageProvider : GeneralProvider
 	{
 		MainProvider = Provider;
 		
-		MainProvider.DataProvider = new zentatro.DataBase.torridor_tb_status_ocorrenciaDataProvider(MainProvider, MainProvider.TableName, MainProvider.DatabaseName, "PK_TB_STATUS_OCORRENCIA", "Status_de_Ocorr_ncias");
+		MainProvider.DataProvider = new zentatro.DataProviders.torridor_tb_status_ocorrenciaDataProvider(MainProvider, MainProvider.TableName, MainProvider.DatabaseName, "PK_TB_STATUS_OCORRENCIA", "Status_de_Ocorr_ncias");
 		MainProvider.DataProvider.PageProvider = this;
 
 		// The grid is created only after the main DataProvider exists, because the relation
@@ -79,7 +78,7 @@ public class Status_de_Ocorr_nciasPageProvider : GeneralProvider
 		#region Based on PageProvider's Item
 		// Compares by reference, so only the exact provider built in the constructor gets an item.
 		// Any other provider gets null.
-		if (Provider == MainProvider.DataProvider) return new zentatro.DataBase.torridor_tb_status_ocorrenciaItem(MainProvider.DatabaseName);
+		if (Provider == MainProvider.DataProvider) return new zentatro.DataProviders.torridor_tb_status_ocorrenciaItem(MainProvider.DatabaseName);
 		#endregion
 
 		return null;

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Web.UI.WebControls;
 using System.Web;
 using Microsoft.VisualBasic;
-using Telerik.Reporting.Processing;
 using System.Web.SessionState;
 
 namespace zentatro.DataProviders
@@ -23,7 +22,7 @@ public class Status_de_Ocorr_ncias_Grid1GridDataProvider : GeneralGridProvider
 	public long ID_STATUSField;
 public string DESCRICAOField;
 	
-	private zentatro.DataBase.torridor_tb_status_ocorrenciaDataProvider _DataProvider;
+	private zentatro.DataProviders.torridor_tb_status_ocorrenciaDataProvider _DataProvider;
 	
 	#endregion
 	
@@ -42,7 +41,7 @@ public string DESCRICAOField;
 	{
 		get { return _DataProvider; }
 		// A provider of any other type is stored as null, without an exception.
-		set	{ _DataProvider = value as zentatro.DataBase.torridor_tb_status_ocorrenciaDataProvider; }
+		set	{ _DataProvider = value as zentatro.DataProviders.torridor_tb_status_ocorrenciaDataProvider; }
 	}
 
 	public Status_de_Ocorr_nciasPageProvider ParentPageProvider = null;
@@ -103,7 +102,7 @@ public string DESCRICAOField;
 		
 		// Its Name, "Status_de_Ocorr_ncias_Grid1", must equal the string tested in
 		// GetDataProviderItem.
-		DataProvider = new zentatro.DataBase.torridor_tb_status_ocorrenciaDataProvider(this, TableName, DatabaseName, "PK_TB_STATUS_OCORRENCIA", "Status_de_Ocorr_ncias_Grid1");
+		DataProvider = new zentatro.DataProviders.torridor_tb_status_ocorrenciaDataProvider(this, TableName, DatabaseName, "PK_TB_STATUS_OCORRENCIA", "Status_de_Ocorr_ncias_Grid1");
 		
 		MainProvider = this;
 		
@@ -113,16 +112,16 @@ public string DESCRICAOField;
 	
 	#region DataProviderItem
 	
-	public zentatro.DataBase.torridor_tb_status_ocorrenciaItem GetDataProviderItem()
+	public zentatro.DataProviders.torridor_tb_status_ocorrenciaItem GetDataProviderItem()
 	{
-		return GetDataProviderItem(MainProvider.DataProvider) as zentatro.DataBase.torridor_tb_status_ocorrenciaItem;
+		return GetDataProviderItem(MainProvider.DataProvider) as zentatro.DataProviders.torridor_tb_status_ocorrenciaItem;
 	}
 	public override GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider)
 	{
 		#region Fill DataProviders
 		// Matching is by Name. Any other name returns null, and the typed overload then returns
 		// null as well.
-		if (Provider.Name == "Status_de_Ocorr_ncias_Grid1") return new zentatro.DataBase.torridor_tb_status_ocorrenciaItem(DatabaseName);
+		if (Provider.Name == "Status_de_Ocorr_ncias_Grid1") return new zentatro.DataProviders.torridor_tb_status_ocorrenciaItem(DatabaseName);
 		#endregion
 		
 		return null;

@@ -1,9 +1,5 @@
 using COMPONENTS;
 using COMPONENTS.Configuration;
-using COMPONENTS.DataValidation;
-using COMPONENTS.Detail;
-using COMPONENTS.Security;
-using COMPONENTS.Themes;
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -16,12 +12,7 @@ using System.Globalization;
 using System.Web.Configuration;
 using System.Diagnostics;
 using zentatro.DataProviders;
-using COMPONENTS.Data.Provider;
 using COMPONENTS.Data;
-using XForm;
-using XForm.Application;
-using XForm.Data;
-using zentatro.Pages.view_caged_tb_viagens_solicitante_py;
 
 namespace zentatro.DataProviders {
     /// <summary>

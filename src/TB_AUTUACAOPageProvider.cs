@@ -10,12 +10,8 @@ using System.Web.Security;
 using COMPONENTS;
 using COMPONENTS.Data;
 using COMPONENTS.Configuration;
-using Telerik.Reporting;
-using Telerik.Reporting.Drawing;
 using Telerik.Web.UI;
 
-using zentatro.BusinessProcess;
-using zentatro.ReportClasses;
 using zentatro.DataProviders;
 using zentatro;
 
@@ -456,7 +452,7 @@ namespace zentatro.DataProviders
             Boolean ValSucess = false;
             try
             {
-                ValSucess = COMPONENTS.ServerValidation.CheckNotEmpty(AliasVariables["AUT_UFField"]);
+                ValSucess = zentatro.DataProviders.ServerValidation.CheckNotEmpty(AliasVariables["AUT_UFField"]);
             }
             catch(Exception)
             {
@@ -468,7 +464,7 @@ namespace zentatro.DataProviders
 			// check.
 			try
             {
-                ValSucess = COMPONENTS.ServerValidation.CheckNotEmpty(AliasVariables["AUT_CIDADEField"]);
+                ValSucess = zentatro.DataProviders.ServerValidation.CheckNotEmpty(AliasVariables["AUT_CIDADEField"]);
             }
             catch(Exception)
             {

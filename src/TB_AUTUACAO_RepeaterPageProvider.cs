@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Xml.XPath;
-using gDataAccess;
 using zentatro.DataProviders;
 
 namespace zentatro.DataProviders

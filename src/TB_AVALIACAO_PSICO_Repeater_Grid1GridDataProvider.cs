@@ -6,10 +6,8 @@ using Telerik.Web.UI;
 using System.Xml.XPath;
 using COMPONENTS.Data;
 using COMPONENTS.Configuration;
-using Telerik.Reporting;
 using System.Data.SqlClient;
 using zentatro.DataProviders;
-using zentatro.DataProviders.sylenex;
 
 namespace zentatro.DataProviders {
     //zentatro/tb_avaliacao_psico

@@ -4,11 +4,8 @@ using System.Web.UI;
 using System.Web.SessionState;
 using System.Security.Cryptography;
 using System.Collections.Generic;
-using COMPONENTS.Components;
 using COMPONENTS.Data;
 using COMPONENTS.Configuration;
-using COMPONENTS.Utilities;
-using gDataAccess.Data;
 
 namespace zentatro.DataProviders
 {

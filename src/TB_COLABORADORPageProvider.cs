@@ -8,8 +8,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
 using COMPONENTS.Data;
-using zentatro.Entries;
-using zentatro.ProviderUtils;
 
 namespace zentatro.DataProviders
 {

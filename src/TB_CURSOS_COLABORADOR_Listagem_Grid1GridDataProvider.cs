@@ -7,7 +7,6 @@ using System.Data;
 using System.Xml.XPath;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Security.Cryptography;
 using Telerik.Web.UI;
 
 namespace zentatro.DataProviders

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Web;
 using System.Net.Mail;
 using System.Web.Security;
-using zentatro.DataAccess;
 using zentatro.DataProviders;
 using System.Globalization;
 

@@ -9,10 +9,7 @@ using System.Web.UI.HtmlControls;
 using System.Globalization;
 using System.Collections.Generic;
 using COMPONENTS.Data;
-using COMPONENTS.Security;
 using COMPONENTS.Configuration;
-using COMPONENTS.Exceptions;
-using COMPONENTS.Resources;
 using Telerik.Web.UI;
 namespace zentatro.DataProviders
 {
@@ -109,7 +106,7 @@ namespace zentatro.DataProviders
 		public void ExecuteSingleProcess(string ProcessName)
 		{
 			CreateProcess(ProcessName, false);
-			var ProcessToExec = new List<GDataAccess.ETL.Process>(Process.Values);
+			var ProcessToExec = new List<Process>(Process.Values);
 			if (ProcessToExec.Count > 0)
                 DataProcessEntry.ExecuteProcess(ProcessToExec, MainProvider.DataProvider.Dao);
 		}
@@ -119,26 +116,26 @@ namespace zentatro.DataProviders
 		}
 		public void CreateProcess(string ProcessName, bool AllProcess, int Pos)
 		{
-			Process = new Dictionary<string, GDataAccess.ETL.Process>();
+			Process = new Dictionary<string, Process>();
 			Process.Clear();
 		}
 		#endregion
 		#region " CreateReverseProcess "
 		public override void CreateReverseProcess(int Pos, string SituationProcess)
 		{
-			ReverseProcess = new Dictionary<string, GDataAccess.ETL.Process>();
+			ReverseProcess = new Dictionary<string, Process>();
 			ReverseProcess.Clear();
 		}
 		#endregion
 		#region " CreateEntries "
 		public override void CreateEntries(EntryCommand EntryCommand)
 		{
-			Entries = new Dictionary<string, GDataAccess.ETL.Entry>();
+			Entries = new Dictionary<string, Entry>();
 			Entries.Clear();
 		}
 		#endregion
 		#region " CreateEntriesItems "
-		public override void CreateEntriesItems(GDataAccess.ETL.Entry Entry, int vgNparc)
+		public override void CreateEntriesItems(Entry Entry, int vgNparc)
 		{
 			Entry.EntryItems.Clear();
 		}
@@ -654,7 +651,7 @@ namespace zentatro.DataProviders
 		}
 		public void CreateProcess(string ProcessName, bool AllProcess, int Pos)
 		{
-			Process = new Dictionary<string, GDataAccess.ETL.Process>();
+			Process = new Dictionary<string, Process>();
 			Process.Clear();
 			InitializeAlias(MainProvider.DataProvider.Item);
 		}
@@ -666,19 +663,19 @@ namespace zentatro.DataProviders
 		}
 		public void CreateReverseProcess(string ProcessName, bool AllProcess, int Pos, string SituationProcess)
 		{
-			ReverseProcess = new Dictionary<string, GDataAccess.ETL.Process>();
+			ReverseProcess = new Dictionary<string, Process>();
 			ReverseProcess.Clear();
 		}
 		#endregion
 		#region " CreateEntries "
 		public override void CreateEntries(EntryCommand EntryCommand)
 		{
-			Entries = new Dictionary<string, GDataAccess.ETL.Entry>();
+			Entries = new Dictionary<string, Entry>();
 			Entries.Clear();
 		}
 		#endregion
 		#region " CreateEntriesItems "
-		public override void CreateEntriesItems(GDataAccess.ETL.Entry Entry, int vgNparc)
+		public override void CreateEntriesItems(Entry Entry, int vgNparc)
 		{
 			Entry.EntryItems.Clear();
 		}

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Web.UI.WebControls;
 using System.Web.Security;
 using System.Globalization;
-using zentatro.DataAccess;
 using zentatro.DataProviders;
 namespace zentatro.DataProviders
 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Web;
 using System.Globalization;
 using COMPONENTS.Data;
-using COMPONENTS.Util;
 using Telerik.Web.UI;
 
 

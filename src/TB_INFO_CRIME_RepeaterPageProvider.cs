@@ -10,8 +10,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using Telerik.Web.UI;
-using Telerik.Reporting.Processing;
-using gDataAccess;
 using System.IO.Compression;
 
 namespace zentatro.DataProviders

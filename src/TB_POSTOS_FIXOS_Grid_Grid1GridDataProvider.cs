@@ -3,20 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Web;
 using System.Globalization;
-using COMPONENTS.Attribute;
-using COMPONENTS.BaseControls;
-using COMPONENTS.Class;
 using COMPONENTS.Configuration;
-using COMPONENTS.Controls.Grid;
 using COMPONENTS.Data;
-using COMPONENTS.Entries;
 using zentatro;
 using zentatro.DataProviders;
-using zentatro.Data;
-using zentatro.Controls;
-using zentatro.Class;
-using zentatro.Filters;
-using Telerik.Reporting;
 using Telerik.Web.UI;
 
 namespace zentatro.DataProviders

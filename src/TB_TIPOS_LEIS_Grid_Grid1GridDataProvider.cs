@@ -4,7 +4,6 @@ using System.Web;
 using System.Data;
 using System.Globalization;
 using COMPONENTS.Configuration;
-using COMPONENTS.Util;
 using COMPONENTS.Data;
 namespace zentatro.DataProviders
 {

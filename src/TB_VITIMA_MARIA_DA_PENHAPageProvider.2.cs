@@ -1,4 +1,3 @@
-using zentatro.DataAccess;
 using System;
 using System.Collections.Generic;
 using System.Web.UI;
@@ -12,7 +11,6 @@ namespace zentatro.DataProviders
 {
 public partial class TB_VITIMA_MARIA_DA_PENHAPageProvider : GeneralProvider
 {
-    public TB_VITIMA_MARIA_DA_PENHA_Grid1GridDataProvider TB_VITIMA_MARIA_DA_PENHA_Grid1Provider;
 
             
     /// <summary>

@@ -10,7 +10,6 @@ namespace zentatro.DataProviders
 {
     public partial class TB_VITIMA_MARIA_DA_PENHAPageProvider : GeneralProvider
     {
-        public TB_VITIMA_MARIA_DA_PENHA_Grid1GridDataProvider TB_VITIMA_MARIA_DA_PENHA_Grid1Provider;
 
 		/// <summary>
 		/// Links a follow-up row to the victim being edited and hands the grid every value of the

@@ -3,14 +3,12 @@ namespace zentatro.DataProviders {
     using System;
     using System.Data;
     using Telerik.Web.UI;
-    using zentatro.DataSets;
-    using zentatro.Interfaces;
     
     
     /// <summary>
     /// Provider para a tabela: TB_VITIMA_MARIA_DA_PENHA
     /// </summary>
-    public partial class TB_VITIMA_MARIA_DA_PENHAPageProvider : zentatro.Interfaces.GeneralProvider {
+    public partial class TB_VITIMA_MARIA_DA_PENHAPageProvider : zentatro.DataProviders.GeneralProvider {
         
         /// <summary>
         /// Inicia a lista de Id_tempo_vitimizacao.

@@ -1,4 +1,3 @@
-using gDataAccess;
 using Telerik.Web.UI;
 using System.Web;
 using System;

@@ -8,12 +8,10 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
-using Telerik.Web.UI.Calendar;
 using zentatro;
+using COMPONENTS;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Messaging;
-using COMPONENTS.Stored_procedures;
 
 namespace zentatro.DataProviders
 {
@@ -41,7 +39,7 @@ namespace zentatro.DataProviders
 	    {
 	    try
 	    {
-	           return this.ComboBox88Items.Find(delegate(Telerik.Web.UI.RadComboBoxDataItem i) { return i.Value == Value;}).ToDataRow();
+	           return this.ComboBox88Items.Find(delegate(RadComboBoxDataItem i) { return i.Value == Value;}).ToDataRow();
 
 	        }catch{ return null; }
 	    }
@@ -51,7 +49,7 @@ namespace zentatro.DataProviders
 	        // Filtering is a case-insensitive substring match on the item text. An empty filter,
 	        // or AllowFilter false, lists every preloaded item.
 	        if(AllowFilter && !string.IsNullOrEmpty(TextFilter)){
-	           return Utility.FillComboBoxItems(ComboBox, 15, this.ComboBox88Items.FindAll(delegate(Telerik.Web.UI.RadComboBoxDataItem c) { return c.Text.ToLower().Contains(TextFilter.ToLower());}));
+	           return Utility.FillComboBoxItems(ComboBox, 15, this.ComboBox88Items.FindAll(delegate(RadComboBoxDataItem c) { return c.Text.ToLower().Contains(TextFilter.ToLower());}));
 	        }else
 	        return Utility.FillComboBoxItems(ComboBox, 15, this.ComboBox88Items);
 	    }
@@ -60,7 +58,7 @@ namespace zentatro.DataProviders
 	    {
 	    try
 	    {
-	           return this.ComboBox89Items.Find(delegate(Telerik.Web.UI.RadComboBoxDataItem i) { return i.Value == Value;}).ToDataRow();
+	           return this.ComboBox89Items.Find(delegate(RadComboBoxDataItem i) { return i.Value == Value;}).ToDataRow();
 
 	        }catch{ return null; }
 	    }
@@ -68,7 +66,7 @@ namespace zentatro.DataProviders
 	    public bool FillComboBox89(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
 	    {
 	        if(AllowFilter && !string.IsNullOrEmpty(TextFilter)){
-	           return Utility.FillComboBoxItems(ComboBox, 15, this.ComboBox89Items.FindAll(delegate(Telerik.Web.UI.RadComboBoxDataItem c) { return c.Text.ToLower().Contains(TextFilter.ToLower());}));
+	           return Utility.FillComboBoxItems(ComboBox, 15, this.ComboBox89Items.FindAll(delegate(RadComboBoxDataItem c) { return c.Text.ToLower().Contains(TextFilter.ToLower());}));
 	        }else
 	        return Utility.FillComboBoxItems(ComboBox, 15, this.ComboBox89Items);
 	    }
@@ -77,7 +75,7 @@ namespace zentatro.DataProviders
 	    {
 	    try
 	    {
-	           return this.ComboBox90Items.Find(delegate(Telerik.Web.UI.RadComboBoxDataItem i) { return i.Value == Value;}).ToDataRow();
+	           return this.ComboBox90Items.Find(delegate(RadComboBoxDataItem i) { return i.Value == Value;}).ToDataRow();
 
 	        }catch{ return null; }
 	    }
@@ -85,7 +83,7 @@ namespace zentatro.DataProviders
 	    public bool FillComboBox90(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
 	    {
 	        if(AllowFilter && !string.IsNullOrEmpty(TextFilter)){
-	           return Utility.FillComboBoxItems(ComboBox, 15, this.ComboBox90Items.FindAll(delegate(Telerik.Web.UI.RadComboBoxDataItem c) { return c.Text.ToLower().Contains(TextFilter.ToLower());}));
+	           return Utility.FillComboBoxItems(ComboBox, 15, this.ComboBox90Items.FindAll(delegate(RadComboBoxDataItem c) { return c.Text.ToLower().Contains(TextFilter.ToLower());}));
 	        }else
 	        return Utility.FillComboBoxItems(ComboBox, 15, this.ComboBox90Items);
 	    }
@@ -94,7 +92,7 @@ namespace zentatro.DataProviders
 	    {
 	    try
 	    {
-	           return this.ComboBox91Items.Find(delegate(Telerik.Web.UI.RadComboBoxDataItem i) { return i.Value == Value;}).ToDataRow();
+	           return this.ComboBox91Items.Find(delegate(RadComboBoxDataItem i) { return i.Value == Value;}).ToDataRow();
 
 	        }catch{ return null; }
 	    }
@@ -102,7 +100,7 @@ namespace zentatro.DataProviders
 	    public bool FillComboBox91(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
 	    {
 	        if(AllowFilter && !string.IsNullOrEmpty(TextFilter)){
-	           return Utility.FillComboBoxItems(ComboBox, 15, this.ComboBox91Items.FindAll(delegate(Telerik.Web.UI.RadComboBoxDataItem c) { return c.Text.ToLower().Contains(TextFilter.ToLower());}));
+	           return Utility.FillComboBoxItems(ComboBox, 15, this.ComboBox91Items.FindAll(delegate(RadComboBoxDataItem c) { return c.Text.ToLower().Contains(TextFilter.ToLower());}));
 	        }else
 	        return Utility.FillComboBoxItems(ComboBox, 15, this.ComboBox91Items);
 	    }
@@ -111,7 +109,7 @@ namespace zentatro.DataProviders
 	    {
 	    try
 	    {
-	           return this.ComboBox92Items.Find(delegate(Telerik.Web.UI.RadComboBoxDataItem i) { return i.Value == Value;}).ToDataRow();
+	           return this.ComboBox92Items.Find(delegate(RadComboBoxDataItem i) { return i.Value == Value;}).ToDataRow();
 
 	        }catch{ return null; }
 	    }
@@ -119,7 +117,7 @@ namespace zentatro.DataProviders
 	    public bool FillComboBox92(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
 	    {
 	        if(AllowFilter && !string.IsNullOrEmpty(TextFilter)){
-	           return Utility.FillComboBoxItems(ComboBox, 15, this.ComboBox92Items.FindAll(delegate(Telerik.Web.UI.RadComboBoxDataItem c) { return c.Text.ToLower().Contains(TextFilter.ToLower());}));
+	           return Utility.FillComboBoxItems(ComboBox, 15, this.ComboBox92Items.FindAll(delegate(RadComboBoxDataItem c) { return c.Text.ToLower().Contains(TextFilter.ToLower());}));
 	        }else
 	        return Utility.FillComboBoxItems(ComboBox, 15, this.ComboBox92Items);
 	    }

@@ -4,7 +4,6 @@ namespace zentatro.DataProviders
 	using System.Web;
 	using System.Web.UI;
 	using Telerik.Web.UI;
-	using gDataAccess;
 
     /// <summary>
     /// Summary description for TB_VITIMA_MARIA_DA_PENHAPageProvider.

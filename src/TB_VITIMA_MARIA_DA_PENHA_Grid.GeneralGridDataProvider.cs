@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Telerik.Reporting;
-using Telerik.Reporting.Drawing;
 using System.Data;
 using System.Globalization;
 using System.Web;

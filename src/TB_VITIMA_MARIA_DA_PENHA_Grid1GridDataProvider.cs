@@ -3,10 +3,6 @@ using System.Globalization;
 using System.Collections.Generic;
 using System.Data;
 using System.Web;
-using DataAccess.Enumerations;
-using zentatro.DataAccess;
-using Utils;
-using Utils.TDataSetHelper;
 using zentatro;
    
 namespace zentatro.DataProviders

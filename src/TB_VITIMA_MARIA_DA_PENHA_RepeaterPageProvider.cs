@@ -10,7 +10,7 @@ namespace zentatro.DataProviders
     {
         public TB_VITIMA_MARIA_DA_PENHARepeaterDataProvider Repeater1RepeaterProvider;
         
-        public TB_VITIMA_MARIA_DA_PENHA_RepeaterPageProvider(zentatro.IGeneralDataProvider Provider)
+        public TB_VITIMA_MARIA_DA_PENHA_RepeaterPageProvider(zentatro.DataProviders.IGeneralDataProvider Provider)
         {
             MainProvider = Provider;
             // The data provider is built from the main provider's own table and database names,
@@ -409,7 +409,7 @@ namespace zentatro.DataProviders
             
             public TB_VITIMA_MARIA_DA_PENHA_RepeaterPageProvider ParentPageProvider;
             
-            public override zentatro.GeneralDataProvider DataProvider
+            public override zentatro.DataProviders.GeneralDataProvider DataProvider
             {
                 get
                 {

@@ -9,8 +9,6 @@ namespace zentatro.DataProviders
     using COMPONENTS.Data;
     using System.Collections.Generic;
     using System.Text;
-    using Telerik.Reporting;
-    using Telerik.Reporting.Processing;
 
     public class TB_VITIMA_VISITAPageProvider : GeneralProvider
     {

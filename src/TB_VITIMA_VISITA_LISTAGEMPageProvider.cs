@@ -5,7 +5,6 @@ using System.Data.Linq;
 using COMPONENTS;
 using COMPONENTS.Data;
 using COMPONENTS.Configuration;
-using COMPONENTS.Data.ClassDAO.MySql;
 using System.Collections.Generic;
 using Telerik.Web.UI;
 #pragma warning disable

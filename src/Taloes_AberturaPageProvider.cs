@@ -4,7 +4,6 @@ namespace zentatro.DataProviders
     using System.Collections.Generic;
     using System.Data;
     using System.Web;
-    using zentatro.UserControls;
     using COMPONENTS;
     using COMPONENTS.Configuration;
     using System.Linq;

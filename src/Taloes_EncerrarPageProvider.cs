@@ -9,7 +9,6 @@ using System.Data;
 using Telerik.Web.UI;
 using zentatro;
 using zentatro.DataPages;
-using zentatro.Configuration;
 using COMPONENTS;
 using COMPONENTS.Data;
 using COMPONENTS.Configuration;

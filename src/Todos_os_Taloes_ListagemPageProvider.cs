@@ -8,7 +8,6 @@ using COMPONENTS;
 using COMPONENTS.Configuration;
 using System.Net.Mail;
 using Telerik.Web.UI;
-using COMPONENTS.WebControls.Charts;
 using MySql.Data.MySqlClient;
 
 namespace zentatro.DataProviders

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Web.UI.WebControls;
 using System.Web;
 using Microsoft.VisualBasic;
-using Telerik.Reporting.Processing;
 using System.Web.SessionState;
 
 namespace zentatro.DataProviders
@@ -54,7 +53,7 @@ public long TAL_NUMERO_LOGRADOUROField;
 	/// Holds the strongly typed table provider. The DataProvider property reads and writes this
 	/// field.
 	/// </summary>
-	private zentatro.DataBase.torridor_tb_taloesDataProvider _DataProvider;
+	private zentatro.DataProviders.torridor_tb_taloesDataProvider _DataProvider;
 	
 	#endregion
 	
@@ -74,7 +73,7 @@ public long TAL_NUMERO_LOGRADOUROField;
 		get { return _DataProvider; }
 		// The "as" cast turns a provider of any other type into null without throwing. Later calls
 		// through MainProvider.DataProvider then fail at first use.
-		set	{ _DataProvider = value as zentatro.DataBase.torridor_tb_taloesDataProvider; }
+		set	{ _DataProvider = value as zentatro.DataProviders.torridor_tb_taloesDataProvider; }
 	}
 
 	public Todos_os_Taloes_ListagemPageProvider ParentPageProvider = null;
@@ -145,7 +144,7 @@ public long TAL_NUMERO_LOGRADOUROField;
 		
 		// The last argument becomes the provider's Name. GetDataProviderItem compares against that
 		// exact string.
-		DataProvider = new zentatro.DataBase.torridor_tb_taloesDataProvider(this, TableName, DatabaseName, "PK_TB_TALOES", "Todos_os_Taloes_Listagem_Grid1");
+		DataProvider = new zentatro.DataProviders.torridor_tb_taloesDataProvider(this, TableName, DatabaseName, "PK_TB_TALOES", "Todos_os_Taloes_Listagem_Grid1");
 		
 		MainProvider = this;
 		
@@ -157,16 +156,16 @@ public long TAL_NUMERO_LOGRADOUROField;
 	
 	#region DataProviderItem
 	
-	public zentatro.DataBase.torridor_tb_taloesItem GetDataProviderItem()
+	public zentatro.DataProviders.torridor_tb_taloesItem GetDataProviderItem()
 	{
-		return GetDataProviderItem(MainProvider.DataProvider) as zentatro.DataBase.torridor_tb_taloesItem;
+		return GetDataProviderItem(MainProvider.DataProvider) as zentatro.DataProviders.torridor_tb_taloesItem;
 	}
 	public override GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider)
 	{
 		#region Fill DataProviders
 		// Matching is by Name, not by reference. Renaming the provider in the constructor without
 		// changing this string makes every lookup return null.
-		if (Provider.Name == "Todos_os_Taloes_Listagem_Grid1") return new zentatro.DataBase.torridor_tb_taloesItem(DatabaseName);
+		if (Provider.Name == "Todos_os_Taloes_Listagem_Grid1") return new zentatro.DataProviders.torridor_tb_taloesItem(DatabaseName);
 		#endregion
 		
 		return null;

@@ -5,9 +5,8 @@ using System.Data;
 using System.Web.Profile;
 using System.Web.Security;
 using System.Configuration;
-using Telerik.Web;
 using Telerik.Web.UI;
-using Telerik.Web.UI.GridExcelBuilder;
+using COMPONENTS;
 using COMPONENTS.Data;
 
 namespace zentatro.DataProviders

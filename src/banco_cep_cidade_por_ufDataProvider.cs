@@ -2,9 +2,6 @@ namespace zentatro.DataProviders
 {
     using System.Collections.Generic;
     using Telerik.Web.UI;
- 	using Utility = zentatro.PersistenceClasses.Utility; 
-    using CompanySetting = zentatro.PersistenceClasses.CompanySetting;
-    using SqlFilter = zentatro.PersistenceClasses.SqlFilter;
     using COMPONENTS.Data;
 
     public class banco_cep_cidade_por_ufDataProvider : GeneralDataProvider

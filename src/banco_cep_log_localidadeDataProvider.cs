@@ -1,13 +1,9 @@
 #pragma warning disable 109
 using System.Collections.Generic;
 using System.Web;
-using COMPONENTS.GMC.ExcelWriter;
 using COMPONENTS.Data;
 using COMPONENTS.Configuration;
 using Microsoft.Reporting.WebForms;
-using Telerik.Reporting;
-using EXCEL;
-using gDataAccess;
 
 
 namespace zentatro.DataProviders

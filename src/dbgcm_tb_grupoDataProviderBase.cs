@@ -3,8 +3,6 @@ using System.Configuration;
 using System.Collections.Generic;
 using COMPONENTS;
 using COMPONENTS.Data;
-using COMPONENTS.Collections;
-using COMPONENTS.Security;
 using COMPONENTS.Configuration;
 using System.Web.SessionState;
 using System.Data.SqlTypes;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Net.Mail;
-using GeneralFunctions;
 
 /// <summary>
 /// Builds and sends the support e-mail through SMTP. When no recipients are given, it falls back to
@@ -110,7 +109,7 @@ public class emailEmailProvider
     {
         get
         {
-            return "smtp.gmail.com".ToString();
+            return (System.Configuration.ConfigurationManager.AppSettings["Smtp"] ?? "smtp.gmail.com").ToString();
         }
     }
     /*Porta*/
@@ -118,7 +117,7 @@ public class emailEmailProvider
     {
         get
         {
-            return Convert.ToInt32("495");
+            return Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings["Porta"] ?? "495");
         }
     }
     /*SLL*/
@@ -126,7 +125,7 @@ public class emailEmailProvider
     {
         get
         {
-            string Valor = "sim";
+            string Valor = System.Configuration.ConfigurationManager.AppSettings["SSL"] ?? "sim";
             return Valor.Equals("sim", StringComparison.OrdinalIgnoreCase) || Valor.Equals("true", StringComparison.OrdinalIgnoreCase);
         }
     }

@@ -1,5 +1,4 @@
 using System.Net.Mail;
-using GeneralFunctions;
 
 /// <summary>
 /// Entry point that sends with a fresh provider, so it always goes to the default recipient with no

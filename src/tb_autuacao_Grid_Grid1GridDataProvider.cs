@@ -1,4 +1,3 @@
-using GeneralFunctions;
 using System;
 using System.Collections.Generic;
 using System.Data;

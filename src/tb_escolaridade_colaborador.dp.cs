@@ -8,7 +8,6 @@ using System.Web.UI.WebControls.WebParts;
 using Telerik.Web.UI;
 using COMPONENTS;
 using COMPONENTS.Configuration;
-using COMPONENTS.Security;
 using COMPONENTS.Data;
 
 namespace zentatro.DataProviders

@@ -6,7 +6,6 @@ namespace zentatro.DataProviders
     using System.Web.UI.WebControls;
     using System.Data;
     using System.Security.Cryptography;
-    using gDataAccess;
     using zentatro;
         
     public class tb_mat_belico_Grid_Grid1GridDataProvider : GeneralGridProvider {

@@ -2,7 +2,6 @@ using System;
 using zentatro.DataProviders;
 using COMPONENTS.Data;
 using Telerik.Web.UI;
-using Telerik.Web.UI.GridExcelBuilder;
 using System.Collections.Generic;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;

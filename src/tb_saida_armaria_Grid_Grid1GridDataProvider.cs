@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Web.UI;
-using DbObjConverter;
 using System.Data;
 using System.Data.SqlClient;
 using System.CodeDom;

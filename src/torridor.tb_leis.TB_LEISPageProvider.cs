@@ -5,12 +5,9 @@ using System.Web;
 using System.Collections.Generic;
 using System.Web.Configuration;
 
-using Telerik.Web;
 using Telerik.Web.UI;
-using GDataAccess.Misc;
 using COMPONENTS;
 using COMPONENTS.Data;
-using COMPONENTS.Common;
 using COMPONENTS.Configuration;
 
 namespace zentatro.DataProviders

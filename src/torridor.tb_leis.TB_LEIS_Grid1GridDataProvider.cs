@@ -5,11 +5,8 @@ using System.Web;
 using System.Collections.Generic;
 using System.Web.Configuration;
 
-using Telerik.Web;
 using Telerik.Web.UI;
-using GDataAccess.Misc;
 using COMPONENTS.Data;
-using COMPONENTS.Common;
 using COMPONENTS.Configuration;
 
 

@@ -8,8 +8,6 @@ using System.Data.Linq;
 using System.Collections.Generic;
 
 using COMPONENTS.Configuration;
-using COMPONENTS.Web.UI;
-using COMPONENTS.Web.UI.PDFBuilder;
 using COMPONENTS.Data;
 
 namespace zentatro.DataProviders {

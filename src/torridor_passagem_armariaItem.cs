@@ -7,9 +7,8 @@ using System.Web.UI.WebControls.WebParts;
 using System.Data.Linq;
 using System.Collections.Generic;
 
+using COMPONENTS;
 using COMPONENTS.Configuration;
-using COMPONENTS.Web.UI;
-using COMPONENTS.Web.UI.PDFBuilder;
 using COMPONENTS.Data;
 
 namespace zentatro.DataProviders {

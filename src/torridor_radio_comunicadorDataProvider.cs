@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using gDataAccess;
 using System.Data.SqlClient;
 using COMPONENTS;
 using COMPONENTS.Configuration;

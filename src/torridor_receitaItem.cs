@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using COMPONENTS;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Metadata;
 
 namespace zentatro.DataProviders
 {

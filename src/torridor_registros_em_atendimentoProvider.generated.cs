@@ -8,7 +8,6 @@ using System.Resources;
 
 using COMPONENTS.Data;
 using zentatro.DataProviders;
-using WebDBSRV;
 
 
 namespace zentatro.DataProviders

@@ -3,8 +3,6 @@ namespace zentatro.DataProviders
     using System;
     using System.Collections.Generic;
     using Telerik.Web.UI;
- 	using Utility = zentatro.PersistenceClasses.Utility; 
-    using CompanySetting = zentatro.PersistenceClasses.CompanySetting;
     using DataProviders;
     using COMPONENTS.Data;
      

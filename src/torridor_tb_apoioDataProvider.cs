@@ -2,13 +2,9 @@
 using System.Collections.Generic;
 using System.Web;
 using COMPONENTS;
-using COMPONENTS.GMC.ExcelWriter;
 using COMPONENTS.Data;
 using COMPONENTS.Configuration;
 using Microsoft.Reporting.WebForms;
-using Telerik.Reporting;
-using EXCEL;
-using gDataAccess;
 
 
 namespace zentatro.DataProviders

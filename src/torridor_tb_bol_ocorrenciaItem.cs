@@ -5,7 +5,6 @@ using COMPONENTS;
 using COMPONENTS.Configuration;
 using System.Net.Mail;
 using MySql.Data.MySqlClient;
-using COMPONENTS.WebControls.Charts;
 using Telerik.Web.UI;
 
 namespace zentatro.DataProviders

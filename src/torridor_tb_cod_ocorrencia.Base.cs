@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Telerik.Web.UI;
 using System.Data.SqlClient;
 using System.Web;
-using Telerik.Web.UI.GridExcelBuilder;
 
 using COMPONENTS;
 using COMPONENTS.Data;

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using System.Web;
 using Telerik.Web.UI;
-using Telerik.Reporting;
 using COMPONENTS;
 using COMPONENTS.Configuration;
-using COMPONENTS.Security;
 using COMPONENTS.Data;
 
 namespace zentatro.DataProviders

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Web;
 using zentatro.DataProviders;
 using COMPONENTS.Configuration;
-using COMPONENTS.Globalization;
 using COMPONENTS;
 using COMPONENTS.Data;
 

@@ -3,8 +3,6 @@ namespace zentatro.DataProviders {
     using System.Web;
     using COMPONENTS.Data;
     using COMPONENTS.Configuration;
-    using Telerik.Reporting;
-    using Telerik.Reporting.Drawing;
     
     
     /// <summary>

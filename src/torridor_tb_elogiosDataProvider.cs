@@ -10,9 +10,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using COMPONENTS;
-using COMPONENTS.Controls;
 using COMPONENTS.Data;
-using COMPONENTS.Data.DataExpressions;
 namespace zentatro.DataProviders
 {
     /// <summary>

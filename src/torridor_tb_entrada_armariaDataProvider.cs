@@ -7,9 +7,6 @@ namespace zentatro.DataProviders
 	using COMPONENTS.Data;
 	using COMPONENTS.Configuration;
 	
-		using COMPONENTS.WebControls;
-		using COMPONENTS.Utils;
-		using COMPONENTS.BaseClasses;
 	/// <summary>
 	/// Record for one armoury entry, keyed by ID_ENT_ARMARIA, with text, date and memo columns.
 	/// </summary>

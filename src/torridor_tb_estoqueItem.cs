@@ -2,10 +2,7 @@ using System.Collections.Generic;
 using System.Web;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using SERVICES.Locator;
-using COMPONENTS.Security;
 using System.Configuration;
-using COMPONENTS.Log.Services;
 using System.Web.SessionState;
 
 namespace zentatro.DataProviders

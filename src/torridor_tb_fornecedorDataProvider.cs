@@ -6,8 +6,6 @@ using Telerik.Web.UI;
 
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Data.Campo;
-using COMPONENTS.Util;
 
 namespace zentatro.DataProviders
 {

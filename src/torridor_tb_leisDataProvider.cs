@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Web;
 using COMPONENTS;
 using COMPONENTS.Configuration;
-using COMPONENTS.Util;
 using COMPONENTS.Data;
 namespace zentatro.DataProviders
 {

@@ -3,8 +3,6 @@ namespace zentatro.DataProviders {
 	using COMPONENTS;
 	using COMPONENTS.Configuration;
 	using COMPONENTS.Data;
-    using COMPONENTS.Communication;
-    using COMPONENTS.Logging;
     using System.Web;
     
     /// <summary>

@@ -7,22 +7,12 @@ using System.Web.UI.WebControls.WebParts;
 
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Data.Filtering;
-using COMPONENTS.Security;
-using COMPONENTS.Util;
-using COMPONENTS.Globalization;
 
 
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using MySql.Data.MySqlClient;
 
-using Telerik.Reporting;
-using Telerik.Reporting.Drawing;
-using Telerik.Reporting.Processing;
-using Telerik.Reporting.Design;
-using Telerik.Reporting.Map;
-using Telerik.Reporting.Charting;
 
 namespace zentatro.DataProviders
 {

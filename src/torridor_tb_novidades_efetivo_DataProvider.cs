@@ -7,7 +7,6 @@ namespace zentatro.DataProviders
 	using COMPONENTS;
 	using COMPONENTS.Data;
 	using COMPONENTS.Configuration;
-	using COMPONENTS.Data.Entity;
 
 	/// <summary>
 	/// Row item for table tb_novidades_efetivo; its data access object is created lazily from the

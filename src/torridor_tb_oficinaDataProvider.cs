@@ -1,17 +1,8 @@
 using System.Collections.Generic;
 using System.Web;
 using COMPONENTS;
-using COMPONENTS.Web;
-using COMPONENTS.Web.UI;
-using COMPONENTS.Web.Controls;
-using COMPONENTS.Web.Security;
-using COMPONENTS.Encryption;
-using COMPONENTS.Tools;
 using COMPONENTS.Data;
-using COMPONENTS.Charts;
-using COMPONENTS.Management;
 using COMPONENTS.Configuration;
-using Telerik.Reporting;
 
 
 

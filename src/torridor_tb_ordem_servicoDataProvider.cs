@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Data.Schema;
-using COMPONENTS.Util;
-using COMPONENTS.Web.UI;
 
 namespace zentatro.DataProviders
 {

@@ -1,12 +1,10 @@
 using System;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Util;
 
 namespace zentatro.DataProviders
 {
     using System.Collections.Generic;
-    using COMPONENTS.Web.UI;
     
     /// <summary>
     /// Row item for the service order table. Fields holds either every column or only the requested

@@ -7,9 +7,6 @@ namespace zentatro.DataProviders
 	using COMPONENTS.Data;
 	using COMPONENTS.Configuration;
 	
-		using COMPONENTS.WebControls;
-		using COMPONENTS.Utils;
-		using COMPONENTS.BaseClasses;
 	/// <summary>
 	/// Record for one patrol map assignment, keyed by ID_OM; every other column is a LongField.
 	/// </summary>

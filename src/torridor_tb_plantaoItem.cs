@@ -7,17 +7,7 @@ using System.Web.UI.WebControls.WebParts;
 
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Data.Filtering;
-using COMPONENTS.Security;
-using COMPONENTS.Util;
-using COMPONENTS.Globalization;
 
-using Telerik.Reporting;
-using Telerik.Reporting.Drawing;
-using Telerik.Reporting.Processing;
-using Telerik.Reporting.Design;
-using Telerik.Reporting.Map;
-using Telerik.Reporting.Charting;
 
 namespace zentatro.DataProviders
 {

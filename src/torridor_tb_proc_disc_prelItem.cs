@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Web;
 using COMPONENTS.Configuration;
-using COMPONENTS.Globalization;
 using COMPONENTS;
 using COMPONENTS.Data;
 

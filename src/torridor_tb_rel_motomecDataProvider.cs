@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using Telerik.Reporting;
-using Telerik.Reporting.Drawing;
 using COMPONENTS;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;

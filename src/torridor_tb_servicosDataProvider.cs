@@ -2,14 +2,8 @@ using System;
 using System.Configuration;
 using System.Collections.Generic;
 
-using COMPONENTS.Component.TypeForm;
-using COMPONENTS.Class;
-using COMPONENTS.Components.DataBindControl;
-using COMPONENTS.Constants;
 using COMPONENTS.Data;
 using COMPONENTS.Configuration;
-using COMPONENTS.Controls.Grid;
-using zentatro.Data;
 using zentatro.DataProviders;
 
 namespace zentatro.DataProviders

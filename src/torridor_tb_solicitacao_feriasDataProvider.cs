@@ -6,8 +6,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.Configuration;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Security;
-using gdaObjects.Providers;
 using zentatro.DataProviders;
 
 namespace zentatro.DataProviders

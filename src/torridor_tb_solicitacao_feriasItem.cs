@@ -5,8 +5,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Security;
-using gdaObjects.Providers;
 using zentatro.DataProviders;
 
 namespace zentatro.DataProviders

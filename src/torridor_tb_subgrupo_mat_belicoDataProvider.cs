@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using COMPONENTS.Data;
-using COMPONENTS.Data.Web;
 #pragma warning disable 1591 // Disable warnning about missing XML for Public Members
 
 namespace zentatro.DataProviders

@@ -9,9 +9,6 @@ using Telerik.Web.UI;
 using COMPONENTS;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Collections;
-using COMPONENTS.Security.Cryptography;
-using zentatro.Util;
 
 namespace zentatro.DataProviders {
 #region torridor_tb_torridorItem

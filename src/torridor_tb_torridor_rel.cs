@@ -6,13 +6,10 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using zentatro;
-using zentatro.Resources;
 using COMPONENTS;
 using COMPONENTS.Data;
-using COMPONENTS.Data.SQLFactory.MySQL;
 using COMPONENTS.Configuration;
 using Telerik.Web.UI;
-using Telerik.Web.UI.Upload;
 using System.Collections.Generic;
 
 namespace zentatro.DataProviders

@@ -1,13 +1,11 @@
 using COMPONENTS;
 using COMPONENTS.Data;
-using COMPONENTS.Data.Provider;
 using System.Collections.Generic;
 using System.Web;
 using System.Web.UI;
 using System.Web.Configuration;
 using Telerik.Web.UI;
 using COMPONENTS.Configuration;
-using zentatro.Pages.tb_vitima_maria_da_penha;
 
 namespace zentatro.DataProviders
 {

@@ -2,9 +2,9 @@
 using System.Web;
 using System.Collections.Generic;
 
+using COMPONENTS;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Data.MySql;
 
 namespace zentatro.DataProviders
 {

@@ -1,5 +1,4 @@
 using COMPONENTS.Data;
-using COMPONENTS.Schema;
 using System.Collections.Generic;
 
 namespace zentatro.DataProviders { 

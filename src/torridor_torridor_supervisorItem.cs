@@ -1,6 +1,5 @@
 using COMPONENTS;
 using COMPONENTS.Configuration;
-using COMPONENTS.Schema;
 using System.Collections.Generic;
 using System.Data.Common;
 using COMPONENTS.Data;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Web;
-using Telerik.Reporting;
 using COMPONENTS;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using COMPONENTS;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Service;
 
 namespace zentatro.DataProviders
 {

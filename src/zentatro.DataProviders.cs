@@ -4,7 +4,6 @@ using System.Web;
 using Telerik.Web.UI;
 using System.Web.UI.WebControls;
 
-using WebDashBoard;
 
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using System.Globalization;
-using gDataAccess.Queryes;
 
 namespace zentatro
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Web;
-using Telerik.Reporting;
 
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using Microsoft.Reporting.WebForms;
 using COMPONENTS.Configuration;
 using COMPONENTS.Data;
-using COMPONENTS.Valledor;
+using Utility = zentatro.DataProviders.Utility;
 
 namespace zentatro.Reports
 {

@@ -3,7 +3,6 @@ namespace zentatro.Reports {
     using System.Collections.Generic;
     using System.Collections.Specialized;
     using Microsoft.Reporting.WebForms;
-    using COMPONENTS.Communication;
     using System.Data.SqlClient;
     using System.Web;
     using System.Web.Security;
@@ -11,6 +10,7 @@ namespace zentatro.Reports {
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
+    using Utility = zentatro.DataProviders.Utility;
 
     /// <summary>
     /// Base for report pages: checks login and view rights, then binds every report data provider

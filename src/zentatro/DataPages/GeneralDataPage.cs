@@ -1,0 +1,785 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Data;
+using System.Reflection;
+using System.Text;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using COMPONENTS.Data;
+using Telerik.Web.UI;
+using zentatro.DataProviders;
+
+namespace zentatro.DataPages
+{
+	/// <summary>
+	/// The page of every screen. Pages/&lt;Screen&gt;.aspx inherits it and names its table and database
+	/// in the @Page directive (TableName="tb_x" DatabaseName="torridor"); the page creates
+	/// zentatro.DataProviders.&lt;Screen&gt;PageProvider with itself as the IGeneralDataProvider and
+	/// builds its controls in code: one input per field of the main item, a dropdown per
+	/// Fill… method of the provider, the record buttons, each grid provider as a table with a row
+	/// editor and each list provider paged with RepeaterPagerControler.
+	/// </summary>
+	public class GeneralDataPage : Page, IGeneralDataProvider
+	{
+		/// <summary>
+		/// Rows per page of a list provider, and the number of page buttons in its pager.
+		/// </summary>
+		private const int ListPageSize = 10;
+		private const int ListPagerButtons = 5;
+
+		/// <summary>
+		/// Prefixes stripped from a Fill… method's name to guess the field its dropdown fills.
+		/// </summary>
+		private static readonly string[] FillPrefixes = new string[] { "ComboBox", "Combobox", "Combo", "TextBox", "Textbox", "Txt" };
+
+		private string _TableName = "";
+		private string _DatabaseName = "";
+
+		public string TableName
+		{
+			get { return _TableName; }
+			set { _TableName = value; }
+		}
+
+		public string DatabaseName
+		{
+			get { return _DatabaseName; }
+			set { _DatabaseName = value; }
+		}
+
+		/// <summary>
+		/// Which field of this page's item feeds each auxiliary provider's key parameters, as
+		/// "ProviderName:PARAMETER=FIELD,PARAMETER=FIELD;ProviderName:…" (set in the @Page directive
+		/// of the screens whose provider calls MainProvider.SetParametersValues).
+		/// </summary>
+		public string AuxKeys { get; set; }
+
+		public GeneralDataProvider DataProvider { get; set; }
+
+		/// <summary>
+		/// The screen's page provider, created in OnInit.
+		/// </summary>
+		public GeneralProvider PageProvider { get; private set; }
+
+		/// <summary>
+		/// Insert while a new record is typed, Edit while a stored one is shown.
+		/// </summary>
+		public FormStateEnum PageState
+		{
+			get { return ViewState["PageState"] == null ? FormStateEnum.Navigation : (FormStateEnum)(int)ViewState["PageState"]; }
+			set { ViewState["PageState"] = (int)value; }
+		}
+
+		private string ScreenName;
+		private Dictionary<string, FieldBase> MainFields;
+		private readonly Dictionary<string, TextBox> FieldInputs = new Dictionary<string, TextBox>();
+		private readonly List<MethodInfo> FillMethods = new List<MethodInfo>();
+		private readonly Dictionary<string, RadComboBox> Combos = new Dictionary<string, RadComboBox>();
+		private readonly Dictionary<string, DropDownList> ComboTargets = new Dictionary<string, DropDownList>();
+		private readonly List<FieldInfo> Grids = new List<FieldInfo>();
+		private readonly List<FieldInfo> Lists = new List<FieldInfo>();
+		private readonly Dictionary<string, Literal> ListTables = new Dictionary<string, Literal>();
+		private readonly Dictionary<string, Panel> ListPagers = new Dictionary<string, Panel>();
+		private readonly Dictionary<string, Literal> GridTables = new Dictionary<string, Literal>();
+		private readonly Dictionary<string, TextBox> RowInputs = new Dictionary<string, TextBox>();
+		private readonly List<string> Messages = new List<string>();
+		private Literal RecordInfo;
+		private Literal ErrorList;
+
+		/// <summary>
+		/// The grid field and row (0-based, or "new") that the row editor shows, from ?grid=&amp;row=.
+		/// </summary>
+		private string EditGrid;
+		private string EditRow;
+
+		protected override void OnInit(EventArgs e)
+		{
+			// HttpContext.GetLocalResourceObject on Mono takes only a rooted path, and the providers
+			// pass AppRelativeVirtualPath ("~/Pages/X.aspx") to it.
+			AppRelativeVirtualPath = VirtualPathUtility.ToAbsolute(AppRelativeVirtualPath);
+			Utility.CheckAuthentication(this, false);
+			base.OnInit(e);
+
+			ScreenName = System.IO.Path.GetFileNameWithoutExtension(Request.Path);
+			Type ProviderType = typeof(GeneralProvider).Assembly.GetType("zentatro.DataProviders." + ScreenName + "PageProvider", true);
+			try
+			{
+				PageProvider = (GeneralProvider)Activator.CreateInstance(ProviderType, new object[] { this });
+			}
+			catch (TargetInvocationException ex)
+			{
+				throw ex.InnerException;
+			}
+			MainFields = DataProvider.CreateItemFields();
+			foreach (FieldInfo Field in ProviderType.GetFields(BindingFlags.Public | BindingFlags.Instance))
+			{
+				if (typeof(GeneralGridProvider).IsAssignableFrom(Field.FieldType))
+					Grids.Add(Field);
+				else if (typeof(GeneralListControlProvider).IsAssignableFrom(Field.FieldType))
+					Lists.Add(Field);
+			}
+			foreach (MethodInfo Method in ProviderType.GetMethods(BindingFlags.Public | BindingFlags.Instance))
+			{
+				ParameterInfo[] Params = Method.GetParameters();
+				if (Method.Name.StartsWith("Fill") && !Method.Name.StartsWith("FillGrid") && (Params.Length == 4 || Params.Length == 5) && Params[0].ParameterType == typeof(RadComboBox))
+					FillMethods.Add(Method);
+			}
+			FillMethods.Sort(delegate (MethodInfo a, MethodInfo b) { return a.MetadataToken.CompareTo(b.MetadataToken); });
+			EditGrid = Request.QueryString["grid"];
+			EditRow = Request.QueryString["row"];
+			BuildControls();
+		}
+
+		/// <summary>
+		/// Builds the document: header, errors, the main item's inputs, dropdowns, buttons, grids
+		/// and lists.
+		/// </summary>
+		private void BuildControls()
+		{
+			string Title = ScreenName.Replace("_", " ");
+			Controls.Add(new LiteralControl("<!DOCTYPE html>\n<html>\n<head><meta charset=\"utf-8\" /><title>" + HttpUtility.HtmlEncode(Title) + "</title>"
+				+ "<style>body{font-family:sans-serif;margin:1em} table.g{border-collapse:collapse} table.g td,table.g th{border:1px solid #999;padding:2px 6px}"
+				+ " .errors{color:red} td.l{text-align:right;padding-right:6px}</style></head>\n<body>\n"
+				+ "<p><a href=\"" + ResolveUrl("~/Default.aspx") + "\">Menu</a> | <a href=\"" + ResolveUrl("~/Login.aspx") + "?sair=1\">Sair</a></p>\n"
+				+ "<h1>" + HttpUtility.HtmlEncode(Title) + "</h1>\n"));
+			HtmlForm Form = new HtmlForm();
+			Form.ID = "form1";
+			Controls.Add(Form);
+			Controls.Add(new LiteralControl("\n</body>\n</html>\n"));
+
+			ErrorList = new Literal();
+			Form.Controls.Add(ErrorList);
+			RecordInfo = new Literal();
+			Form.Controls.Add(RecordInfo);
+
+			Form.Controls.Add(new LiteralControl("<table>"));
+			foreach (FieldBase Field in MainFields.Values)
+			{
+				Form.Controls.Add(new LiteralControl("<tr><td class=\"l\">" + HttpUtility.HtmlEncode(FieldLabel(Field)) + "</td><td>"));
+				if (!(Field is BinaryField))
+				{
+					TextBox Input = NewInput("F_" + Field.Name, Field);
+					FieldInputs.Add(Field.Name, Input);
+					Form.Controls.Add(Input);
+				}
+				Form.Controls.Add(new LiteralControl("</td></tr>\n"));
+			}
+			Form.Controls.Add(new LiteralControl("</table>\n"));
+
+			if (FillMethods.Count > 0)
+			{
+				Form.Controls.Add(new LiteralControl("<h3>Listas</h3><table>"));
+				foreach (MethodInfo Method in FillMethods)
+				{
+					RadComboBox Combo = new RadComboBox();
+					Combo.ID = "C_" + Method.Name;
+					Combos.Add(Method.Name, Combo);
+					DropDownList Target = new DropDownList();
+					Target.ID = "T_" + Method.Name;
+					Target.Items.Add(new ListItem("(campo)", ""));
+					foreach (string Name in MainFields.Keys)
+						Target.Items.Add(new ListItem(Name, Name));
+					ComboTargets.Add(Method.Name, Target);
+					Form.Controls.Add(new LiteralControl("<tr><td class=\"l\">" + HttpUtility.HtmlEncode(Method.Name.Substring(4)) + "</td><td>"));
+					Form.Controls.Add(Combo);
+					Form.Controls.Add(new LiteralControl(" &rarr; "));
+					Form.Controls.Add(Target);
+					Form.Controls.Add(new LiteralControl("</td></tr>\n"));
+				}
+				Form.Controls.Add(new LiteralControl("</table>\n"));
+			}
+
+			Form.Controls.Add(new LiteralControl("<p>"));
+			AddButton(Form, "Novo", New_Click);
+			AddButton(Form, "Salvar", Save_Click);
+			AddButton(Form, "Excluir", Delete_Click).OnClientClick = "return confirm('Excluir o registro?');";
+			AddButton(Form, "Primeiro", delegate (object s, EventArgs a) { Move(FormPositioningEnum.First); });
+			AddButton(Form, "Anterior", delegate (object s, EventArgs a) { Move(FormPositioningEnum.Previous); });
+			AddButton(Form, "Próximo", delegate (object s, EventArgs a) { Move(FormPositioningEnum.Next); });
+			AddButton(Form, "Último", delegate (object s, EventArgs a) { Move(FormPositioningEnum.Last); });
+			Form.Controls.Add(new LiteralControl("</p>\n"));
+
+			foreach (FieldInfo GridField in Grids)
+			{
+				Form.Controls.Add(new LiteralControl("<h3>" + HttpUtility.HtmlEncode(GridField.Name) + "</h3>"));
+				Literal Table = new Literal();
+				GridTables.Add(GridField.Name, Table);
+				Form.Controls.Add(Table);
+				if (GridField.Name == EditGrid)
+					BuildRowEditor(Form, (GeneralGridProvider)GridField.GetValue(PageProvider));
+			}
+
+			foreach (FieldInfo ListField in Lists)
+			{
+				Form.Controls.Add(new LiteralControl("<h3>" + HttpUtility.HtmlEncode(ListField.Name) + "</h3>"));
+				Literal Table = new Literal();
+				ListTables.Add(ListField.Name, Table);
+				Form.Controls.Add(Table);
+				Panel Pager = new Panel();
+				Pager.ID = "P_" + ListField.Name;
+				string ListName = ListField.Name;
+				for (int i = 1; i <= ListPagerButtons + 4; i++)
+				{
+					Button PageButton = new Button();
+					PageButton.ID = "__" + Pager.ID + "__Button" + i;
+					PageButton.Visible = false;
+					PageButton.Click += delegate (object s, EventArgs a) { ListPage_Click(ListName, ((Button)s).CommandArgument); };
+					Pager.Controls.Add(PageButton);
+				}
+				ListPagers.Add(ListField.Name, Pager);
+				Form.Controls.Add(Pager);
+			}
+		}
+
+		/// <summary>
+		/// The editor of one grid row: a TextBox per column and save / delete / cancel buttons.
+		/// </summary>
+		private void BuildRowEditor(Control Form, GeneralGridProvider Grid)
+		{
+			Form.Controls.Add(new LiteralControl("<fieldset><legend>" + (EditRow == "new" ? "Nova linha" : "Linha " + HttpUtility.HtmlEncode(EditRow)) + "</legend><table>"));
+			foreach (FieldBase Field in Grid.DataProvider.CreateItemFields().Values)
+			{
+				Form.Controls.Add(new LiteralControl("<tr><td class=\"l\">" + HttpUtility.HtmlEncode(FieldLabel(Field)) + "</td><td>"));
+				if (!(Field is BinaryField))
+				{
+					TextBox Input = NewInput("R_" + Field.Name, Field);
+					RowInputs.Add(Field.Name, Input);
+					Form.Controls.Add(Input);
+				}
+				Form.Controls.Add(new LiteralControl("</td></tr>\n"));
+			}
+			Form.Controls.Add(new LiteralControl("</table>"));
+			AddButton(Form, "Salvar linha", RowSave_Click);
+			if (EditRow != "new")
+				AddButton(Form, "Excluir linha", RowDelete_Click).OnClientClick = "return confirm('Excluir a linha?');";
+			AddButton(Form, "Cancelar", delegate (object s, EventArgs a) { Response.Redirect(PageUrl(null, null)); });
+			Form.Controls.Add(new LiteralControl("</fieldset>\n"));
+		}
+
+		private static string FieldLabel(FieldBase Field)
+		{
+			return string.IsNullOrEmpty(Field.Caption) ? Field.Name : Field.Caption;
+		}
+
+		private static TextBox NewInput(string ID, FieldBase Field)
+		{
+			TextBox Input = new TextBox();
+			Input.ID = ID;
+			if (Field is MemoField)
+			{
+				Input.TextMode = TextBoxMode.MultiLine;
+				Input.Rows = 3;
+				Input.Columns = 60;
+			}
+			else
+			{
+				Input.Columns = 40;
+			}
+			return Input;
+		}
+
+		private static Button AddButton(Control Parent, string Text, EventHandler Click)
+		{
+			Button NewButton = new Button();
+			NewButton.ID = "B_" + Parent.Controls.Count;
+			NewButton.Text = Text;
+			NewButton.Click += Click;
+			Parent.Controls.Add(NewButton);
+			return NewButton;
+		}
+
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
+			if (!IsPostBack)
+			{
+				string Id = Request.QueryString["id"];
+				if (!string.IsNullOrEmpty(Id) && !string.IsNullOrEmpty(DataProvider.IndexName))
+					DataProvider.FindRecord(DataProvider.IndexName, false, Id.Split('|'));
+				else if (!string.IsNullOrEmpty(Request.QueryString["pos"]))
+					DataProvider.SelectItem(int.Parse(Request.QueryString["pos"]), FormPositioningEnum.Current);
+				if (DataProvider.Item == null)
+					DataProvider.SelectItem(1, FormPositioningEnum.First);
+				ShowItem();
+				if (EditGrid != null)
+					ShowRow();
+			}
+			else if (PageState == FormStateEnum.Edit)
+			{
+				RestoreItem();
+			}
+		}
+
+		/// <summary>
+		/// Selects again, on a postback, the record shown before it: by its key, else by position.
+		/// </summary>
+		private void RestoreItem()
+		{
+			string[] Key = ViewState["Key"] as string[];
+			if (Key != null && !string.IsNullOrEmpty(DataProvider.IndexName))
+				DataProvider.FindRecord(DataProvider.IndexName, false, Key);
+			else if (ViewState["Pos"] != null)
+				DataProvider.SelectItem((int)ViewState["Pos"], FormPositioningEnum.Current);
+		}
+
+		/// <summary>
+		/// Selects the record with Item's key values.
+		/// </summary>
+		private void FindByKey(GeneralDataProviderItem Item)
+		{
+			string[] KeyFields = DataProvider.GetUniqueKeyFields();
+			if (KeyFields == null || KeyFields.Length == 0 || string.IsNullOrEmpty(DataProvider.IndexName))
+				return;
+			object[] Key = new object[KeyFields.Length];
+			for (int i = 0; i < KeyFields.Length; i++)
+				Key[i] = Item[KeyFields[i]].Value;
+			DataProvider.FindRecord(DataProvider.IndexName, false, Key);
+		}
+
+		/// <summary>
+		/// Shows DataProvider.Item in the inputs (empty inputs in Insert state when there is none)
+		/// and remembers its key and position for the next postback.
+		/// </summary>
+		private void ShowItem()
+		{
+			GeneralDataProviderItem Item = DataProvider.Item;
+			PageState = Item == null ? FormStateEnum.Insert : FormStateEnum.Edit;
+			ViewState["Key"] = null;
+			ViewState["Pos"] = null;
+			if (Item != null)
+			{
+				string[] KeyFields = DataProvider.GetUniqueKeyFields();
+				if (KeyFields != null && KeyFields.Length > 0)
+				{
+					string[] Key = new string[KeyFields.Length];
+					for (int i = 0; i < KeyFields.Length; i++)
+						Key[i] = Item[KeyFields[i]].GetFormattedValue();
+					ViewState["Key"] = Key;
+				}
+				ViewState["Pos"] = DataProvider.PageNumber;
+			}
+			foreach (KeyValuePair<string, TextBox> Input in FieldInputs)
+				Input.Value.Text = Item == null ? "" : Item[Input.Key].GetFormattedValue();
+			FillCombos(Item);
+		}
+
+		/// <summary>
+		/// Fills every dropdown by calling its Fill… method, after the provider's aliases are set
+		/// from the item (the methods filter on them), and selects the value of its target field.
+		/// </summary>
+		private void FillCombos(GeneralDataProviderItem Item)
+		{
+			if (FillMethods.Count == 0)
+				return;
+			Dictionary<string, object> ClientFields = new Dictionary<string, object>();
+			if (PageProvider.AliasVariables == null)
+				PageProvider.AliasVariables = new Dictionary<string, object>();
+			foreach (string Name in MainFields.Keys)
+			{
+				object Value = Item == null ? null : Item[Name].Value;
+				PageProvider.AliasVariables[Name + "Field"] = Value;
+				ClientFields[Name] = Value;
+			}
+			foreach (MethodInfo Method in FillMethods)
+			{
+				RadComboBox Combo = Combos[Method.Name];
+				DropDownList Target = ComboTargets[Method.Name];
+				Combo.Items.Clear();
+				Combo.Items.Add(new RadComboBoxItem("", ""));
+				object[] Args = Method.GetParameters().Length == 5
+					? new object[] { Combo, 0, "", false, ClientFields }
+					: new object[] { Combo, 0, "", false };
+				try
+				{
+					Method.Invoke(PageProvider, Args);
+				}
+				catch (TargetInvocationException ex)
+				{
+					Combo.Items.Add(new RadComboBoxItem("(" + ex.InnerException.Message + ")", ""));
+				}
+				if (!IsPostBack)
+					Target.SelectedValue = GuessTarget(Method.Name);
+				string Value = "";
+				if (Target.SelectedValue != "" && Item != null)
+					Value = Item[Target.SelectedValue].GetFormattedValue();
+				if (Combo.Items.FindIndex(delegate (RadComboBoxItem i) { return i.Value == Value; }) < 0)
+					Combo.Items.Add(new RadComboBoxItem(Value, Value));
+				Combo.SelectedValue = Value;
+				ViewState["Shown_" + Method.Name] = Value;
+			}
+		}
+
+		/// <summary>
+		/// The field a Fill… method fills, from its name (FillTxtUF → the one field ending in UF);
+		/// "" when its name is only a number or matches no single field.
+		/// </summary>
+		private string GuessTarget(string MethodName)
+		{
+			string Suffix = MethodName.Substring(4);
+			foreach (string Prefix in FillPrefixes)
+			{
+				if (Suffix.StartsWith(Prefix))
+				{
+					Suffix = Suffix.Substring(Prefix.Length);
+					break;
+				}
+			}
+			Suffix = Suffix.Replace("_", "").ToUpperInvariant();
+			if (Suffix.Length == 0 || char.IsDigit(Suffix[0]))
+				return "";
+			List<string> Exact = new List<string>();
+			List<string> Ends = new List<string>();
+			foreach (string Name in MainFields.Keys)
+			{
+				string Plain = Name.Replace("_", "").ToUpperInvariant();
+				if (Plain == Suffix)
+					Exact.Add(Name);
+				else if (Plain.EndsWith(Suffix))
+					Ends.Add(Name);
+			}
+			if (Exact.Count == 1)
+				return Exact[0];
+			if (Exact.Count == 0 && Ends.Count == 1)
+				return Ends[0];
+			return "";
+		}
+
+		public GeneralDataProviderItem LoadItemFromControl(bool EnableValidation)
+		{
+			GeneralDataProviderItem Item = PageProvider.GetDataProviderItem(DataProvider);
+			foreach (KeyValuePair<string, TextBox> Input in FieldInputs)
+				SetFromText(Item, Input.Key, Input.Value.Text, EnableValidation);
+			foreach (MethodInfo Method in FillMethods)
+			{
+				string Target = ComboTargets[Method.Name].SelectedValue;
+				string Value = Combos[Method.Name].SelectedValue;
+				// A dropdown the user changed wins over the text of its field.
+				if (Target != "" && Value != (string)ViewState["Shown_" + Method.Name])
+					SetFromText(Item, Target, Value, EnableValidation);
+			}
+			if (PageState == FormStateEnum.Edit && DataProvider.Item != null)
+			{
+				foreach (FieldBase Field in MainFields.Values)
+				{
+					if (Field is BinaryField)
+						Item[Field.Name].SetValue(DataProvider.Item[Field.Name].Value);
+				}
+			}
+			return Item;
+		}
+
+		/// <summary>
+		/// Sets a field from its input's text; text that does not fit the field's type becomes an
+		/// error of the item when EnableValidation, else leaves the field empty.
+		/// </summary>
+		private static void SetFromText(GeneralDataProviderItem Item, string FieldName, string Text, bool EnableValidation)
+		{
+			try
+			{
+				Item[FieldName].SetValue(Text);
+			}
+			catch (FormatException)
+			{
+				if (EnableValidation)
+					Item.Errors.Add(FieldName, FieldName + ": valor inválido (" + Text + ")");
+			}
+		}
+
+		/// <summary>
+		/// Sets the key parameters of an auxiliary provider from this page's fields as AuxKeys
+		/// maps them: the value saved now (the provider's alias &lt;FIELD&gt;Field), else the shown
+		/// record's. A provider with no mapping, or whose key field is empty, selects no row (an
+		/// unset parameter would select the table's first row, and the processes would update it).
+		/// </summary>
+		public void SetParametersValues(GeneralDataProvider Provider)
+		{
+			bool Found = false;
+			foreach (string Entry in (AuxKeys ?? "").Split(';'))
+			{
+				string[] NameAndPairs = Entry.Split(':');
+				if (NameAndPairs.Length != 2 || NameAndPairs[0].Trim() != Provider.Name)
+					continue;
+				Found = true;
+				foreach (string Pair in NameAndPairs[1].Split(','))
+				{
+					string[] ParamAndField = Pair.Split('=');
+					string ParamName = ParamAndField[0].Trim();
+					string FieldName = ParamAndField[1].Trim();
+					object Value = null;
+					if (PageProvider.AliasVariables != null && PageProvider.AliasVariables.ContainsKey(FieldName + "Field"))
+						Value = PageProvider.AliasVariables[FieldName + "Field"];
+					else if (DataProvider.Item != null)
+						Value = DataProvider.Item[FieldName].Value;
+					if (!Provider.Parameters.ContainsKey(ParamName))
+						Provider.CreateParameter(ParamName);
+					Provider.Parameters[ParamName].Parameter.SetValue(Value);
+					if (Value == null || Convert.ToString(Value) == "")
+						Found = false;
+				}
+			}
+			Provider.FiltroAtual = Found ? "" : "1 = 2";
+		}
+
+		public GeneralDataProviderItem GetCurrentItem(FormPositioningEnum Position, bool b)
+		{
+			if (Position != FormPositioningEnum.Current && Position != FormPositioningEnum.None)
+				DataProvider.SelectItem(DataProvider.PageNumber, Position);
+			return DataProvider.Item;
+		}
+
+		private void New_Click(object sender, EventArgs e)
+		{
+			DataProvider.Item = null;
+			ShowItem();
+		}
+
+		private void Save_Click(object sender, EventArgs e)
+		{
+			GeneralDataProviderItem Item = LoadItemFromControl(true);
+			if (Item.Errors.Count > 0)
+			{
+				AddErrors(Item);
+				return;
+			}
+			bool Saved = PageState == FormStateEnum.Insert ? PageProvider.InsertItem(Item) : PageProvider.UpdateItem(Item);
+			if (!Saved)
+			{
+				AddErrors(Item);
+				return;
+			}
+			// After an insert GetTableIdentity has selected the new record (a table without an
+			// identity is found by the key typed); after an update the record is read again.
+			if (PageState == FormStateEnum.Insert && DataProvider.Item == null)
+				FindByKey(Item);
+			else if (PageState == FormStateEnum.Edit)
+				FindByKey(Item);
+			Messages.Add("Registro salvo.");
+			ShowItem();
+		}
+
+		private void Delete_Click(object sender, EventArgs e)
+		{
+			if (PageState != FormStateEnum.Edit || DataProvider.Item == null)
+				return;
+			GeneralDataProviderItem Item = DataProvider.Item;
+			if (!PageProvider.DeleteItem(Item))
+			{
+				AddErrors(Item);
+				return;
+			}
+			DataProvider.Item = null;
+			DataProvider.SelectItem(1, FormPositioningEnum.First);
+			Messages.Add("Registro excluído.");
+			ShowItem();
+		}
+
+		private void Move(FormPositioningEnum Position)
+		{
+			if (PageState == FormStateEnum.Edit && DataProvider.Item != null)
+				DataProvider.SelectItem(DataProvider.PageNumber, Position);
+			else
+				DataProvider.SelectItem(1, Position == FormPositioningEnum.Last ? FormPositioningEnum.Last : FormPositioningEnum.First);
+			ShowItem();
+		}
+
+		private void AddErrors(GeneralDataProviderItem Item)
+		{
+			foreach (string Key in Item.Errors.AllKeys)
+			{
+				foreach (string Message in Item.Errors.GetValues(Key))
+					Messages.Add("!" + Message);
+			}
+		}
+
+		/// <summary>
+		/// The grid provider that ?grid= names.
+		/// </summary>
+		private GeneralGridProvider EditedGrid()
+		{
+			foreach (FieldInfo GridField in Grids)
+			{
+				if (GridField.Name == EditGrid)
+					return (GeneralGridProvider)GridField.GetValue(PageProvider);
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// The rows of a grid provider for the shown record (the relation parameters come from it).
+		/// </summary>
+		private static DataTable GridRows(GeneralGridProvider Grid)
+		{
+			int RowCount;
+			Grid.RaiseSetRelationParameters();
+			return Grid.DataProvider.SelectItems(0, 0, out RowCount);
+		}
+
+		/// <summary>
+		/// The grid row that ?row= names as an item of the grid's provider.
+		/// </summary>
+		private GeneralDataProviderItem RowItem(GeneralGridProvider Grid)
+		{
+			GeneralDataProviderItem Item = Grid.GetDataProviderItem(Grid.DataProvider);
+			DataTable Rows = GridRows(Grid);
+			int Index;
+			if (int.TryParse(EditRow, out Index) && Index >= 0 && Index < Rows.Rows.Count)
+			{
+				foreach (DataColumn Column in Rows.Columns)
+				{
+					if (Item.Fields.ContainsKey(Column.ColumnName))
+						Item[Column.ColumnName].SetValue(Rows.Rows[Index][Column]);
+				}
+			}
+			return Item;
+		}
+
+		private void ShowRow()
+		{
+			GeneralGridProvider Grid = EditedGrid();
+			if (Grid == null || EditRow == "new")
+				return;
+			GeneralDataProviderItem Item = RowItem(Grid);
+			foreach (KeyValuePair<string, TextBox> Input in RowInputs)
+				Input.Value.Text = Item[Input.Key].GetFormattedValue();
+		}
+
+		private void RowSave_Click(object sender, EventArgs e)
+		{
+			GeneralGridProvider Grid = EditedGrid();
+			GeneralDataProviderItem Item = EditRow == "new" ? Grid.GetDataProviderItem(Grid.DataProvider) : RowItem(Grid);
+			foreach (KeyValuePair<string, TextBox> Input in RowInputs)
+				SetFromText(Item, Input.Key, Input.Value.Text, true);
+			if (Item.Errors.Count > 0)
+			{
+				AddErrors(Item);
+				return;
+			}
+			Grid.RaiseSetRelationFields(Item);
+			if (EditRow == "new" ? Grid.InsertItem(Item) : Grid.UpdateItem(Item))
+				Response.Redirect(PageUrl(null, null));
+			else
+				AddErrors(Item);
+		}
+
+		private void RowDelete_Click(object sender, EventArgs e)
+		{
+			GeneralGridProvider Grid = EditedGrid();
+			GeneralDataProviderItem Item = RowItem(Grid);
+			if (Grid.DeleteItem(Item))
+				Response.Redirect(PageUrl(null, null));
+			else
+				AddErrors(Item);
+		}
+
+		/// <summary>
+		/// This page's address for the shown record (?id= its key, else ?pos= its position), with
+		/// the row editor of Grid / Row when given.
+		/// </summary>
+		private string PageUrl(string Grid, string Row)
+		{
+			StringBuilder Url = new StringBuilder(Request.Path + "?");
+			string[] Key = ViewState["Key"] as string[];
+			if (Key != null && !string.IsNullOrEmpty(DataProvider.IndexName))
+				Url.Append("id=" + HttpUtility.UrlEncode(string.Join("|", Key)));
+			else if (ViewState["Pos"] != null)
+				Url.Append("pos=" + ViewState["Pos"]);
+			if (Grid != null)
+				Url.Append("&grid=" + HttpUtility.UrlEncode(Grid) + "&row=" + HttpUtility.UrlEncode(Row));
+			return Url.ToString();
+		}
+
+		private void ListPage_Click(string ListName, string Argument)
+		{
+			int Current = ViewState["Page_" + ListName] == null ? 0 : (int)ViewState["Page_" + ListName];
+			if (Argument == "F")
+				Current = 0;
+			else if (Argument == "P")
+				Current = Math.Max(0, Current - 1);
+			else if (Argument == "N")
+				Current = Current + 1;
+			else if (Argument == "L")
+				Current = -1;
+			else
+				Current = int.Parse(Argument);
+			ViewState["Page_" + ListName] = Current;
+		}
+
+		protected override void OnPreRender(EventArgs e)
+		{
+			base.OnPreRender(e);
+			StringBuilder Html = new StringBuilder();
+			if (Messages.Count > 0)
+			{
+				Html.Append("<ul>");
+				foreach (string Message in Messages)
+				{
+					if (Message.StartsWith("!"))
+						Html.Append("<li class=\"errors\">" + HttpUtility.HtmlEncode(Message.Substring(1)) + "</li>");
+					else
+						Html.Append("<li>" + HttpUtility.HtmlEncode(Message) + "</li>");
+				}
+				Html.Append("</ul>\n");
+			}
+			ErrorList.Text = Html.ToString();
+			RecordInfo.Text = "<p>" + (PageState == FormStateEnum.Insert ? "Novo registro" : "Registro " + DataProvider.PageNumber + " de " + DataProvider.PageCount) + "</p>\n";
+
+			// A grid shows the rows of the shown record; a new record has none yet.
+			foreach (FieldInfo GridField in PageState == FormStateEnum.Edit ? Grids : new List<FieldInfo>())
+			{
+				GeneralGridProvider Grid = (GeneralGridProvider)GridField.GetValue(PageProvider);
+				DataTable Rows = GridRows(Grid);
+				StringBuilder Table = new StringBuilder();
+				AppendTable(Table, Rows, 0, Rows.Rows.Count, GridField.Name);
+				Table.Append("<p><a href=\"" + HttpUtility.HtmlAttributeEncode(PageUrl(GridField.Name, "new")) + "\">Adicionar linha</a></p>\n");
+				GridTables[GridField.Name].Text = Table.ToString();
+			}
+
+			foreach (FieldInfo ListField in Lists)
+			{
+				GeneralListControlProvider List = (GeneralListControlProvider)ListField.GetValue(PageProvider);
+				List.SetParametersValues(List.DataProvider);
+				int Current = ViewState["Page_" + ListField.Name] == null ? 0 : (int)ViewState["Page_" + ListField.Name];
+				DataTable Rows = RepeaterPagerControler.ControlPagesButtons(ListPagers[ListField.Name], ListPagerButtons, ListPageSize, ref Current, true, true, List.DataProvider);
+				ViewState["Page_" + ListField.Name] = Current;
+				StringBuilder Table = new StringBuilder();
+				AppendTable(Table, Rows, 0, Rows.Rows.Count, null);
+				ListTables[ListField.Name].Text = Table.ToString();
+			}
+		}
+
+		/// <summary>
+		/// Writes rows as an HTML table; with GridName each row gets a link to its editor.
+		/// </summary>
+		private void AppendTable(StringBuilder Html, DataTable Rows, int First, int Count, string GridName)
+		{
+			Html.Append("<table class=\"g\"><tr>");
+			if (GridName != null)
+				Html.Append("<th></th>");
+			foreach (DataColumn Column in Rows.Columns)
+				Html.Append("<th>" + HttpUtility.HtmlEncode(Column.ColumnName) + "</th>");
+			Html.Append("</tr>\n");
+			for (int i = First; i < First + Count; i++)
+			{
+				Html.Append("<tr>");
+				if (GridName != null)
+					Html.Append("<td><a href=\"" + HttpUtility.HtmlAttributeEncode(PageUrl(GridName, i.ToString())) + "\">editar</a></td>");
+				foreach (DataColumn Column in Rows.Columns)
+					Html.Append("<td>" + HttpUtility.HtmlEncode(CellText(Rows.Rows[i][Column])) + "</td>");
+				Html.Append("</tr>\n");
+			}
+			Html.Append("</table>\n");
+		}
+
+		private static string CellText(object Value)
+		{
+			if (Value is DateTime)
+				return ((DateTime)Value).ToString("dd/MM/yyyy HH:mm");
+			if (Value is byte[])
+				return "(arquivo)";
+			return Convert.ToString(Value);
+		}
+	}
+}

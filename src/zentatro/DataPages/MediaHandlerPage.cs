@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Web;
+using COMPONENTS;
+using COMPONENTS.Configuration;
+using COMPONENTS.Data;
+using Utility = zentatro.DataProviders.Utility;
+
+namespace zentatro.DataPages
+{
+	/// <summary>
+	/// Serves a stored photo or file of one torridor record (MediaHandler.aspx?table=tb_torridor&amp;column=TORRIDOR_FOTO&amp;id=5):
+	/// the column goes through MediaHandlerHelper into the session, and its content is written back
+	/// with the content type of its file name. Only the binary columns listed below can be asked for.
+	/// </summary>
+	public class MediaHandlerPage : System.Web.UI.Page
+	{
+		/// <summary>
+		/// "table.column" of each BinaryField column of the Item classes, with the table's key column.
+		/// </summary>
+		private static readonly Dictionary<string, string> MediaColumns = new Dictionary<string, string>
+		{
+			{ "tb_torridor.TORRIDOR_FOTO", "TORRIDOR_ID" },
+			{ "tb_colaborador.FOTO", "ID" },
+			{ "tb_config.FOTO", "ID" },
+			{ "tb_config.GCMP_FOTO", "ID" },
+			{ "tb_almoxarifado.ALM_FOTO", "ALM_ID" },
+			{ "tb_estoque.ESTOQUE_FOTO", "ESTOQUE_ID" },
+			{ "tb_mat_belico.MATBEL_FOTO", "MATBEL_ID" }
+		};
+
+		/// <summary>
+		/// An unknown column, a missing record or an empty column answers 404.
+		/// </summary>
+		protected void Page_Load(object sender, EventArgs e)
+		{
+			Utility.CheckAuthentication(this, false);
+			string Table = Request.QueryString["table"];
+			string Column = Request.QueryString["column"];
+			string KeyField;
+			if (!MediaColumns.TryGetValue(Table + "." + Column, out KeyField))
+			{
+				Response.StatusCode = 404;
+				return;
+			}
+			DataTable Rows;
+			using (DataAccessObject Dao = Settings.GetDataAccessObject(Databases.Current["torridor"]))
+			{
+				Rows = Dao.RunSql("SELECT " + Dao.PoeColAspas(Column) + " FROM " + Dao.PoeColAspas(Table) + " WHERE " + Dao.PoeColAspas(KeyField) + " = @Id", new Dictionary<string, object> { { "Id", Request.QueryString["id"] } }).Tables[0];
+			}
+			MediaHandlerHelper.PrepareMediaHandler(Rows.Rows.Count > 0 ? Rows.Rows[0][0] as byte[] : null, Column, false, false);
+			string Content = Session[Column] as string;
+			if (string.IsNullOrEmpty(Content))
+			{
+				Response.StatusCode = 404;
+				return;
+			}
+			byte[] Bytes = Convert.FromBase64String(Content);
+			int ContentStart;
+			int ContentLength;
+			string FileName;
+			MediaHandlerHelper.ParseFileContent(Bytes, out ContentStart, out ContentLength, out FileName);
+			Response.Clear();
+			Response.ContentType = MimeMapping.GetMimeMapping(FileName.Length > 0 ? FileName : "file");
+			Response.OutputStream.Write(Bytes, ContentStart, ContentLength);
+			Response.End();
+		}
+	}
+}

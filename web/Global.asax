@@ -1,0 +1,12 @@
+<%@ Application Language="C#" %>
+<script runat="server">
+
+	/// <summary>
+	/// Puts the databases named in web.config's connectionStrings where the code looks for them.
+	/// </summary>
+	void Application_Start(object sender, EventArgs e)
+	{
+		Application["Databases"] = COMPONENTS.Databases.FromConfiguration();
+	}
+
+</script>

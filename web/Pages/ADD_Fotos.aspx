@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="zentatro.DataPages.GeneralDataPage" TableName="tb_rel_motomec_foto" DatabaseName="torridor" %>

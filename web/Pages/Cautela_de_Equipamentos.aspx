@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="zentatro.DataPages.GeneralDataPage" TableName="tb_saida_armaria" DatabaseName="torridor" AuxKeys="AUX_Cautela_de_Equipamentos_tb_armas:ARM_ID=ARMA;AUX_Cautela_de_segunda_Arma:ARM_ID=SEG_ARMA" %>

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="zentatro.DataPages.GeneralDataPage" TableName="tb_torridor" DatabaseName="torridor" %>
