@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.Data;
 using System.Reflection;
 using System.Text;
@@ -139,7 +138,7 @@ namespace zentatro.DataPages
 		/// </summary>
 		private void BuildControls()
 		{
-			string Title = ScreenName.Replace("_", " ");
+			string Title = System.Text.RegularExpressions.Regex.Replace(ScreenName.Replace("_", " "), " +", " ").Trim();
 			Controls.Add(new LiteralControl("<!DOCTYPE html>\n<html>\n<head><meta charset=\"utf-8\" /><title>" + HttpUtility.HtmlEncode(Title) + "</title>"
 				+ "<style>body{font-family:sans-serif;margin:1em} table.g{border-collapse:collapse} table.g td,table.g th{border:1px solid #999;padding:2px 6px}"
 				+ " .errors{color:red} td.l{text-align:right;padding-right:6px}</style></head>\n<body>\n"
@@ -430,20 +429,25 @@ namespace zentatro.DataPages
 			Suffix = Suffix.Replace("_", "").ToUpperInvariant();
 			if (Suffix.Length == 0 || char.IsDigit(Suffix[0]))
 				return "";
-			List<string> Exact = new List<string>();
-			List<string> Ends = new List<string>();
+			// Tried in turn: the whole name, the name after its prefix (REG_UF), the name's end.
+			List<string>[] Matches = new List<string>[] { new List<string>(), new List<string>(), new List<string>() };
 			foreach (string Name in MainFields.Keys)
 			{
 				string Plain = Name.Replace("_", "").ToUpperInvariant();
 				if (Plain == Suffix)
-					Exact.Add(Name);
+					Matches[0].Add(Name);
+				else if (Name.Substring(Name.IndexOf('_') + 1).Replace("_", "").ToUpperInvariant() == Suffix)
+					Matches[1].Add(Name);
 				else if (Plain.EndsWith(Suffix))
-					Ends.Add(Name);
+					Matches[2].Add(Name);
 			}
-			if (Exact.Count == 1)
-				return Exact[0];
-			if (Exact.Count == 0 && Ends.Count == 1)
-				return Ends[0];
+			foreach (List<string> Match in Matches)
+			{
+				if (Match.Count == 1)
+					return Match[0];
+				if (Match.Count > 1)
+					return "";
+			}
 			return "";
 		}
 
@@ -468,6 +472,8 @@ namespace zentatro.DataPages
 						Item[Field.Name].SetValue(DataProvider.Item[Field.Name].Value);
 				}
 			}
+			if (EnableValidation)
+				Item.Validate(DataProvider);
 			return Item;
 		}
 
@@ -732,7 +738,7 @@ namespace zentatro.DataPages
 				GeneralGridProvider Grid = (GeneralGridProvider)GridField.GetValue(PageProvider);
 				DataTable Rows = GridRows(Grid);
 				StringBuilder Table = new StringBuilder();
-				AppendTable(Table, Rows, 0, Rows.Rows.Count, GridField.Name);
+				AppendTable(Table, Rows, GridField.Name);
 				Table.Append("<p><a href=\"" + HttpUtility.HtmlAttributeEncode(PageUrl(GridField.Name, "new")) + "\">Adicionar linha</a></p>\n");
 				GridTables[GridField.Name].Text = Table.ToString();
 			}
@@ -745,7 +751,7 @@ namespace zentatro.DataPages
 				DataTable Rows = RepeaterPagerControler.ControlPagesButtons(ListPagers[ListField.Name], ListPagerButtons, ListPageSize, ref Current, true, true, List.DataProvider);
 				ViewState["Page_" + ListField.Name] = Current;
 				StringBuilder Table = new StringBuilder();
-				AppendTable(Table, Rows, 0, Rows.Rows.Count, null);
+				AppendTable(Table, Rows, null);
 				ListTables[ListField.Name].Text = Table.ToString();
 			}
 		}
@@ -753,7 +759,7 @@ namespace zentatro.DataPages
 		/// <summary>
 		/// Writes rows as an HTML table; with GridName each row gets a link to its editor.
 		/// </summary>
-		private void AppendTable(StringBuilder Html, DataTable Rows, int First, int Count, string GridName)
+		private void AppendTable(StringBuilder Html, DataTable Rows, string GridName)
 		{
 			Html.Append("<table class=\"g\"><tr>");
 			if (GridName != null)
@@ -761,7 +767,7 @@ namespace zentatro.DataPages
 			foreach (DataColumn Column in Rows.Columns)
 				Html.Append("<th>" + HttpUtility.HtmlEncode(Column.ColumnName) + "</th>");
 			Html.Append("</tr>\n");
-			for (int i = First; i < First + Count; i++)
+			for (int i = 0; i < Rows.Rows.Count; i++)
 			{
 				Html.Append("<tr>");
 				if (GridName != null)

@@ -44,7 +44,7 @@ namespace zentatro.DataPages
 			Form.Controls.Add(PasswordInput);
 			Form.Controls.Add(new LiteralControl("</p><p>"));
 			Form.Controls.Add(SignIn);
-			Form.Controls.Add(new LiteralControl("</p>"));
+			Form.Controls.Add(new LiteralControl("</p><p><a href=\"RecuperarEmail.aspx\">Recuperação de Email</a></p>"));
 		}
 
 		private void SignIn_Click(object sender, EventArgs e)
