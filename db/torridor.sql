@@ -2,7 +2,7 @@
 -- order), keys from the DataProviders' PK_ index switches, AUTO_INCREMENT on each numeric key (the
 -- identity GetTableIdentity reads back with Dao.GetIdentity), the views the providers name, the
 -- sign-in tables and the rows the program needs to start (the tb_config row, group
--- Administradores, user admin / admin).
+-- ADMINISTRAÇÃO, the default group LoginGroupItem.SetDefaultGroup names, user admin / admin).
 -- Load into an empty database: mariadb torridor < db/torridor.sql
 SET NAMES utf8mb4;
 
@@ -1931,5 +1931,5 @@ WHERE `TIPO` = 'D';
 INSERT INTO `tb_config` (`ID`, `PREFEITURA`, `GUARDA_MUNICIPAL`, `PARAM_TEMPO_REFRESH`) VALUES (1, 'Prefeitura Municipal', 'Guarda Civil Municipal', 60);
 
 -- First administrator group and user for sign-in.
-INSERT INTO `TB_LOGIN_GROUP` (`LOGIN_GROUP_NAME`, `LOGIN_GROUP_IS_ADMIN`) VALUES ('Administradores', 1);
-INSERT INTO `TB_LOGIN_USER` (`LOGIN_GROUP_NAME`, `LOGIN_USER_LOGIN`, `LOGIN_USER_PASSWORD`, `LOGIN_USER_NAME`, `LOGIN_USER_OBS`) VALUES ('Administradores', 'admin', 'admin', 'Administrador', NULL);
+INSERT INTO `TB_LOGIN_GROUP` (`LOGIN_GROUP_NAME`, `LOGIN_GROUP_IS_ADMIN`) VALUES ('ADMINISTRAÇÃO', 1);
+INSERT INTO `TB_LOGIN_USER` (`LOGIN_GROUP_NAME`, `LOGIN_USER_LOGIN`, `LOGIN_USER_PASSWORD`, `LOGIN_USER_NAME`, `LOGIN_USER_OBS`) VALUES ('ADMINISTRAÇÃO', 'admin', 'admin', 'Administrador', NULL);

@@ -349,10 +349,9 @@ namespace zentatro.DataProviders
 	        String LinkedField = "";
             try
             {
-                // The state filter reads the "TxtCidade" client value, not a state field, and
-                // passes it as CHAR against ufe_sg. If that key is missing, the list is
+                // The cities of the state chosen in "TxtUF"; if that key is missing, the list is
                 // unfiltered.
-                LinkedField = vgDAO.PoeColAspas("ufe_sg") + " = " + vgDAO.ToSql(ClientFields["TxtCidade"].ToString(), FieldType.CHAR);
+                LinkedField = vgDAO.PoeColAspas("ufe_sg") + " = " + vgDAO.ToSql(ClientFields["TxtUF"].ToString(), FieldType.CHAR);
             }
             catch
             {

@@ -142,7 +142,7 @@ public class Cautela_Permanente_PageProvider : GeneralProvider {
     // touches stock and vice versa.
     if (AUX_Saida_Armaria_tb_armasProvider.PageNumber > 0 && (ProcessName == "Cautelar_Mat" || AllProcess && Pos == 1))
     {
-    if (Convert.ToDouble(AliasVariables["STATUSField"]) == 1)
+    if (Convert.ToDouble(AliasVariables["STATUSField"]) == 10)
     {
     CSValue = "10";
     AUX_Saida_Armaria_tb_armasProvider.Item["ARM_STATUS"].SetValue(CSValue);
@@ -157,7 +157,7 @@ public class Cautela_Permanente_PageProvider : GeneralProvider {
     // the two weapon updates is ever queued.
     if (AUX_Saida_Armaria_tb_armasProvider.PageNumber > 0 && (ProcessName == "Descautelar_mat" || AllProcess && Pos == 1))
     {
-    if (!(Convert.ToDouble(AliasVariables["STATUSField"]) == 1))
+    if (!(Convert.ToDouble(AliasVariables["STATUSField"]) == 10))
     {
     CSValue = "2";
     AUX_Saida_Armaria_tb_armasProvider.Item["ARM_STATUS"].SetValue(CSValue);
@@ -167,8 +167,7 @@ public class Cautela_Permanente_PageProvider : GeneralProvider {
     Process.Add("Descautelar_mat318595",P5740);
     }
 }
-    // This compares STATUSField against 10, while the weapon updates compare it against 1. A
-    // status of 1 queues the weapon write of 10 here but takes the stock-return branch below.
+    // Like the weapon updates, this compares STATUSField against 10 (permanent checkout).
     if (AUX_Cautela_Permanente_tb_mat_belicoProvider.PageNumber > 0 && (ProcessName == "atualiza_qtde" || AllProcess && Pos == 2))
     {
     if (Convert.ToDouble(AliasVariables["STATUSField"]) == 10)

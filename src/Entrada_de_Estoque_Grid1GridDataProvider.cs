@@ -124,6 +124,7 @@ namespace zentatro.DataProviders
 		 {
 		 	if ((Provider == Grid1_TB_ESTOQUEProvider) && (Provider.IndexName == "PK_TB_ESTOQUE"))
 		 	{
+		 		Provider.Parameters["ESTOQUE_ID"].Parameter.SetValue(FD_CODIGO_PRODUTOField);
 		 	}
 		 }
 		 catch
@@ -172,9 +173,9 @@ namespace zentatro.DataProviders
 		}
 		public override void GetTableIdentity()
 		{
-			// Finds the saved line again by its FD_NUMERO value so the provider is positioned on
-			// it after insert.
-			MainProvider.DataProvider.FindRecord("PK_TB_ENTRADA_ITENS", false, MainProvider.DataProvider.Item["FD_NUMERO"].GetFormattedValue());
+			// Finds the saved line again by its new FD_ID_ITEM_ENTRADA so the provider is positioned
+			// on it after insert.
+			MainProvider.DataProvider.FindRecord("PK_TB_ENTRADA_ITENS", false, MainProvider.DataProvider.Dao.GetIdentity(MainProvider.TableName, "FD_ID_ITEM_ENTRADA"));
 		}
 		public override void PositionParentsProvider()
 		{

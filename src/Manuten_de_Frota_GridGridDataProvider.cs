@@ -101,9 +101,7 @@ namespace zentatro.DataProviders
 			}
 			try
 			{
-				// This reads the parent's MANUT_VALOR alias, set by the page's SetRelationFields,
-				// and not the item's own IT_VALOR.
-				IsValid = ServerValidation.CheckNotEmpty(AliasVariables["MANUT_VALORField"]);
+				IsValid = ServerValidation.CheckNotEmpty(AliasVariables["IT_VALORField"]);
 			}
 			catch (Exception)
 			{

@@ -236,10 +236,9 @@ namespace zentatro.DataProviders
 			//aTUALIZA_vIATURA
 			if (AUX_Manuten__o_de_Viatura_TB_VIATURASProvider.PageNumber > 0 &&  (ProcessName == "aTUALIZA_vIATURA" || (AllProcess && Pos == 1 && ((GeneralDataPage)this.MainProvider).PageState == FormStateEnum.Insert)))
 			{
-				// VIA_STATUS is parsed with the current culture, so a value that is not numeric
-				// throws here and no update process is built. Only a vehicle whose status is 2 is
-				// moved to 4. Any other status leaves the process list empty.
-				if (double.Parse(AUX_Manuten__o_de_Viatura_TB_VIATURASProvider.Item["VIA_STATUS"].GetValue().ToString(),CultureInfo.CurrentCulture) == 2)
+				// Only a vehicle whose status is 2 is moved to 4. Any other status, or none, leaves
+				// the process list empty.
+				if (Convert.ToDouble(AUX_Manuten__o_de_Viatura_TB_VIATURASProvider.Item["VIA_STATUS"].GetValue(), CultureInfo.CurrentCulture) == 2)
 				{
 					UpValue = "4";
 					AUX_Manuten__o_de_Viatura_TB_VIATURASProvider.Item["VIA_STATUS"].SetValue(UpValue);

@@ -162,6 +162,7 @@ namespace zentatro.DataProviders
             {
                 if (Provider == this.Grid1_TB_ESTOQUEProvider && Provider.IndexName == "PK_TB_ESTOQUE")
                 {
+                    Provider.Parameters["ESTOQUE_ID"].Parameter.SetValue(FD_CODIGO_PRODUTOField);
                 }
             }
             catch { }
@@ -185,8 +186,8 @@ namespace zentatro.DataProviders
                 this.AliasVariables = new Dictionary<string,object>();
             }
             
-            // Convert.ToInt64 throws on text that is not a number. A null from GetValue becomes 0,
-            // so an empty product code passes through as 0 without an error.
+            // Convert.ToInt64 throws on text that is not a number. A null from GetValue becomes 0;
+            // the save validates with the aliases of empty fields left null.
             FD_CODIGO_PRODUTOField = Convert.ToInt64(Item["FD_CODIGO_PRODUTO"].GetValue(),CultureInfo.CurrentCulture);
             if (this.AliasVariables.ContainsKey("FD_CODIGO_PRODUTOField"))
             {

@@ -131,6 +131,8 @@ namespace zentatro.DataProviders {
         {
             ParentPageProvider = ParentProvider;
             DataProvider = new torridor_tb_taloesDataProvider(this, this.TableName, this.DatabaseName, "PK_TB_TALOES", "TALOES_EM_ABERTO_Grid");
+            // Open talões only: 1 (aberto) and 4 (patrulha), the two statuses its status column offers.
+            DataProvider.FiltroAtual = "TAL_STATUS IN (1, 4)";
             MainProvider = this;
             MainProvider.DataProvider.PageProvider = this;
         }

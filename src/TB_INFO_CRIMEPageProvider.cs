@@ -616,18 +616,7 @@ namespace zentatro.DataProviders
                 ProviderItem.Errors.Add("ServerValidationError", "DATA não pode ser vazio!");
             }
 
-            try
-            {
-                ValidEntity = ServerValidation.CheckNotEmpty(AliasVariables["Field"]);
-            }
-            catch (Exception)
-            {
-                ValidEntity = false;
-            }
-            if (!ValidEntity)
-            {
-                ProviderItem.Errors.Add("ServerValidationError", "Nº não pode ser vazio!");
-            }
+            // No "Nº" check: tb_info_crime has no such column, so it could never be filled.
 
             // The record is valid only when Errors is empty. That includes errors already present
             // before this method ran.
@@ -712,10 +701,16 @@ namespace zentatro.DataProviders
                 return null;
             }
 
+            /// <summary>
+            /// Lists only the photos of the record shown (none while a new one is typed).
+            /// </summary>
             public override void SetParametersValues(GeneralDataProvider Provider)
             {
                 try 
 		        {
+                    GeneralDataProviderItem Parent = ParentPageProvider.MainProvider.DataProvider.Item;
+                    Provider.CreateParameter("ID_INFO_CRIME");
+                    Provider.Parameters["ID_INFO_CRIME"].Parameter.SetValue(Parent == null ? 0L : Parent["ID"].Value);
                 } 
                 catch 
                 {

@@ -137,14 +137,12 @@ namespace zentatro.DataProviders
     
     public override string ProviderFilterExpression()
     {
-      // GetUniqueKeyFields returns null here, so that null becomes the FieldNames argument.
       return GetFilterExpression(torridor_boletins_em_atendimentoItem.CreateItemFields(false, GetUniqueKeyFields()));
     }
     
     public override string[] GetUniqueKeyFields()
     {
-      // No unique key is declared for this table.
-      return null;
+      return new string[] { "BOL_OCOR_ID" };
     }
     #endregion
   }

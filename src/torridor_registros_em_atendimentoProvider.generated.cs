@@ -122,9 +122,7 @@ namespace zentatro.DataProviders
         }
 
         /// <summary>
-        /// Builds the filter from the unique-key fields. GetUniqueKeyFields returns null, so the
-        /// result depends on how CreateItemFields and GetFilterExpression handle an empty set of
-        /// fields.
+        /// Builds the filter from the unique-key field, the record's ID_REG_OCOR.
         /// </summary>
         public override string ProviderFilterExpression()
         {
@@ -133,7 +131,7 @@ namespace zentatro.DataProviders
 
         public override String[] GetUniqueKeyFields()
         {
-            return null;
+            return new String[] { "ID_REG_OCOR" };
         }
         
     }

@@ -111,10 +111,10 @@ namespace zentatro.DataProviders
 			Parameters.Clear();
 			switch (IndexName)
 			{
-				// Lookup by this index keys on FD_NUMERO, not FD_ID_ITEM_ENTRADA. Other index
-				// names add no parameter.
+				// A lookup by this index finds one line by FD_ID_ITEM_ENTRADA (FD_NUMERO is the
+				// receipt number its lines share). Other index names add no parameter.
 				case "PK_TB_ENTRADA_ITENS":
-					CreateParameter("FD_NUMERO");
+					CreateParameter("FD_ID_ITEM_ENTRADA");
 					break;				
 			}			
 		}
@@ -134,14 +134,15 @@ namespace zentatro.DataProviders
 
 		public override string ProviderFilterExpression()
 		{
-			// The filter comes from FD_NUMERO alone, matching GetUniqueKeyFields.
+			// The filter comes from FD_ID_ITEM_ENTRADA alone, matching GetUniqueKeyFields.
 			return GetFilterExpression(torridor_tb_entrada_itensItem.CreateItemFields(false, GetUniqueKeyFields()));
 		}
 
         public override string[] GetUniqueKeyFields()
 		{
-			// Must match the field CreateParameters keys on for PK_TB_ENTRADA_ITENS.
-			return new string[] {"FD_NUMERO"};
+			// Must match the field CreateUniqueParameter keys on for PK_TB_ENTRADA_ITENS; the
+			// FD_NUMERO parameter of CreateParameters lists the lines of one receipt.
+			return new string[] {"FD_ID_ITEM_ENTRADA"};
 		}
 	}
 }

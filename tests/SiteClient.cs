@@ -8,6 +8,9 @@ using System.Text.RegularExpressions;
 using System.Web;
 using MySql.Data.MySqlClient;
 
+// The tests share one site and one database: they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 /// <summary>
 /// A browser for the tests: signs in to the running site (http://127.0.0.1:8080/, started by
 /// .ci/run), opens pages and posts their forms back as a browser does, pressing a button by its
@@ -50,6 +53,21 @@ public class SiteClient
 	}
 
 	/// <summary>
+	/// GETs a file (a path under the site root) and returns its bytes as they came.
+	/// </summary>
+	public byte[] Download(string Path)
+	{
+		HttpWebRequest Request = (HttpWebRequest)WebRequest.Create(BaseUrl + Path);
+		Request.CookieContainer = Cookies;
+		using (HttpWebResponse Response = (HttpWebResponse)Request.GetResponse())
+		using (MemoryStream Bytes = new MemoryStream())
+		{
+			Response.GetResponseStream().CopyTo(Bytes);
+			return Bytes.ToArray();
+		}
+	}
+
+	/// <summary>
 	/// Posts the current page's form back with its inputs as they are, the given values put over
 	/// them (by input name, e.g. "F_ARM_STATUS"), and the submit button whose text is ButtonText.
 	/// </summary>
@@ -59,9 +77,10 @@ public class SiteClient
 		if (Values != null)
 			foreach (KeyValuePair<string, string> Value in Values)
 				Form[Value.Key] = Value.Value;
-		Match Button = Regex.Match(Html, "<input[^>]*type=\"submit\"[^>]*>", RegexOptions.IgnoreCase);
+		// A quoted value may hold '>' (the pager's ">>") and comes HTML-encoded ("&lt;&lt;").
+		Match Button = Regex.Match(Html, "<input(?:[^>\"]|\"[^\"]*\")*type=\"submit\"(?:[^>\"]|\"[^\"]*\")*>", RegexOptions.IgnoreCase);
 		for (; Button.Success; Button = Button.NextMatch())
-			if (Attribute(Button.Value, "value") == ButtonText)
+			if (HttpUtility.HtmlDecode(Attribute(Button.Value, "value")) == ButtonText)
 				break;
 		if (!Button.Success)
 			throw new InvalidOperationException("no button " + ButtonText + " on " + Url);

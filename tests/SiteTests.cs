@@ -43,8 +43,9 @@ public class SiteTests
 		long Guard = Convert.ToInt64(Db.Scalar("INSERT INTO tb_torridor (TORRIDOR_NOME, TORRIDOR_RE_MATRICULA, TORRIDOR_RG, TORRIDOR_CPF) VALUES ('Guarda Elogiado', @p0, 'RG', 'CPF')", new Random().Next(100000, 999999)));
 		Client.Open("Pages/Cadastro_de_Elogios.aspx");
 		Client.Press("Novo");
-		Client.Press("Salvar", new Dictionary<string, string> { { "F_ELO_PORTARIA", "P-1" }, { "F_ELO_DATA", "13/12/2026" }, { "F_ELO_NATUREZA", "Bravura" }, { "F_ELO_DATA_FATO", "10/12/2026" }, { "F_ELO_RESUMO", "Resgate" } });
-		long Praise = Convert.ToInt64(Db.Scalar("SELECT MAX(ID_ELOGIO) FROM tb_elogios"));
+		string Ordinance = "P-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+		Client.Press("Salvar", new Dictionary<string, string> { { "F_ELO_PORTARIA", Ordinance }, { "F_ELO_DATA", "13/12/2026" }, { "F_ELO_NATUREZA", "Bravura" }, { "F_ELO_DATA_FATO", "10/12/2026" }, { "F_ELO_RESUMO", "Resgate" } });
+		long Praise = Convert.ToInt64(Db.Scalar("SELECT ID_ELOGIO FROM tb_elogios WHERE ELO_PORTARIA = @p0", Ordinance));
 		Client.Open("Pages/Cadastro_de_Elogios.aspx?id=" + Praise + "&grid=Cadastro_de_Elogios_Grid1Provider&row=new");
 		Client.Press("Salvar linha", new Dictionary<string, string> { { "R_ID_TORRIDOR", Guard.ToString() } });
 		Assert.Equal(Praise, Convert.ToInt64(Db.Scalar("SELECT ID_ELOGIO FROM tb_torridor_elogios WHERE ID_TORRIDOR = @p0", Guard)));

@@ -9,4 +9,12 @@
 		Application["Databases"] = COMPONENTS.Databases.FromConfiguration();
 	}
 
+	/// <summary>
+	/// Closes the database connections the request left open.
+	/// </summary>
+	void Application_EndRequest(object sender, EventArgs e)
+	{
+		COMPONENTS.Data.DataAccessObject.CloseRequestConnections();
+	}
+
 </script>

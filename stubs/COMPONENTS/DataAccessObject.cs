@@ -83,6 +83,33 @@ namespace COMPONENTS.Data
 			if (_Connection.State != ConnectionState.Open)
 			{
 				_Connection.Open();
+				// In a web request the connection is also closed when the request ends, for the
+				// objects that the code opens and never closes.
+				if (System.Web.HttpContext.Current != null)
+				{
+					List<DataAccessObject> Opened = System.Web.HttpContext.Current.Items[typeof(DataAccessObject)] as List<DataAccessObject>;
+					if (Opened == null)
+					{
+						System.Web.HttpContext.Current.Items[typeof(DataAccessObject)] = Opened = new List<DataAccessObject>();
+					}
+					Opened.Add(this);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Closes every connection opened during the current web request (called when it ends).
+		/// </summary>
+		public static void CloseRequestConnections()
+		{
+			List<DataAccessObject> Opened = System.Web.HttpContext.Current == null ? null : System.Web.HttpContext.Current.Items[typeof(DataAccessObject)] as List<DataAccessObject>;
+			if (Opened != null)
+			{
+				foreach (DataAccessObject Dao in Opened)
+				{
+					Dao.CloseConnection();
+				}
+				Opened.Clear();
 			}
 		}
 

@@ -51,6 +51,10 @@ namespace SmtpStandIn
 			{
 				// Stop() closes the listener.
 			}
+			catch (ObjectDisposedException)
+			{
+				// On Mono, Stop() may dispose the listener under a waiting accept instead.
+			}
 		}
 
 		/// <summary>

@@ -1,1 +1,1 @@
-<%@ Page Language="C#" Inherits="zentatro.DataPages.GeneralDataPage" TableName="tb_saida_armaria" DatabaseName="torridor" AuxKeys="AUX_Saida_Armaria_tb_armas:ARM_ID=ARMA" %>
+<%@ Page Language="C#" Inherits="zentatro.DataPages.GeneralDataPage" TableName="tb_saida_armaria" DatabaseName="torridor" AuxKeys="AUX_Saida_Armaria_tb_armas:ARM_ID=ARMA;AUX_Cautela_Permanente_tb_mat_belico:MATBEL_ID=ARMA" %>

@@ -1,1 +1,1 @@
-<%@ Page Language="C#" Inherits="zentatro.DataPages.GeneralDataPage" TableName="tb_saida_armaria" DatabaseName="torridor" AuxKeys="AUX_Cautela_de_Equipamentos_tb_armas:ARM_ID=ARMA;AUX_Cautela_de_segunda_Arma:ARM_ID=SEG_ARMA" %>
+<%@ Page Language="C#" Inherits="zentatro.DataPages.GeneralDataPage" TableName="tb_saida_armaria" DatabaseName="torridor" AuxKeys="AUX_Cautela_de_Equipamentos_tb_armas:ARM_ID=ARMA;AUX_Cautela_de_segunda_Arma:ARM_ID=SEG_ARMA;AUX_Cautela_de_Equipamentos_tb_mat_belico:MATBEL_ID=ARMA;AUX_Cautela_de_tb_mat_belico_SEG_ARMA:MATBEL_ID=SEG_ARMA" %>

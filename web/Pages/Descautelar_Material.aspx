@@ -1,1 +1,1 @@
-<%@ Page Language="C#" Inherits="zentatro.DataPages.GeneralDataPage" TableName="tb_saida_armaria" DatabaseName="torridor" AuxKeys="AUX_Descautelar_Material_tb_armas:ARM_ID=ARMA;AUX_Descautelar_Segunda_arma:ARM_ID=SEG_ARMA" %>
+<%@ Page Language="C#" Inherits="zentatro.DataPages.GeneralDataPage" TableName="tb_saida_armaria" DatabaseName="torridor" AuxKeys="AUX_Descautelar_Material_tb_armas:ARM_ID=ARMA;AUX_Descautelar_Segunda_arma:ARM_ID=SEG_ARMA;AUX_Descautelar_Material_tb_mat_belico:MATBEL_ID=ARMA;AUX_Material_tb_mat_belico_seg_Arma:MATBEL_ID=SEG_ARMA" %>

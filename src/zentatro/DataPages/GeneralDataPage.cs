@@ -80,6 +80,8 @@ namespace zentatro.DataPages
 		private readonly Dictionary<string, DropDownList> ComboTargets = new Dictionary<string, DropDownList>();
 		private readonly List<FieldInfo> Grids = new List<FieldInfo>();
 		private readonly List<FieldInfo> Lists = new List<FieldInfo>();
+		private readonly List<FieldInfo> Charts = new List<FieldInfo>();
+		private readonly Dictionary<string, Literal> ChartTables = new Dictionary<string, Literal>();
 		private readonly Dictionary<string, Literal> ListTables = new Dictionary<string, Literal>();
 		private readonly Dictionary<string, Panel> ListPagers = new Dictionary<string, Panel>();
 		private readonly Dictionary<string, Literal> GridTables = new Dictionary<string, Literal>();
@@ -119,6 +121,8 @@ namespace zentatro.DataPages
 					Grids.Add(Field);
 				else if (typeof(GeneralListControlProvider).IsAssignableFrom(Field.FieldType))
 					Lists.Add(Field);
+				else if (typeof(GeneralDataProvider).IsAssignableFrom(Field.FieldType) && Field.Name.EndsWith("GraphProvider"))
+					Charts.Add(Field);
 			}
 			foreach (MethodInfo Method in ProviderType.GetMethods(BindingFlags.Public | BindingFlags.Instance))
 			{
@@ -155,13 +159,15 @@ namespace zentatro.DataPages
 			Form.Controls.Add(RecordInfo);
 
 			Form.Controls.Add(new LiteralControl("<table>"));
-			foreach (FieldBase Field in MainFields.Values)
+			// An item's key (q1_1) may differ from its column (1_1): inputs are named after the column.
+			foreach (KeyValuePair<string, FieldBase> Pair in MainFields)
 			{
+				FieldBase Field = Pair.Value;
 				Form.Controls.Add(new LiteralControl("<tr><td class=\"l\">" + HttpUtility.HtmlEncode(FieldLabel(Field)) + "</td><td>"));
 				if (!(Field is BinaryField))
 				{
 					TextBox Input = NewInput("F_" + Field.Name, Field);
-					FieldInputs.Add(Field.Name, Input);
+					FieldInputs.Add(Pair.Key, Input);
 					Form.Controls.Add(Input);
 				}
 				Form.Controls.Add(new LiteralControl("</td></tr>\n"));
@@ -231,6 +237,15 @@ namespace zentatro.DataPages
 				ListPagers.Add(ListField.Name, Pager);
 				Form.Controls.Add(Pager);
 			}
+
+			// A chart's provider is shown as the table of its rows.
+			foreach (FieldInfo ChartField in Charts)
+			{
+				Form.Controls.Add(new LiteralControl("<h3>" + HttpUtility.HtmlEncode(ChartField.Name) + "</h3>"));
+				Literal Table = new Literal();
+				ChartTables.Add(ChartField.Name, Table);
+				Form.Controls.Add(Table);
+			}
 		}
 
 		/// <summary>
@@ -239,13 +254,14 @@ namespace zentatro.DataPages
 		private void BuildRowEditor(Control Form, GeneralGridProvider Grid)
 		{
 			Form.Controls.Add(new LiteralControl("<fieldset><legend>" + (EditRow == "new" ? "Nova linha" : "Linha " + HttpUtility.HtmlEncode(EditRow)) + "</legend><table>"));
-			foreach (FieldBase Field in Grid.DataProvider.CreateItemFields().Values)
+			foreach (KeyValuePair<string, FieldBase> Pair in Grid.DataProvider.CreateItemFields())
 			{
+				FieldBase Field = Pair.Value;
 				Form.Controls.Add(new LiteralControl("<tr><td class=\"l\">" + HttpUtility.HtmlEncode(FieldLabel(Field)) + "</td><td>"));
 				if (!(Field is BinaryField))
 				{
 					TextBox Input = NewInput("R_" + Field.Name, Field);
-					RowInputs.Add(Field.Name, Input);
+					RowInputs.Add(Pair.Key, Input);
 					Form.Controls.Add(Input);
 				}
 				Form.Controls.Add(new LiteralControl("</td></tr>\n"));
@@ -381,6 +397,14 @@ namespace zentatro.DataPages
 				object Value = Item == null ? null : Item[Name].Value;
 				PageProvider.AliasVariables[Name + "Field"] = Value;
 				ClientFields[Name] = Value;
+			}
+			// A cascading list reads the dropdown it depends on by that dropdown's name
+			// (FillTxtCidade reads ClientFields["TxtUF"]): the value of the field it fills.
+			foreach (MethodInfo Method in FillMethods)
+			{
+				string Filled = IsPostBack ? ComboTargets[Method.Name].SelectedValue : GuessTarget(Method.Name);
+				if (Filled != "")
+					ClientFields[Method.Name.Substring(4)] = ClientFields[Filled];
 			}
 			foreach (MethodInfo Method in FillMethods)
 			{
@@ -633,10 +657,10 @@ namespace zentatro.DataPages
 			int Index;
 			if (int.TryParse(EditRow, out Index) && Index >= 0 && Index < Rows.Rows.Count)
 			{
-				foreach (DataColumn Column in Rows.Columns)
+				foreach (FieldBase Field in Item.Fields.Values)
 				{
-					if (Item.Fields.ContainsKey(Column.ColumnName))
-						Item[Column.ColumnName].SetValue(Rows.Rows[Index][Column]);
+					if (Rows.Columns.Contains(Field.Name))
+						Field.SetValue(Rows.Rows[Index][Field.Name]);
 				}
 			}
 			return Item;
@@ -656,6 +680,9 @@ namespace zentatro.DataPages
 		{
 			GeneralGridProvider Grid = EditedGrid();
 			GeneralDataProviderItem Item = EditRow == "new" ? Grid.GetDataProviderItem(Grid.DataProvider) : RowItem(Grid);
+			// The stored row, by whose key the update finds it though a key field was edited.
+			if (EditRow != "new")
+				Grid.DataProvider.Item = RowItem(Grid);
 			foreach (KeyValuePair<string, TextBox> Input in RowInputs)
 				SetFromText(Item, Input.Key, Input.Value.Text, true);
 			if (Item.Errors.Count > 0)
@@ -754,6 +781,29 @@ namespace zentatro.DataPages
 				AppendTable(Table, Rows, null);
 				ListTables[ListField.Name].Text = Table.ToString();
 			}
+
+			foreach (FieldInfo ChartField in Charts)
+			{
+				int RowCount;
+				StringBuilder Table = new StringBuilder();
+				AppendTable(Table, ((GeneralDataProvider)ChartField.GetValue(PageProvider)).SelectItems(0, 0, out RowCount), null);
+				ChartTables[ChartField.Name].Text = Table.ToString();
+			}
+		}
+
+		/// <summary>
+		/// Gives back the connections the page's providers opened (a Dao stays open after a select),
+		/// else every request holds its connections until they are collected and the pool runs out.
+		/// </summary>
+		protected override void OnUnload(EventArgs e)
+		{
+			base.OnUnload(e);
+			if (DataProvider != null)
+				DataProvider.Dao.CloseConnection();
+			foreach (FieldInfo Field in Grids)
+				((GeneralGridProvider)Field.GetValue(PageProvider)).DataProvider.Dao.CloseConnection();
+			foreach (FieldInfo Field in Lists)
+				((GeneralListControlProvider)Field.GetValue(PageProvider)).DataProvider.Dao.CloseConnection();
 		}
 
 		/// <summary>

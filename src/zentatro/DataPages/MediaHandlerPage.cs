@@ -12,7 +12,8 @@ namespace zentatro.DataPages
 	/// <summary>
 	/// Serves a stored photo or file of one torridor record (MediaHandler.aspx?table=tb_torridor&amp;column=TORRIDOR_FOTO&amp;id=5):
 	/// the column goes through MediaHandlerHelper into the session, and its content is written back
-	/// with the content type of its file name. Only the binary columns listed below can be asked for.
+	/// with the content type of its file name. Only the binary columns and the file path columns
+	/// listed below can be asked for.
 	/// </summary>
 	public class MediaHandlerPage : System.Web.UI.Page
 	{
@@ -31,6 +32,19 @@ namespace zentatro.DataPages
 		};
 
 		/// <summary>
+		/// "table.column" of each column that holds the site path of a file ("~/..."), with the
+		/// table's key column: the file itself is served.
+		/// </summary>
+		private static readonly Dictionary<string, string> PathColumns = new Dictionary<string, string>
+		{
+			{ "tb_rel_motomec_foto.MOTOMEC_DOC_FOTO", "MOTOMECFOTO_ID" },
+			{ "tb_foto_infocrime.URL", "ID" },
+			{ "tb_info_crime.FOTO", "ID" },
+			{ "file_proc_disc_prel.URL", "ID_FILE" },
+			{ "tb_nota_culpa.NOTA_DOC_FOTO", "NOTA_ID" }
+		};
+
+		/// <summary>
 		/// An unknown column, a missing record or an empty column answers 404.
 		/// </summary>
 		protected void Page_Load(object sender, EventArgs e)
@@ -39,7 +53,8 @@ namespace zentatro.DataPages
 			string Table = Request.QueryString["table"];
 			string Column = Request.QueryString["column"];
 			string KeyField;
-			if (!MediaColumns.TryGetValue(Table + "." + Column, out KeyField))
+			bool IsPath = PathColumns.TryGetValue(Table + "." + Column, out KeyField);
+			if (!IsPath && !MediaColumns.TryGetValue(Table + "." + Column, out KeyField))
 			{
 				Response.StatusCode = 404;
 				return;
@@ -49,7 +64,14 @@ namespace zentatro.DataPages
 			{
 				Rows = Dao.RunSql("SELECT " + Dao.PoeColAspas(Column) + " FROM " + Dao.PoeColAspas(Table) + " WHERE " + Dao.PoeColAspas(KeyField) + " = @Id", new Dictionary<string, object> { { "Id", Request.QueryString["id"] } }).Tables[0];
 			}
-			MediaHandlerHelper.PrepareMediaHandler(Rows.Rows.Count > 0 ? Rows.Rows[0][0] as byte[] : null, Column, false, false);
+			object Stored = Rows.Rows.Count > 0 ? Rows.Rows[0][0] : null;
+			// A path column serves only the files kept under ~/Arquivos, never the site's own files.
+			if (IsPath && Stored is string && !System.IO.Path.GetFullPath(Server.MapPath((string)Stored)).StartsWith(Server.MapPath("~/Arquivos/"), StringComparison.Ordinal))
+			{
+				Response.StatusCode = 404;
+				return;
+			}
+			MediaHandlerHelper.PrepareMediaHandler(IsPath ? (object)(Stored as string) : Stored as byte[], Column, IsPath, false);
 			string Content = Session[Column] as string;
 			if (string.IsNullOrEmpty(Content))
 			{
@@ -60,7 +82,16 @@ namespace zentatro.DataPages
 			int ContentStart;
 			int ContentLength;
 			string FileName;
-			MediaHandlerHelper.ParseFileContent(Bytes, out ContentStart, out ContentLength, out FileName);
+			if (IsPath)
+			{
+				ContentStart = 0;
+				ContentLength = Bytes.Length;
+				FileName = (string)Session[Column + "FileName"];
+			}
+			else
+			{
+				MediaHandlerHelper.ParseFileContent(Bytes, out ContentStart, out ContentLength, out FileName);
+			}
 			Response.Clear();
 			Response.ContentType = MimeMapping.GetMimeMapping(FileName.Length > 0 ? FileName : "file");
 			Response.OutputStream.Write(Bytes, ContentStart, ContentLength);

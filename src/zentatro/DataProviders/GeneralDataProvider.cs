@@ -516,9 +516,10 @@ namespace zentatro.DataProviders
 			}
 			foreach (KeyValuePair<string, FieldBase> Pair in NewItem.Fields)
 			{
-				if (Row.Table.Columns.Contains(Pair.Key))
+				// The column is the field's name, which may differ from its key (1_1 under q1_1).
+				if (Row.Table.Columns.Contains(Pair.Value.Name))
 				{
-					Pair.Value.SetValue(Row[Pair.Key]);
+					Pair.Value.SetValue(Row[Pair.Value.Name]);
 				}
 			}
 			return NewItem;
@@ -605,33 +606,34 @@ namespace zentatro.DataProviders
 				{
 					continue;
 				}
-				Columns.Add(Dao.PoeColAspas(Pair.Key));
+				Columns.Add(Dao.PoeColAspas(Pair.Value.Name));
 				Names.Add(AddValue(Values, Pair.Value.Value));
 			}
 			Dao.ExecuteSql("INSERT INTO " + Dao.PoeColAspas(TableName) + " (" + string.Join(", ", Columns) + ") VALUES (" + string.Join(", ", Names) + ")", Values);
 		}
 
 		/// <summary>
-		/// Writes the item's fields other than the unique key fields to the row whose unique key
-		/// fields hold the item's values (so a changed key value finds no row).
+		/// Writes the item's fields to the row whose unique key fields hold the values of Stored
+		/// (the record shown before the edit), else the item's; key fields are written only where
+		/// they differ from Stored's.
 		/// </summary>
-		public void UpdateItem(GeneralDataProviderItem Item)
+		public void UpdateItem(GeneralDataProviderItem Item, GeneralDataProviderItem Stored = null)
 		{
 			string[] KeyFields = GetKeyFieldsForWrite();
 			List<string> Sets = new List<string>();
 			Dictionary<string, object> Values = new Dictionary<string, object>();
 			foreach (KeyValuePair<string, FieldBase> Pair in Item.Fields)
 			{
-				if (Array.IndexOf(KeyFields, Pair.Key) < 0)
+				if (Array.IndexOf(KeyFields, Pair.Key) < 0 || (Stored != null && !Equals(Stored[Pair.Key].Value, Pair.Value.Value)))
 				{
-					Sets.Add(Dao.PoeColAspas(Pair.Key) + " = " + AddValue(Values, Pair.Value.Value));
+					Sets.Add(Dao.PoeColAspas(Pair.Value.Name) + " = " + AddValue(Values, Pair.Value.Value));
 				}
 			}
 			if (Sets.Count == 0)
 			{
 				return;
 			}
-			Dao.ExecuteSql("UPDATE " + Dao.PoeColAspas(TableName) + " SET " + string.Join(", ", Sets) + GetKeyWhere(Item, KeyFields, Values), Values);
+			Dao.ExecuteSql("UPDATE " + Dao.PoeColAspas(TableName) + " SET " + string.Join(", ", Sets) + GetKeyWhere(Stored ?? Item, KeyFields, Values), Values);
 		}
 
 		/// <summary>

@@ -210,13 +210,15 @@ namespace zentatro.DataProviders
 					Item.Errors.Add("ServerValidationError", Ex.Message);
 					return false;
 				}
-				if (!Validate(Item))
+				if (!ValidateItem(Item))
 				{
 					return false;
 				}
 			}
 			GeneralDataProvider Provider = MainProvider.DataProvider;
 			DataAccessObject Dao = Provider.Dao;
+			// The record shown before the edit: an update finds it by its key, though a key field was edited.
+			GeneralDataProviderItem Stored = Command == EntryCommand.Update && Provider.Item != Item ? Provider.Item : null;
 			try
 			{
 				Dao.OpenConnection();
@@ -238,7 +240,7 @@ namespace zentatro.DataProviders
 						GetTableIdentity();
 						break;
 					case EntryCommand.Update:
-						Provider.UpdateItem(Item);
+						Provider.UpdateItem(Item, Stored);
 						break;
 					default:
 						Provider.DeleteItem(Item);
@@ -265,6 +267,35 @@ namespace zentatro.DataProviders
 			finally
 			{
 				Dao.CloseConnection();
+			}
+		}
+
+		/// <summary>
+		/// Validate with the aliases of Item's empty fields null: a grid's typed copies turn an empty
+		/// field into 0 or DateTime.MinValue, which CheckNotEmpty takes for a value. The typed copies
+		/// are put back afterwards.
+		/// </summary>
+		private bool ValidateItem(GeneralDataProviderItem Item)
+		{
+			Dictionary<string, object> Typed = new Dictionary<string, object>();
+			foreach (KeyValuePair<string, FieldBase> Pair in Item.Fields)
+			{
+				if (Pair.Value.IsEmpty && AliasVariables != null && AliasVariables.ContainsKey(Pair.Key + "Field"))
+				{
+					Typed[Pair.Key + "Field"] = AliasVariables[Pair.Key + "Field"];
+					AliasVariables[Pair.Key + "Field"] = null;
+				}
+			}
+			try
+			{
+				return Validate(Item);
+			}
+			finally
+			{
+				foreach (KeyValuePair<string, object> Pair in Typed)
+				{
+					AliasVariables[Pair.Key] = Pair.Value;
+				}
 			}
 		}
 
