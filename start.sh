@@ -101,17 +101,6 @@ build()
 	dotnet build "$ROOT/src/zentatro.csproj" -nologo -v:q -clp:ErrorsOnly
 }
 
-# Runs a command with the descriptors above 2 closed, so a daemon does not keep a lock of the
-# caller held (flock /tmp/zentatro-build.lock bash start.sh) for as long as it runs.
-without_inherited_fds()
-{
-	local fd
-	for fd in $(ls /proc/$BASHPID/fd); do
-		[ "$fd" -gt 2 ] && eval "exec $fd>&-"
-	done
-	exec "$@"
-}
-
 # Runs fastcgi-mono-server4 and nginx in the background and waits until the start page answers.
 start_site()
 {
@@ -119,10 +108,10 @@ start_site()
 	bash "$ROOT/stop.sh"
 	mkdir -p "$RUN"
 	echo "== starting fastcgi-mono-server4 and nginx"
-	(without_inherited_fds nohup fastcgi-mono-server4 --applications="/:$ROOT/web" --socket=tcp:127.0.0.1:9000 \
-		> "$RUN/fastcgi.log" 2>&1 < /dev/null) &
+	nohup fastcgi-mono-server4 --applications="/:$ROOT/web" --socket=tcp:127.0.0.1:9000 \
+		> "$RUN/fastcgi.log" 2>&1 < /dev/null &
 	echo $! > "$RUN/fastcgi.pid"
-	(without_inherited_fds nginx -p "$ROOT/" -c deploy/nginx.conf -e "$RUN/nginx-error.log")
+	nginx -p "$ROOT/" -c deploy/nginx.conf -e "$RUN/nginx-error.log"
 	for i in $(seq 1 120); do
 		if ! kill -0 "$(cat "$RUN/fastcgi.pid")" 2>/dev/null; then
 			cat "$RUN/fastcgi.log" >&2

@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
 using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.SessionState;
 using COMPONENTS;
 using COMPONENTS.Data;
 using Xunit;
+using static Jobs;
 
 /// <summary>
 /// Internal affairs, the Maria da Penha patrol, addresses (banco_cep) and administration on the
@@ -16,27 +16,6 @@ using Xunit;
 /// </summary>
 public class AffairsTests
 {
-	private static string NewTag()
-	{
-		return Guid.NewGuid().ToString("N").Substring(0, 8);
-	}
-
-	private static long Id(string Sql, params object[] Values)
-	{
-		return Convert.ToInt64(Db.Scalar(Sql, Values));
-	}
-
-	/// <summary>
-	/// "F_A=1;F_B=x" as a dictionary of input values.
-	/// </summary>
-	private static Dictionary<string, string> Values(string Pairs)
-	{
-		Dictionary<string, string> Result = new Dictionary<string, string>();
-		foreach (string Pair in Pairs.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
-			Result[Pair.Substring(0, Pair.IndexOf('='))] = Pair.Substring(Pair.IndexOf('=') + 1);
-		return Result;
-	}
-
 	private static Dictionary<string, string> With(string Pairs, string Name, string Value)
 	{
 		Dictionary<string, string> Result = Values(Pairs);
@@ -44,30 +23,14 @@ public class AffairsTests
 		return Result;
 	}
 
-	private static string Text(SiteClient Client)
-	{
-		return WebUtility.HtmlDecode(Client.Html);
-	}
-
-	/// <summary>
-	/// The index of the row of a grid on the shown page whose cells hold Text (-1 when none).
-	/// </summary>
-	private static int RowOf(SiteClient Client, string Grid, string Text)
-	{
-		foreach (Match Row in Regex.Matches(Client.Html, "grid=" + Grid + "&amp;row=(\\d+)\">editar</a></td>(.*?)</tr>"))
-			if (Row.Groups[2].Value.Contains(">" + Text + "<"))
-				return int.Parse(Row.Groups[1].Value);
-		return -1;
-	}
-
 	private static long Guard(string Name)
 	{
-		return Id("INSERT INTO tb_torridor (TORRIDOR_NOME, TORRIDOR_RE_MATRICULA, TORRIDOR_RG, TORRIDOR_CPF) VALUES (@p0, @p1, 'RG', 'CPF')", Name, new Random().Next(100000, 999999));
+		return Number("INSERT INTO tb_torridor (TORRIDOR_NOME, TORRIDOR_RE_MATRICULA, TORRIDOR_RG, TORRIDOR_CPF) VALUES (@p0, @p1, 'RG', 'CPF')", Name, new Random().Next(100000, 999999));
 	}
 
 	private static long Victim(string Name)
 	{
-		return Id("INSERT INTO tb_vitima_maria_da_penha (NOME, NUMERO, AUTOR) VALUES (@p0, 1, 'Autor')", Name);
+		return Number("INSERT INTO tb_vitima_maria_da_penha (NOME, NUMERO, AUTOR) VALUES (@p0, 1, 'Autor')", Name);
 	}
 
 	// Plain forms: two records added, one edited and found again by its key, one deleted.
@@ -90,13 +53,13 @@ public class AffairsTests
 		Client.Press("Novo");
 		Client.Press("Salvar", With(Others, "F_" + Column, "B " + Tag));
 		string Count = "SELECT COUNT(*) FROM " + Table + " WHERE " + Column + " LIKE @p0";
-		Assert.Equal(2L, Id(Count, "% " + Tag));
+		Assert.Equal(2L, Number(Count, "% " + Tag));
 		Client.Press("Salvar", Values("F_" + Column + "=C " + Tag));
-		long Edited = Id("SELECT " + Key + " FROM " + Table + " WHERE " + Column + " = @p0", "C " + Tag);
+		long Edited = Number("SELECT " + Key + " FROM " + Table + " WHERE " + Column + " = @p0", "C " + Tag);
 		Client.Open("Pages/" + Screen + ".aspx?id=" + Edited);
 		Assert.Equal("C " + Tag, Client.Value("F_" + Column));
 		Client.Press("Excluir");
-		Assert.Equal(1L, Id(Count, "% " + Tag));
+		Assert.Equal(1L, Number(Count, "% " + Tag));
 	}
 
 	// A required field left empty: its message, and nothing saved.
@@ -110,13 +73,7 @@ public class AffairsTests
 	[InlineData("TB_VITIMA_VISITA_EDICAO", "tb_vitima_visita", "F_OBSERVACOES", "ID_VITIMA não pode ser vazio!")]
 	public void RequiredFieldIsRefused(string Screen, string Table, string Input, string Message)
 	{
-		SiteClient Client = SiteClient.SignedIn();
-		long Before = Id("SELECT COUNT(*) FROM " + Table);
-		Client.Open("Pages/" + Screen + ".aspx");
-		Client.Press("Novo");
-		Client.Press("Salvar", Values(Input + "=" + NewTag()));
-		Assert.Contains(Message, Text(Client));
-		Assert.Equal(Before, Id("SELECT COUNT(*) FROM " + Table));
+		SaveIsRefused(Screen, Table, Values(Input + "=" + NewTag()), Message);
 	}
 
 	// Lists: a saved row shows on the list's last page.
@@ -161,7 +118,7 @@ public class AffairsTests
 		Client.Open("Pages/TB_PROCESSO_ADMINISTRATIVO.aspx");
 		Client.Press("Novo");
 		Client.Press("Salvar", Values("F_NUM_PROCESSO=" + Tag + ";C_FillComboBox1=PROCESSO ADMINISTRATIVO SINDICANCIA;T_FillComboBox1=PA_MODALIDADE"));
-		long Process = Id("SELECT ID_PA FROM tb_proc_admin WHERE NUM_PROCESSO = @p0", Tag);
+		long Process = Number("SELECT ID_PA FROM tb_proc_admin WHERE NUM_PROCESSO = @p0", Tag);
 		Assert.Equal("PROCESSO ADMINISTRATIVO SINDICANCIA", Db.Scalar("SELECT PA_MODALIDADE FROM tb_proc_admin WHERE ID_PA = @p0", Process));
 		string Grid = "Pages/TB_PROCESSO_ADMINISTRATIVO.aspx?id=" + Process + "&grid=TB_PROCESSO_ADMINISTRATIVO_Grid1Provider&row=";
 		Client.Open(Grid + "new");
@@ -172,7 +129,7 @@ public class AffairsTests
 		Client.Press("Salvar linha", Values("R_ID_TORRIDOR=" + Second));
 		Client.Open(Grid + "0");
 		Client.Press("Excluir linha");
-		Assert.Equal(Second, Id("SELECT GROUP_CONCAT(ID_TORRIDOR) FROM tb_proc_admin_partes WHERE ID_PA = @p0", Process));
+		Assert.Equal(Second, Number("SELECT GROUP_CONCAT(ID_TORRIDOR) FROM tb_proc_admin_partes WHERE ID_PA = @p0", Process));
 	}
 
 	[Fact]
@@ -180,11 +137,8 @@ public class AffairsTests
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
-		long Procedure = Id("INSERT INTO tb_proc_disc_prel (PROC_PARTE) VALUES (@p0)", "Parte " + Tag);
-		string Folder = Path.Combine(Root(), "web", "Arquivos");
-		Directory.CreateDirectory(Folder);
-		string Stored = Path.Combine(Folder, "proc_" + Tag + ".txt");
-		File.WriteAllText(Stored, "arquivo " + Tag);
+		long Procedure = Number("INSERT INTO tb_proc_disc_prel (PROC_PARTE) VALUES (@p0)", "Parte " + Tag);
+		string Stored = StoredFile("proc_" + Tag + ".txt", "arquivo " + Tag);
 		try
 		{
 			Client.Open("Pages/ADD_Arquivos.aspx");
@@ -192,8 +146,8 @@ public class AffairsTests
 			Client.Press("Salvar", Values("F_PROC_ID=" + Procedure + ";F_URL=~/Arquivos/proc_" + Tag + ".txt"));
 			Client.Press("Novo");
 			Client.Press("Salvar", Values("F_PROC_ID=" + Procedure + ";F_URL=~/Arquivos/outro_" + Tag + ".txt"));
-			Assert.Equal(2L, Id("SELECT COUNT(*) FROM file_proc_disc_prel WHERE PROC_ID = @p0", Procedure));
-			long File1 = Id("SELECT MIN(ID_FILE) FROM file_proc_disc_prel WHERE PROC_ID = @p0", Procedure);
+			Assert.Equal(2L, Number("SELECT COUNT(*) FROM file_proc_disc_prel WHERE PROC_ID = @p0", Procedure));
+			long File1 = Number("SELECT MIN(ID_FILE) FROM file_proc_disc_prel WHERE PROC_ID = @p0", Procedure);
 			Client.Open("Pages/PROC_DISC_PREL_ARQUIVOS___CONSULTA.aspx");
 			if (Client.Html.Contains("value=\"&gt;&gt;\"") || Client.Html.Contains("value=\">>\""))
 				Client.Press(">>");
@@ -239,7 +193,7 @@ public class AffairsTests
 		Client.Press("Novo");
 		// The answer columns (1_1 …) are items under q-prefixed keys (q1_1).
 		Client.Press("Salvar", Values("F_NOME=" + Tag + ";F_NUMERO=7;F_AUTOR=Autor;F_1_1=SIM;C_FillComboBox14=2;T_FillComboBox14=q1_2"));
-		long Victim = Id("SELECT ID FROM tb_vitima_maria_da_penha WHERE NOME = @p0", Tag);
+		long Victim = Number("SELECT ID FROM tb_vitima_maria_da_penha WHERE NOME = @p0", Tag);
 		Client.Press("Salvar", Values("F_2_1=NÃO"));
 		Assert.Equal("SIM 2 NÃO", Convert.ToString(Db.Scalar("SELECT CONCAT(`1_1`, ' ', `1_2`, ' ', `2_1`) FROM tb_vitima_maria_da_penha WHERE ID = @p0", Victim)));
 		Client.Open("Pages/TB_VITIMA_MARIA_DA_PENHA.aspx?id=" + Victim);
@@ -261,7 +215,7 @@ public class AffairsTests
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = "Vitima " + NewTag();
-		long Victim = Id("INSERT INTO tb_vitima_maria_da_penha (NOME, NUMERO, AUTOR, `1_1`) VALUES (@p0, 1, 'Autor', 'SIM')", Tag);
+		long Victim = Number("INSERT INTO tb_vitima_maria_da_penha (NOME, NUMERO, AUTOR, `1_1`) VALUES (@p0, 1, 'Autor', 'SIM')", Tag);
 		Client.Open("Pages/TB_VITIMA_MARIA_DA_PENHA_Grid.aspx");
 		int Row = RowOf(Client, "TB_VITIMA_MARIA_DA_PENHA_Grid_Grid1Provider", Tag);
 		Client.Open("Pages/TB_VITIMA_MARIA_DA_PENHA_Grid.aspx?grid=TB_VITIMA_MARIA_DA_PENHA_Grid_Grid1Provider&row=" + Row);
@@ -273,7 +227,7 @@ public class AffairsTests
 	public void J_MDP_04_VisitIsEdited()
 	{
 		SiteClient Client = SiteClient.SignedIn();
-		long Visit = Id("INSERT INTO tb_vitima_visita (ID_VITIMA, DATA, PROT) VALUES (@p0, '2026-12-01', 'E1')", Victim("Vitima " + NewTag()));
+		long Visit = Number("INSERT INTO tb_vitima_visita (ID_VITIMA, DATA, PROT) VALUES (@p0, '2026-12-01', 'E1')", Victim("Vitima " + NewTag()));
 		Client.Open("Pages/TB_VITIMA_VISITA_EDICAO.aspx?id=" + Visit);
 		Assert.Equal("E1", Client.Value("F_PROT"));
 		Client.Press("Salvar", Values("F_PROT=E2;C_FillComboBox1=" + Victim("Outra " + NewTag()) + ";T_FillComboBox1=ID_VITIMA"));
@@ -288,12 +242,12 @@ public class AffairsTests
 	public void GridRowWithEmptyRequiredColumnIsRefused(string Screen, string Grid, string Table, string Message)
 	{
 		SiteClient Client = SiteClient.SignedIn();
-		long Parent = Id("SELECT MAX(" + (Screen == "TB_PROCESSO_ADMINISTRATIVO" ? "ID_PA) FROM tb_proc_admin" : "ID) FROM tb_vitima_maria_da_penha"));
-		long Before = Id("SELECT COUNT(*) FROM " + Table);
+		long Parent = Number("SELECT MAX(" + (Screen == "TB_PROCESSO_ADMINISTRATIVO" ? "ID_PA) FROM tb_proc_admin" : "ID) FROM tb_vitima_maria_da_penha"));
+		long Before = Number("SELECT COUNT(*) FROM " + Table);
 		Client.Open("Pages/" + Screen + ".aspx?id=" + Parent + "&grid=" + Grid + "&row=new");
 		Client.Press("Salvar linha");
 		Assert.Contains(Message, Text(Client));
-		Assert.Equal(Before, Id("SELECT COUNT(*) FROM " + Table));
+		Assert.Equal(Before, Number("SELECT COUNT(*) FROM " + Table));
 	}
 
 	[Fact]
@@ -303,13 +257,13 @@ public class AffairsTests
 		string Tag = NewTag();
 		string State = "Z" + Tag.Substring(0, 3);
 		Db.Scalar("INSERT INTO banco_cep.log_faixa_uf (ufe_sg, ufe_no) VALUES (@p0, @p1)", State, "Estado " + Tag);
-		long City = Id("INSERT INTO banco_cep.log_localidade (loc_no, ufe_sg) VALUES (@p0, @p1)", "Cidade " + Tag, State);
+		long City = Number("INSERT INTO banco_cep.log_localidade (loc_no, ufe_sg) VALUES (@p0, @p1)", "Cidade " + Tag, State);
 		Db.Scalar("INSERT INTO banco_cep.log_localidade (loc_no, ufe_sg) VALUES (@p0, 'XX')", "Outra " + Tag);
 		Client.Open("Pages/Cadastro_de_Logradouros.aspx");
 		Client.Press("Novo");
 		Client.Press("Salvar", Values("F_log_no=Rua " + Tag + ";C_FillComboBox1=" + State + ";T_FillComboBox1=ufe_sg"));
 		Assert.Equal(State, Db.Scalar("SELECT ufe_sg FROM banco_cep.log_logradouro WHERE log_no = @p0", "Rua " + Tag));
-		string Cities = Regex.Match(Client.Html, "<select name=\"C_FillComboBox2\".*?</select>", RegexOptions.Singleline).Value;
+		string Cities = Options(Client, "C_FillComboBox2");
 		Assert.Contains("value=\"" + City + "\"", Cities);
 		Assert.DoesNotContain("Outra " + Tag, Cities);
 	}
@@ -347,7 +301,7 @@ public class AffairsTests
 		Assert.DoesNotContain("Login.aspx", LastUrl(Login, "p2"));
 		Assert.Contains("Login.aspx", LastUrl(Login, "p1"));
 		Client.Press("Excluir");
-		Assert.Equal(0L, Id("SELECT COUNT(*) FROM TB_LOGIN_USER WHERE LOGIN_USER_LOGIN = @p0", Login));
+		Assert.Equal(0L, Number("SELECT COUNT(*) FROM TB_LOGIN_USER WHERE LOGIN_USER_LOGIN = @p0", Login));
 	}
 
 	private static string LastUrl(string Login, string Password)
@@ -397,13 +351,5 @@ public class AffairsTests
 		string Mail = File.ReadAllText(Assert.Single(Directory.GetFiles(Folder)));
 		Assert.Contains("To: suporte@helpdesk.example", Mail);
 		Assert.Contains("Subject: =?utf-8?Q?Recupera=C3=A7=C3=A3o=20de=20Email?=", Mail);
-	}
-
-	private static string Root()
-	{
-		string Folder = AppDomain.CurrentDomain.BaseDirectory;
-		while (!Directory.Exists(Path.Combine(Folder, "web")))
-			Folder = Path.GetDirectoryName(Folder.TrimEnd(Path.DirectorySeparatorChar));
-		return Folder;
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Xunit;
+using static Jobs;
 
 /// <summary>
 /// The armory jobs (J-ARM-01 … J-ARM-22) run on the site as a user runs them: records saved,
@@ -9,23 +10,13 @@ using Xunit;
 /// </summary>
 public class ArmoryTests
 {
-	private static string Tag()
-	{
-		return Guid.NewGuid().ToString("N").Substring(0, 8);
-	}
-
-	private static long Count(string Sql, params object[] Values)
-	{
-		return Convert.ToInt64(Db.Scalar(Sql, Values));
-	}
-
 	/// <summary>
 	/// A weapon (ARM_STATUS 2) and its ammunition row in tb_mat_belico, which the checkout screens
 	/// find by the weapon's id (AuxKeys MATBEL_ID=ARMA / SEG_ARMA), so both get the same id.
 	/// </summary>
 	private static long WeaponWithAmmo(long Stock)
 	{
-		long Id = Count("SELECT GREATEST(COALESCE(MAX(ARM_ID), 0), (SELECT COALESCE(MAX(MATBEL_ID), 0) FROM tb_mat_belico)) + 1 FROM tb_armas");
+		long Id = Number("SELECT GREATEST(COALESCE(MAX(ARM_ID), 0), (SELECT COALESCE(MAX(MATBEL_ID), 0) FROM tb_mat_belico)) + 1 FROM tb_armas");
 		Db.Scalar("INSERT INTO tb_armas (ARM_ID, ARM_NUM_DO_REGISTRO, ARM_STATUS) VALUES (@p0, @p0, 2)", Id);
 		Db.Scalar("INSERT INTO tb_mat_belico (MATBEL_ID, MATBEL_DESCRICAO, MATBEL_QTDE) VALUES (@p0, 'Munição', @p1)", Id, Stock);
 		return Id;
@@ -58,7 +49,7 @@ public class ArmoryTests
 	[InlineData("J-ARM-06", "Cadastro_SubGrupo___MAT_B_lico", "tb_subgrupo_mat_belico", "BELSUB_ID", "BELSUB_DESCRICAO", "BELSUB_ID_GRUPO")]
 	public void LookupTableIsMaintainedByFormAndGrid(string Job, string Screen, string Table, string Key, string Description, string Parent)
 	{
-		string T = Tag();
+		string T = NewTag();
 		Dictionary<string, string> Values = new Dictionary<string, string> { { "F_" + Description, "A " + T } };
 		if (Parent != "")
 			Values.Add("F_" + Parent, "1");
@@ -80,14 +71,14 @@ public class ArmoryTests
 		Assert.Contains("Linha " + T, Client.Html);
 		Client.Open("Pages/" + Screen + ".aspx?id=" + Second);
 		Client.Press("Excluir");
-		Assert.Equal(2L, Count("SELECT COUNT(*) FROM " + Table + " WHERE " + Description + " IN (@p0, @p1) OR " + Key + " = @p2", "A2 " + T, "Linha " + T, Second));
+		Assert.Equal(2L, Number("SELECT COUNT(*) FROM " + Table + " WHERE " + Description + " IN (@p0, @p1) OR " + Key + " = @p2", "A2 " + T, "Linha " + T, Second));
 	}
 
 	[Fact]
 	public void WeaponIsRegisteredWithItsCascadingCombos()
 	{
-		string T = Tag();
-		long Species = Convert.ToInt64(Db.Scalar("INSERT INTO tb_armas_especie (ESP_DESCRICAO) VALUES (@p0)", "Pistola " + T));
+		string T = NewTag();
+		long Species = Number("INSERT INTO tb_armas_especie (ESP_DESCRICAO) VALUES (@p0)", "Pistola " + T);
 		Db.Scalar("INSERT INTO tb_armas_modelo (MOD_ID_ESPECIE, MOD_DESCRICAO) VALUES (@p0, @p1)", Species, "PT-100 " + T);
 		Db.Scalar("INSERT INTO tb_armas_modelo (MOD_ID_ESPECIE, MOD_DESCRICAO) VALUES (@p0, @p1)", Species + 100000, "Outra " + T);
 		Dictionary<string, string> Values = new Dictionary<string, string>();
@@ -100,7 +91,7 @@ public class ArmoryTests
 		Values.Add("F_ARM_ESPECIE", Species.ToString());
 		Values.Add("T_FillComboBox1", "ARM_ESPECIE");
 		SiteClient Client = NewRecord("Cadastro_de_Armas", Values);
-		Assert.Equal(Species, Convert.ToInt64(Db.Scalar("SELECT ARM_ESPECIE FROM tb_armas WHERE ARM_RAZAO_SOCIAL = @p0", "RAZAO_SOCIAL " + T)));
+		Assert.Equal(Species, Number("SELECT ARM_ESPECIE FROM tb_armas WHERE ARM_RAZAO_SOCIAL = @p0", "RAZAO_SOCIAL " + T));
 		// The model list offers the models of the weapon's species only.
 		Assert.Contains("PT-100 " + T, Client.Html);
 		Assert.DoesNotContain("Outra " + T, Client.Html);
@@ -124,9 +115,9 @@ public class ArmoryTests
 	[Fact]
 	public void MaterialIsRegisteredWithItsStock()
 	{
-		string T = Tag();
+		string T = NewTag();
 		NewRecord("Cadastro_Material___Armaria", new Dictionary<string, string> { { "F_MATBEL_DESCRICAO", "Colete " + T }, { "F_MATBEL_FORNECEDOR", "1" }, { "F_MATBEL_QTDE", "40" }, { "F_MATBEL_EST_MINIMO", "5" }, { "F_MATBEL_EST_MAXIMO", "80" } });
-		Assert.Equal(40L, Count("SELECT MATBEL_QTDE FROM tb_mat_belico WHERE MATBEL_DESCRICAO = @p0", "Colete " + T));
+		Assert.Equal(40L, Number("SELECT MATBEL_QTDE FROM tb_mat_belico WHERE MATBEL_DESCRICAO = @p0", "Colete " + T));
 	}
 
 	[Fact]
@@ -178,7 +169,7 @@ public class ArmoryTests
 	[Fact]
 	public void CheckoutListsShowTheCheckouts()
 	{
-		string T = Tag();
+		string T = NewTag();
 		long Weapon = WeaponWithAmmo(10);
 		SiteClient Client = NewRecord("Cautela_de_Equipamentos", new Dictionary<string, string> { { "F_STATUS", "1" }, { "F_ARMA", Weapon.ToString() }, { "F_MUNICAO_QTDE", "1" }, { "F_ARMEIRO", "Normal " + T } });
 		NewRecord("Cautela_Permanente_", new Dictionary<string, string> { { "F_STATUS", "10" }, { "F_ARMA", Weapon.ToString() }, { "F_MUNICAO_QTDE", "1" }, { "F_ARMEIRO", "Permanente " + T } });
@@ -206,7 +197,7 @@ public class ArmoryTests
 	[Fact]
 	public void ReceiptKeepsMaterialAndWeaponLinesUnderItsHeader()
 	{
-		string T = Tag();
+		string T = NewTag();
 		SiteClient Client = NewRecord("Entrada_Armaria", new Dictionary<string, string> { { "F_DATA", "13/12/2026" }, { "F_RESUMO", "Entrada " + T } });
 		string Receipt = Client.Value("F_ID_ENT_ARMARIA");
 		Client.Open("Pages/Entrada_Armaria.aspx?id=" + Receipt + "&grid=Entrada_Armaria_Grid1Provider&row=new");
@@ -215,23 +206,23 @@ public class ArmoryTests
 		Client.Press("Salvar linha", new Dictionary<string, string> { { "R_ITEM_ENTRADA", "1" } });
 		Client.Open("Pages/Entrada_Armaria.aspx?id=" + Receipt + "&grid=Entrada_Armaria_Grid1Provider&row=0");
 		Client.Press("Salvar linha", new Dictionary<string, string> { { "R_ITEM_QTDE", "13" } });
-		Assert.Equal(13L, Count("SELECT ITEM_QTDE FROM tb_item_ent_mat_bel WHERE ID_MAT_BEL = @p0", Receipt));
-		Assert.Equal(1L, Count("SELECT COUNT(*) FROM tb_item_ent_arma WHERE ID_ARMA = @p0", Receipt));
+		Assert.Equal(13L, Number("SELECT ITEM_QTDE FROM tb_item_ent_mat_bel WHERE ID_MAT_BEL = @p0", Receipt));
+		Assert.Equal(1L, Number("SELECT COUNT(*) FROM tb_item_ent_arma WHERE ID_ARMA = @p0", Receipt));
 		Client.Open("Pages/Entrada_Armaria.aspx?id=" + Receipt + "&grid=Entrada_Armaria_Grid1Provider&row=0");
 		Client.Press("Excluir linha");
-		Assert.Equal(0L, Count("SELECT COUNT(*) FROM tb_item_ent_mat_bel WHERE ID_MAT_BEL = @p0", Receipt));
+		Assert.Equal(0L, Number("SELECT COUNT(*) FROM tb_item_ent_mat_bel WHERE ID_MAT_BEL = @p0", Receipt));
 	}
 
 	[Fact]
 	public void ShiftHandOversAreSavedSearchedAndTheOpenOnesListed()
 	{
-		string T = Tag();
+		string T = NewTag();
 		SiteClient Client = NewRecord("Passagem_de_Plant_o___Armaria", new Dictionary<string, string> { { "F_ARMEIRO", "Aberta " + T }, { "F_DATA", "13/12/2026" }, { "F_PISTOLA", "5" }, { "F_STATUS", "1" } });
 		Client.Press("Novo");
 		Client.Press("Salvar", new Dictionary<string, string> { { "F_ARMEIRO", "Fechada " + T }, { "F_DATA", "13/12/2026" }, { "F_PISTOLA", "6" }, { "F_STATUS", "2" } });
 		string Closed = Client.Value("F_ID_PASS_ARMARIA");
 		Client.Press("Salvar", new Dictionary<string, string> { { "F_PISTOLA", "7" } });
-		Assert.Equal(7L, Count("SELECT PISTOLA FROM tb_passa_armaria WHERE ID_PASS_ARMARIA = @p0", Closed));
+		Assert.Equal(7L, Number("SELECT PISTOLA FROM tb_passa_armaria WHERE ID_PASS_ARMARIA = @p0", Closed));
 		// J-ARM-20 and J-ARM-21: the search grid shows both, the open list only status 1.
 		Client.Open("Pages/tb_passa_armaria.aspx");
 		Assert.Contains("Fechada " + T, Client.Html);
@@ -240,7 +231,7 @@ public class ArmoryTests
 		Assert.DoesNotContain("Fechada " + T, Client.Html);
 		Client.Open("Pages/Passagem_de_Plant_o___Armaria.aspx?id=" + Closed);
 		Client.Press("Excluir");
-		Assert.Equal(0L, Count("SELECT COUNT(*) FROM tb_passa_armaria WHERE ID_PASS_ARMARIA = @p0", Closed));
+		Assert.Equal(0L, Number("SELECT COUNT(*) FROM tb_passa_armaria WHERE ID_PASS_ARMARIA = @p0", Closed));
 	}
 
 	[Fact]
@@ -251,8 +242,8 @@ public class ArmoryTests
 		SiteClient Client = SiteClient.SignedIn();
 		Client.Open("Pages/Lancar_Materiais.aspx");
 		Client.Press("Lançar material", new Dictionary<string, string> { { "L_MATERIAIS", Parent.ToString() }, { "L_PARAM_FILTRO", First + "," + Second } });
-		Assert.Equal(First + Second, Count("SELECT SUM(ITEM_SAIDA) FROM tb_item_saida_mat_bel WHERE ID_MAT_BEL = @p0 AND ITEM_QTDE = 1", Parent));
-		Assert.Equal(2L, Count("SELECT COUNT(*) FROM tb_item_saida_mat_bel WHERE ID_MAT_BEL = @p0", Parent));
+		Assert.Equal(First + Second, Number("SELECT SUM(ITEM_SAIDA) FROM tb_item_saida_mat_bel WHERE ID_MAT_BEL = @p0 AND ITEM_QTDE = 1", Parent));
+		Assert.Equal(2L, Number("SELECT COUNT(*) FROM tb_item_saida_mat_bel WHERE ID_MAT_BEL = @p0", Parent));
 	}
 
 	[Theory]
@@ -262,16 +253,16 @@ public class ArmoryTests
 	[InlineData("Entrada_Armaria", "tb_entrada_armaria", "TORRIDOR_NOME", "RESUMO não pode ser vazio!")]
 	public void RequiredFieldLeftEmptyIsRefusedAndNothingSaved(string Screen, string Table, string Typed, string Message)
 	{
-		string T = Tag();
+		string T = NewTag();
 		SiteClient Client = SiteClient.SignedIn();
 		Client.Open("Pages/" + Screen + ".aspx");
 		Client.Press("Novo");
-		long Before = Count("SELECT COUNT(*) FROM " + Table);
+		long Before = Number("SELECT COUNT(*) FROM " + Table);
 		Client.Press("Salvar", Typed == "" ? null : new Dictionary<string, string> { { "F_" + Typed, T } });
 		Assert.Contains(System.Web.HttpUtility.HtmlEncode(Message), Client.Html);
 		if (Typed == "")
-			Assert.Equal(Before, Count("SELECT COUNT(*) FROM " + Table));
+			Assert.Equal(Before, Number("SELECT COUNT(*) FROM " + Table));
 		else
-			Assert.Equal(0L, Count("SELECT COUNT(*) FROM " + Table + " WHERE " + Typed + " = @p0", T));
+			Assert.Equal(0L, Number("SELECT COUNT(*) FROM " + Table + " WHERE " + Typed + " = @p0", T));
 	}
 }

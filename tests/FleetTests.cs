@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
+using static Jobs;
 
 /// <summary>
 /// Fleet (Frota / MOTOMEC), jobs J-FRO-01 … J-FRO-16, on the running site: vehicles, their lists
@@ -13,57 +12,6 @@ using Xunit;
 /// </summary>
 public class FleetTests
 {
-	private static string Tag()
-	{
-		return Guid.NewGuid().ToString("N").Substring(0, 8);
-	}
-
-	/// <summary>
-	/// "F_A=1;F_B=x" as a dictionary, with {t} replaced by Tag.
-	/// </summary>
-	private static Dictionary<string, string> Values(string Pairs, string Tag)
-	{
-		Dictionary<string, string> Result = new Dictionary<string, string>();
-		foreach (string Pair in Pairs.Replace("{t}", Tag).Split(';'))
-			Result[Pair.Substring(0, Pair.IndexOf('='))] = Pair.Substring(Pair.IndexOf('=') + 1);
-		return Result;
-	}
-
-	private static long Vehicle(string Name, int Status)
-	{
-		return Convert.ToInt64(Db.Scalar("INSERT INTO tb_viaturas (VIA_VIATURA, VIA_STATUS) VALUES (@p0, @p1)", Name, Status));
-	}
-
-	private static long Status(long Vehicle)
-	{
-		return Convert.ToInt64(Db.Scalar("SELECT VIA_STATUS FROM tb_viaturas WHERE VIA_ID = @p0", Vehicle));
-	}
-
-	private static long Count(string Table, string Column, object Value)
-	{
-		return Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM " + Table + " WHERE " + Column + " = @p0", Value));
-	}
-
-	/// <summary>
-	/// Opens the row editor of Grid (Row "new" or a row index) under the record Id and presses Button.
-	/// </summary>
-	private static void Row(SiteClient Client, string Screen, object Id, string Grid, string Row, string Button, Dictionary<string, string> Values = null)
-	{
-		Client.Open("Pages/" + Screen + ".aspx?id=" + Id + "&grid=" + Grid + "&row=" + Row);
-		Client.Press(Button, Values);
-	}
-
-	/// <summary>
-	/// The index of the first row of Grid on the shown page whose cells hold Text.
-	/// </summary>
-	private static string RowIndex(SiteClient Client, string Grid, string Text)
-	{
-		foreach (Match Found in Regex.Matches(Client.Html, "grid=" + Grid + "&amp;row=(\\d+)\">editar</a></td>(.*?)</tr>"))
-			if (Found.Groups[2].Value.Contains(Text))
-				return Found.Groups[1].Value;
-		throw new InvalidOperationException(Text + " not in " + Grid);
-	}
-
 	/// <summary>
 	/// Opens a list screen and pages on by its numbered pager buttons until Text shows.
 	/// </summary>
@@ -90,31 +38,7 @@ public class FleetTests
 	[InlineData("J-FRO-15", "ADD_Fotos", "tb_rel_motomec_foto", "MOTOMECFOTO_ID", "F_MOTOMECFOTO_ID_REL=1;F_MOTOMEC_DOC_FOTO=~/Arquivos/{t}.jpg", "F_MOTOMEC_DOC_FOTO", "F_MOTOMECFOTO_ID_REL", "ID_REL_MOTOMEC")]
 	public void FormAddsEditsFindsAndDeletesRecords(string Job, string Screen, string Table, string Key, string Fields, string EditField, string Required, string Label)
 	{
-		SiteClient Client = SiteClient.SignedIn();
-		string Mark = Tag();
-		Client.Open("Pages/" + Screen + ".aspx");
-		string[] Ids = new string[2];
-		for (int i = 0; i < 2; i++)
-		{
-			Client.Press("Novo");
-			Client.Press("Salvar", Values(Fields, Mark + i));
-			Ids[i] = Client.Value("F_" + Key);
-			Assert.Equal(1L, Count(Table, Key, Ids[i]));
-		}
-		Client.Press("Salvar", new Dictionary<string, string> { { EditField, "Editado " + Mark } });
-		Assert.Equal("Editado " + Mark, Db.Scalar("SELECT " + EditField.Substring(2) + " FROM " + Table + " WHERE " + Key + " = @p0", Ids[1]));
-		Client.Open("Pages/" + Screen + ".aspx?id=" + Ids[0]);
-		Assert.Equal(Ids[0], Client.Value("F_" + Key));
-		Client.Press("Excluir");
-		Assert.Equal(0L, Count(Table, Key, Ids[0]));
-
-		long Before = Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM " + Table));
-		Client.Press("Novo");
-		Dictionary<string, string> Empty = Values(Fields, Mark);
-		Empty[Required] = "";
-		Client.Press("Salvar", Empty);
-		Assert.Contains(Label + " não pode ser vazio!", System.Web.HttpUtility.HtmlDecode(Client.Html));
-		Assert.Equal(Before, Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM " + Table)));
+		FormAddsEditsFindsAndDeletes(Screen, Table, Key, Fields, EditField, Required, Label);
 	}
 
 	[Theory]
@@ -128,7 +52,7 @@ public class FleetTests
 	public void GridRowIsAddedEditedAndDeleted(string Job, string Screen, string Grid, string Table, string Column, string Fields, string EditField)
 	{
 		SiteClient Client = SiteClient.SignedIn();
-		string Mark = Tag();
+		string Mark = NewTag();
 		Row(Client, Screen, "", Grid, "new", "Salvar linha", Values(Fields, Mark));
 		Assert.Equal(1L, Count(Table, Column, "G " + Mark));
 		string Index = RowIndex(Client, Grid, "G " + Mark);
@@ -149,7 +73,7 @@ public class FleetTests
 	public void ListShowsWhatWasSaved(string Job, string Screen, string Insert)
 	{
 		SiteClient Client = SiteClient.SignedIn();
-		string Mark = "Lista " + Tag();
+		string Mark = "Lista " + NewTag();
 		Db.Scalar(Insert, Mark);
 		Assert.True(Lists(Client, Screen, Mark), Job + ": " + Mark + " not listed");
 	}
@@ -165,19 +89,18 @@ public class FleetTests
 	public void DropdownFillsFromItsTable(string Job, string Screen, string Combo, string Table, string Key, string Insert)
 	{
 		SiteClient Client = SiteClient.SignedIn();
-		Db.Scalar(Insert, "Lista " + Tag());
+		Db.Scalar(Insert, "Lista " + NewTag());
 		object First = Db.Scalar("SELECT " + Key + " FROM " + Table + " LIMIT 1");
 		Client.Open("Pages/" + Screen + ".aspx");
 		Client.Press("Novo");
-		string Options = Regex.Match(Client.Html, "<select name=\"" + Combo + "\".*?</select>", RegexOptions.Singleline).Value;
-		Assert.True(Options.Contains("value=\"" + First + "\""), Job + ": " + Combo + " lacks " + First);
+		Assert.True(Options(Client, Combo).Contains("value=\"" + First + "\""), Job + ": " + Combo + " lacks " + First);
 	}
 
 	[Fact]
 	public void StatusViewsListOnlyTheirStatusAndPageThrough()
 	{
 		SiteClient Client = SiteClient.SignedIn();
-		string Mark = Tag();
+		string Mark = NewTag();
 		for (int i = 0; i < 11; i++)
 			Vehicle("Livre " + i + " " + Mark, 2);
 		Vehicle("Ocupada " + Mark, 3);
@@ -193,20 +116,20 @@ public class FleetTests
 	public void MaintenanceOrderMovesAnAvailableVehicleToMaintenanceAndKeepsItsItems()
 	{
 		SiteClient Client = SiteClient.SignedIn();
-		string Mark = Tag();
+		string Mark = NewTag();
 		long Available = Vehicle("Disponivel " + Mark, 2);
 		Client.Open("Pages/Manutencao_de_Viatura.aspx");
 		Client.Press("Novo");
 		Client.Press("Salvar", new Dictionary<string, string> { { "F_MANUT_VIATURA", Available.ToString() }, { "F_MANUT_DESCRICAO", "Freios " + Mark } });
 		string Order = Client.Value("F_MANUT_ID");
-		Assert.Equal(4L, Status(Available));
+		Assert.Equal(4L, VehicleStatus(Available));
 
 		// The items grid: rows under the order (the order itself has no value; each row has its own).
 		foreach (string Item in new[] { "Pastilha", "Disco" })
 			Row(Client, "Manutencao_de_Viatura", Order, "Manuten_de_Frota_GridProvider", "new", "Salvar linha", new Dictionary<string, string> { { "R_IT_ITEM", Item }, { "R_IT_QTDE", "2" }, { "R_IT_VALOR", "30,5" }, { "R_IT_MOTIVO_TROCA", "Desgaste" } });
 		Assert.Equal(2L, Count("itens_da_manutencao", "ID_MAN_FROTA", Order));
 		Row(Client, "Manutencao_de_Viatura", Order, "Manuten_de_Frota_GridProvider", RowIndex(Client, "Manuten_de_Frota_GridProvider", "Disco"), "Salvar linha", new Dictionary<string, string> { { "R_IT_QTDE", "4" } });
-		Assert.Equal(4L, Convert.ToInt64(Db.Scalar("SELECT IT_QTDE FROM itens_da_manutencao WHERE ID_MAN_FROTA = @p0 AND IT_ITEM = 'Disco'", Order)));
+		Assert.Equal(4L, Number("SELECT IT_QTDE FROM itens_da_manutencao WHERE ID_MAN_FROTA = @p0 AND IT_ITEM = 'Disco'", Order));
 		Row(Client, "Manutencao_de_Viatura", Order, "Manuten_de_Frota_GridProvider", RowIndex(Client, "Manuten_de_Frota_GridProvider", "Pastilha"), "Excluir linha");
 		Assert.Equal(1L, Count("itens_da_manutencao", "ID_MAN_FROTA", Order));
 		Row(Client, "Manutencao_de_Viatura", Order, "Manuten_de_Frota_GridProvider", "new", "Salvar linha", new Dictionary<string, string> { { "R_IT_ITEM", "Filtro" }, { "R_IT_MOTIVO_TROCA", "" } });
@@ -218,16 +141,16 @@ public class FleetTests
 	public void MaintenanceOrderMovesOnlyAvailableVehiclesAndOnlyWhenOpened()
 	{
 		SiteClient Client = SiteClient.SignedIn();
-		string Mark = Tag();
+		string Mark = NewTag();
 		long OnCall = Vehicle("Atendimento " + Mark, 3);
 		long Available = Vehicle("Disponivel " + Mark, 2);
 		Client.Open("Pages/Manutencao_de_Viatura.aspx");
 		Client.Press("Novo");
 		Client.Press("Salvar", new Dictionary<string, string> { { "F_MANUT_VIATURA", OnCall.ToString() }, { "F_MANUT_DESCRICAO", "Pneu " + Mark } });
-		Assert.Equal(3L, Status(OnCall));
+		Assert.Equal(3L, VehicleStatus(OnCall));
 		Client.Press("Salvar", new Dictionary<string, string> { { "F_MANUT_VIATURA", Available.ToString() } });
-		Assert.Equal(2L, Status(Available));
-		long NoStatus = Convert.ToInt64(Db.Scalar("INSERT INTO tb_viaturas (VIA_VIATURA) VALUES (@p0)", "Sem status " + Mark));
+		Assert.Equal(2L, VehicleStatus(Available));
+		long NoStatus = Number("INSERT INTO tb_viaturas (VIA_VIATURA) VALUES (@p0)", "Sem status " + Mark);
 		Client.Press("Novo");
 		Client.Press("Salvar", new Dictionary<string, string> { { "F_MANUT_VIATURA", NoStatus.ToString() }, { "F_MANUT_DESCRICAO", "Revisao " + Mark } });
 		Assert.Equal(1L, Count("tb_manutencao_frota", "MANUT_DESCRICAO", "Revisao " + Mark));
@@ -238,37 +161,34 @@ public class FleetTests
 	public void ReleaseSetsTheVehicleAvailableOrKeepsItInMaintenance()
 	{
 		SiteClient Client = SiteClient.SignedIn();
-		string Mark = Tag();
+		string Mark = NewTag();
 		long Released = Vehicle("Liberada " + Mark, 4);
 		long Kept = Vehicle("Mantida " + Mark, 4);
 		Client.Open("Pages/Liberar_Viatura.aspx");
 		Client.Press("Novo");
 		Client.Press("Salvar", new Dictionary<string, string> { { "F_VIATURA", Released.ToString() }, { "F_STATUS", "1" }, { "F_RESUMO", "Pronta " + Mark } });
-		Assert.Equal(2L, Status(Released));
+		Assert.Equal(2L, VehicleStatus(Released));
 		Client.Press("Novo");
 		Client.Press("Salvar", new Dictionary<string, string> { { "F_VIATURA", Kept.ToString() }, { "F_STATUS", "2" }, { "F_RESUMO", "Aguarda peça " + Mark } });
-		Assert.Equal(4L, Status(Kept));
+		Assert.Equal(4L, VehicleStatus(Kept));
 		Assert.Equal(2L, Count("tb_liberar_manutencao", "VIATURA", Released) + Count("tb_liberar_manutencao", "VIATURA", Kept));
 		Client.Press("Salvar", new Dictionary<string, string> { { "F_STATUS", "1" } });
-		Assert.Equal(2L, Status(Kept));
+		Assert.Equal(2L, VehicleStatus(Kept));
 	}
 
 	[Fact]
 	public void MotomecReportKeepsItsGuardsAndServesItsPhotos()
 	{
 		SiteClient Client = SiteClient.SignedIn();
-		string Mark = Tag();
-		long Report = Convert.ToInt64(Db.Scalar("INSERT INTO tb_rel_motomec (RELMOT_DESCRICAO, RELMOT_STATUS) VALUES (@p0, 1)", "Relato " + Mark));
-		long Guard = Convert.ToInt64(Db.Scalar("INSERT INTO tb_torridor (TORRIDOR_NOME, TORRIDOR_RE_MATRICULA, TORRIDOR_RG, TORRIDOR_CPF) VALUES (@p0, 1, 'RG', 'CPF')", "Guarda " + Mark));
+		string Mark = NewTag();
+		long Report = Number("INSERT INTO tb_rel_motomec (RELMOT_DESCRICAO, RELMOT_STATUS) VALUES (@p0, 1)", "Relato " + Mark);
+		long Guard = Number("INSERT INTO tb_torridor (TORRIDOR_NOME, TORRIDOR_RE_MATRICULA, TORRIDOR_RG, TORRIDOR_CPF) VALUES (@p0, 1, 'RG', 'CPF')", "Guarda " + Mark);
 		Row(Client, "Relatorio_MOTOMEC_Cadastro", Report, "Relat_rio_MOTOMEC_2_Grid1Provider", "new", "Salvar linha", new Dictionary<string, string> { { "R_REL_TORRIDOR", Guard.ToString() }, { "R_REL_DESCRICAO", "Motorista" } });
-		Assert.Equal(Report, Convert.ToInt64(Db.Scalar("SELECT REL_ID_MOTOMEC FROM tb_torridor_rel WHERE REL_TORRIDOR = @p0", Guard)));
+		Assert.Equal(Report, Number("SELECT REL_ID_MOTOMEC FROM tb_torridor_rel WHERE REL_TORRIDOR = @p0", Guard));
 		Row(Client, "Relatorio_MOTOMEC_Cadastro", Report, "Relat_rio_MOTOMEC_2_Grid1Provider", "new", "Salvar linha", new Dictionary<string, string> { { "R_REL_TORRIDOR", Guard.ToString() }, { "R_REL_DESCRICAO", "" } });
 		Assert.Equal(1L, Count("tb_torridor_rel", "REL_TORRIDOR", Guard));
 
-		string Folder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../web/Arquivos"));
-		Directory.CreateDirectory(Folder);
-		string File = Path.Combine(Folder, "motomec_" + Mark + ".txt");
-		System.IO.File.WriteAllText(File, "foto " + Mark);
+		string File = StoredFile("motomec_" + Mark + ".txt", "foto " + Mark);
 		try
 		{
 			Row(Client, "Relatorio_MOTOMEC_Cadastro", Report, "Relat_rio_MOTOMEC_2_Grid2Provider", "new", "Salvar linha", new Dictionary<string, string> { { "R_MOTOMEC_DOC_FOTO", "~/Arquivos/motomec_" + Mark + ".txt" } });

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Xunit;
+using static Jobs;
 
 /// <summary>
 /// Incidents (Ocorrências / CECOM), jobs J-OCO-01 … J-OCO-25, on the running site: incident
@@ -23,22 +24,6 @@ public class IncidentTests
 	}
 
 	/// <summary>
-	/// "F_A=1;F_B=x" as a dictionary, with {t} replaced by Tag.
-	/// </summary>
-	private static Dictionary<string, string> Values(string Pairs, string Tag = "")
-	{
-		Dictionary<string, string> Result = new Dictionary<string, string>();
-		foreach (string Pair in Pairs.Replace("{t}", Tag).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
-			Result[Pair.Substring(0, Pair.IndexOf('='))] = Pair.Substring(Pair.IndexOf('=') + 1);
-		return Result;
-	}
-
-	private static long Count(string Sql, params object[] Values)
-	{
-		return Convert.ToInt64(Db.Scalar(Sql, Values));
-	}
-
-	/// <summary>
 	/// The first column of a query's rows, joined by commas.
 	/// </summary>
 	private static string Joined(string Sql, params object[] Values)
@@ -51,7 +36,7 @@ public class IncidentTests
 
 	private static long Vehicle(string Tag)
 	{
-		return Convert.ToInt64(Db.Scalar("INSERT INTO tb_viaturas (VIA_VIATURA, VIA_PLACA, VIA_STATUS) VALUES (@p0, @p0, 2)", "VTR " + Tag));
+		return Number("INSERT INTO tb_viaturas (VIA_VIATURA, VIA_PLACA, VIA_STATUS) VALUES (@p0, @p0, 2)", "VTR " + Tag);
 	}
 
 	/// <summary>
@@ -59,29 +44,13 @@ public class IncidentTests
 	/// </summary>
 	private static long Record(string Tag, int Status)
 	{
-		return Convert.ToInt64(Db.Scalar("INSERT INTO tb_registro_ocorrencias (REG_NUM_TALAO, REG_VIATURA, REG_ATENDENTE, REG_PRIORIDADE, REG_SOLICITANTE, REG_TELEFONE, REG_TIPO_LOGRADOURO, REG_LOGRADOURO, REG_BAIRRO, REG_CIDADE, REG_UF, REG_CEP, REG_REFERENCIA, REG_NATUREZA, REG_STATUS, REG_DATA)"
-			+ " VALUES (1, 1, @p0, 1, 'Solicitante', '1999', 'Rua', 'Um', '1', '1', 'SP', '13000', 'Praça', 'C01', @p1, '2026-12-13 08:00')", Tag, Status));
+		return Number("INSERT INTO tb_registro_ocorrencias (REG_NUM_TALAO, REG_VIATURA, REG_ATENDENTE, REG_PRIORIDADE, REG_SOLICITANTE, REG_TELEFONE, REG_TIPO_LOGRADOURO, REG_LOGRADOURO, REG_BAIRRO, REG_CIDADE, REG_UF, REG_CEP, REG_REFERENCIA, REG_NATUREZA, REG_STATUS, REG_DATA)"
+			+ " VALUES (1, 1, @p0, 1, 'Solicitante', '1999', 'Rua', 'Um', '1', '1', 'SP', '13000', 'Praça', 'C01', @p1, '2026-12-13 08:00')", Tag, Status);
 	}
 
 	private static long Bulletin(string Tag, int Status)
 	{
-		return Convert.ToInt64(Db.Scalar("INSERT INTO tb_bol_ocorrencia (BOL_NUMERO, BOL_NUM_TALAO, BOL_DATA, BOL_VIATURA, BOL_STATUS) VALUES (@p0, 1, '2026-12-13 08:00', 1, @p1)", Tag, Status));
-	}
-
-	/// <summary>
-	/// The HTML of a dropdown's options, or of the table a grid, list or chart is shown in.
-	/// </summary>
-	private static string Options(SiteClient Client, string Name)
-	{
-		return Regex.Match(Client.Html, "<select name=\"" + Name + "\".*?</select>", RegexOptions.Singleline).Value;
-	}
-
-	/// <summary>
-	/// The page's text with entities decoded, as the messages read ("não pode ser vazio!").
-	/// </summary>
-	private static string Shown(SiteClient Client)
-	{
-		return System.Net.WebUtility.HtmlDecode(Client.Html);
+		return Number("INSERT INTO tb_bol_ocorrencia (BOL_NUMERO, BOL_NUM_TALAO, BOL_DATA, BOL_VIATURA, BOL_STATUS) VALUES (@p0, 1, '2026-12-13 08:00', 1, @p1)", Tag, Status);
 	}
 
 	/// <summary>
@@ -109,12 +78,6 @@ public class IncidentTests
 		throw new InvalidOperationException(Text + " not in " + Grid);
 	}
 
-	private static void Row(SiteClient Client, string Screen, object Id, string Grid, string Row, string Button, Dictionary<string, string> Values = null)
-	{
-		Client.Open("Pages/" + Screen + ".aspx?id=" + Id + "&grid=" + Grid + "&row=" + Row);
-		Client.Press(Button, Values);
-	}
-
 	[Theory]
 	[InlineData("J-OCO-07", "Boletim_de_Ocorrencia", "tb_bol_ocorrencia", "BOL_OCOR_ID", "BOL_NUMERO", "BOL_VIATURA não pode ser vazio!", "F_BOL_NUM_TALAO=5;F_BOL_DATA=13/12/2026 09:00;F_BOL_VIATURA=1", "C_FillComboBox1=SELECT MIN(ID_PRIORIDADE) FROM tb_prioridade")]
 	[InlineData("J-OCO-07", "CECOM", "tb_bol_ocorrencia", "BOL_OCOR_ID", "BOL_NUMERO", "", "F_BOL_NUM_TALAO=5", "")]
@@ -135,8 +98,8 @@ public class IncidentTests
 		if (Required != "")
 		{
 			Client.Press("Salvar", new Dictionary<string, string> { { "F_" + Field, "1" + T } });
-			Assert.Contains(Required, Shown(Client));
-			Assert.Equal(0L, Count(Counted, "1" + T, "2" + T, "3" + T));
+			Assert.Contains(Required, Text(Client));
+			Assert.Equal(0L, Number(Counted, "1" + T, "2" + T, "3" + T));
 			Client.Press("Novo");
 		}
 		Dictionary<string, string> Form = Values(Others);
@@ -146,7 +109,7 @@ public class IncidentTests
 		Client.Press("Novo");
 		Form["F_" + Field] = "2" + T;
 		Client.Press("Salvar", Form);
-		Assert.Equal(2L, Count(Counted, "1" + T, "2" + T, "3" + T));
+		Assert.Equal(2L, Number(Counted, "1" + T, "2" + T, "3" + T));
 		Assert.Equal("2" + T, Client.Value("F_" + Field));
 
 		Client.Open("Pages/" + Screen + ".aspx?id=" + First);
@@ -154,7 +117,7 @@ public class IncidentTests
 		Client.Press("Salvar", new Dictionary<string, string> { { "F_" + Field, "3" + T } });
 		Assert.Equal("3" + T, Convert.ToString(Db.Scalar("SELECT " + Field + " FROM " + Table + " WHERE " + Key + " = @p0", First)));
 		Client.Press("Excluir");
-		Assert.Equal(1L, Count(Counted, "1" + T, "2" + T, "3" + T));
+		Assert.Equal(1L, Number(Counted, "1" + T, "2" + T, "3" + T));
 	}
 
 	[Theory]
@@ -180,7 +143,7 @@ public class IncidentTests
 		Client.Press("Salvar", new Dictionary<string, string> { { "F_" + Field, "3" + T } });
 
 		Row(Client, Screen, Id, Grid, "new", "Salvar linha");
-		Assert.Contains(Required, Shown(Client));
+		Assert.Contains(Required, Text(Client));
 		Client.Press("Salvar linha", new Dictionary<string, string> { { "R_" + Field, "4" + T } });
 		Assert.Contains("4" + T, Section(Client, Grid));
 		Client.Open(Link(Client, Grid, "4" + T));
@@ -219,8 +182,8 @@ public class IncidentTests
 		Client.Press("Novo");
 		Dictionary<string, string> Form = Values("F_REG_NUM_TALAO={t};F_REG_ATENDENTE=Ana {t};F_REG_SOLICITANTE=José;F_REG_TELEFONE=1999;F_REG_CEP=13000;F_REG_REFERENCIA=Praça;F_REG_VIATURA=1;F_REG_PRIORIDADE=1;F_REG_STATUS=1;F_REG_NATUREZA=C01;F_REG_TIPO_LOGRADOURO=Rua", T);
 		Client.Press("Salvar", Form);
-		Assert.Contains("REG_UF não pode ser vazio!", Shown(Client));
-		Assert.Equal(0L, Count(Counted, "% " + T));
+		Assert.Contains("REG_UF não pode ser vazio!", Text(Client));
+		Assert.Equal(0L, Number(Counted, "% " + T));
 
 		Form["C_FillTxtUF"] = Place[0];
 		Form["C_FillTxtCidade"] = Place[1];
@@ -242,7 +205,7 @@ public class IncidentTests
 		Client.Press("Salvar", new Dictionary<string, string> { { "F_REG_ATENDENTE", "Cris " + T } });
 		Assert.Equal("Cris " + T, Db.Scalar("SELECT REG_ATENDENTE FROM tb_registro_ocorrencias WHERE ID_REG_OCOR = @p0", First));
 		Client.Press("Excluir");
-		Assert.Equal(1L, Count(Counted, "% " + T));
+		Assert.Equal(1L, Number(Counted, "% " + T));
 	}
 
 	[Fact]
@@ -266,16 +229,16 @@ public class IncidentTests
 		long Id = Record(T, 1);
 		Client.Open("Pages/Registro_de_Ocorr_ncias___Encerramento.aspx?id=" + Id);
 		Client.Press("Salvar", Values("F_REG_ATENDENTE=;F_REG_HISTORICO_FINAL=Nada {t}", T));
-		Assert.Contains("REG_ATENDENTE não pode ser vazio!", Shown(Client));
+		Assert.Contains("REG_ATENDENTE não pode ser vazio!", Text(Client));
 		Client.Press("Salvar", Values("F_REG_ATENDENTE={t};F_REG_NATUREZA_FINAL=C02;F_REG_HISTORICO_FINAL=Encerrado {t};F_REG_DATA_FINAL=13/12/2026 11:30", T));
 		Assert.Equal(new object[] { "C02", "Encerrado " + T, new DateTime(2026, 12, 13, 11, 30, 0) }, Db.Table("SELECT REG_NATUREZA_FINAL, REG_HISTORICO_FINAL, REG_DATA_FINAL FROM tb_registro_ocorrencias WHERE ID_REG_OCOR = @p0", Id).Rows[0].ItemArray);
 
 		// The edit screen runs on the view of records in progress, found by position.
-		Client.Open("Pages/Registros_Em_Editar_Encerrar.aspx?pos=" + Count("SELECT COUNT(*) FROM registros_em_atendimento WHERE ID_REG_OCOR <= @p0", Id));
+		Client.Open("Pages/Registros_Em_Editar_Encerrar.aspx?pos=" + Number("SELECT COUNT(*) FROM registros_em_atendimento WHERE ID_REG_OCOR <= @p0", Id));
 		Assert.Equal(Id.ToString(), Client.Value("F_ID_REG_OCOR"));
 		Client.Press("Salvar", Values("F_REG_STATUS=5;F_REG_HISTORICO_FINAL=Fechado {t}", T));
 		Assert.Equal("Fechado " + T, Db.Scalar("SELECT REG_HISTORICO_FINAL FROM tb_registro_ocorrencias WHERE ID_REG_OCOR = @p0 AND REG_STATUS = 5", Id));
-		Assert.Equal(0L, Count("SELECT COUNT(*) FROM registros_em_atendimento WHERE ID_REG_OCOR = @p0", Id));
+		Assert.Equal(0L, Number("SELECT COUNT(*) FROM registros_em_atendimento WHERE ID_REG_OCOR = @p0", Id));
 	}
 
 	[Theory]
@@ -314,9 +277,9 @@ public class IncidentTests
 		Assert.DoesNotContain(Closed, Section(Client, Grid));
 		Client.Open(Link(Client, Grid, T));
 		Client.Press("Salvar linha", new Dictionary<string, string> { { "R_BOL_DATA", "" } });
-		Assert.Contains("BOL_DATA não pode ser vazio!", Shown(Client));
+		Assert.Contains("BOL_DATA não pode ser vazio!", Text(Client));
 		Client.Press("Salvar linha", Values("R_BOL_DATA=13/12/2026 08:00;R_BOL_STATUS=5"));
-		Assert.Equal(5L, Count("SELECT BOL_STATUS FROM tb_bol_ocorrencia WHERE BOL_OCOR_ID = @p0", Bo));
+		Assert.Equal(5L, Number("SELECT BOL_STATUS FROM tb_bol_ocorrencia WHERE BOL_OCOR_ID = @p0", Bo));
 		Assert.DoesNotContain(">" + T + "<", Section(Client, Grid));
 	}
 
@@ -330,12 +293,12 @@ public class IncidentTests
 		Client.Open("Pages/Registros_de_Ocorrencias_Listagem.aspx");
 		Client.Open(Link(Client, Grid, T));
 		Client.Press("Salvar linha", new Dictionary<string, string> { { "R_REG_STATUS", "" } });
-		Assert.Contains(">STATUS não pode ser vazio!", Shown(Client));
+		Assert.Contains(">STATUS não pode ser vazio!", Text(Client));
 		Client.Press("Salvar linha", Values("R_REG_STATUS=1;R_REG_SOLICITANTE=Outro {t}", T));
 		Assert.Equal("Outro " + T, Db.Scalar("SELECT REG_SOLICITANTE FROM tb_registro_ocorrencias WHERE ID_REG_OCOR = @p0", Id));
 		Client.Open(Link(Client, Grid, T));
 		Client.Press("Excluir linha");
-		Assert.Equal(0L, Count("SELECT COUNT(*) FROM tb_registro_ocorrencias WHERE ID_REG_OCOR = @p0", Id));
+		Assert.Equal(0L, Number("SELECT COUNT(*) FROM tb_registro_ocorrencias WHERE ID_REG_OCOR = @p0", Id));
 	}
 
 	[Theory]
@@ -377,7 +340,7 @@ public class IncidentTests
 		Row(Client, Screen, Bo, "Boletins_Em_Editar_Encerrar_Grid4Provider", "new", "Salvar linha", Values("R_viatura=1"));
 		Row(Client, Screen, Bo, "Boletins_Em__Editar_Encerrar_Grid1Provider", "new", "Salvar linha", Values("R_APREE_OBJETO=Faca;R_APREE_QTDE=1;R_APREE_MARCA=M;R_APREE_MODELO=X;R_APREE_NUM_FABRICACAO=9;R_APREE_DESTINO=DP;R_APREE_RECEBEDOR=Escrivão"));
 		Row(Client, Screen, Bo, "Boletins_Em__Editar_Encerrar_Grid2Provider", "new", "Salvar linha", Values("R_ENV_PONTO_REFERENCIA=Esquina;R_ENV_RESUMO=Viu;R_ENV_CONDICAO=Testemunha"));
-		Assert.Contains("ENV_NOME não pode ser vazio!", Shown(Client));
+		Assert.Contains("ENV_NOME não pode ser vazio!", Text(Client));
 		Client.Press("Salvar linha", Values("R_ENV_NOME=Fulano {t}", T));
 		Assert.Equal("1,1,1,1", Joined("SELECT COUNT(*) FROM tb_torridor_bo WHERE bo_id = @p0 UNION ALL SELECT COUNT(*) FROM tb_apoio WHERE bo_id = @p0 UNION ALL SELECT COUNT(*) FROM tb_apreensoes WHERE BOL_ID = @p0 UNION ALL SELECT COUNT(*) FROM tb_envolvidos WHERE BOL_ID = @p0", Bo));
 
@@ -386,9 +349,9 @@ public class IncidentTests
 		Client.Open(Link(Client, "Boletins_Em_Editar_Encerrar_Grid4Provider", ">" + Bo + "<"));
 		Client.Press("Excluir linha");
 		Assert.Equal("Sicrano " + T, Db.Scalar("SELECT ENV_NOME FROM tb_envolvidos WHERE BOL_ID = @p0", Bo));
-		Assert.Equal(0L, Count("SELECT COUNT(*) FROM tb_apoio WHERE bo_id = @p0", Bo));
+		Assert.Equal(0L, Number("SELECT COUNT(*) FROM tb_apoio WHERE bo_id = @p0", Bo));
 
 		Client.Press("Salvar", Values("F_BOL_STATUS=5;F_BOL_HISTORICO_FINAL=Encerrado {t}", T));
-		Assert.Equal(0L, Count("SELECT COUNT(*) FROM boletins_em_atendimento WHERE BOL_OCOR_ID = @p0", Bo));
+		Assert.Equal(0L, Number("SELECT COUNT(*) FROM boletins_em_atendimento WHERE BOL_OCOR_ID = @p0", Bo));
 	}
 }

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
+using static Jobs;
 
 /// <summary>
 /// Patrol logs (talões), citations and crime intelligence on the running site: jobs J-TAL-01 …
@@ -11,16 +11,6 @@ using Xunit;
 /// </summary>
 public class PatrolTests
 {
-	private static string NewTag()
-	{
-		return Guid.NewGuid().ToString("N").Substring(0, 8);
-	}
-
-	private static long Id(string Sql, params object[] Values)
-	{
-		return Convert.ToInt64(Db.Scalar(Sql, Values));
-	}
-
 	private static Dictionary<string, string> Values(params string[] NamesAndValues)
 	{
 		Dictionary<string, string> Result = new Dictionary<string, string>();
@@ -29,38 +19,9 @@ public class PatrolTests
 		return Result;
 	}
 
-	private static long Vehicle(int Status)
-	{
-		return Id("INSERT INTO tb_viaturas (VIA_VIATURA, VIA_STATUS) VALUES (@p0, @p1)", "VTR " + NewTag(), Status);
-	}
-
-	private static long VehicleStatus(long Vehicle)
-	{
-		return Id("SELECT VIA_STATUS FROM tb_viaturas WHERE VIA_ID = @p0", Vehicle);
-	}
-
 	private static long Talao(string Operator, int Status, long Vehicle, string Start = "2026-12-13 08:00", string End = null)
 	{
-		return Id("INSERT INTO tb_taloes (TAL_RADIO_OPERADOR, TAL_STATUS, TAL_VIATURA, TAL_DATA, TAL_DATA_FIM) VALUES (@p0, @p1, @p2, @p3, @p4)", Operator, Status, Vehicle, Start, End);
-	}
-
-	/// <summary>
-	/// The shown page as text, its entities decoded (messages come as "n&#227;o").
-	/// </summary>
-	private static string Text(SiteClient Client)
-	{
-		return WebUtility.HtmlDecode(Client.Html);
-	}
-
-	/// <summary>
-	/// The index of the row of a grid on the shown page whose cells hold Text (-1 when none).
-	/// </summary>
-	private static int RowOf(SiteClient Client, string Grid, string Text)
-	{
-		foreach (Match Row in Regex.Matches(Client.Html, "grid=" + Grid + "&amp;row=(\\d+)\">editar</a></td>(.*?)</tr>"))
-			if (Row.Groups[2].Value.Contains(">" + Text + "<"))
-				return int.Parse(Row.Groups[1].Value);
-		return -1;
+		return Number("INSERT INTO tb_taloes (TAL_RADIO_OPERADOR, TAL_STATUS, TAL_VIATURA, TAL_DATA, TAL_DATA_FIM) VALUES (@p0, @p1, @p2, @p3, @p4)", Operator, Status, Vehicle, Start, End);
 	}
 
 	[Fact]
@@ -68,15 +29,15 @@ public class PatrolTests
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
-		long Free = Vehicle(2), Other = Vehicle(3);
+		long Free = Vehicle("VTR " + NewTag(), 2), Other = Vehicle("VTR " + NewTag(), 3);
 		Client.Open("Pages/Taloes_Abertura.aspx");
 		Client.Press("Novo");
 		Client.Press("Salvar", Values("F_TAL_RADIO_OPERADOR", "A " + Tag, "F_TAL_VIATURA", Free.ToString()));
 		Assert.Contains("STATUS não pode ser vazio!", Text(Client));
-		Assert.Equal(0L, Id("SELECT COUNT(*) FROM tb_taloes WHERE TAL_RADIO_OPERADOR = @p0", "A " + Tag));
+		Assert.Equal(0L, Number("SELECT COUNT(*) FROM tb_taloes WHERE TAL_RADIO_OPERADOR = @p0", "A " + Tag));
 		Client.Press("Salvar", Values("F_TAL_RADIO_OPERADOR", "A " + Tag, "F_TAL_VIATURA", Free.ToString(), "F_TAL_STATUS", "1", "F_TAL_DATA", "13/12/2026 08:00", "F_TAL_KM_INICIO", "100"));
 		Assert.Equal(3L, VehicleStatus(Free));
-		long Opened = Id("SELECT ID_TALAO FROM tb_taloes WHERE TAL_RADIO_OPERADOR = @p0 AND TAL_STATUS = 1", "A " + Tag);
+		long Opened = Number("SELECT ID_TALAO FROM tb_taloes WHERE TAL_RADIO_OPERADOR = @p0 AND TAL_STATUS = 1", "A " + Tag);
 		Assert.Equal(Opened.ToString(), Client.Value("F_ID_TALAO"));
 
 		// Any other status leaves the vehicle available (2).
@@ -87,10 +48,10 @@ public class PatrolTests
 		// Editing the talão here changes no vehicle; deleting it has no reverse.
 		Client.Open("Pages/Taloes_Abertura.aspx?id=" + Opened);
 		Client.Press("Salvar", Values("F_TAL_KM_INICIO", "120", "F_TAL_STATUS", "4"));
-		Assert.Equal(120L, Id("SELECT TAL_KM_INICIO FROM tb_taloes WHERE ID_TALAO = @p0", Opened));
+		Assert.Equal(120L, Number("SELECT TAL_KM_INICIO FROM tb_taloes WHERE ID_TALAO = @p0", Opened));
 		Assert.Equal(3L, VehicleStatus(Free));
 		Client.Press("Excluir");
-		Assert.Equal(0L, Id("SELECT COUNT(*) FROM tb_taloes WHERE ID_TALAO = @p0", Opened));
+		Assert.Equal(0L, Number("SELECT COUNT(*) FROM tb_taloes WHERE ID_TALAO = @p0", Opened));
 		Assert.Equal(3L, VehicleStatus(Free));
 	}
 
@@ -98,15 +59,15 @@ public class PatrolTests
 	public void J_TAL_02_ClosingATalaoMakesItsVehicleAvailableAndReopeningPutsItBackInService()
 	{
 		SiteClient Client = SiteClient.SignedIn();
-		long Car = Vehicle(3);
+		long Car = Vehicle("VTR " + NewTag(), 3);
 		long Talon = Talao("E " + NewTag(), 1, Car);
 		Client.Open("Pages/Taloes_Encerrar.aspx?id=" + Talon);
 		Client.Press("Salvar", Values("F_TAL_STATUS", ""));
 		Assert.Contains("STATUS não pode ser vazio!", Text(Client));
-		Assert.Equal(1L, Id("SELECT TAL_STATUS FROM tb_taloes WHERE ID_TALAO = @p0", Talon));
+		Assert.Equal(1L, Number("SELECT TAL_STATUS FROM tb_taloes WHERE ID_TALAO = @p0", Talon));
 
 		Client.Press("Salvar", Values("F_TAL_STATUS", "3", "F_TAL_KM_FIM", "150", "F_TAL_DATA_FIM", "13/12/2026 12:00"));
-		Assert.Equal(150L, Id("SELECT TAL_KM_FIM FROM tb_taloes WHERE ID_TALAO = @p0 AND TAL_STATUS = 3", Talon));
+		Assert.Equal(150L, Number("SELECT TAL_KM_FIM FROM tb_taloes WHERE ID_TALAO = @p0 AND TAL_STATUS = 3", Talon));
 		Assert.Equal(2L, VehicleStatus(Car));
 		Client.Press("Salvar", Values("F_TAL_STATUS", "1"));
 		Assert.Equal(3L, VehicleStatus(Car));
@@ -114,7 +75,7 @@ public class PatrolTests
 		Client.Press("Salvar", Values("F_TAL_STATUS", "2"));
 		Assert.Equal(2L, VehicleStatus(Car));
 		Client.Press("Excluir");
-		Assert.Equal(0L, Id("SELECT COUNT(*) FROM tb_taloes WHERE ID_TALAO = @p0", Talon));
+		Assert.Equal(0L, Number("SELECT COUNT(*) FROM tb_taloes WHERE ID_TALAO = @p0", Talon));
 		Assert.Equal(2L, VehicleStatus(Car));
 	}
 
@@ -127,7 +88,7 @@ public class PatrolTests
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
-		long Car = Vehicle(2);
+		long Car = Vehicle("VTR " + NewTag(), 2);
 		Talao("Aberto " + Tag, 1, Car);
 		Talao("Patrulha " + Tag, 4, Car);
 		long Closed = Talao("Encerrado " + Tag, 3, Car);
@@ -143,7 +104,7 @@ public class PatrolTests
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
-		long Car = Vehicle(2);
+		long Car = Vehicle("VTR " + NewTag(), 2);
 		long Talon = Talao("Todos " + Tag, 1, Car);
 		const string Grid = "Todos_os_Taloes_Listagem_Grid1Provider";
 		Client.Open("Pages/Todos_os_Taloes_Listagem.aspx");
@@ -151,14 +112,14 @@ public class PatrolTests
 		Client.Press("Salvar linha", Values("R_TAL_VIATURA", ""));
 		Assert.Contains("VIATURA não pode ser vazio!", Text(Client));
 		Client.Press("Salvar linha", Values("R_TAL_VIATURA", Car.ToString(), "R_TAL_KM_FIM", "321"));
-		Assert.Equal(321L, Id("SELECT TAL_KM_FIM FROM tb_taloes WHERE ID_TALAO = @p0", Talon));
+		Assert.Equal(321L, Number("SELECT TAL_KM_FIM FROM tb_taloes WHERE ID_TALAO = @p0", Talon));
 	}
 
 	[Fact]
 	public void J_TAL_06_TalaoSearchFillsItsDropdowns()
 	{
 		SiteClient Client = SiteClient.SignedIn();
-		Vehicle(2);
+		Vehicle("VTR " + NewTag(), 2);
 		Client.Open("Pages/Tal_es___Filtros.aspx");
 		Assert.Matches("<select name=\"C_FillTextboxStatus\"[^>]*>(\\s*<option[^>]*>[^<]*</option>){5}\\s*</select>", Client.Html);
 		Assert.Matches("<select name=\"C_FillTextboxViatura\"[^>]*>\\s*<option[^>]*>\\s*</option><option value=\"\\d+\"", Client.Html);
@@ -170,7 +131,7 @@ public class PatrolTests
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
 		int Year = new Random().Next(2040, 2099);
-		long Car = Vehicle(2);
+		long Car = Vehicle("VTR " + NewTag(), 2);
 		Talao("Dentro " + Tag, 3, Car, Year + "-03-10 08:00", Year + "-03-10 12:00");
 		Talao("Fora " + Tag, 3, Car, Year + "-05-10 08:00", Year + "-05-10 12:00");
 		Client.Open("Pages/Relat_rios.aspx");
@@ -185,7 +146,7 @@ public class PatrolTests
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
-		Talao("Grafico " + Tag, 1, Vehicle(2));
+		Talao("Grafico " + Tag, 1, Vehicle("VTR " + NewTag(), 2));
 		Client.Open("Pages/Gr_fico_de_Ocorr_ncias.aspx");
 		for (int i = 1; i <= 3; i++)
 			Assert.Contains("<h3>Graph" + i + "GraphProvider</h3>", Client.Html);
@@ -205,14 +166,14 @@ public class PatrolTests
 		Client.Press("Salvar", Values("F_MOTIVO_DESCRICAO", "Ronda " + Tag));
 		Client.Press("Novo");
 		Client.Press("Salvar", Values("F_MOTIVO_DESCRICAO", "Apoio " + Tag));
-		long Reason = Id("SELECT ID_MOTIVO_TALAO FROM tb_motivo_talao WHERE MOTIVO_DESCRICAO = @p0", "Ronda " + Tag);
-		Assert.Equal(2L, Id("SELECT COUNT(*) FROM tb_motivo_talao WHERE MOTIVO_DESCRICAO LIKE @p0", "% " + Tag));
+		long Reason = Number("SELECT ID_MOTIVO_TALAO FROM tb_motivo_talao WHERE MOTIVO_DESCRICAO = @p0", "Ronda " + Tag);
+		Assert.Equal(2L, Number("SELECT COUNT(*) FROM tb_motivo_talao WHERE MOTIVO_DESCRICAO LIKE @p0", "% " + Tag));
 
 		// The same table on Controle_de_Ocorrencia.
 		Client.Open("Pages/Controle_de_Ocorrencia.aspx?id=" + Reason);
 		Assert.Equal("Ronda " + Tag, Client.Value("F_MOTIVO_DESCRICAO"));
 		Client.Press("Salvar", Values("F_MOTIVO_DESCRICAO", "Ronda escolar " + Tag));
-		Assert.Equal(Reason, Id("SELECT ID_MOTIVO_TALAO FROM tb_motivo_talao WHERE MOTIVO_DESCRICAO = @p0", "Ronda escolar " + Tag));
+		Assert.Equal(Reason, Number("SELECT ID_MOTIVO_TALAO FROM tb_motivo_talao WHERE MOTIVO_DESCRICAO = @p0", "Ronda escolar " + Tag));
 
 		Client.Open("Pages/Motivos_de_Tal_es.aspx?id=" + Reason + "&grid=" + Grid + "&row=new");
 		Client.Press("Salvar linha", Values("R_MOTIVO_DESCRICAO", "Grade " + Tag));
@@ -220,11 +181,11 @@ public class PatrolTests
 		Client.Press("Salvar linha", Values("R_MOTIVO_DESCRICAO", "Grade 2 " + Tag));
 		Client.Open("Pages/Motivos_de_Tal_es.aspx?id=" + Reason + "&grid=" + Grid + "&row=" + RowOf(Client, Grid, "Grade 2 " + Tag));
 		Client.Press("Excluir linha");
-		Assert.Equal(0L, Id("SELECT COUNT(*) FROM tb_motivo_talao WHERE MOTIVO_DESCRICAO LIKE @p0", "Grade%" + Tag));
+		Assert.Equal(0L, Number("SELECT COUNT(*) FROM tb_motivo_talao WHERE MOTIVO_DESCRICAO LIKE @p0", "Grade%" + Tag));
 
 		Client.Open("Pages/Motivos_de_Tal_es.aspx?id=" + Reason);
 		Client.Press("Excluir");
-		Assert.Equal(1L, Id("SELECT COUNT(*) FROM tb_motivo_talao WHERE MOTIVO_DESCRICAO LIKE @p0", "% " + Tag));
+		Assert.Equal(1L, Number("SELECT COUNT(*) FROM tb_motivo_talao WHERE MOTIVO_DESCRICAO LIKE @p0", "% " + Tag));
 	}
 
 	[Fact]
@@ -239,29 +200,29 @@ public class PatrolTests
 		Client.Press("Salvar", Values("F_AUT_NUM_AUTUACAO", "A-" + Tag, "F_AUT_DATA", "13/12/2026"));
 		Assert.Contains("UF não pode ser vazio!", Text(Client));
 		Assert.Contains("CIDADE não pode ser vazio!", Text(Client));
-		Assert.Equal(0L, Id("SELECT COUNT(*) FROM tb_autuacao WHERE AUT_NUM_AUTUACAO = @p0", "A-" + Tag));
+		Assert.Equal(0L, Number("SELECT COUNT(*) FROM tb_autuacao WHERE AUT_NUM_AUTUACAO = @p0", "A-" + Tag));
 		Client.Press("Salvar", Values("F_AUT_NUM_AUTUACAO", "A-" + Tag, "F_AUT_DATA", "13/12/2026", "F_AUT_UF", "SP", "F_AUT_CIDADE", "1"));
 		Client.Press("Novo");
 		Client.Press("Salvar", Values("F_AUT_NUM_AUTUACAO", "B-" + Tag, "F_AUT_UF", "RJ", "F_AUT_CIDADE", "2"));
-		long Citation = Id("SELECT ID_AUTUACAO FROM tb_autuacao WHERE AUT_NUM_AUTUACAO = @p0", "A-" + Tag);
-		Assert.Equal(1L, Id("SELECT COUNT(*) FROM tb_autuacao WHERE AUT_NUM_AUTUACAO = @p0", "B-" + Tag));
+		long Citation = Number("SELECT ID_AUTUACAO FROM tb_autuacao WHERE AUT_NUM_AUTUACAO = @p0", "A-" + Tag);
+		Assert.Equal(1L, Number("SELECT COUNT(*) FROM tb_autuacao WHERE AUT_NUM_AUTUACAO = @p0", "B-" + Tag));
 
 		Client.Open("Pages/TB_AUTUACAO.aspx?id=" + Citation);
 		Client.Press("Salvar", Values("F_AUT_PROPRIETARIO", "Dono " + Tag));
-		Assert.Equal(Citation, Id("SELECT ID_AUTUACAO FROM tb_autuacao WHERE AUT_PROPRIETARIO = @p0", "Dono " + Tag));
+		Assert.Equal(Citation, Number("SELECT ID_AUTUACAO FROM tb_autuacao WHERE AUT_PROPRIETARIO = @p0", "Dono " + Tag));
 
 		Client.Open("Pages/TB_AUTUACAO.aspx?id=" + Citation + "&grid=" + Grid + "&row=new");
 		Client.Press("Salvar linha", Values("R_APREE_OBJETO", "Som " + Tag, "R_APREE_QTDE", "1"));
 		Assert.Equal("A-" + Tag, Db.Scalar("SELECT APREE_NUM_INFRACAO FROM tb_apreensoes WHERE APREE_OBJETO = @p0", "Som " + Tag));
 		Client.Open("Pages/TB_AUTUACAO.aspx?id=" + Citation + "&grid=" + Grid + "&row=" + RowOf(Client, Grid, "Som " + Tag));
 		Client.Press("Salvar linha", Values("R_APREE_QTDE", "3"));
-		Assert.Equal(3L, Id("SELECT APREE_QTDE FROM tb_apreensoes WHERE APREE_OBJETO = @p0", "Som " + Tag));
+		Assert.Equal(3L, Number("SELECT APREE_QTDE FROM tb_apreensoes WHERE APREE_OBJETO = @p0", "Som " + Tag));
 		Client.Open("Pages/TB_AUTUACAO.aspx?id=" + Citation + "&grid=" + Grid + "&row=" + RowOf(Client, Grid, "Som " + Tag));
 		Client.Press("Excluir linha");
-		Assert.Equal(0L, Id("SELECT COUNT(*) FROM tb_apreensoes WHERE APREE_OBJETO = @p0", "Som " + Tag));
+		Assert.Equal(0L, Number("SELECT COUNT(*) FROM tb_apreensoes WHERE APREE_OBJETO = @p0", "Som " + Tag));
 
 		Client.Press("Excluir");
-		Assert.Equal(0L, Id("SELECT COUNT(*) FROM tb_autuacao WHERE ID_AUTUACAO = @p0", Citation));
+		Assert.Equal(0L, Number("SELECT COUNT(*) FROM tb_autuacao WHERE ID_AUTUACAO = @p0", Citation));
 	}
 
 	[Theory]
@@ -286,8 +247,8 @@ public class PatrolTests
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
-		long Guard = Id("INSERT INTO tb_torridor (TORRIDOR_NOME, TORRIDOR_GUERRA, TORRIDOR_RE_MATRICULA, TORRIDOR_RG, TORRIDOR_CPF) VALUES ('Fiscal', @p0, @p1, 'RG', 'CPF')", "Fiscal " + Tag, new Random().Next(100000, 999999));
-		long Citation = Id("INSERT INTO tb_autuacao (AUT_NUM_AUTUACAO, AUT_UF, AUT_CIDADE, AUT_AGENTE_FISCALIZADOR) VALUES (@p0, 'SP', '1', @p1)", "F-" + Tag, Guard);
+		long Guard = Number("INSERT INTO tb_torridor (TORRIDOR_NOME, TORRIDOR_GUERRA, TORRIDOR_RE_MATRICULA, TORRIDOR_RG, TORRIDOR_CPF) VALUES ('Fiscal', @p0, @p1, 'RG', 'CPF')", "Fiscal " + Tag, new Random().Next(100000, 999999));
+		long Citation = Number("INSERT INTO tb_autuacao (AUT_NUM_AUTUACAO, AUT_UF, AUT_CIDADE, AUT_AGENTE_FISCALIZADOR) VALUES (@p0, 'SP', '1', @p1)", "F-" + Tag, Guard);
 		Client.Open("Pages/Autuacao_Filtros.aspx?id=" + Citation);
 		Assert.Equal("F-" + Tag, Client.Value("F_AUT_NUM_AUTUACAO"));
 		Assert.Matches(">F-" + Tag + "<.*>Fiscal " + Tag + "<", Client.Html);
@@ -302,31 +263,31 @@ public class PatrolTests
 		Client.Press("Novo");
 		Client.Press("Salvar", Values("F_NOME", "Suspeito " + Tag));
 		Assert.Contains("DATA não pode ser vazio!", Text(Client));
-		Assert.Equal(0L, Id("SELECT COUNT(*) FROM tb_info_crime WHERE NOME = @p0", "Suspeito " + Tag));
+		Assert.Equal(0L, Number("SELECT COUNT(*) FROM tb_info_crime WHERE NOME = @p0", "Suspeito " + Tag));
 		// Saved with DATA alone: the "Nº" rule named no column of tb_info_crime and refused every record.
 		Client.Press("Salvar", Values("F_NOME", "Suspeito " + Tag, "F_DATA", "13/12/2026", "F_SEXO", "M"));
 		Assert.DoesNotContain("não pode ser vazio", Text(Client));
-		long Record = Id("SELECT ID FROM tb_info_crime WHERE NOME = @p0", "Suspeito " + Tag);
+		long Record = Number("SELECT ID FROM tb_info_crime WHERE NOME = @p0", "Suspeito " + Tag);
 		Client.Press("Novo");
 		Client.Press("Salvar", Values("F_NOME", "Outro " + Tag, "F_DATA", "14/12/2026"));
-		long Other = Id("SELECT ID FROM tb_info_crime WHERE NOME = @p0", "Outro " + Tag);
+		long Other = Number("SELECT ID FROM tb_info_crime WHERE NOME = @p0", "Outro " + Tag);
 		Client.Open("Pages/TB_INFO_CRIME.aspx?id=" + Record);
 		Client.Press("Salvar", Values("F_VULGO", "Vulgo " + Tag));
-		Assert.Equal(Record, Id("SELECT ID FROM tb_info_crime WHERE VULGO = @p0", "Vulgo " + Tag));
+		Assert.Equal(Record, Number("SELECT ID FROM tb_info_crime WHERE VULGO = @p0", "Vulgo " + Tag));
 
 		Client.Open("Pages/TB_INFO_CRIME.aspx?id=" + Record + "&grid=TB_INFO_CRIME_Grid1Provider&row=new");
 		Client.Press("Salvar linha", Values("R_ARTIGO_CRIMINAL", "157 " + Tag));
 		Assert.Contains("DATA PRISÃO não pode ser vazio!", Text(Client));
 		Client.Press("Salvar linha", Values("R_ARTIGO_CRIMINAL", "157 " + Tag, "R_DATA_PRISAO", "01/12/2026"));
-		Assert.Equal(Record, Id("SELECT ID_INFO_CRIME FROM tb_classe_delinquente WHERE ARTIGO_CRIMINAL = @p0", "157 " + Tag));
+		Assert.Equal(Record, Number("SELECT ID_INFO_CRIME FROM tb_classe_delinquente WHERE ARTIGO_CRIMINAL = @p0", "157 " + Tag));
 		Client.Open("Pages/TB_INFO_CRIME.aspx?id=" + Record + "&grid=TB_INFO_CRIME_Grid2Provider&row=new");
 		Client.Press("Salvar linha", Values("R_OBJETO", "Faca " + Tag, "R_DATA", "01/12/2026"));
 		Client.Open("Pages/TB_INFO_CRIME.aspx?id=" + Record + "&grid=TB_INFO_CRIME_Grid2Provider&row=0");
 		Client.Press("Salvar linha", Values("R_OBJETO", "Faca 2 " + Tag));
-		Assert.Equal(Record, Id("SELECT ID_INFO_CRIME FROM tb_apreensao WHERE OBJETO = @p0", "Faca 2 " + Tag));
+		Assert.Equal(Record, Number("SELECT ID_INFO_CRIME FROM tb_apreensao WHERE OBJETO = @p0", "Faca 2 " + Tag));
 		Client.Open("Pages/TB_INFO_CRIME.aspx?id=" + Record + "&grid=TB_INFO_CRIME_Grid2Provider&row=0");
 		Client.Press("Excluir linha");
-		Assert.Equal(0L, Id("SELECT COUNT(*) FROM tb_apreensao WHERE ID_INFO_CRIME = @p0", Record));
+		Assert.Equal(0L, Number("SELECT COUNT(*) FROM tb_apreensao WHERE ID_INFO_CRIME = @p0", Record));
 
 		Db.Scalar("INSERT INTO tb_foto_infocrime (ID_INFO_CRIME, URL) VALUES (@p0, @p1)", Record, "foto-" + Tag + ".jpg");
 		Db.Scalar("INSERT INTO tb_foto_infocrime (ID_INFO_CRIME, URL) VALUES (@p0, @p1)", Other, "outra-" + Tag + ".jpg");
@@ -334,7 +295,7 @@ public class PatrolTests
 		Assert.Contains(">foto-" + Tag + ".jpg<", Client.Html);
 		Assert.DoesNotContain("outra-" + Tag, Client.Html);
 		Client.Press("Excluir");
-		Assert.Equal(0L, Id("SELECT COUNT(*) FROM tb_info_crime WHERE ID = @p0", Record));
+		Assert.Equal(0L, Number("SELECT COUNT(*) FROM tb_info_crime WHERE ID = @p0", Record));
 	}
 
 	[Fact]
@@ -342,30 +303,27 @@ public class PatrolTests
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
-		long Record = Id("INSERT INTO tb_info_crime (NOME, DATA) VALUES (@p0, '2026-12-13')", "Galeria " + Tag);
-		string Folder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../web/Arquivos"));
-		Directory.CreateDirectory(Folder);
-		string Photo = Path.Combine(Folder, "infocrime_" + Tag + ".txt");
-		File.WriteAllText(Photo, "foto " + Tag);
+		long Record = Number("INSERT INTO tb_info_crime (NOME, DATA) VALUES (@p0, '2026-12-13')", "Galeria " + Tag);
+		string Photo = StoredFile("infocrime_" + Tag + ".txt", "foto " + Tag);
 		try
 		{
 			Client.Open("Pages/Galeria_de_Imagens___Info_Crime.aspx");
 			Client.Press("Novo");
 			Client.Press("Salvar", Values("F_URL", "~/Arquivos/infocrime_" + Tag + ".txt"));
 			Assert.Contains("ID_INFO_CRIME não pode ser vazio!", Text(Client));
-			Assert.Equal(0L, Id("SELECT COUNT(*) FROM tb_foto_infocrime WHERE URL LIKE @p0", "%" + Tag + "%"));
+			Assert.Equal(0L, Number("SELECT COUNT(*) FROM tb_foto_infocrime WHERE URL LIKE @p0", "%" + Tag + "%"));
 			Client.Press("Salvar", Values("F_ID_INFO_CRIME", Record.ToString(), "F_URL", "~/Arquivos/infocrime_" + Tag + ".txt"));
 			Client.Press("Novo");
 			Client.Press("Salvar", Values("F_ID_INFO_CRIME", Record.ToString(), "F_URL", "b-" + Tag + ".jpg"));
-			Assert.Equal(2L, Id("SELECT COUNT(*) FROM tb_foto_infocrime WHERE ID_INFO_CRIME = @p0", Record));
-			long First = Id("SELECT MIN(ID) FROM tb_foto_infocrime WHERE ID_INFO_CRIME = @p0", Record);
+			Assert.Equal(2L, Number("SELECT COUNT(*) FROM tb_foto_infocrime WHERE ID_INFO_CRIME = @p0", Record));
+			long First = Number("SELECT MIN(ID) FROM tb_foto_infocrime WHERE ID_INFO_CRIME = @p0", Record);
 			Assert.Equal("foto " + Tag, Client.Open("MediaHandler.aspx?table=tb_foto_infocrime&column=URL&id=" + First));
 
 			Client.Open("Pages/Galeria_de_Imagens___Info_Crime.aspx?id=" + First);
 			Client.Press("Salvar", Values("F_URL", "c-" + Tag + ".jpg"));
-			Assert.Equal(First, Id("SELECT ID FROM tb_foto_infocrime WHERE URL = @p0", "c-" + Tag + ".jpg"));
+			Assert.Equal(First, Number("SELECT ID FROM tb_foto_infocrime WHERE URL = @p0", "c-" + Tag + ".jpg"));
 			Client.Press("Excluir");
-			Assert.Equal(1L, Id("SELECT COUNT(*) FROM tb_foto_infocrime WHERE ID_INFO_CRIME = @p0", Record));
+			Assert.Equal(1L, Number("SELECT COUNT(*) FROM tb_foto_infocrime WHERE ID_INFO_CRIME = @p0", Record));
 		}
 		finally
 		{

@@ -7,6 +7,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Web;
 using MySql.Data.MySqlClient;
+using Xunit;
 
 // The tests share one site and one database: they run one at a time.
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -227,5 +228,170 @@ public static class Db
 			new MySqlDataAdapter(Command).Fill(Result);
 			return Result;
 		}
+	}
+}
+
+/// <summary>
+/// The steps and checks the area tests share (their files say "using static Jobs;").
+/// </summary>
+public static class Jobs
+{
+	/// <summary>
+	/// A run tag of eight hex digits that tells this run's rows from the others.
+	/// </summary>
+	public static string NewTag()
+	{
+		return Guid.NewGuid().ToString("N").Substring(0, 8);
+	}
+
+	/// <summary>
+	/// The first column of the first row of a query (or the id an INSERT generated) as a number.
+	/// </summary>
+	public static long Number(string Sql, params object[] Values)
+	{
+		return Convert.ToInt64(Db.Scalar(Sql, Values));
+	}
+
+	public static long Count(string Table, string Column, object Value)
+	{
+		return Number("SELECT COUNT(*) FROM " + Table + " WHERE " + Column + " = @p0", Value);
+	}
+
+	public static long Vehicle(string Name, int Status)
+	{
+		return Number("INSERT INTO tb_viaturas (VIA_VIATURA, VIA_STATUS) VALUES (@p0, @p1)", Name, Status);
+	}
+
+	public static long VehicleStatus(long Vehicle)
+	{
+		return Number("SELECT VIA_STATUS FROM tb_viaturas WHERE VIA_ID = @p0", Vehicle);
+	}
+
+	/// <summary>
+	/// "F_A=1;F_B=x" as a dictionary, with {t} replaced by Tag.
+	/// </summary>
+	public static Dictionary<string, string> Values(string Pairs, string Tag = "")
+	{
+		Dictionary<string, string> Result = new Dictionary<string, string>();
+		foreach (string Pair in Pairs.Replace("{t}", Tag).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+			Result[Pair.Substring(0, Pair.IndexOf('='))] = Pair.Substring(Pair.IndexOf('=') + 1);
+		return Result;
+	}
+
+	/// <summary>
+	/// The shown page as text, its entities decoded (messages come as "n&#227;o").
+	/// </summary>
+	public static string Text(SiteClient Client)
+	{
+		return WebUtility.HtmlDecode(Client.Html);
+	}
+
+	/// <summary>
+	/// The HTML of a dropdown of the shown page, its entities decoded.
+	/// </summary>
+	public static string Options(SiteClient Client, string Name)
+	{
+		return HttpUtility.HtmlDecode(Regex.Match(Client.Html, "<select name=\"" + Name + "\".*?</select>", RegexOptions.Singleline).Value);
+	}
+
+	/// <summary>
+	/// Opens the row editor of Grid (Row "new" or a row index) under the record Id and presses Button.
+	/// </summary>
+	public static void Row(SiteClient Client, string Screen, object Id, string Grid, string Row, string Button, Dictionary<string, string> Values = null)
+	{
+		Client.Open("Pages/" + Screen + ".aspx?id=" + Id + "&grid=" + Grid + "&row=" + Row);
+		Client.Press(Button, Values);
+	}
+
+	/// <summary>
+	/// The index of the first row of Grid on the shown page whose cells hold Text.
+	/// </summary>
+	public static string RowIndex(SiteClient Client, string Grid, string Text)
+	{
+		foreach (Match Found in Regex.Matches(Client.Html, "grid=" + Grid + "&amp;row=(\\d+)\">editar</a></td>(.*?)</tr>"))
+			if (Found.Groups[2].Value.Contains(Text))
+				return Found.Groups[1].Value;
+		throw new InvalidOperationException(Text + " not in " + Grid);
+	}
+
+	/// <summary>
+	/// The index of the row of a grid on the shown page with a cell that is Text (-1 when none).
+	/// </summary>
+	public static int RowOf(SiteClient Client, string Grid, string Text)
+	{
+		foreach (Match Row in Regex.Matches(Client.Html, "grid=" + Grid + "&amp;row=(\\d+)\">editar</a></td>(.*?)</tr>"))
+			if (Row.Groups[2].Value.Contains(">" + Text + "<"))
+				return int.Parse(Row.Groups[1].Value);
+		return -1;
+	}
+
+	/// <summary>
+	/// The checkout's root folder (the one holding web/).
+	/// </summary>
+	public static string Root()
+	{
+		string Folder = AppDomain.CurrentDomain.BaseDirectory;
+		while (!Directory.Exists(Path.Combine(Folder, "web")))
+			Folder = Path.GetDirectoryName(Folder.TrimEnd(Path.DirectorySeparatorChar));
+		return Folder;
+	}
+
+	/// <summary>
+	/// Writes a file into the site's media folder web/Arquivos (made when missing); returns its path.
+	/// </summary>
+	public static string StoredFile(string Name, string Content)
+	{
+		string Stored = Path.Combine(Directory.CreateDirectory(Path.Combine(Root(), "web", "Arquivos")).FullName, Name);
+		File.WriteAllText(Stored, Content);
+		return Stored;
+	}
+
+	/// <summary>
+	/// A form job: two records saved (Fields, {t} a run tag), the second edited in EditField,
+	/// the first found again by its key and deleted; a new record with Required left empty is
+	/// refused with "&lt;Label&gt; não pode ser vazio!" and nothing saved.
+	/// </summary>
+	public static void FormAddsEditsFindsAndDeletes(string Screen, string Table, string Key, string Fields, string EditField, string Required, string Label)
+	{
+		SiteClient Client = SiteClient.SignedIn();
+		string Mark = NewTag();
+		Client.Open("Pages/" + Screen + ".aspx");
+		string[] Ids = new string[2];
+		for (int i = 0; i < 2; i++)
+		{
+			Client.Press("Novo");
+			Client.Press("Salvar", Values(Fields, Mark + i));
+			Ids[i] = Client.Value("F_" + Key);
+			Assert.Equal(1L, Count(Table, Key, Ids[i]));
+		}
+		Client.Press("Salvar", new Dictionary<string, string> { { EditField, "Editado " + Mark } });
+		Assert.Equal("Editado " + Mark, Db.Scalar("SELECT " + EditField.Substring(2) + " FROM " + Table + " WHERE " + Key + " = @p0", Ids[1]));
+		Client.Open("Pages/" + Screen + ".aspx?id=" + Ids[0]);
+		Assert.Equal(Ids[0], Client.Value("F_" + Key));
+		Client.Press("Excluir");
+		Assert.Equal(0L, Count(Table, Key, Ids[0]));
+
+		long Before = Number("SELECT COUNT(*) FROM " + Table);
+		Client.Press("Novo");
+		Dictionary<string, string> Empty = Values(Fields, Mark);
+		Empty[Required] = "";
+		Client.Press("Salvar", Empty);
+		Assert.Contains(Label + " não pode ser vazio!", HttpUtility.HtmlDecode(Client.Html));
+		Assert.Equal(Before, Number("SELECT COUNT(*) FROM " + Table));
+	}
+
+	/// <summary>
+	/// Saving a new record on Screen with Values is refused with Message (as the page encodes it)
+	/// and Table gains no row.
+	/// </summary>
+	public static void SaveIsRefused(string Screen, string Table, Dictionary<string, string> Values, string Message)
+	{
+		SiteClient Client = SiteClient.SignedIn();
+		Client.Open("Pages/" + Screen + ".aspx");
+		Client.Press("Novo");
+		long Before = Number("SELECT COUNT(*) FROM " + Table);
+		Client.Press("Salvar", Values);
+		Assert.Contains(HttpUtility.HtmlEncode(Message), Client.Html);
+		Assert.Equal(Before, Number("SELECT COUNT(*) FROM " + Table));
 	}
 }

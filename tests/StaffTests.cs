@@ -10,7 +10,7 @@ using Xunit;
 /// </summary>
 public class StaffTests
 {
-	private readonly string Tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+	private readonly string Tag = Jobs.NewTag();
 	private readonly Dictionary<string, string> Seeds = new Dictionary<string, string>();
 
 	/// <summary>
@@ -320,12 +320,6 @@ public class StaffTests
 	[InlineData("TB_ESCOLARIDADE_COLABORADOR", "tb_escolaridade_colaborador", "F_ESCOLA_ANO_CONCLUSAO=01/12/2020", "CARGA_HOR não pode ser vazio!")]
 	public void RequiredFieldLeftEmptyIsRefused(string Screen, string Table, string Spec, string Message)
 	{
-		SiteClient Client = SiteClient.SignedIn();
-		Client.Open("Pages/" + Screen + ".aspx");
-		Client.Press("Novo");
-		long Before = Count(Table, "1 = 1");
-		Client.Press("Salvar", Values(Spec));
-		Assert.Contains(System.Web.HttpUtility.HtmlEncode(Message), Client.Html);
-		Assert.Equal(Before, Count(Table, "1 = 1"));
+		Jobs.SaveIsRefused(Screen, Table, Values(Spec), Message);
 	}
 }

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Text.RegularExpressions;
 using System.Web;
 using MySql.Data.MySqlClient;
 using Xunit;
+using static Jobs;
 
 /// <summary>
 /// Stock (Almoxarifado / Estoque) and finance, jobs J-EST-01 … J-EST-13 and J-FIN-01 … J-FIN-04,
@@ -13,55 +13,9 @@ using Xunit;
 /// </summary>
 public class StockTests
 {
-	private static string Tag()
-	{
-		return Guid.NewGuid().ToString("N").Substring(0, 8);
-	}
-
-	/// <summary>
-	/// "F_A=1;F_B=x" as a dictionary, with {t} replaced by Tag.
-	/// </summary>
-	private static Dictionary<string, string> Values(string Pairs, string Tag)
-	{
-		Dictionary<string, string> Result = new Dictionary<string, string>();
-		foreach (string Pair in Pairs.Replace("{t}", Tag).Split(';'))
-			Result[Pair.Substring(0, Pair.IndexOf('='))] = Pair.Substring(Pair.IndexOf('=') + 1);
-		return Result;
-	}
-
-	private static long Count(string Table, string Column, object Value)
-	{
-		return Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM " + Table + " WHERE " + Column + " = @p0", Value));
-	}
-
 	private static long Stock(long Product)
 	{
-		return Convert.ToInt64(Db.Scalar("SELECT ESTOQUE_QTDE FROM tb_estoque WHERE ESTOQUE_ID = @p0", Product));
-	}
-
-	private static void Row(SiteClient Client, string Screen, object Id, string Grid, string Row, string Button, Dictionary<string, string> Values = null)
-	{
-		Client.Open("Pages/" + Screen + ".aspx?id=" + Id + "&grid=" + Grid + "&row=" + Row);
-		Client.Press(Button, Values);
-	}
-
-	/// <summary>
-	/// The index of the first row of Grid on the shown page whose cells hold Text.
-	/// </summary>
-	private static string RowIndex(SiteClient Client, string Grid, string Text)
-	{
-		foreach (Match Found in Regex.Matches(Client.Html, "grid=" + Grid + "&amp;row=(\\d+)\">editar</a></td>(.*?)</tr>"))
-			if (Found.Groups[2].Value.Contains(Text))
-				return Found.Groups[1].Value;
-		throw new InvalidOperationException(Text + " not in " + Grid);
-	}
-
-	/// <summary>
-	/// The option values of the dropdown C_&lt;Fill&gt; on the shown page.
-	/// </summary>
-	private static string Options(SiteClient Client, string Fill)
-	{
-		return HttpUtility.HtmlDecode(Regex.Match(Client.Html, "name=\"C_" + Fill + "\"[^>]*>(.*?)</select>", RegexOptions.Singleline).Groups[1].Value);
+		return Number("SELECT ESTOQUE_QTDE FROM tb_estoque WHERE ESTOQUE_ID = @p0", Product);
 	}
 
 	[Theory]
@@ -74,31 +28,7 @@ public class StockTests
 	[InlineData("J-FIN-01", "TB_LIVRO_CAIXA", "tb_livro_caixa", "ID", "F_TIPO=R;F_DATA=13/12/2026;F_VALOR=100;F_DESCRICAO=Caixa {t}", "F_DESCRICAO", "F_TIPO", "TIPO")]
 	public void FormAddsEditsFindsAndDeletesRecords(string Job, string Screen, string Table, string Key, string Fields, string EditField, string Required, string Label)
 	{
-		SiteClient Client = SiteClient.SignedIn();
-		string Mark = Tag();
-		Client.Open("Pages/" + Screen + ".aspx");
-		string[] Ids = new string[2];
-		for (int i = 0; i < 2; i++)
-		{
-			Client.Press("Novo");
-			Client.Press("Salvar", Values(Fields, Mark + i));
-			Ids[i] = Client.Value("F_" + Key);
-			Assert.Equal(1L, Count(Table, Key, Ids[i]));
-		}
-		Client.Press("Salvar", new Dictionary<string, string> { { EditField, "Editado " + Mark } });
-		Assert.Equal("Editado " + Mark, Db.Scalar("SELECT " + EditField.Substring(2) + " FROM " + Table + " WHERE " + Key + " = @p0", Ids[1]));
-		Client.Open("Pages/" + Screen + ".aspx?id=" + Ids[0]);
-		Assert.Equal(Ids[0], Client.Value("F_" + Key));
-		Client.Press("Excluir");
-		Assert.Equal(0L, Count(Table, Key, Ids[0]));
-
-		long Before = Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM " + Table));
-		Client.Press("Novo");
-		Dictionary<string, string> Empty = Values(Fields, Mark);
-		Empty[Required] = "";
-		Client.Press("Salvar", Empty);
-		Assert.Contains(Label + " não pode ser vazio!", HttpUtility.HtmlDecode(Client.Html));
-		Assert.Equal(Before, Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM " + Table)));
+		FormAddsEditsFindsAndDeletes(Screen, Table, Key, Fields, EditField, Required, Label);
 	}
 
 	[Theory]
@@ -113,7 +43,7 @@ public class StockTests
 	public void GridRowIsAddedEditedAndDeleted(string Job, string Screen, string Grid, string Table, string Column, string Fields, string Required)
 	{
 		SiteClient Client = SiteClient.SignedIn();
-		string Mark = Tag();
+		string Mark = NewTag();
 		Dictionary<string, string> Row1 = Fields == "" ? new Dictionary<string, string>() : Values(Fields, Mark);
 		Row1[Column] = "G " + Mark;
 		Row(Client, Screen, "", Grid, "new", "Salvar linha", Row1);
@@ -123,10 +53,10 @@ public class StockTests
 		Row(Client, Screen, "", Grid, RowIndex(Client, Grid, "E " + Mark), "Excluir linha");
 		Assert.Equal(0L, Count(Table, Column.Substring(2), "E " + Mark));
 
-		long Before = Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM " + Table));
+		long Before = Number("SELECT COUNT(*) FROM " + Table);
 		Row(Client, Screen, "", Grid, "new", "Salvar linha", new Dictionary<string, string> { { Column, "" } });
 		Assert.Contains(Required + " não pode ser vazio!", HttpUtility.HtmlDecode(Client.Html));
-		Assert.Equal(Before, Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM " + Table)));
+		Assert.Equal(Before, Number("SELECT COUNT(*) FROM " + Table));
 	}
 
 	/// <summary>
@@ -138,7 +68,7 @@ public class StockTests
 	[InlineData("J-EST-09", "Controle_de_Estoque___Consulta", "INSERT INTO tb_estoque (ESTOQUE_DESCRICAO) VALUES (@p0)")]
 	public void ListShowsSavedRowsAndPagesThroughThem(string Job, string Screen, string Insert)
 	{
-		string Mark = Tag();
+		string Mark = NewTag();
 		for (int i = 0; i < 11; i++)
 			Db.Scalar(Insert, "L" + i.ToString("00") + " " + Mark);
 		SiteClient Client = SiteClient.SignedIn();
@@ -162,11 +92,11 @@ public class StockTests
 	[InlineData("J-FIN-01", "TB_LIVRO_CAIXA", "FillComboBox2", "INSERT INTO tb_cat_caixa (DESCRICAO) VALUES (@p0)", "SELECT DESCRICAO FROM tb_cat_caixa LIMIT 1")]
 	public void DropdownFillsFromItsTable(string Job, string Screen, string Fill, string Insert, string FirstValue)
 	{
-		Db.Scalar(Insert, "Opcao " + Tag());
+		Db.Scalar(Insert, "Opcao " + NewTag());
 		SiteClient Client = SiteClient.SignedIn();
 		Client.Open("Pages/" + Screen + ".aspx");
 		Client.Press("Novo");
-		Assert.Contains("value=\"" + Db.Scalar(FirstValue) + "\"", Options(Client, Fill));
+		Assert.Contains("value=\"" + Db.Scalar(FirstValue) + "\"", Options(Client, "C_" + Fill));
 	}
 
 	/// <summary>
@@ -175,17 +105,17 @@ public class StockTests
 	[Fact]
 	public void SupplierAddressListsFollowTheChosenState()
 	{
-		string Mark = Tag();
+		string Mark = NewTag();
 		using (MySqlConnection Cep = new MySqlConnection(Db.ConnectionString("banco_cep")))
 		{
 			Cep.Open();
 			new MySqlCommand("INSERT INTO log_localidade (loc_no, ufe_sg) VALUES ('Cidade A " + Mark + "', 'AC'), ('Cidade B " + Mark + "', 'AM')", Cep).ExecuteNonQuery();
 		}
-		long Supplier = Convert.ToInt64(Db.Scalar("INSERT INTO tb_fornecedor (FOR_RAZAO_SOCIAL, FOR_UF) VALUES (@p0, 'AC')", "Forn " + Mark));
+		long Supplier = Number("INSERT INTO tb_fornecedor (FOR_RAZAO_SOCIAL, FOR_UF) VALUES (@p0, 'AC')", "Forn " + Mark);
 		SiteClient Client = SiteClient.SignedIn();
 		Client.Open("Pages/Cadastro_de_Fornecedor.aspx?id=" + Supplier);
-		Assert.Contains("Cidade A " + Mark, Options(Client, "FillTxtCidade"));
-		Assert.DoesNotContain("Cidade B " + Mark, Options(Client, "FillTxtCidade"));
+		Assert.Contains("Cidade A " + Mark, Options(Client, "C_FillTxtCidade"));
+		Assert.DoesNotContain("Cidade B " + Mark, Options(Client, "C_FillTxtCidade"));
 	}
 
 	/// <summary>
@@ -199,10 +129,10 @@ public class StockTests
 	[InlineData("J-EST-13", "Saida_de_Estque", "Sa_da_de_Estque_Grid1Provider", "tb_saida_itens", "FD_QTDE_SAIDA", "F_FD_DEPARTAMENTO=1;F_FD_DATA=13/12/2026;F_FD_RESUMO=Saida {t}", "F_FD_DEPARTAMENTO", -1)]
 	public void ItemLinesMoveTheStockOfTheirProduct(string Job, string Screen, string Grid, string Lines, string Quantity, string Header, string Required, int Sign)
 	{
-		string Mark = Tag();
-		long A = Convert.ToInt64(Db.Scalar("INSERT INTO tb_estoque (ESTOQUE_DESCRICAO, ESTOQUE_QTDE) VALUES (@p0, 100)", "A " + Mark));
-		long B = Convert.ToInt64(Db.Scalar("INSERT INTO tb_estoque (ESTOQUE_DESCRICAO, ESTOQUE_QTDE) VALUES (@p0, 200)", "B " + Mark));
-		long First = Convert.ToInt64(Db.Scalar("SELECT MIN(ESTOQUE_ID) FROM tb_estoque"));
+		string Mark = NewTag();
+		long A = Number("INSERT INTO tb_estoque (ESTOQUE_DESCRICAO, ESTOQUE_QTDE) VALUES (@p0, 100)", "A " + Mark);
+		long B = Number("INSERT INTO tb_estoque (ESTOQUE_DESCRICAO, ESTOQUE_QTDE) VALUES (@p0, 200)", "B " + Mark);
+		long First = Number("SELECT MIN(ESTOQUE_ID) FROM tb_estoque");
 		long FirstStock = Stock(First);
 		SiteClient Client = SiteClient.SignedIn();
 		Client.Open("Pages/" + Screen + ".aspx");
@@ -249,7 +179,7 @@ public class StockTests
 	[InlineData("J-FIN-04", "Despesas", "D", "R")]
 	public void FinanceListShowsOnlyItsType(string Job, string Screen, string Type, string Other)
 	{
-		string Mark = Tag();
+		string Mark = NewTag();
 		SiteClient Client = SiteClient.SignedIn();
 		Client.Open("Pages/TB_LIVRO_CAIXA.aspx");
 		foreach (string Kind in new string[] { Type, Other })

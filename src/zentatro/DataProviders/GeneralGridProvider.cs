@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace zentatro.DataProviders
 {
 	/// <summary>
@@ -8,7 +6,7 @@ namespace zentatro.DataProviders
 	/// raises SetRelationFields before saving a row, so the row carries its link to the parent
 	/// record, and SetRelationParameters before listing the rows, so only the parent's rows show.
 	/// </summary>
-	public abstract class GeneralGridProvider : GeneralProvider, IGeneralDataProvider
+	public abstract class GeneralGridProvider : GeneralRowsProvider
 	{
 		public delegate void SetRelationFieldsEventHandler(object sender, GeneralDataProviderItem Item);
 
@@ -24,97 +22,11 @@ namespace zentatro.DataProviders
 		/// </summary>
 		public event SetRelationParametersEventHandler SetRelationParameters;
 
-		protected string _Name;
-		protected string _TableName;
-		protected string _FieldPrefix;
-		protected string _SessionName;
-		protected string _CategorySessionName;
-		protected string _ViewName;
-		protected string _Filter;
-
 		public GeneralGridProvider()
 		{
 		}
 
-		/// <summary>
-		/// For grids that describe themselves in the protected fields; the parent's provider is
-		/// not kept, nothing reads it through the grid.
-		/// </summary>
-		public GeneralGridProvider(GeneralDataProvider ParentDataProvider)
-			: this()
-		{
-		}
-
-		#region IGeneralDataProvider
-
-		/// <summary>
-		/// The provider of the grid's rows.
-		/// </summary>
-		public virtual GeneralDataProvider DataProvider { get; set; }
-
-		public virtual string TableName
-		{
-			get { return _TableName; }
-		}
-
-		public virtual string DatabaseName
-		{
-			get { return null; }
-		}
-
-		/// <summary>
-		/// The grid has no controls of its own: the row is the current item (a new empty one
-		/// when there is none); EnableValidation runs the item's own checks.
-		/// </summary>
-		public virtual GeneralDataProviderItem LoadItemFromControl(bool EnableValidation)
-		{
-			GeneralDataProviderItem Item = DataProvider.Item ?? GetDataProviderItem(DataProvider);
-			if (EnableValidation && Item != null)
-			{
-				Item.Validate(DataProvider);
-			}
-			return Item;
-		}
-
-		/// <summary>
-		/// The current row, after moving to Position when it is First, Previous, Next or Last.
-		/// </summary>
-		public virtual GeneralDataProviderItem GetCurrentItem(FormPositioningEnum Position, bool b)
-		{
-			if (Position != FormPositioningEnum.None && Position != FormPositioningEnum.Current)
-			{
-				DataProvider.SelectItem(DataProvider.PageNumber, Position);
-			}
-			return DataProvider.Item;
-		}
-
-		/// <summary>
-		/// Gives each parameter of Provider the value of the same column in the current row.
-		/// </summary>
-		public virtual void SetParametersValues(GeneralDataProvider Provider)
-		{
-			GeneralDataProviderItem Item = DataProvider == null ? null : DataProvider.Item;
-			if (Item == null)
-			{
-				return;
-			}
-			foreach (KeyValuePair<string, ParameterStruct> Pair in Provider.Parameters)
-			{
-				if (Item.Fields.ContainsKey(Pair.Key) && Pair.Value.Parameter != null)
-				{
-					Pair.Value.Parameter.SetValue(Item[Pair.Key].Value);
-				}
-			}
-		}
-
-		#endregion
-
 		#region Overridables
-
-		public virtual string FormID
-		{
-			get { return ""; }
-		}
 
 		/// <summary>
 		/// Keeps the key of the row before it is edited.

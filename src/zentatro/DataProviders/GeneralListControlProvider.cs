@@ -1,84 +1,14 @@
-using System.Collections.Generic;
-
 namespace zentatro.DataProviders
 {
 	/// <summary>
 	/// Base of the list (repeater) providers: like a grid, the list is its own main provider over
 	/// the rows of its table, which the page shows a page at a time.
 	/// </summary>
-	public abstract class GeneralListControlProvider : GeneralProvider, IGeneralDataProvider
+	public abstract class GeneralListControlProvider : GeneralRowsProvider
 	{
 		public GeneralListControlProvider()
 		{
 		}
 
-		#region IGeneralDataProvider
-
-		/// <summary>
-		/// The provider of the list's rows.
-		/// </summary>
-		public virtual GeneralDataProvider DataProvider { get; set; }
-
-		public virtual string TableName
-		{
-			get { return null; }
-		}
-
-		public virtual string DatabaseName
-		{
-			get { return null; }
-		}
-
-		/// <summary>
-		/// The list has no controls of its own: the row is the current item (a new empty one
-		/// when there is none); EnableValidation runs the item's own checks.
-		/// </summary>
-		public virtual GeneralDataProviderItem LoadItemFromControl(bool EnableValidation)
-		{
-			GeneralDataProviderItem Item = DataProvider.Item ?? GetDataProviderItem(DataProvider);
-			if (EnableValidation && Item != null)
-			{
-				Item.Validate(DataProvider);
-			}
-			return Item;
-		}
-
-		/// <summary>
-		/// The current row, after moving to Position when it is First, Previous, Next or Last.
-		/// </summary>
-		public virtual GeneralDataProviderItem GetCurrentItem(FormPositioningEnum Position, bool b)
-		{
-			if (Position != FormPositioningEnum.None && Position != FormPositioningEnum.Current)
-			{
-				DataProvider.SelectItem(DataProvider.PageNumber, Position);
-			}
-			return DataProvider.Item;
-		}
-
-		/// <summary>
-		/// Gives each parameter of Provider the value of the same column in the current row.
-		/// </summary>
-		public virtual void SetParametersValues(GeneralDataProvider Provider)
-		{
-			GeneralDataProviderItem Item = DataProvider == null ? null : DataProvider.Item;
-			if (Item == null)
-			{
-				return;
-			}
-			foreach (KeyValuePair<string, ParameterStruct> Pair in Provider.Parameters)
-			{
-				if (Item.Fields.ContainsKey(Pair.Key) && Pair.Value.Parameter != null)
-				{
-					Pair.Value.Parameter.SetValue(Item[Pair.Key].Value);
-				}
-			}
-		}
-
-		#endregion
-
-		public virtual string FormID
-		{
-			get { return ""; }
-		}
 	}
 }
