@@ -648,22 +648,20 @@ namespace zentatro.DataPages
 		}
 
 		/// <summary>
-		/// The grid row that ?row= names as an item of the grid's provider.
+		/// The grid row that ?row= names, selected by the grid's provider (a new empty item when
+		/// there is no such row).
 		/// </summary>
 		private GeneralDataProviderItem RowItem(GeneralGridProvider Grid)
 		{
-			GeneralDataProviderItem Item = Grid.GetDataProviderItem(Grid.DataProvider);
-			DataTable Rows = GridRows(Grid);
 			int Index;
-			if (int.TryParse(EditRow, out Index) && Index >= 0 && Index < Rows.Rows.Count)
+			if (int.TryParse(EditRow, out Index) && Index >= 0)
 			{
-				foreach (FieldBase Field in Item.Fields.Values)
-				{
-					if (Rows.Columns.Contains(Field.Name))
-						Field.SetValue(Rows.Rows[Index][Field.Name]);
-				}
+				Grid.RaiseSetRelationParameters();
+				Grid.DataProvider.SelectItem(Index + 1, FormPositioningEnum.Current);
+				if (Grid.DataProvider.PageNumber == Index + 1)
+					return Grid.DataProvider.Item;
 			}
-			return Item;
+			return Grid.GetDataProviderItem(Grid.DataProvider);
 		}
 
 		private void ShowRow()

@@ -226,7 +226,7 @@ namespace zentatro.DataProviders
 				ShareDao(Dao);
 				if (Command != EntryCommand.Insert)
 				{
-					ReverseStoredRecord(Provider, Item, Command);
+					ReverseStoredRecord(Provider, Stored ?? Item, Item, Command);
 				}
 				Provider.Item = Item;
 				if (Command != EntryCommand.Delete)
@@ -300,17 +300,18 @@ namespace zentatro.DataProviders
 		}
 
 		/// <summary>
-		/// Loads the stored record of Item's key and runs the reverse processes of every position
-		/// on it, with the aliases and auxiliary rows of that record. The aliases are then those
-		/// of Item again (for a delete, those of the stored record).
+		/// Loads the stored record of Shown's key (the record shown before the edit, so an edited
+		/// key still finds it) and runs the reverse processes of every position on it, with the
+		/// aliases and auxiliary rows of that record. The aliases are then those of Item again (for
+		/// a delete, those of the stored record).
 		/// </summary>
-		private void ReverseStoredRecord(GeneralDataProvider Provider, GeneralDataProviderItem Item, EntryCommand Command)
+		private void ReverseStoredRecord(GeneralDataProvider Provider, GeneralDataProviderItem Shown, GeneralDataProviderItem Item, EntryCommand Command)
 		{
 			string[] KeyFields = Provider.GetUniqueKeyFields() ?? new string[0];
 			object[] KeyValues = new object[KeyFields.Length];
 			for (int i = 0; i < KeyFields.Length; i++)
 			{
-				KeyValues[i] = Item[KeyFields[i]].Value;
+				KeyValues[i] = Shown[KeyFields[i]].Value;
 			}
 			Provider.FindRecord(Provider.IndexName, false, KeyValues);
 			GeneralDataProviderItem StoredItem = Provider.Item;
