@@ -34,20 +34,9 @@ namespace zentatro.DataPages
 		/// </summary>
 		private static readonly string[] FillPrefixes = new string[] { "ComboBox", "Combobox", "Combo", "TextBox", "Textbox", "Txt" };
 
-		private string _TableName = "";
-		private string _DatabaseName = "";
+		public string TableName { get; set; } = "";
 
-		public string TableName
-		{
-			get { return _TableName; }
-			set { _TableName = value; }
-		}
-
-		public string DatabaseName
-		{
-			get { return _DatabaseName; }
-			set { _DatabaseName = value; }
-		}
+		public string DatabaseName { get; set; } = "";
 
 		/// <summary>
 		/// Which field of this page's item feeds each auxiliary provider's key parameters, as
@@ -159,19 +148,7 @@ namespace zentatro.DataPages
 			Form.Controls.Add(RecordInfo);
 
 			Form.Controls.Add(new LiteralControl("<table>"));
-			// An item's key (q1_1) may differ from its column (1_1): inputs are named after the column.
-			foreach (KeyValuePair<string, FieldBase> Pair in MainFields)
-			{
-				FieldBase Field = Pair.Value;
-				Form.Controls.Add(new LiteralControl("<tr><td class=\"l\">" + HttpUtility.HtmlEncode(FieldLabel(Field)) + "</td><td>"));
-				if (!(Field is BinaryField))
-				{
-					TextBox Input = NewInput("F_" + Field.Name, Field);
-					FieldInputs.Add(Pair.Key, Input);
-					Form.Controls.Add(Input);
-				}
-				Form.Controls.Add(new LiteralControl("</td></tr>\n"));
-			}
+			AddInputs(Form, MainFields, "F_", FieldInputs);
 			Form.Controls.Add(new LiteralControl("</table>\n"));
 
 			if (FillMethods.Count > 0)
@@ -254,24 +231,34 @@ namespace zentatro.DataPages
 		private void BuildRowEditor(Control Form, GeneralGridProvider Grid)
 		{
 			Form.Controls.Add(new LiteralControl("<fieldset><legend>" + (EditRow == "new" ? "Nova linha" : "Linha " + HttpUtility.HtmlEncode(EditRow)) + "</legend><table>"));
-			foreach (KeyValuePair<string, FieldBase> Pair in Grid.DataProvider.CreateItemFields())
-			{
-				FieldBase Field = Pair.Value;
-				Form.Controls.Add(new LiteralControl("<tr><td class=\"l\">" + HttpUtility.HtmlEncode(FieldLabel(Field)) + "</td><td>"));
-				if (!(Field is BinaryField))
-				{
-					TextBox Input = NewInput("R_" + Field.Name, Field);
-					RowInputs.Add(Pair.Key, Input);
-					Form.Controls.Add(Input);
-				}
-				Form.Controls.Add(new LiteralControl("</td></tr>\n"));
-			}
+			AddInputs(Form, Grid.DataProvider.CreateItemFields(), "R_", RowInputs);
 			Form.Controls.Add(new LiteralControl("</table>"));
 			AddButton(Form, "Salvar linha", RowSave_Click);
 			if (EditRow != "new")
 				AddButton(Form, "Excluir linha", RowDelete_Click).OnClientClick = "return confirm('Excluir a linha?');";
 			AddButton(Form, "Cancelar", delegate (object s, EventArgs a) { Response.Redirect(PageUrl(null, null)); });
 			Form.Controls.Add(new LiteralControl("</fieldset>\n"));
+		}
+
+		/// <summary>
+		/// A table row with a labelled TextBox per field (none for a file column), kept in Inputs
+		/// under the field's key; an item's key (q1_1) may differ from its column (1_1), and the
+		/// inputs are named Prefix + the column.
+		/// </summary>
+		private static void AddInputs(Control Form, Dictionary<string, FieldBase> Fields, string Prefix, Dictionary<string, TextBox> Inputs)
+		{
+			foreach (KeyValuePair<string, FieldBase> Pair in Fields)
+			{
+				FieldBase Field = Pair.Value;
+				Form.Controls.Add(new LiteralControl("<tr><td class=\"l\">" + HttpUtility.HtmlEncode(FieldLabel(Field)) + "</td><td>"));
+				if (!(Field is BinaryField))
+				{
+					TextBox Input = NewInput(Prefix + Field.Name, Field);
+					Inputs.Add(Pair.Key, Input);
+					Form.Controls.Add(Input);
+				}
+				Form.Controls.Add(new LiteralControl("</td></tr>\n"));
+			}
 		}
 
 		private static string FieldLabel(FieldBase Field)
@@ -787,21 +774,6 @@ namespace zentatro.DataPages
 				AppendTable(Table, ((GeneralDataProvider)ChartField.GetValue(PageProvider)).SelectItems(0, 0, out RowCount), null);
 				ChartTables[ChartField.Name].Text = Table.ToString();
 			}
-		}
-
-		/// <summary>
-		/// Gives back the connections the page's providers opened (a Dao stays open after a select),
-		/// else every request holds its connections until they are collected and the pool runs out.
-		/// </summary>
-		protected override void OnUnload(EventArgs e)
-		{
-			base.OnUnload(e);
-			if (DataProvider != null)
-				DataProvider.Dao.CloseConnection();
-			foreach (FieldInfo Field in Grids)
-				((GeneralGridProvider)Field.GetValue(PageProvider)).DataProvider.Dao.CloseConnection();
-			foreach (FieldInfo Field in Lists)
-				((GeneralListControlProvider)Field.GetValue(PageProvider)).DataProvider.Dao.CloseConnection();
 		}
 
 		/// <summary>

@@ -48,7 +48,7 @@ namespace zentatro.DataPages
 			}
 
 			StringBuilder Html = new StringBuilder("<!DOCTYPE html>\n<html>\n<head><meta charset=\"utf-8\" /><title>zentatro</title></head>\n<body>\n");
-			Html.Append("<p>" + HttpUtility.HtmlEncode(Convert.ToString(Session[GMembershipProvider.Default.UserNameSessionVariable])) + " | <a href=\"Login.aspx?sair=1\">Sair</a></p>\n<h1>Menu</h1>\n");
+			Html.Append("<p>" + HttpUtility.HtmlEncode(EnvironmentVariable.LoggedNameUser) + " | <a href=\"Login.aspx?sair=1\">Sair</a></p>\n<h1>Menu</h1>\n");
 			foreach (string Area in Areas)
 				Html.Append("<h2>" + HttpUtility.HtmlEncode(Area) + "</h2>\n<ul>\n" + Links[Area] + "</ul>\n");
 			Html.Append("</body>\n</html>\n");

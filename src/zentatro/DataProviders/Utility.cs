@@ -31,7 +31,7 @@ namespace zentatro.DataProviders
 			string Display = JoinDisplayFields(DisplayFields);
 			Dictionary<string, object> Parameters = new Dictionary<string, object>();
 			List<string> Conditions = new List<string>();
-			if (!string.IsNullOrEmpty(Filter) && Filter.Trim().Length > 0)
+			if (!string.IsNullOrWhiteSpace(Filter))
 			{
 				Conditions.Add("(" + Filter + ")");
 			}
@@ -228,7 +228,7 @@ namespace zentatro.DataProviders
 		/// </summary>
 		public static void CheckAuthentication(Page Page, bool TryLoginOnParent)
 		{
-			if (!IsSignedIn(Page))
+			if (EnvironmentVariable.LoggedLoginUser.Length == 0)
 			{
 				Page.Response.Redirect("~/Login.aspx", true);
 			}
@@ -240,18 +240,12 @@ namespace zentatro.DataProviders
 		/// </summary>
 		public static bool CheckAllowView(Page Page)
 		{
-			if (IsSignedIn(Page))
+			if (EnvironmentVariable.LoggedLoginUser.Length > 0)
 			{
 				return true;
 			}
 			Page.Response.Redirect("~/Pages/BlankPage.aspx", false);
 			return false;
-		}
-
-		private static bool IsSignedIn(Page Page)
-		{
-			object Login = Page.Session == null ? null : Page.Session[GMembershipProvider.Default.UserLoginSessionVariable];
-			return Login != null && Convert.ToString(Login, CultureInfo.InvariantCulture).Length > 0;
 		}
 
 		#endregion
