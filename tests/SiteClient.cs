@@ -14,12 +14,12 @@ using Xunit;
 
 /// <summary>
 /// A browser for the tests: signs in to the running site (http://127.0.0.1:8080/, started by
-/// .ci/run), opens pages and posts their forms back as a browser does, pressing a button by its
-/// text.
+/// .ci/run, or the address in ZENTATRO_URL), opens pages and posts their forms back as a browser
+/// does, pressing a button by its text.
 /// </summary>
 public class SiteClient
 {
-	public const string BaseUrl = "http://127.0.0.1:8080/";
+	public static readonly string BaseUrl = Environment.GetEnvironmentVariable("ZENTATRO_URL") ?? "http://127.0.0.1:8080/";
 
 	private readonly CookieContainer Cookies = new CookieContainer();
 
