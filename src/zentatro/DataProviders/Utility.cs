@@ -23,8 +23,9 @@ namespace zentatro.DataProviders
 		/// expression such as Concat(...); several expressions separated by commas are joined with
 		/// " - "), the value is ValueField. Filter (SQL, as the caller built it) restricts the
 		/// rows; with AllowFilter and a TextFilter the text must contain, start with or end with
-		/// TextFilter as OnDemandStyle says. The Dao is closed afterwards. NumberOfItems and
-		/// OptionValue do not change the list.
+		/// TextFilter as OnDemandStyle says. The rows start after the first NumberOfItems (the
+		/// items the combo already has, when it asks for more). The Dao is closed afterwards.
+		/// OptionValue does not change the list.
 		/// </summary>
 		public static bool FillComboBox(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter, int Limit, string TableName, string DisplayFields, string ValueField, DataAccessObject Dao, bool Distinct = false, string Filter = "", GComboBoxOnDemandStyle OnDemandStyle = GComboBoxOnDemandStyle.Contains, string OptionValue = "")
 		{
@@ -55,7 +56,7 @@ namespace zentatro.DataProviders
 			}
 			string Sql = "SELECT " + (Distinct ? "DISTINCT " : "") + Dao.PoeColAspas(ValueField) + " AS VALUE_FIELD, " + Display + " AS DISPLAY_FIELD FROM " + Dao.PoeColAspas(TableName)
 				+ (Conditions.Count > 0 ? " WHERE " + string.Join(" AND ", Conditions) : "")
-				+ " LIMIT " + Math.Max(Limit, 0).ToString(CultureInfo.InvariantCulture);
+				+ " LIMIT " + Math.Max(Limit, 0).ToString(CultureInfo.InvariantCulture) + " OFFSET " + Math.Max(NumberOfItems, 0).ToString(CultureInfo.InvariantCulture);
 			try
 			{
 				foreach (DataRow Row in Dao.RunSql(Sql, Parameters).Tables[0].Rows)
