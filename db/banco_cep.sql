@@ -1,5 +1,6 @@
 -- Schema of the database banco_cep (postal-code data): the log_* tables of the Item classes in src
--- and the views bairro_por_UF, cidade_por_uf and logradouro_por_cidade over them. No rows.
+-- and the views bairro_por_UF, cidade_por_uf and logradouro_por_cidade over them; rows: the 27
+-- federative units, each one's capital and the common street types (no CEP ranges, no other towns).
 -- Load into an empty database: mariadb banco_cep < db/banco_cep.sql
 SET NAMES utf8mb4;
 
@@ -97,3 +98,75 @@ CREATE OR REPLACE VIEW `logradouro_por_cidade` AS SELECT
 	CAST(NULL AS CHAR(255)) AS `ind_gru`,
 	`temp`
 FROM `log_logradouro`;
+
+-- The 27 federative units: code and name.
+INSERT INTO `log_faixa_uf` (`ufe_sg`, `ufe_no`) VALUES
+	('AC', 'Acre'),
+	('AL', 'Alagoas'),
+	('AM', 'Amazonas'),
+	('AP', 'Amapá'),
+	('BA', 'Bahia'),
+	('CE', 'Ceará'),
+	('DF', 'Distrito Federal'),
+	('ES', 'Espírito Santo'),
+	('GO', 'Goiás'),
+	('MA', 'Maranhão'),
+	('MG', 'Minas Gerais'),
+	('MS', 'Mato Grosso do Sul'),
+	('MT', 'Mato Grosso'),
+	('PA', 'Pará'),
+	('PB', 'Paraíba'),
+	('PE', 'Pernambuco'),
+	('PI', 'Piauí'),
+	('PR', 'Paraná'),
+	('RJ', 'Rio de Janeiro'),
+	('RN', 'Rio Grande do Norte'),
+	('RO', 'Rondônia'),
+	('RR', 'Roraima'),
+	('RS', 'Rio Grande do Sul'),
+	('SC', 'Santa Catarina'),
+	('SE', 'Sergipe'),
+	('SP', 'São Paulo'),
+	('TO', 'Tocantins');
+
+-- Each state's capital, tied to its state by ufe_sg (what the town lists filter on);
+-- loc_nu_sequencial is numbered by AUTO_INCREMENT.
+INSERT INTO `log_localidade` (`loc_no`, `ufe_sg`) VALUES
+	('Rio Branco', 'AC'),
+	('Maceió', 'AL'),
+	('Manaus', 'AM'),
+	('Macapá', 'AP'),
+	('Salvador', 'BA'),
+	('Fortaleza', 'CE'),
+	('Brasília', 'DF'),
+	('Vitória', 'ES'),
+	('Goiânia', 'GO'),
+	('São Luís', 'MA'),
+	('Belo Horizonte', 'MG'),
+	('Campo Grande', 'MS'),
+	('Cuiabá', 'MT'),
+	('Belém', 'PA'),
+	('João Pessoa', 'PB'),
+	('Recife', 'PE'),
+	('Teresina', 'PI'),
+	('Curitiba', 'PR'),
+	('Rio de Janeiro', 'RJ'),
+	('Natal', 'RN'),
+	('Porto Velho', 'RO'),
+	('Boa Vista', 'RR'),
+	('Porto Alegre', 'RS'),
+	('Florianópolis', 'SC'),
+	('Aracaju', 'SE'),
+	('São Paulo', 'SP'),
+	('Palmas', 'TO');
+
+-- The common street types.
+INSERT INTO `log_tipo_logr` (`tipologradouro`) VALUES
+	('Rua'),
+	('Avenida'),
+	('Travessa'),
+	('Alameda'),
+	('Praça'),
+	('Estrada'),
+	('Rodovia'),
+	('Largo');
