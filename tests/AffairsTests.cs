@@ -28,6 +28,14 @@ public class AffairsTests
 		return Number("INSERT INTO tb_torridor (TORRIDOR_NOME, TORRIDOR_RE_MATRICULA, TORRIDOR_RG, TORRIDOR_CPF) VALUES (@p0, @p1, 'RG', 'CPF')", Name, new Random().Next(100000, 999999));
 	}
 
+	/// <summary>
+	/// The seeded capital of a state (banco_cep.log_localidade).
+	/// </summary>
+	private static long Capital(string State)
+	{
+		return Number("SELECT MIN(loc_nu_sequencial) FROM banco_cep.log_localidade WHERE ufe_sg = @p0", State);
+	}
+
 	private static long Victim(string Name)
 	{
 		return Number("INSERT INTO tb_vitima_maria_da_penha (NOME, NUMERO, AUTOR) VALUES (@p0, 1, 'Autor')", Name);
@@ -40,13 +48,14 @@ public class AffairsTests
 	[InlineData("J-COR-06", "Cadastro_de_Procedimento_Disciplinar_Preliminar", "tb_proc_disc_prel", "PROC_ID", "PROC_PARTE", "F_PROC_RE_MATRICULA=1;F_PROC_ID_TORRIDOR=1;F_PROC_MOTIVO=M;F_PROC_OS=2;F_PROC_RECEBIMENTO=01/12/2026;F_PROC_PRAZO=20/12/2026;F_PROC_CONCLUSAO=C")]
 	[InlineData("J-COR-06", "Proc__Disciplinar_Preliminar", "tb_proc_disc_prel", "PROC_ID", "PROC_PARTE", "F_PROC_RE_MATRICULA=1;F_PROC_MOTIVO=M;F_PROC_OS=2;F_PROC_RECEBIMENTO=01/12/2026;F_PROC_PRAZO=20/12/2026;F_PROC_CONCLUSAO=C")]
 	[InlineData("J-MDP-03", "TB_VITIMA_VISITA", "tb_vitima_visita", "ID", "PROT", "F_DATA=12/12/2026;F_ID_VITIMA=999999")]
-	[InlineData("J-END-01", "Cadastro_de_Bairros", "banco_cep.log_bairro", "bai_nu_sequencial", "bai_no", "F_ufe_sg=SP;F_loc_nu_sequencial=1")]
-	[InlineData("J-END-02", "Cadastro_de_Logradouros", "banco_cep.log_logradouro", "log_nu_sequencial", "log_no", "F_ufe_sg=SP;F_loc_nu_sequencial=1;F_cep=13000000")]
+	[InlineData("J-END-01", "Cadastro_de_Bairros", "banco_cep.log_bairro", "bai_nu_sequencial", "bai_no", "F_ufe_sg=SP;F_loc_nu_sequencial={SP}")]
+	[InlineData("J-END-02", "Cadastro_de_Logradouros", "banco_cep.log_logradouro", "log_nu_sequencial", "log_no", "F_ufe_sg=SP;F_loc_nu_sequencial={SP};F_cep=13000000")]
 	public void FormJob(string Job, string Screen, string Table, string Key, string Column, string Others)
 	{
 		Assert.StartsWith("J-", Job);
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
+		Others = Others.Replace("{SP}", Capital("SP").ToString());
 		Client.Open("Pages/" + Screen + ".aspx");
 		Client.Press("Novo");
 		Client.Press("Salvar", With(Others, "F_" + Column, "A " + Tag));
@@ -250,22 +259,48 @@ public class AffairsTests
 		Assert.Equal(Before, Number("SELECT COUNT(*) FROM " + Table));
 	}
 
-	[Fact]
-	public void J_END_03_CityListFollowsTheChosenState()
+	// On a new record each pick narrows the next list: the state its towns, the town its
+	// neighbourhoods (one added on Cadastro_de_Bairros), the neighbourhood its streets; a refused
+	// Salvar narrows them from the typed state. The street list fills no street-type field.
+	[Theory]
+	[InlineData("Registro_de_Ocorrencias", "REG_")]
+	[InlineData("Cadastro_de_Fornecedor", "FOR_")]
+	public void J_END_03_AddressListsFollowEachPick(string Screen, string Prefix)
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
-		string State = "Z" + Tag.Substring(0, 3);
-		Db.Scalar("INSERT INTO banco_cep.log_faixa_uf (ufe_sg, ufe_no) VALUES (@p0, @p1)", State, "Estado " + Tag);
-		long City = Number("INSERT INTO banco_cep.log_localidade (loc_no, ufe_sg) VALUES (@p0, @p1)", "Cidade " + Tag, State);
-		Db.Scalar("INSERT INTO banco_cep.log_localidade (loc_no, ufe_sg) VALUES (@p0, 'XX')", "Outra " + Tag);
-		Client.Open("Pages/Cadastro_de_Logradouros.aspx");
+		long Town = Capital("SP");
+		Client.Open("Pages/Cadastro_de_Bairros.aspx");
 		Client.Press("Novo");
-		Client.Press("Salvar", Values("F_log_no=Rua " + Tag + ";C_FillComboBox1=" + State + ";T_FillComboBox1=ufe_sg"));
-		Assert.Equal(State, Db.Scalar("SELECT ufe_sg FROM banco_cep.log_logradouro WHERE log_no = @p0", "Rua " + Tag));
-		string Cities = Options(Client, "C_FillComboBox2");
-		Assert.Contains("value=\"" + City + "\"", Cities);
-		Assert.DoesNotContain("Outra " + Tag, Cities);
+		Client.Press("Salvar", Values("F_bai_no=Bairro {t};F_ufe_sg=SP;F_loc_nu_sequencial=" + Town, Tag));
+		string District = Client.Value("F_bai_nu_sequencial");
+		long Other = Number("INSERT INTO banco_cep.log_bairro (bai_no, ufe_sg, loc_nu_sequencial) VALUES (@p0, 'RJ', @p1)", "Outro " + Tag, Capital("RJ"));
+		Db.Scalar("INSERT INTO banco_cep.log_logradouro (log_no, bai_nu_sequencial_ini) VALUES (@p0, @p1), (@p2, @p3)", "Rua " + Tag, District, "Outra " + Tag, Other);
+		try
+		{
+			Client.Open("Pages/" + Screen + ".aspx");
+			Client.Press("Novo");
+			Client.Pick("C_FillTxtUF", "SP");
+			Assert.Equal("SP", Client.Value("F_" + Prefix + "UF"));
+			Assert.Contains("São Paulo", Options(Client, "C_FillTxtCidade"));
+			Assert.DoesNotContain("Rio de Janeiro", Options(Client, "C_FillTxtCidade"));
+			Client.Pick("C_FillTxtCidade", Town.ToString());
+			Assert.Contains("Bairro " + Tag, Options(Client, "C_FillTxtBairro"));
+			Assert.DoesNotContain("Outro " + Tag, Options(Client, "C_FillTxtBairro"));
+			Client.Pick("C_FillTxtBairro", District);
+			Assert.Contains("Rua " + Tag, Options(Client, "C_FillTxtLogradouro"));
+			Assert.DoesNotContain("Outra " + Tag, Options(Client, "C_FillTxtLogradouro"));
+			Assert.NotEqual(Prefix + "TIPO_LOGRADOURO", Client.Value("T_FillTxtLogradouro"));
+			Client.Press("Salvar", Values("F_" + Prefix + "UF=RJ"));
+			Assert.Contains("não pode ser vazio", Text(Client));
+			Assert.Contains("Rio de Janeiro", Options(Client, "C_FillTxtCidade"));
+			Assert.DoesNotContain("São Paulo", Options(Client, "C_FillTxtCidade"));
+		}
+		finally
+		{
+			Db.Scalar("DELETE FROM banco_cep.log_logradouro WHERE log_no LIKE @p0", "% " + Tag);
+			Db.Scalar("DELETE FROM banco_cep.log_bairro WHERE bai_no LIKE @p0", "% " + Tag);
+		}
 	}
 
 	[Fact]

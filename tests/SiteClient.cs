@@ -86,6 +86,22 @@ public class SiteClient
 		if (!Button.Success)
 			throw new InvalidOperationException("no button " + ButtonText + " on " + Url);
 		Form[Attribute(Button.Value, "name")] = ButtonText;
+		return Post(Form);
+	}
+
+	/// <summary>
+	/// Picks Value in the list Name: the form is posted back with no button, as the list's
+	/// onchange does.
+	/// </summary>
+	public string Pick(string Name, string Value)
+	{
+		Dictionary<string, string> Form = FormValues();
+		Form[Name] = Value;
+		return Post(Form);
+	}
+
+	private string Post(Dictionary<string, string> Form)
+	{
 		StringBuilder Body = new StringBuilder();
 		foreach (KeyValuePair<string, string> Field in Form)
 			Body.Append(Body.Length == 0 ? "" : "&").Append(HttpUtility.UrlEncode(Field.Key)).Append('=').Append(HttpUtility.UrlEncode(Field.Value));

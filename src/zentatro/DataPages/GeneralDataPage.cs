@@ -85,6 +85,13 @@ namespace zentatro.DataPages
 		private string EditGrid;
 		private string EditRow;
 
+		/// <summary>
+		/// Whether a button caused this postback (none did when a pick in a list posted the form),
+		/// and the user's pick in each list, by Fill… method, while the lists are filled again.
+		/// </summary>
+		private bool Pressed;
+		private Dictionary<string, string> Picks;
+
 		protected override void OnInit(EventArgs e)
 		{
 			// HttpContext.GetLocalResourceObject on Mono takes only a rooted path, and the providers
@@ -158,6 +165,7 @@ namespace zentatro.DataPages
 				{
 					RadComboBox Combo = new RadComboBox();
 					Combo.ID = "C_" + Method.Name;
+					Combo.Attributes["onchange"] = "this.form.submit();";
 					Combos.Add(Method.Name, Combo);
 					DropDownList Target = new DropDownList();
 					Target.ID = "T_" + Method.Name;
@@ -386,13 +394,9 @@ namespace zentatro.DataPages
 				ClientFields[Name] = Value;
 			}
 			// A cascading list reads the dropdown it depends on by that dropdown's name
-			// (FillTxtCidade reads ClientFields["TxtUF"]): the value of the field it fills.
+			// (FillTxtCidade reads ClientFields["TxtUF"]).
 			foreach (MethodInfo Method in FillMethods)
-			{
-				string Filled = IsPostBack ? ComboTargets[Method.Name].SelectedValue : GuessTarget(Method.Name);
-				if (Filled != "")
-					ClientFields[Method.Name.Substring(4)] = ClientFields[Filled];
-			}
+				ClientFields[Method.Name.Substring(4)] = ListValue(Method, ClientFields);
 			foreach (MethodInfo Method in FillMethods)
 			{
 				RadComboBox Combo = Combos[Method.Name];
@@ -415,6 +419,8 @@ namespace zentatro.DataPages
 				string Value = "";
 				if (Target.SelectedValue != "" && Item != null)
 					Value = Item[Target.SelectedValue].GetFormattedValue();
+				else if (Picks != null)
+					Value = Picks[Method.Name];
 				if (Combo.Items.FindIndex(delegate (RadComboBoxItem i) { return i.Value == Value; }) < 0)
 					Combo.Items.Add(new RadComboBoxItem(Value, Value));
 				Combo.SelectedValue = Value;
@@ -423,8 +429,9 @@ namespace zentatro.DataPages
 		}
 
 		/// <summary>
-		/// The field a Fill… method fills, from its name (FillTxtUF → the one field ending in UF);
-		/// "" when its name is only a number or matches no single field.
+		/// The field a Fill… method fills, from its name (FillTxtUF → the field UF, else the one
+		/// field that is UF after its prefix, REG_UF); "" when its name is only a number or names no
+		/// single field (FillTxtLogradouro fills neither FOR_TIPO_LOGRADOURO nor TAL_NUMERO_LOGRADOURO).
 		/// </summary>
 		private string GuessTarget(string MethodName)
 		{
@@ -440,8 +447,8 @@ namespace zentatro.DataPages
 			Suffix = Suffix.Replace("_", "").ToUpperInvariant();
 			if (Suffix.Length == 0 || char.IsDigit(Suffix[0]))
 				return "";
-			// Tried in turn: the whole name, the name after its prefix (REG_UF), the name's end.
-			List<string>[] Matches = new List<string>[] { new List<string>(), new List<string>(), new List<string>() };
+			// Tried in turn: the whole name, the name after its prefix (REG_UF).
+			List<string>[] Matches = new List<string>[] { new List<string>(), new List<string>() };
 			foreach (string Name in MainFields.Keys)
 			{
 				string Plain = Name.Replace("_", "").ToUpperInvariant();
@@ -449,8 +456,6 @@ namespace zentatro.DataPages
 					Matches[0].Add(Name);
 				else if (Name.Substring(Name.IndexOf('_') + 1).Replace("_", "").ToUpperInvariant() == Suffix)
 					Matches[1].Add(Name);
-				else if (Plain.EndsWith(Suffix))
-					Matches[2].Add(Name);
 			}
 			foreach (List<string> Match in Matches)
 			{
@@ -460,6 +465,57 @@ namespace zentatro.DataPages
 					return "";
 			}
 			return "";
+		}
+
+		/// <summary>
+		/// What a list gives the lists that depend on it: the value of the field it fills, else (no
+		/// field chosen) the user's pick in it while the lists are filled again; null when empty,
+		/// so that nothing chosen narrows nothing.
+		/// </summary>
+		private object ListValue(MethodInfo Method, Dictionary<string, object> ClientFields)
+		{
+			string Filled = IsPostBack ? ComboTargets[Method.Name].SelectedValue : GuessTarget(Method.Name);
+			object Value = Filled != "" ? ClientFields[Filled] : Picks == null ? null : Picks[Method.Name];
+			return Convert.ToString(Value) == "" ? null : Value;
+		}
+
+		/// <summary>
+		/// Fills the lists again from the values now in the form, keeping what the user picked and
+		/// typed (a new pick in a list goes into the input of the field it fills); nothing is saved.
+		/// </summary>
+		private void RefillCombos()
+		{
+			Picks = new Dictionary<string, string>();
+			foreach (MethodInfo Method in FillMethods)
+			{
+				string Target = ComboTargets[Method.Name].SelectedValue;
+				string Value = Combos[Method.Name].SelectedValue;
+				Picks[Method.Name] = Value;
+				if (FieldInputs.ContainsKey(Target) && Value != (string)ViewState["Shown_" + Method.Name])
+					FieldInputs[Target].Text = Value;
+			}
+			FillCombos(LoadItemFromControl(false));
+			Picks = null;
+		}
+
+		/// <summary>
+		/// A postback that no button caused comes from a pick in a list (its onchange posts the
+		/// form): the lists are filled again.
+		/// </summary>
+		protected override void OnLoadComplete(EventArgs e)
+		{
+			base.OnLoadComplete(e);
+			if (IsPostBack && !Pressed)
+				RefillCombos();
+		}
+
+		/// <summary>
+		/// Notes that a button caused the postback before its click runs.
+		/// </summary>
+		protected override void RaisePostBackEvent(IPostBackEventHandler SourceControl, string EventArgument)
+		{
+			Pressed = true;
+			base.RaisePostBackEvent(SourceControl, EventArgument);
 		}
 
 		public GeneralDataProviderItem LoadItemFromControl(bool EnableValidation)
@@ -559,12 +615,14 @@ namespace zentatro.DataPages
 			if (Item.Errors.Count > 0)
 			{
 				AddErrors(Item);
+				RefillCombos();
 				return;
 			}
 			bool Saved = PageState == FormStateEnum.Insert ? PageProvider.InsertItem(Item) : PageProvider.UpdateItem(Item);
 			if (!Saved)
 			{
 				AddErrors(Item);
+				RefillCombos();
 				return;
 			}
 			// After an insert GetTableIdentity has selected the new record (a table without an
