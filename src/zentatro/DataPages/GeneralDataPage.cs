@@ -408,7 +408,16 @@ namespace zentatro.DataPages
 					: new object[] { Combo, 0, "", false };
 				try
 				{
-					Method.Invoke(PageProvider, Args);
+					// The list shows all its rows: it asks for more (NumberOfItems, the rows it has)
+					// while a call brings new ones; a list that is not paged brings itself again.
+					for (int Loaded = 0; Combo.Items.Count > Loaded; )
+					{
+						Loaded = Combo.Items.Count;
+						Args[1] = Loaded - 1;
+						Method.Invoke(PageProvider, Args);
+						if (Combo.Items.Count > Loaded && Combo.Items.FindIndex(delegate (RadComboBoxItem i) { return i.Value == Combo.Items[Loaded].Value; }) < Loaded)
+							Combo.Items.RemoveRange(Loaded, Combo.Items.Count - Loaded);
+					}
 				}
 				catch (TargetInvocationException ex)
 				{
