@@ -138,26 +138,19 @@ public class AffairsTests
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
 		long Procedure = Number("INSERT INTO tb_proc_disc_prel (PROC_PARTE) VALUES (@p0)", "Parte " + Tag);
-		string Stored = StoredFile("proc_" + Tag + ".txt", "arquivo " + Tag);
-		try
-		{
-			Client.Open("Pages/ADD_Arquivos.aspx");
-			Client.Press("Novo");
-			Client.Press("Salvar", Values("F_PROC_ID=" + Procedure + ";F_URL=~/Arquivos/proc_" + Tag + ".txt"));
-			Client.Press("Novo");
-			Client.Press("Salvar", Values("F_PROC_ID=" + Procedure + ";F_URL=~/Arquivos/outro_" + Tag + ".txt"));
-			Assert.Equal(2L, Number("SELECT COUNT(*) FROM file_proc_disc_prel WHERE PROC_ID = @p0", Procedure));
-			long File1 = Number("SELECT MIN(ID_FILE) FROM file_proc_disc_prel WHERE PROC_ID = @p0", Procedure);
-			Client.Open("Pages/PROC_DISC_PREL_ARQUIVOS___CONSULTA.aspx");
-			if (Client.Html.Contains("value=\"&gt;&gt;\"") || Client.Html.Contains("value=\">>\""))
-				Client.Press(">>");
-			Assert.Contains(">~/Arquivos/proc_" + Tag + ".txt<", Client.Html);
-			Assert.Equal("arquivo " + Tag, Client.Open("MediaHandler.aspx?table=file_proc_disc_prel&column=URL&id=" + File1));
-		}
-		finally
-		{
-			File.Delete(Stored);
-		}
+		byte[] Content = RandomFile(3000);
+		Client.Open("Pages/ADD_Arquivos.aspx");
+		Client.Press("Novo");
+		Client.Press("Salvar", Values("F_PROC_ID=" + Procedure + ";F_URL=~/Arquivos/outro_" + Tag + ".txt"));
+		Client.Press("Novo");
+		Client.Press("Salvar", Values("F_PROC_ID=" + Procedure + ";F_URL="), "U_F_URL", "proc_" + Tag + ".pdf", Content);
+		Assert.Equal(2L, Number("SELECT COUNT(*) FROM file_proc_disc_prel WHERE PROC_ID = @p0", Procedure));
+		long Uploaded = Number("SELECT MAX(ID_FILE) FROM file_proc_disc_prel WHERE PROC_ID = @p0", Procedure);
+		Client.Open("Pages/PROC_DISC_PREL_ARQUIVOS___CONSULTA.aspx");
+		if (Client.Html.Contains("value=\"&gt;&gt;\"") || Client.Html.Contains("value=\">>\""))
+			Client.Press(">>");
+		Assert.Contains("_proc_" + Tag + ".pdf</a>", Client.Html);
+		Assert.Equal(Content, Linked(Client, "file_proc_disc_prel", "URL", Uploaded));
 	}
 
 	[Fact]

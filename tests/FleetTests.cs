@@ -188,17 +188,10 @@ public class FleetTests
 		Row(Client, "Relatorio_MOTOMEC_Cadastro", Report, "Relat_rio_MOTOMEC_2_Grid1Provider", "new", "Salvar linha", new Dictionary<string, string> { { "R_REL_TORRIDOR", Guard.ToString() }, { "R_REL_DESCRICAO", "" } });
 		Assert.Equal(1L, Count("tb_torridor_rel", "REL_TORRIDOR", Guard));
 
-		string File = StoredFile("motomec_" + Mark + ".txt", "foto " + Mark);
-		try
-		{
-			Row(Client, "Relatorio_MOTOMEC_Cadastro", Report, "Relat_rio_MOTOMEC_2_Grid2Provider", "new", "Salvar linha", new Dictionary<string, string> { { "R_MOTOMEC_DOC_FOTO", "~/Arquivos/motomec_" + Mark + ".txt" } });
-			object Photo = Db.Scalar("SELECT MOTOMECFOTO_ID FROM tb_rel_motomec_foto WHERE MOTOMECFOTO_ID_REL = @p0", Report);
-			Assert.Equal("foto " + Mark, Client.Open("MediaHandler.aspx?table=tb_rel_motomec_foto&column=MOTOMEC_DOC_FOTO&id=" + Photo));
-		}
-		finally
-		{
-			System.IO.File.Delete(File);
-		}
+		byte[] Photo = RandomFile(2000);
+		Client.Open("Pages/Relatorio_MOTOMEC_Cadastro.aspx?id=" + Report + "&grid=Relat_rio_MOTOMEC_2_Grid2Provider&row=new");
+		Client.Press("Salvar linha", null, "U_R_MOTOMEC_DOC_FOTO", "motomec_" + Mark + ".jpg", Photo);
+		Assert.Equal(Photo, Linked(Client, "tb_rel_motomec_foto", "MOTOMEC_DOC_FOTO", Db.Scalar("SELECT MOTOMECFOTO_ID FROM tb_rel_motomec_foto WHERE MOTOMECFOTO_ID_REL = @p0", Report)));
 		Client.Open("Pages/Relatorio_MOTOMEC_Cadastro.aspx?id=" + Report);
 		Assert.Contains("Motorista", Client.Html);
 		Assert.Contains("motomec_" + Mark, Client.Html);

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
 using static Jobs;
@@ -304,30 +303,26 @@ public class PatrolTests
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
 		long Record = Number("INSERT INTO tb_info_crime (NOME, DATA) VALUES (@p0, '2026-12-13')", "Galeria " + Tag);
-		string Photo = StoredFile("infocrime_" + Tag + ".txt", "foto " + Tag);
-		try
-		{
-			Client.Open("Pages/Galeria_de_Imagens___Info_Crime.aspx");
-			Client.Press("Novo");
-			Client.Press("Salvar", Values("F_URL", "~/Arquivos/infocrime_" + Tag + ".txt"));
-			Assert.Contains("ID_INFO_CRIME não pode ser vazio!", Text(Client));
-			Assert.Equal(0L, Number("SELECT COUNT(*) FROM tb_foto_infocrime WHERE URL LIKE @p0", "%" + Tag + "%"));
-			Client.Press("Salvar", Values("F_ID_INFO_CRIME", Record.ToString(), "F_URL", "~/Arquivos/infocrime_" + Tag + ".txt"));
-			Client.Press("Novo");
-			Client.Press("Salvar", Values("F_ID_INFO_CRIME", Record.ToString(), "F_URL", "b-" + Tag + ".jpg"));
-			Assert.Equal(2L, Number("SELECT COUNT(*) FROM tb_foto_infocrime WHERE ID_INFO_CRIME = @p0", Record));
-			long First = Number("SELECT MIN(ID) FROM tb_foto_infocrime WHERE ID_INFO_CRIME = @p0", Record);
-			Assert.Equal("foto " + Tag, Client.Open("MediaHandler.aspx?table=tb_foto_infocrime&column=URL&id=" + First));
+		byte[] Photo = RandomFile(3000);
+		Client.Open("Pages/Galeria_de_Imagens___Info_Crime.aspx");
+		Client.Press("Novo");
+		Client.Press("Salvar", Values("F_URL", "a-" + Tag + ".jpg"));
+		Assert.Contains("ID_INFO_CRIME não pode ser vazio!", Text(Client));
+		Assert.Equal(0L, Number("SELECT COUNT(*) FROM tb_foto_infocrime WHERE URL LIKE @p0", "%" + Tag + "%"));
+		Client.Press("Salvar", Values("F_ID_INFO_CRIME", Record.ToString(), "F_URL", ""), "U_F_URL", "infocrime_" + Tag + ".jpg", Photo);
+		Client.Press("Novo");
+		Client.Press("Salvar", Values("F_ID_INFO_CRIME", Record.ToString(), "F_URL", "b-" + Tag + ".jpg"));
+		Assert.Equal(2L, Number("SELECT COUNT(*) FROM tb_foto_infocrime WHERE ID_INFO_CRIME = @p0", Record));
+		long First = Number("SELECT MIN(ID) FROM tb_foto_infocrime WHERE ID_INFO_CRIME = @p0", Record);
+		// The uploaded photo shows under its record.
+		Client.Open("Pages/TB_INFO_CRIME.aspx?id=" + Record);
+		Assert.Contains("<img src=\"/MediaHandler.aspx?table=tb_foto_infocrime&amp;column=URL&amp;id=" + First + "\"", Client.Html);
+		Assert.Equal(Photo, Linked(Client, "tb_foto_infocrime", "URL", First));
 
-			Client.Open("Pages/Galeria_de_Imagens___Info_Crime.aspx?id=" + First);
-			Client.Press("Salvar", Values("F_URL", "c-" + Tag + ".jpg"));
-			Assert.Equal(First, Number("SELECT ID FROM tb_foto_infocrime WHERE URL = @p0", "c-" + Tag + ".jpg"));
-			Client.Press("Excluir");
-			Assert.Equal(1L, Number("SELECT COUNT(*) FROM tb_foto_infocrime WHERE ID_INFO_CRIME = @p0", Record));
-		}
-		finally
-		{
-			File.Delete(Photo);
-		}
+		Client.Open("Pages/Galeria_de_Imagens___Info_Crime.aspx?id=" + First);
+		Client.Press("Salvar", Values("F_URL", "c-" + Tag + ".jpg"));
+		Assert.Equal(First, Number("SELECT ID FROM tb_foto_infocrime WHERE URL = @p0", "c-" + Tag + ".jpg"));
+		Client.Press("Excluir");
+		Assert.Equal(1L, Number("SELECT COUNT(*) FROM tb_foto_infocrime WHERE ID_INFO_CRIME = @p0", Record));
 	}
 }

@@ -50,7 +50,7 @@ public class SiteClient
 	/// </summary>
 	public string Open(string Path)
 	{
-		return Send(BaseUrl + Path, null);
+		return Send(BaseUrl + Path, null, null);
 	}
 
 	/// <summary>
@@ -70,9 +70,10 @@ public class SiteClient
 
 	/// <summary>
 	/// Posts the current page's form back with its inputs as they are, the given values put over
-	/// them (by input name, e.g. "F_ARM_STATUS"), and the submit button whose text is ButtonText.
+	/// them (by input name, e.g. "F_ARM_STATUS"), and the submit button whose text is ButtonText;
+	/// with FileInput (e.g. "U_F_URL") as multipart/form-data, File chosen in it as FileName.
 	/// </summary>
-	public string Press(string ButtonText, IDictionary<string, string> Values = null)
+	public string Press(string ButtonText, IDictionary<string, string> Values = null, string FileInput = null, string FileName = null, byte[] File = null)
 	{
 		Dictionary<string, string> Form = FormValues();
 		if (Values != null)
@@ -86,11 +87,22 @@ public class SiteClient
 		if (!Button.Success)
 			throw new InvalidOperationException("no button " + ButtonText + " on " + Url);
 		Form[Attribute(Button.Value, "name")] = ButtonText;
+		string Boundary = Guid.NewGuid().ToString("N");
 		StringBuilder Body = new StringBuilder();
 		foreach (KeyValuePair<string, string> Field in Form)
-			Body.Append(Body.Length == 0 ? "" : "&").Append(HttpUtility.UrlEncode(Field.Key)).Append('=').Append(HttpUtility.UrlEncode(Field.Value));
+		{
+			if (FileInput == null)
+				Body.Append(Body.Length == 0 ? "" : "&").Append(HttpUtility.UrlEncode(Field.Key)).Append('=').Append(HttpUtility.UrlEncode(Field.Value));
+			else
+				Body.Append("--" + Boundary + "\r\nContent-Disposition: form-data; name=\"" + Field.Key + "\"\r\n\r\n" + Field.Value + "\r\n");
+		}
+		if (FileInput != null)
+			Body.Append("--" + Boundary + "\r\nContent-Disposition: form-data; name=\"" + FileInput + "\"; filename=\"" + FileName + "\"\r\n\r\n");
+		MemoryStream Bytes = new MemoryStream();
+		foreach (byte[] Part in new[] { Encoding.UTF8.GetBytes(Body.ToString()), File ?? new byte[0], Encoding.UTF8.GetBytes(FileInput == null ? "" : "\r\n--" + Boundary + "--\r\n") })
+			Bytes.Write(Part, 0, Part.Length);
 		string Action = HttpUtility.HtmlDecode(Attribute(Regex.Match(Html, "<form[^>]*>").Value, "action"));
-		return Send(string.IsNullOrEmpty(Action) ? Url : new Uri(new Uri(Url), Action).ToString(), Body.ToString());
+		return Send(string.IsNullOrEmpty(Action) ? Url : new Uri(new Uri(Url), Action).ToString(), Bytes.ToArray(), FileInput == null ? "application/x-www-form-urlencoded" : "multipart/form-data; boundary=" + Boundary);
 	}
 
 	/// <summary>
@@ -112,7 +124,7 @@ public class SiteClient
 		{
 			string Type = (Attribute(Input.Value, "type") ?? "text").ToLowerInvariant();
 			string Name = Attribute(Input.Value, "name");
-			if (Name == null || Type == "submit" || Type == "button" || ((Type == "checkbox" || Type == "radio") && !Input.Value.Contains("checked")))
+			if (Name == null || Type == "submit" || Type == "button" || Type == "file" || ((Type == "checkbox" || Type == "radio") && !Input.Value.Contains("checked")))
 				continue;
 			Form[Name] = HttpUtility.HtmlDecode(Attribute(Input.Value, "value") ?? (Type == "checkbox" ? "on" : ""));
 		}
@@ -142,7 +154,7 @@ public class SiteClient
 		return Found.Success ? Found.Groups[1].Value : null;
 	}
 
-	private string Send(string Address, string Body)
+	private string Send(string Address, byte[] Body, string ContentType)
 	{
 		for (int Redirects = 0; ; Redirects++)
 		{
@@ -153,10 +165,9 @@ public class SiteClient
 			if (Body != null)
 			{
 				Request.Method = "POST";
-				Request.ContentType = "application/x-www-form-urlencoded";
-				byte[] Bytes = Encoding.UTF8.GetBytes(Body);
+				Request.ContentType = ContentType;
 				using (Stream Out = Request.GetRequestStream())
-					Out.Write(Bytes, 0, Bytes.Length);
+					Out.Write(Body, 0, Body.Length);
 			}
 			HttpWebResponse Response;
 			try
@@ -337,13 +348,24 @@ public static class Jobs
 	}
 
 	/// <summary>
-	/// Writes a file into the site's media folder web/Arquivos (made when missing); returns its path.
+	/// The content of a file to upload: Count random bytes.
 	/// </summary>
-	public static string StoredFile(string Name, string Content)
+	public static byte[] RandomFile(int Count)
 	{
-		string Stored = Path.Combine(Directory.CreateDirectory(Path.Combine(Root(), "web", "Arquivos")).FullName, Name);
-		File.WriteAllText(Stored, Content);
-		return Stored;
+		byte[] Content = new byte[Count];
+		new Random().NextBytes(Content);
+		return Content;
+	}
+
+	/// <summary>
+	/// What the shown page links as column Column of Table's record Id, fetched through that link
+	/// to MediaHandler.aspx.
+	/// </summary>
+	public static byte[] Linked(SiteClient Client, string Table, string Column, object Id)
+	{
+		string Link = "MediaHandler.aspx?table=" + Table + "&column=" + Column + "&id=" + Id;
+		Assert.Contains("<a href=\"/" + HttpUtility.HtmlAttributeEncode(Link) + "\">", Client.Html);
+		return Client.Download(Link);
 	}
 
 	/// <summary>

@@ -240,19 +240,20 @@ public class StaffTests
 	public void GuardIsRegisteredAndEditedThroughItsKeyWithItsPhotoKept()
 	{
 		// J-RH-01: RE, RG and CPF are part of tb_torridor's key; editing one must still write the
-		// record (it used to find no row and say "Registro salvo."), and the photo stays.
+		// record (it used to find no row and say "Registro salvo."), and the photo uploaded with it
+		// stays, shown on the form.
 		SiteClient Client = SiteClient.SignedIn();
+		byte[] Photo = Jobs.RandomFile(3000);
 		Client.Open("Pages/Cadastro_TORRIDOR.aspx");
 		Client.Press("Novo");
 		string Re = Db.Scalar("SELECT MAX(TORRIDOR_RE_MATRICULA) + 1 FROM tb_torridor").ToString();
-		Client.Press("Salvar", new Dictionary<string, string> { { "F_TORRIDOR_NOME", "Novo " + Tag }, { "F_TORRIDOR_RE_MATRICULA", Re }, { "F_TORRIDOR_RG", "RG" }, { "F_TORRIDOR_CPF", "CPF" }, { "F_TORRIDOR_STATUS", "1" }, { "F_TORRIDOR_DATA_NASC", "01/02/1980" } });
+		Client.Press("Salvar", new Dictionary<string, string> { { "F_TORRIDOR_NOME", "Novo " + Tag }, { "F_TORRIDOR_RE_MATRICULA", Re }, { "F_TORRIDOR_RG", "RG" }, { "F_TORRIDOR_CPF", "CPF" }, { "F_TORRIDOR_STATUS", "1" }, { "F_TORRIDOR_DATA_NASC", "01/02/1980" } }, "U_F_TORRIDOR_FOTO", "foto.png", Photo);
 		string Id = Client.Value("F_TORRIDOR_ID");
-		Db.Scalar("UPDATE tb_torridor SET TORRIDOR_FOTO = @p0 WHERE TORRIDOR_ID = @p1", System.Text.Encoding.ASCII.GetBytes("FOTO " + Tag + "|foto.txt"), Id);
 		Client.Open("Pages/Cadastro_TORRIDOR.aspx?id=" + Uri.EscapeDataString(Id + "|" + Re + "|RG|CPF"));
 		Client.Press("Salvar", new Dictionary<string, string> { { "F_TORRIDOR_RG", "RG2" }, { "F_TORRIDOR_GUERRA", "Guerra " + Tag } });
 		Assert.Equal("RG2", Client.Value("F_TORRIDOR_RG"));
 		Assert.Equal(1L, Count("tb_torridor", "TORRIDOR_ID = @p0 AND TORRIDOR_RG = 'RG2' AND TORRIDOR_GUERRA = @p1", Id, "Guerra " + Tag));
-		Assert.Equal("FOTO " + Tag, Client.Open("MediaHandler.aspx?table=tb_torridor&column=TORRIDOR_FOTO&id=" + Id));
+		Assert.Equal(Photo, Jobs.Linked(Client, "tb_torridor", "TORRIDOR_FOTO", Id));
 	}
 
 	[Fact]

@@ -75,6 +75,8 @@ namespace zentatro.DataPages
 		private readonly Dictionary<string, Panel> ListPagers = new Dictionary<string, Panel>();
 		private readonly Dictionary<string, Literal> GridTables = new Dictionary<string, Literal>();
 		private readonly Dictionary<string, TextBox> RowInputs = new Dictionary<string, TextBox>();
+		private readonly Dictionary<string, FileInput> FileInputs = new Dictionary<string, FileInput>();
+		private readonly Dictionary<string, FileInput> RowFileInputs = new Dictionary<string, FileInput>();
 		private readonly List<string> Messages = new List<string>();
 		private Literal RecordInfo;
 		private Literal ErrorList;
@@ -139,6 +141,7 @@ namespace zentatro.DataPages
 				+ "<h1>" + HttpUtility.HtmlEncode(Title) + "</h1>\n"));
 			HtmlForm Form = new HtmlForm();
 			Form.ID = "form1";
+			Form.Enctype = "multipart/form-data";
 			Controls.Add(Form);
 			Controls.Add(new LiteralControl("\n</body>\n</html>\n"));
 
@@ -148,7 +151,7 @@ namespace zentatro.DataPages
 			Form.Controls.Add(RecordInfo);
 
 			Form.Controls.Add(new LiteralControl("<table>"));
-			AddInputs(Form, MainFields, "F_", FieldInputs);
+			AddInputs(Form, MainFields, "F_", FieldInputs, DataProvider.TableName, FileInputs);
 			Form.Controls.Add(new LiteralControl("</table>\n"));
 
 			if (FillMethods.Count > 0)
@@ -231,7 +234,7 @@ namespace zentatro.DataPages
 		private void BuildRowEditor(Control Form, GeneralGridProvider Grid)
 		{
 			Form.Controls.Add(new LiteralControl("<fieldset><legend>" + (EditRow == "new" ? "Nova linha" : "Linha " + HttpUtility.HtmlEncode(EditRow)) + "</legend><table>"));
-			AddInputs(Form, Grid.DataProvider.CreateItemFields(), "R_", RowInputs);
+			AddInputs(Form, Grid.DataProvider.CreateItemFields(), "R_", RowInputs, Grid.DataProvider.TableName, RowFileInputs);
 			Form.Controls.Add(new LiteralControl("</table>"));
 			AddButton(Form, "Salvar linha", RowSave_Click);
 			if (EditRow != "new")
@@ -241,11 +244,12 @@ namespace zentatro.DataPages
 		}
 
 		/// <summary>
-		/// A table row with a labelled TextBox per field (none for a file column), kept in Inputs
-		/// under the field's key; an item's key (q1_1) may differ from its column (1_1), and the
-		/// inputs are named Prefix + the column.
+		/// A table row with a labelled TextBox per field (none for a binary column), kept in Inputs
+		/// under the field's key, and a file input, kept in Files, for each binary or file-path
+		/// column of Table that MediaHandler.aspx serves; an item's key (q1_1) may differ from its
+		/// column (1_1), and the inputs are named Prefix + the column.
 		/// </summary>
-		private static void AddInputs(Control Form, Dictionary<string, FieldBase> Fields, string Prefix, Dictionary<string, TextBox> Inputs)
+		private static void AddInputs(Control Form, Dictionary<string, FieldBase> Fields, string Prefix, Dictionary<string, TextBox> Inputs, string Table, Dictionary<string, FileInput> Files)
 		{
 			foreach (KeyValuePair<string, FieldBase> Pair in Fields)
 			{
@@ -257,6 +261,8 @@ namespace zentatro.DataPages
 					Inputs.Add(Pair.Key, Input);
 					Form.Controls.Add(Input);
 				}
+				if (MediaKey(Table, Field.Name) != null)
+					Files.Add(Pair.Key, AddFileInput(Form, Prefix + Field.Name, Field));
 				Form.Controls.Add(new LiteralControl("</td></tr>\n"));
 			}
 		}
@@ -365,6 +371,7 @@ namespace zentatro.DataPages
 			}
 			foreach (KeyValuePair<string, TextBox> Input in FieldInputs)
 				Input.Value.Text = Item == null ? "" : Item[Input.Key].GetFormattedValue();
+			ShowFileLinks(Item);
 			FillCombos(Item);
 		}
 
@@ -483,6 +490,7 @@ namespace zentatro.DataPages
 						Item[Field.Name].SetValue(DataProvider.Item[Field.Name].Value);
 				}
 			}
+			LoadFiles(Item, FileInputs);
 			if (EnableValidation)
 				Item.Validate(DataProvider);
 			return Item;
@@ -670,6 +678,7 @@ namespace zentatro.DataPages
 				Grid.DataProvider.Item = RowItem(Grid);
 			foreach (KeyValuePair<string, TextBox> Input in RowInputs)
 				SetFromText(Item, Input.Key, Input.Value.Text, true);
+			LoadFiles(Item, RowFileInputs);
 			if (Item.Errors.Count > 0)
 			{
 				AddErrors(Item);
@@ -750,7 +759,7 @@ namespace zentatro.DataPages
 				GeneralGridProvider Grid = (GeneralGridProvider)GridField.GetValue(PageProvider);
 				DataTable Rows = GridRows(Grid);
 				StringBuilder Table = new StringBuilder();
-				AppendTable(Table, Rows, GridField.Name);
+				AppendTable(Table, Rows, GridField.Name, Grid.DataProvider.TableName);
 				Table.Append("<p><a href=\"" + HttpUtility.HtmlAttributeEncode(PageUrl(GridField.Name, "new")) + "\">Adicionar linha</a></p>\n");
 				GridTables[GridField.Name].Text = Table.ToString();
 			}
@@ -763,7 +772,7 @@ namespace zentatro.DataPages
 				DataTable Rows = RepeaterPagerControler.ControlPagesButtons(ListPagers[ListField.Name], ListPagerButtons, ListPageSize, ref Current, true, true, List.DataProvider);
 				ViewState["Page_" + ListField.Name] = Current;
 				StringBuilder Table = new StringBuilder();
-				AppendTable(Table, Rows, null);
+				AppendTable(Table, Rows, null, List.DataProvider.TableName);
 				ListTables[ListField.Name].Text = Table.ToString();
 			}
 
@@ -771,15 +780,16 @@ namespace zentatro.DataPages
 			{
 				int RowCount;
 				StringBuilder Table = new StringBuilder();
-				AppendTable(Table, ((GeneralDataProvider)ChartField.GetValue(PageProvider)).SelectItems(0, 0, out RowCount), null);
+				AppendTable(Table, ((GeneralDataProvider)ChartField.GetValue(PageProvider)).SelectItems(0, 0, out RowCount), null, null);
 				ChartTables[ChartField.Name].Text = Table.ToString();
 			}
 		}
 
 		/// <summary>
-		/// Writes rows as an HTML table; with GridName each row gets a link to its editor.
+		/// Writes rows as an HTML table; with GridName each row gets a link to its editor, and the
+		/// cells of Table's file and photo columns link to what they store.
 		/// </summary>
-		private void AppendTable(StringBuilder Html, DataTable Rows, string GridName)
+		private void AppendTable(StringBuilder Html, DataTable Rows, string GridName, string Table)
 		{
 			Html.Append("<table class=\"g\"><tr>");
 			if (GridName != null)
@@ -793,7 +803,7 @@ namespace zentatro.DataPages
 				if (GridName != null)
 					Html.Append("<td><a href=\"" + HttpUtility.HtmlAttributeEncode(PageUrl(GridName, i.ToString())) + "\">editar</a></td>");
 				foreach (DataColumn Column in Rows.Columns)
-					Html.Append("<td>" + HttpUtility.HtmlEncode(CellText(Rows.Rows[i][Column])) + "</td>");
+					Html.Append("<td>" + CellHtml(Table, Rows.Rows[i], Column) + "</td>");
 				Html.Append("</tr>\n");
 			}
 			Html.Append("</table>\n");
@@ -806,6 +816,122 @@ namespace zentatro.DataPages
 			if (Value is byte[])
 				return "(arquivo)";
 			return Convert.ToString(Value);
+		}
+
+		/// <summary>
+		/// The file input of a binary or file-path column, the place of the link to what the column
+		/// stores, and the value the chosen file gave the column (kept, so the file is saved once).
+		/// </summary>
+		private class FileInput
+		{
+			public FieldBase Field;
+			public FileUpload Upload;
+			public Literal Link;
+			public object Stored;
+		}
+
+		/// <summary>
+		/// The key column by which MediaHandler.aspx finds what Column of Table stores; null when
+		/// the handler serves no such binary or file-path column.
+		/// </summary>
+		private static string MediaKey(string Table, string Column)
+		{
+			string Key;
+			if (MediaHandlerPage.MediaColumns.TryGetValue(Table + "." + Column, out Key) || MediaHandlerPage.PathColumns.TryGetValue(Table + "." + Column, out Key))
+				return Key;
+			return null;
+		}
+
+		/// <summary>
+		/// Adds a file input named "U_" + ID and, after it, the place of its link.
+		/// </summary>
+		private static FileInput AddFileInput(Control Form, string ID, FieldBase Field)
+		{
+			FileInput Input = new FileInput();
+			Input.Field = Field;
+			Input.Upload = new FileUpload();
+			Input.Upload.ID = "U_" + ID;
+			Input.Link = new Literal();
+			Form.Controls.Add(new LiteralControl(" "));
+			Form.Controls.Add(Input.Upload);
+			Form.Controls.Add(Input.Link);
+			return Input;
+		}
+
+		/// <summary>
+		/// Puts each chosen file into its field: a binary column gets the file's bytes followed by
+		/// "|" and the file's name (the layout MediaHandlerHelper.ParseFileContent reads), a path
+		/// column the path "~/Arquivos/&lt;unique prefix&gt;_&lt;name&gt;" of the file saved there. A field
+		/// whose input has no file keeps its value.
+		/// </summary>
+		private void LoadFiles(GeneralDataProviderItem Item, Dictionary<string, FileInput> Files)
+		{
+			foreach (KeyValuePair<string, FileInput> File in Files)
+			{
+				FileUpload Upload = File.Value.Upload;
+				if (!Upload.HasFile)
+					continue;
+				if (File.Value.Stored == null)
+				{
+					string Name = Upload.FileName.Substring(Upload.FileName.LastIndexOfAny(new char[] { '/', '\\' }) + 1);
+					if (File.Value.Field is BinaryField)
+					{
+						System.IO.MemoryStream Bytes = new System.IO.MemoryStream();
+						Upload.FileContent.CopyTo(Bytes);
+						byte[] Trailer = Encoding.UTF8.GetBytes("|" + Name);
+						Bytes.Write(Trailer, 0, Trailer.Length);
+						File.Value.Stored = Bytes.ToArray();
+					}
+					else
+					{
+						string Path = "~/Arquivos/" + Guid.NewGuid().ToString("N") + "_" + Name;
+						System.IO.Directory.CreateDirectory(Server.MapPath("~/Arquivos"));
+						Upload.SaveAs(Server.MapPath(Path));
+						File.Value.Stored = Path;
+					}
+				}
+				Item[File.Key].SetValue(File.Value.Stored);
+			}
+		}
+
+		/// <summary>
+		/// Shows beside each file input of the form the link to what the shown record stores.
+		/// </summary>
+		private void ShowFileLinks(GeneralDataProviderItem Item)
+		{
+			foreach (KeyValuePair<string, FileInput> File in FileInputs)
+			{
+				string Column = File.Value.Field.Name;
+				File.Value.Link.Text = Item == null ? "" : " " + MediaLink(DataProvider.TableName, Column, Item[MediaKey(DataProvider.TableName, Column)].Value, Item[File.Key].Value);
+			}
+		}
+
+		/// <summary>
+		/// A cell of a row of Table: a link to what it stores where its column is a file or photo
+		/// column of Table and the row has its key, else its text.
+		/// </summary>
+		private string CellHtml(string Table, DataRow Row, DataColumn Column)
+		{
+			string Key = MediaKey(Table, Column.ColumnName);
+			if (Key == null || !Row.Table.Columns.Contains(Key))
+				return HttpUtility.HtmlEncode(CellText(Row[Column]));
+			return MediaLink(Table, Column.ColumnName, Row[Key], Row[Column]);
+		}
+
+		/// <summary>
+		/// Value's text as a link to MediaHandler.aspx?table=&amp;column=&amp;id=, which serves what Column
+		/// of Table's record Id stores, with the image above it for a photo (a binary column, or a
+		/// path to an image file); "" when nothing is stored.
+		/// </summary>
+		private string MediaLink(string Table, string Column, object Id, object Value)
+		{
+			string Text = HttpUtility.HtmlEncode(CellText(Value));
+			if (Text == "")
+				return "";
+			string Url = HttpUtility.HtmlAttributeEncode(ResolveUrl("~/MediaHandler.aspx") + "?table=" + HttpUtility.UrlEncode(Table) + "&column=" + HttpUtility.UrlEncode(Column) + "&id=" + HttpUtility.UrlEncode(Convert.ToString(Id)));
+			if (Value is byte[] || MimeMapping.GetMimeMapping((string)Value).StartsWith("image/"))
+				Text = "<img src=\"" + Url + "\" alt=\"\" height=\"80\" /><br />" + Text;
+			return "<a href=\"" + Url + "\">" + Text + "</a>";
 		}
 	}
 }

@@ -13,14 +13,15 @@ namespace zentatro.DataPages
 	/// Serves a stored photo or file of one torridor record (MediaHandler.aspx?table=tb_torridor&amp;column=TORRIDOR_FOTO&amp;id=5):
 	/// the column goes through MediaHandlerHelper into the session, and its content is written back
 	/// with the content type of its file name. Only the binary columns and the file path columns
-	/// listed below can be asked for.
+	/// listed below can be asked for; GeneralDataPage gives these columns a file input and links
+	/// what they store here.
 	/// </summary>
 	public class MediaHandlerPage : System.Web.UI.Page
 	{
 		/// <summary>
 		/// "table.column" of each BinaryField column of the Item classes, with the table's key column.
 		/// </summary>
-		private static readonly Dictionary<string, string> MediaColumns = new Dictionary<string, string>
+		internal static readonly Dictionary<string, string> MediaColumns = new Dictionary<string, string>
 		{
 			{ "tb_torridor.TORRIDOR_FOTO", "TORRIDOR_ID" },
 			{ "tb_colaborador.FOTO", "ID" },
@@ -35,7 +36,7 @@ namespace zentatro.DataPages
 		/// "table.column" of each column that holds the site path of a file ("~/..."), with the
 		/// table's key column: the file itself is served.
 		/// </summary>
-		private static readonly Dictionary<string, string> PathColumns = new Dictionary<string, string>
+		internal static readonly Dictionary<string, string> PathColumns = new Dictionary<string, string>
 		{
 			{ "tb_rel_motomec_foto.MOTOMEC_DOC_FOTO", "MOTOMECFOTO_ID" },
 			{ "tb_foto_infocrime.URL", "ID" },
