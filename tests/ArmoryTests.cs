@@ -223,9 +223,10 @@ public class ArmoryTests
 		string Closed = Client.Value("F_ID_PASS_ARMARIA");
 		Client.Press("Salvar", new Dictionary<string, string> { { "F_PISTOLA", "7" } });
 		Assert.Equal(7L, Number("SELECT PISTOLA FROM tb_passa_armaria WHERE ID_PASS_ARMARIA = @p0", Closed));
-		// J-ARM-20 and J-ARM-21: the search grid shows both, the open list only status 1.
+		// J-ARM-20 and J-ARM-21: the search grid shows both and searches them, the open list only status 1.
 		Client.Open("Pages/tb_passa_armaria.aspx");
 		Assert.Contains("Fechada " + T, Client.Html);
+		SearchNarrows(Client, "tb_passa_armaria", "armaria_filtro_Grid1Provider", "Aberta " + T, "Fechada " + T, "S_STATUS=1;S_PISTOLA=7");
 		Client.Open("Pages/Passagem_de_Turno___Aberto.aspx");
 		Assert.Contains("Aberta " + T, Client.Html);
 		Assert.DoesNotContain("Fechada " + T, Client.Html);

@@ -46,15 +46,20 @@ public class FleetTests
 	[InlineData("J-FRO-02", "Listagem_Geral_de_Viatura", "Listagem_Geral_de_Ve_culos_GridProvider", "tb_viaturas", "VIA_VIATURA", "R_VIA_VIATURA=G {t};R_VIA_DATA_AQUISICAO=01/01/2025;R_VIA_VALOR=10", "R_VIA_COR")]
 	[InlineData("J-FRO-03", "Controle_do_Motomec", "TB_VIATURAS_Grid_Grid1Provider", "tb_viaturas", "VIA_VIATURA", "R_VIA_VIATURA=G {t};R_VIA_STATUS=3", "R_VIA_COR")]
 	[InlineData("J-FRO-10", "Controle_de_Abastecimento", "Cadastro_de_Abastecimento_GridProvider", "tb_abastecimento", "AB_PLACA", "R_AB_VIATURA=1;R_AB_PLACA=G {t};R_AB_VALOR_LITRO=6;R_AB_LITROS_ABASTECIDOS=30;R_AB_DATA=12/12/2026", "R_AB_PLACA")]
-	[InlineData("J-FRO-11", "Controle_de_Troca_de__leo_Filtros", "Controle_de_Troca_de__leo_Filtros_Grid1Provider", "tb_troca_oleo", "OLE_OLEO", "R_OLE_VIATURA=1;R_OLE_OFICINA=1;R_OLE_KM_TOTAL=9;R_OLE_PROX_TROCA=19;R_OLE_OLEO=G {t}", "R_OLE_FILTRO_AR")]
+	[InlineData("J-FRO-11", "Controle_de_Troca_de__leo_Filtros", "Controle_de_Troca_de__leo_Filtros_Grid1Provider", "tb_troca_oleo", "OLE_OLEO", "R_OLE_VIATURA=1;R_OLE_OFICINA=1;R_OLE_KM_TOTAL=9;R_OLE_PROX_TROCA=19;R_OLE_OLEO=G {t}", "R_OLE_FILTRO_AR", "INSERT INTO tb_troca_oleo (OLE_OLEO, OLE_VIATURA) VALUES (@p0, 2)", "S_OLE_OLEO=G {t};S_OLE_VIATURA=2")]
 	[InlineData("J-FRO-14", "Cadastro_de_Servi_os", "Cadastro_de_Servi_os_Grid1Provider", "tb_servicos", "SER_DESCRICAO", "R_SER_DESCRICAO=G {t}", "R_SER_DESCRICAO")]
 	[InlineData("J-FRO-16", "Consultas_de_Relatorios_MOTOMEC", "Consultas_de_Relatorios_MOTOMEC_Grid1Provider", "tb_rel_motomec", "RELMOT_DESCRICAO", "R_RELMOT_DESCRICAO=G {t};R_RELMOT_STATUS=1", "R_RELMOT_RESUMO")]
-	public void GridRowIsAddedEditedAndDeleted(string Job, string Screen, string Grid, string Table, string Column, string Fields, string EditField)
+	public void GridRowIsAddedEditedAndDeleted(string Job, string Screen, string Grid, string Table, string Column, string Fields, string EditField, string Second = "", string Searches = "")
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Mark = NewTag();
 		Row(Client, Screen, "", Grid, "new", "Salvar linha", Values(Fields, Mark));
 		Assert.Equal(1L, Count(Table, Column, "G " + Mark));
+		if (Second != "")
+		{
+			Db.Scalar(Second, "H " + Mark);
+			SearchNarrows(Client, Screen, Grid, "G " + Mark, "H " + Mark, Searches.Replace("{t}", Mark));
+		}
 		string Index = RowIndex(Client, Grid, "G " + Mark);
 		Row(Client, Screen, "", Grid, Index, "Salvar linha", new Dictionary<string, string> { { EditField, "E " + Mark } });
 		Assert.Equal(1L, Count(Table, EditField.Substring(2), "E " + Mark));

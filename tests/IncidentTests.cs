@@ -302,18 +302,24 @@ public class IncidentTests
 	}
 
 	[Theory]
-	[InlineData("J-OCO-05", "Registro_de_Ocorrencias_Filtros", "registro_ocorrencias_Grid_Grid1Provider", "INSERT INTO tb_registro_ocorrencias (REG_ATENDENTE, REG_VIATURA) VALUES (@p0, @p1)", "VTR {t}")]
+	[InlineData("J-OCO-05", "Registro_de_Ocorrencias_Filtros", "registro_ocorrencias_Grid_Grid1Provider", "INSERT INTO tb_registro_ocorrencias (REG_ATENDENTE, REG_VIATURA) VALUES (@p0, @p1)", "VTR {t}", "S_REG_ATENDENTE={t};S_VIATURA=VTR {u}")]
 	[InlineData("J-OCO-12", "Apreensoes_Listagem", "Apreens_es_Listagem_Grid1Provider", "INSERT INTO tb_apreensoes (APREE_OBJETO, BOL_ID) VALUES (@p0, @p1)", "{t}")]
-	[InlineData("J-OCO-17", "Boletim_Ocorrencias_Filtros", "boletim_ocorrencias_Grid_Grid1Provider", "INSERT INTO tb_bol_ocorrencia (BOL_NUMERO, BOL_VIATURA) VALUES (@p0, @p1)", "VTR {t}")]
+	[InlineData("J-OCO-17", "Boletim_Ocorrencias_Filtros", "boletim_ocorrencias_Grid_Grid1Provider", "INSERT INTO tb_bol_ocorrencia (BOL_NUMERO, BOL_VIATURA) VALUES (@p0, @p1)", "VTR {t}", "S_BOL_NUMERO={t};S_VIATURA=VTR {u}")]
 	[InlineData("J-OCO-19", "TB_BOL_OCORRENCIA_DASHBOARD", "Graph1GraphProvider", "INSERT INTO tb_bol_ocorrencia (BOL_NUMERO, BOL_VIATURA) VALUES (@p0, @p1)", "{t}")]
 	[InlineData("J-OCO-21", "Listagem_Geral_de_Ocorrencias", "TB_COD_OCORRENCIA_Grid_Grid1Provider", "INSERT INTO tb_cod_ocorrencia (OCO_CODIGO, OCO_LEI) VALUES (@p0, @p1)", "{t}")]
-	public void ListShowsWhatWasSaved(string Job, string Screen, string Grid, string Insert, string Shows)
+	public void ListShowsWhatWasSaved(string Job, string Screen, string Grid, string Insert, string Shows, string Searches = "")
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string T = Tag();
 		Db.Scalar(Insert, T, Vehicle(T));
 		Client.Open("Pages/" + Screen + ".aspx");
 		Assert.Contains(Shows.Replace("{t}", T), Section(Client, Grid));
+		if (Searches != "")
+		{
+			string U = Tag();
+			Db.Scalar(Insert, U, Vehicle(U));
+			SearchNarrows(Client, Screen, Grid, T, U, Searches.Replace("{t}", T).Replace("{u}", U));
+		}
 	}
 
 	[Fact]

@@ -119,10 +119,21 @@ public class PatrolTests
 	public void J_TAL_06_TalaoSearchFillsItsDropdowns()
 	{
 		SiteClient Client = SiteClient.SignedIn();
-		Vehicle("VTR " + NewTag(), 2);
+		string Tag = NewTag();
+		long Car = Vehicle("VTR " + NewTag(), 2), Other = Vehicle("VTR " + NewTag(), 2);
+		Talao("Aberto " + Tag, 1, Car);
+		Talao("Encerrado " + Tag, 3, Other);
 		Client.Open("Pages/Tal_es___Filtros.aspx");
 		Assert.Matches("<select name=\"C_FillTextboxStatus\"[^>]*>(\\s*<option[^>]*>[^<]*</option>){5}\\s*</select>", Client.Html);
 		Assert.Matches("<select name=\"C_FillTextboxViatura\"[^>]*>\\s*<option[^>]*>\\s*</option><option value=\"\\d+\"", Client.Html);
+		// The search offers the screen's lists: status and vehicle by their names, flagrante as the grid's column 23.
+		Assert.Matches("<datalist id=\"L_S_TAL_STATUS\">(<option value=\"\\d\">[^<]*</option>){4}</datalist>", Client.Html);
+		Assert.Matches("<datalist id=\"L_S_TAL_VIATURA\"><option value=\"\\d+\">", Client.Html);
+		Assert.Matches("<datalist id=\"L_S_TAL_FLAGRANTE\">(<option[^>]*>[^<]*</option>){2}</datalist>", Client.Html);
+		SearchNarrows(Client, "Tal_es___Filtros", "Grid_TaloesProvider", "Aberto " + Tag, "Encerrado " + Tag, "S_TAL_STATUS=1;S_TAL_VIATURA=" + Other);
+		Client.Press("Pesquisar", Values("S_TAL_VIATURA", "abc"));
+		Assert.Contains("TAL_VIATURA: valor inválido (abc)", Text(Client));
+		Assert.DoesNotContain(">editar</a>", Client.Html);
 	}
 
 	[Fact]
@@ -252,6 +263,8 @@ public class PatrolTests
 		Client.Open("Pages/Autuacao_Filtros.aspx?id=" + Citation);
 		Assert.Equal("F-" + Tag, Client.Value("F_AUT_NUM_AUTUACAO"));
 		Assert.Matches(">F-" + Tag + "<.*>Fiscal " + Tag + "<", Client.Html);
+		Number("INSERT INTO tb_autuacao (AUT_NUM_AUTUACAO, AUT_UF, AUT_CIDADE, AUT_AGENTE_FISCALIZADOR) VALUES (@p0, 'SP', '1', @p1)", "G-" + Tag, Guard + 1);
+		SearchNarrows(Client, "Autuacao_Filtros", "tb_autuacao_Grid_Grid1Provider", "F-" + Tag, "G-" + Tag, "S_NUM_AUTO=F-" + Tag + ";S_AGENTE_FISCALIZADOR=" + (Guard + 1));
 	}
 
 	[Fact]

@@ -326,6 +326,31 @@ public static class Jobs
 	}
 
 	/// <summary>
+	/// The search of Screen narrows Grid: of the rows with a cell First and a cell Second, the
+	/// first search of Searches ("S_COLUMN=value;S_OTHER=value", a column each) keeps First's
+	/// only, the second Second's only, whose row editor then opens; an empty search shows both.
+	/// </summary>
+	public static void SearchNarrows(SiteClient Client, string Screen, string Grid, string First, string Second, string Searches)
+	{
+		Dictionary<string, string> Empty = Values(Regex.Replace(Searches, "=[^;]*", "="));
+		string[] Kept = { First, Second };
+		int Shown = 0;
+		Client.Open("Pages/" + Screen + ".aspx");
+		foreach (KeyValuePair<string, string> Search in Values(Searches))
+		{
+			Dictionary<string, string> Posted = new Dictionary<string, string>(Empty);
+			Posted[Search.Key] = Search.Value;
+			Client.Press("Pesquisar", Posted);
+			Assert.True(RowOf(Client, Grid, Kept[Shown]) >= 0, Search.Key + " lost " + Kept[Shown]);
+			Assert.Equal(-1, RowOf(Client, Grid, Kept[1 - Shown++]));
+		}
+		Client.Open("Pages/" + Screen + ".aspx?grid=" + Grid + "&row=" + RowOf(Client, Grid, Second));
+		Assert.Contains("value=\"" + Second + "\"", Client.Html);
+		Client.Press("Pesquisar", Empty);
+		Assert.True(RowOf(Client, Grid, First) >= 0 && RowOf(Client, Grid, Second) >= 0);
+	}
+
+	/// <summary>
 	/// The checkout's root folder (the one holding web/).
 	/// </summary>
 	public static string Root()

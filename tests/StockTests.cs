@@ -37,10 +37,10 @@ public class StockTests
 	[InlineData("J-EST-03", "Cadastro_de_Subgrupo", "Cadastro_de_Subgrupo_Grid1Provider", "tb_subgrupo", "R_SUB_DESCRICAO", "R_SUB_GRUPO=1", "DESCRICAO")]
 	[InlineData("J-EST-05", "Listagem_Geral_de_Fornecedores", "TB_FORNECEDOR_Grid_Grid1Provider", "tb_fornecedor", "R_FOR_RAZAO_SOCIAL", "R_FOR_CNPJ=1;R_FOR_INS_ESTADUAL=2;R_FOR_INS_MUNICIPAL=3", "RAZAO_SOCIAL")]
 	[InlineData("J-EST-09", "Listagem_Geral_de_Estoque", "TB_ESTOQUE_Grid_Grid1Provider", "tb_estoque", "R_ESTOQUE_DESCRICAO", "R_ESTOQUE_N_CONTROLE=1;R_ESTOQUE_N_PATRIMONIO=2;R_ESTOQUE_FORNECEDOR=1;R_ESTOQUE_REFERENCIA=r;R_ESTOQUE_QTDE=1;R_ESTOQUE_VALOR=2;R_ESTOQUE_MINIMO=1;R_ESTOQUE_MAXIMO=9", "DESCRICAO")]
-	[InlineData("J-EST-10", "Estoque_Filtros", "tb_estoque_Grid_Grid1Provider", "tb_estoque", "R_ESTOQUE_DESCRICAO", "R_ESTOQUE_GRUPO=1;R_ESTOQUE_SUBGRUPO=1;R_ESTOQUE_FORNECEDOR=1;R_ESTOQUE_DEPARTAMENTO=1", "DESCRICAO")]
+	[InlineData("J-EST-10", "Estoque_Filtros", "tb_estoque_Grid_Grid1Provider", "tb_estoque", "R_ESTOQUE_DESCRICAO", "R_ESTOQUE_GRUPO=1;R_ESTOQUE_SUBGRUPO=1;R_ESTOQUE_FORNECEDOR=1;R_ESTOQUE_DEPARTAMENTO=1", "DESCRICAO", "INSERT INTO tb_estoque (ESTOQUE_DESCRICAO, ESTOQUE_GRUPO, ESTOQUE_FORNECEDOR) VALUES (@p0, 2, 2)", "S_ESTOQUE_GRUPO=1;S_ESTOQUE_FORNECEDOR=2")]
 	[InlineData("J-EST-11", "Controle_do_Almoxarifado", "TB_almoxarifo_GridProvider", "tb_estoque", "R_ESTOQUE_DESCRICAO", "R_ESTOQUE_DEPARTAMENTO=1", "DESCRICAO")]
 	[InlineData("J-FIN-02", "Controle_Movimentacoes_Financeiras", "TB_LIVRO_CAIXA_Grid_Grid1Provider", "tb_livro_caixa", "R_DESCRICAO", "R_TIPO=D;R_VALOR=5", "TIPO")]
-	public void GridRowIsAddedEditedAndDeleted(string Job, string Screen, string Grid, string Table, string Column, string Fields, string Required)
+	public void GridRowIsAddedEditedAndDeleted(string Job, string Screen, string Grid, string Table, string Column, string Fields, string Required, string Second = "", string Searches = "")
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Mark = NewTag();
@@ -48,6 +48,11 @@ public class StockTests
 		Row1[Column] = "G " + Mark;
 		Row(Client, Screen, "", Grid, "new", "Salvar linha", Row1);
 		Assert.Equal(1L, Count(Table, Column.Substring(2), "G " + Mark));
+		if (Second != "")
+		{
+			Db.Scalar(Second, "H " + Mark);
+			SearchNarrows(Client, Screen, Grid, "G " + Mark, "H " + Mark, Searches);
+		}
 		Row(Client, Screen, "", Grid, RowIndex(Client, Grid, "G " + Mark), "Salvar linha", new Dictionary<string, string> { { Column, "E " + Mark } });
 		Assert.Equal(1L, Count(Table, Column.Substring(2), "E " + Mark));
 		Row(Client, Screen, "", Grid, RowIndex(Client, Grid, "E " + Mark), "Excluir linha");

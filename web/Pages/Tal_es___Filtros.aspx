@@ -1,1 +1,1 @@
-<%@ Page Language="C#" Inherits="zentatro.DataPages.GeneralDataPage" TableName="tb_taloes" DatabaseName="torridor" %>
+<%@ Page Language="C#" Inherits="zentatro.DataPages.GeneralDataPage" TableName="tb_taloes" DatabaseName="torridor" SearchGrid="Grid_TaloesProvider" %>

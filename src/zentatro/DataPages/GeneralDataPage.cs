@@ -19,7 +19,8 @@ namespace zentatro.DataPages
 	/// zentatro.DataProviders.&lt;Screen&gt;PageProvider with itself as the IGeneralDataProvider and
 	/// builds its controls in code: one input per field of the main item, a dropdown per
 	/// Fill… method of the provider, the record buttons, each grid provider as a table with a row
-	/// editor and each list provider paged with RepeaterPagerControler.
+	/// editor and each list provider paged with RepeaterPagerControler; the grid that SearchGrid
+	/// names gets a search.
 	/// </summary>
 	public class GeneralDataPage : Page, IGeneralDataProvider
 	{
@@ -44,6 +45,12 @@ namespace zentatro.DataPages
 		/// of the screens whose provider calls MainProvider.SetParametersValues).
 		/// </summary>
 		public string AuxKeys { get; set; }
+
+		/// <summary>
+		/// The grid provider (its field in the page provider) that the user can search, set in the
+		/// @Page directive of the search screens; other screens have no search.
+		/// </summary>
+		public string SearchGrid { get; set; }
 
 		public GeneralDataProvider DataProvider { get; set; }
 
@@ -75,6 +82,9 @@ namespace zentatro.DataPages
 		private readonly Dictionary<string, Panel> ListPagers = new Dictionary<string, Panel>();
 		private readonly Dictionary<string, Literal> GridTables = new Dictionary<string, Literal>();
 		private readonly Dictionary<string, TextBox> RowInputs = new Dictionary<string, TextBox>();
+		private readonly Dictionary<string, TextBox> SearchInputs = new Dictionary<string, TextBox>();
+		private GeneralGridProvider Searched;
+		private Button SearchButton;
 		private readonly List<string> Messages = new List<string>();
 		private Literal RecordInfo;
 		private Literal ErrorList;
@@ -186,6 +196,8 @@ namespace zentatro.DataPages
 
 			foreach (FieldInfo GridField in Grids)
 			{
+				if (GridField.Name == SearchGrid)
+					BuildSearch(Form, (GeneralGridProvider)GridField.GetValue(PageProvider));
 				Form.Controls.Add(new LiteralControl("<h3>" + HttpUtility.HtmlEncode(GridField.Name) + "</h3>"));
 				Literal Table = new Literal();
 				GridTables.Add(GridField.Name, Table);
@@ -238,6 +250,89 @@ namespace zentatro.DataPages
 				AddButton(Form, "Excluir linha", RowDelete_Click).OnClientClick = "return confirm('Excluir a linha?');";
 			AddButton(Form, "Cancelar", delegate (object s, EventArgs a) { Response.Redirect(PageUrl(null, null)); });
 			Form.Controls.Add(new LiteralControl("</fieldset>\n"));
+		}
+
+		/// <summary>
+		/// The search of Grid: an input per column (S_&lt;COLUMN&gt;), offering the values of the
+		/// screen's list for that column where it has one, and a "Pesquisar" button.
+		/// </summary>
+		private void BuildSearch(Control Form, GeneralGridProvider Grid)
+		{
+			Searched = Grid;
+			Dictionary<string, FieldBase> Fields = Grid.DataProvider.CreateItemFields();
+			List<string> Columns = new List<string>(Fields.Keys);
+			Form.Controls.Add(new LiteralControl("<h3>Pesquisa</h3><table>"));
+			AddInputs(Form, Fields, "S_", SearchInputs);
+			Form.Controls.Add(new LiteralControl("</table>"));
+			// A grid column's list (Fill…_GridColumn3_ComboBox) holds values of the grid's third
+			// column; a list of the screen, values of the field its name tells (GuessTarget).
+			foreach (MethodInfo Method in PageProvider.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance))
+			{
+				string Number = System.Text.RegularExpressions.Regex.Match(Method.Name, "^Fill\\w*_GridColumn(\\d+)_ComboBox$").Groups[1].Value;
+				int Index = Number == "" ? -1 : int.Parse(Number) - 1;
+				string Target = FillMethods.Contains(Method) ? GuessTarget(Method.Name) : Index >= 0 && Index < Columns.Count ? Columns[Index] : "";
+				TextBox Input;
+				if (!SearchInputs.TryGetValue(Target, out Input) || Input.Attributes["list"] != null)
+					continue;
+				RadComboBox List = new RadComboBox();
+				Method.Invoke(PageProvider, Method.GetParameters().Length == 5
+					? new object[] { List, 0, "", false, new Dictionary<string, object>() }
+					: new object[] { List, 0, "", false });
+				StringBuilder Options = new StringBuilder("<datalist id=\"L_" + Input.ID + "\">");
+				foreach (RadComboBoxItem Item in List.Items)
+					Options.Append("<option value=\"" + HttpUtility.HtmlAttributeEncode(Item.Value) + "\">" + HttpUtility.HtmlEncode(Item.Text) + "</option>");
+				Form.Controls.Add(new LiteralControl(Options + "</datalist>"));
+				Input.Attributes["list"] = "L_" + Input.ID;
+			}
+			SearchButton = AddButton(Form, "Pesquisar", delegate (object s, EventArgs a) { });
+		}
+
+		/// <summary>
+		/// Narrows the searched grid to the search kept in the session (taken from the inputs when
+		/// "Pesquisar" was pressed): a text column contains its value, another column equals it (a
+		/// date on its day), each value a parameter of the grid provider's FiltroAtual; an empty
+		/// value adds nothing. A value that does not fit its column gives "valor inválido" and no
+		/// rows.
+		/// </summary>
+		private void ApplySearch()
+		{
+			if (Searched == null)
+				return;
+			Dictionary<string, string> Search = Session["Search_" + ScreenName] as Dictionary<string, string> ?? new Dictionary<string, string>();
+			if (IsPostBack && Request.Form[SearchButton.UniqueID] != null)
+			{
+				Search = new Dictionary<string, string>();
+				foreach (KeyValuePair<string, TextBox> Input in SearchInputs)
+					Search[Input.Key] = Input.Value.Text.Trim();
+				Session["Search_" + ScreenName] = Search;
+			}
+			GeneralDataProvider Rows = Searched.DataProvider;
+			GeneralDataProviderItem Values = Searched.GetDataProviderItem(Rows);
+			List<string> Conditions = new List<string>();
+			foreach (KeyValuePair<string, string> Pair in Search)
+			{
+				if (!IsPostBack)
+					SearchInputs[Pair.Key].Text = Pair.Value;
+				if (Pair.Value == "")
+					continue;
+				SetFromText(Values, Pair.Key, Pair.Value, true);
+				FieldBase Field = Values[Pair.Key];
+				string Name = "Search" + Conditions.Count;
+				Rows.Parameters[Name] = new ParameterStruct(Name, new COMPONENTS.Data.Parameter(Name, Field), false, false, false, false);
+				string Column = Rows.Dao.PoeColAspas(Field.Name);
+				if (Field.Value is string)
+					Conditions.Add(Column + " LIKE CONCAT('%', @" + Name + ", '%')");
+				else if (Field.Value is DateTime)
+					Conditions.Add("DATE(" + Column + ") = @" + Name);
+				else
+					Conditions.Add(Column + " = @" + Name);
+			}
+			if (Values.Errors.Count > 0)
+			{
+				AddErrors(Values);
+				Conditions = new List<string> { "1 = 2" };
+			}
+			Rows.FiltroAtual = string.Join(" AND ", Conditions);
 		}
 
 		/// <summary>
@@ -296,6 +391,7 @@ namespace zentatro.DataPages
 		protected override void OnLoad(EventArgs e)
 		{
 			base.OnLoad(e);
+			ApplySearch();
 			if (!IsPostBack)
 			{
 				string Id = Request.QueryString["id"];

@@ -117,7 +117,8 @@ namespace zentatro.DataProviders
 		}
 
 		/// <summary>
-		/// The parameters by column name; those holding a value filter every select.
+		/// The parameters by column name; those holding a value filter every select. One made with
+		/// Select false filters nothing by itself: its value is bound as @Name, for FiltroAtual.
 		/// </summary>
 		public Dictionary<string, ParameterStruct> Parameters
 		{
@@ -133,7 +134,8 @@ namespace zentatro.DataProviders
 		}
 
 		/// <summary>
-		/// Extra SQL condition added to every select (e.g. "MATBEL_ID IN (1,2)").
+		/// Extra SQL condition added to every select (e.g. "MATBEL_ID IN (1,2)"); it takes values
+		/// as @Name of parameters made with Select false.
 		/// </summary>
 		public string FiltroAtual
 		{
@@ -298,6 +300,11 @@ namespace zentatro.DataProviders
 				if (Param.Select && Param.Parameter.HasValue)
 				{
 					Conditions.Add(Dao.PoeColAspas(Param.Name) + " = " + AddValue(Values, Param.Parameter.Value));
+				}
+				else if (!Param.Select && Param.Parameter.HasValue)
+				{
+					// A parameter that does not select by itself is bound as @Name for FiltroAtual.
+					Values["@" + Param.Name] = Param.Parameter.Value;
 				}
 			}
 			if (!string.IsNullOrEmpty(_FiltroAtual))
