@@ -252,9 +252,10 @@ public class AffairsTests
 		Assert.Equal(Before, Number("SELECT COUNT(*) FROM " + Table));
 	}
 
-	// On a new record each pick narrows the next list: the state its towns, the town its
-	// neighbourhoods (one added on Cadastro_de_Bairros), the neighbourhood its streets; a refused
-	// Salvar narrows them from the typed state. The street list fills no street-type field.
+	// On a new record each list offers all its rows (SP is past the first 15 states) and each pick
+	// narrows the next: the state its towns, the town its neighbourhoods (one added on
+	// Cadastro_de_Bairros), the neighbourhood its streets; a refused Salvar narrows them from the
+	// typed state. The street list fills no street-type field.
 	[Theory]
 	[InlineData("Registro_de_Ocorrencias", "REG_")]
 	[InlineData("Cadastro_de_Fornecedor", "FOR_")]
@@ -273,6 +274,7 @@ public class AffairsTests
 		{
 			Client.Open("Pages/" + Screen + ".aspx");
 			Client.Press("Novo");
+			Assert.Contains("value=\"SP\"", Options(Client, "C_FillTxtUF"));
 			Client.Pick("C_FillTxtUF", "SP");
 			Assert.Equal("SP", Client.Value("F_" + Prefix + "UF"));
 			Assert.Contains("São Paulo", Options(Client, "C_FillTxtCidade"));
