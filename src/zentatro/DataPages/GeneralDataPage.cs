@@ -286,9 +286,7 @@ namespace zentatro.DataPages
 				if (!SearchInputs.TryGetValue(Target, out Input) || Input.Attributes["list"] != null)
 					continue;
 				RadComboBox List = new RadComboBox();
-				LoadList(Method, List, Method.GetParameters().Length == 5
-					? new object[] { List, 0, "", false, new Dictionary<string, object>() }
-					: new object[] { List, 0, "", false });
+				LoadList(Method, List, new Dictionary<string, object>());
 				StringBuilder Options = new StringBuilder("<datalist id=\"L_" + Input.ID + "\">");
 				foreach (RadComboBoxItem Item in List.Items)
 					Options.Append("<option value=\"" + HttpUtility.HtmlAttributeEncode(Item.Value) + "\">" + HttpUtility.HtmlEncode(Item.Text) + "</option>");
@@ -506,12 +504,9 @@ namespace zentatro.DataPages
 				DropDownList Target = ComboTargets[Method.Name];
 				Combo.Items.Clear();
 				Combo.Items.Add(new RadComboBoxItem("", ""));
-				object[] Args = Method.GetParameters().Length == 5
-					? new object[] { Combo, 0, "", false, ClientFields }
-					: new object[] { Combo, 0, "", false };
 				try
 				{
-					LoadList(Method, Combo, Args);
+					LoadList(Method, Combo, ClientFields);
 				}
 				catch (TargetInvocationException ex)
 				{
@@ -532,11 +527,15 @@ namespace zentatro.DataPages
 		}
 
 		/// <summary>
-		/// Adds all the rows of a Fill… method to Combo: it asks for more (NumberOfItems, the rows
-		/// it has) while a call brings new ones; a list that is not paged brings itself again.
+		/// Adds all the rows of a Fill… method to Combo (ClientFields passed to a method that takes
+		/// them): it asks for more (NumberOfItems, the rows it has) while a call brings new ones; a
+		/// list that is not paged brings itself again.
 		/// </summary>
-		private void LoadList(MethodInfo Method, RadComboBox Combo, object[] Args)
+		private void LoadList(MethodInfo Method, RadComboBox Combo, Dictionary<string, object> ClientFields)
 		{
+			object[] Args = Method.GetParameters().Length == 5
+				? new object[] { Combo, 0, "", false, ClientFields }
+				: new object[] { Combo, 0, "", false };
 			int Start = Combo.Items.Count;
 			int Loaded;
 			do
