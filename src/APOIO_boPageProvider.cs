@@ -166,17 +166,17 @@ namespace zentatro.DataProviders
         // Preenche informações de combo na Coluna de ComboBox, se Value = NullConstant.NULL então é inserção, somente preenche item para exibição, não preenche dataset
         public DataRow ComboBox1_GetComboItem(String Value)
         {
+            DataAccessObject Dao = null;
             try
             {
                 // Acessa a base de dados
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);              
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 
                 // Rows[0] throws when no vehicle has that id; the catch turns that into a null
                 // return.
                 DataRow Retorno = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + Dao.PoeColAspas("VIA_PLACA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("VIA_ID") + " FROM " + Dao.PoeColAspas("tb_viaturas") + " WHERE " + Dao.PoeColAspas("VIA_ID") + " = '{0}' LIMIT 1",EscapeSqlValue(Value))).Tables[0].Rows[0];
       
-                // Skipped when the query throws, because the catch returns without closing the
-                // Dao.
+                // Skipped when the query throws; the catch then closes the Dao.
                 Dao.CloseConnection();
                 Dao.Dispose();
                 
@@ -184,6 +184,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
