@@ -174,16 +174,17 @@ namespace zentatro.DataProviders
         }
 		public System.Data.DataRow ComboBox1_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 				string SafeValue = (Value ?? "").Replace("\\", "\\\\").Replace("'", "''");
 				// Backslashes are doubled before quotes are doubled, so a backslash in Value
 				// cannot combine with the following quote. The doubling applies to the value
 				// placed between the single quotes of the WHERE clause.
 				DataRow dr = Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_ID") + " as char)  , '/' , " + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " , '/' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + Dao.PoeColAspas("TORRIDOR_NOME") + ") as DISPLAY_FIELD, "  + Dao.PoeColAspas("TORRIDOR_ID") + " FROM " + Dao.PoeColAspas("tb_torridor") + " WHERE " + Dao.PoeColAspas("TORRIDOR_ID") + " = '{0}' LIMIT 1" , SafeValue)).Tables[0].Rows[0];
-                // The connection is closed and disposed only on success. When the query throws,
-                // control jumps to the catch before these lines run.
+                // On success the connection is closed and disposed here; when the query throws,
+                // the catch closes and disposes it.
                 Dao.CloseConnection();
                 Dao.Dispose();
                 return dr;
@@ -192,6 +193,11 @@ namespace zentatro.DataProviders
             {
                 // Every failure here returns null: a missing row, a bad Value, or an unavailable
                 // "torridor" database. Callers cannot tell these cases apart.
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -544,9 +550,10 @@ namespace zentatro.DataProviders
         }
 		public System.Data.DataRow ComboBox1_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 				string SafeValue = (Value ?? "").Replace("\\", "\\\\").Replace("'", "''");
 				// The doubling order matches the officer lookup: backslashes first, then quotes.
 				// Rows[0] throws when no department matches, and the catch turns that into null.
@@ -557,6 +564,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -570,9 +582,10 @@ namespace zentatro.DataProviders
         }
 		public System.Data.DataRow Grid1_GridColumn2_ComboBox_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 				string SafeValue = (Value ?? "").Replace("\\", "\\\\").Replace("'", "''");
 				DataRow dr = Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("ESTOQUE_ID") + " as char)  , '/' , " + Dao.PoeColAspas("ESTOQUE_DESCRICAO") + " , '/' , " + Dao.PoeColAspas("ESTOQUE_GRUPO") + ") as DISPLAY_FIELD, "  + Dao.PoeColAspas("ESTOQUE_ID") + " FROM " + Dao.PoeColAspas("tb_estoque") + " WHERE " + Dao.PoeColAspas("ESTOQUE_ID") + " = '{0}' LIMIT 1" , SafeValue)).Tables[0].Rows[0];
                 Dao.CloseConnection();
@@ -581,6 +594,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -603,6 +621,8 @@ namespace zentatro.DataProviders
 					// display text. When several rows match, only the first row's first column is
 					// returned.
 					DataTable t = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("ESTOQUE_ID") + " as char)  , '/' , " + dao.PoeColAspas("ESTOQUE_DESCRICAO") + " , '/' , " + dao.PoeColAspas("ESTOQUE_GRUPO") + ") FROM " + dao.PoeColAspas("tb_estoque") + " WHERE " + dao.PoeColAspas("ESTOQUE_ID") + " = '{0}'", SafeFieldId)).Tables[0];
+					dao.CloseConnection();
+					dao.Dispose();
 					// When no stock item matches, the switch falls through to the empty string,
 					// the same result as an unknown column id.
 					if (t.Rows.Count > 0) return t.Rows[0][0].ToString();
