@@ -140,10 +140,16 @@ public class Boletim_de_Ocorrencia_EncerramentoPageProvider : GeneralProvider
 			// The value is compared as a quoted string. Rows[0] throws when nothing matches, so
 			// null means either no match or any failure. The display gets a leading space, for
 			// example " Alta".
-			DataRow res = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("PRE_DESCRICAO") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("ID_PRIORIDADE") + " FROM " + Dao.PoeColAspas("tb_prioridade") + " WHERE " + Dao.PoeColAspas("ID_PRIORIDADE") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
-			Dao.CloseConnection();
-			Dao.Dispose();
-			return res;
+			try
+			{
+				DataRow res = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("PRE_DESCRICAO") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("ID_PRIORIDADE") + " FROM " + Dao.PoeColAspas("tb_prioridade") + " WHERE " + Dao.PoeColAspas("ID_PRIORIDADE") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
+				return res;
+			}
+			finally
+			{
+				Dao.CloseConnection();
+				Dao.Dispose();
+			}
 		}
 		catch
 		{
@@ -167,10 +173,16 @@ public class Boletim_de_Ocorrencia_EncerramentoPageProvider : GeneralProvider
 			DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 			// The display is code and name joined by a slash, so 12 and Furto give " 12/Furto".
 			// MySQL CONCAT returns NULL if either column is NULL.
-			DataRow res = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("OCO_CODIGO") + " , '/' , " + Dao.PoeColAspas("OCO_OCORRENCIA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("OCO_CODIGO") + " FROM " + Dao.PoeColAspas("tb_cod_ocorrencia") + " WHERE " + Dao.PoeColAspas("OCO_CODIGO") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
-			Dao.CloseConnection();
-			Dao.Dispose();
-			return res;
+			try
+			{
+				DataRow res = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("OCO_CODIGO") + " , '/' , " + Dao.PoeColAspas("OCO_OCORRENCIA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("OCO_CODIGO") + " FROM " + Dao.PoeColAspas("tb_cod_ocorrencia") + " WHERE " + Dao.PoeColAspas("OCO_CODIGO") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
+				return res;
+			}
+			finally
+			{
+				Dao.CloseConnection();
+				Dao.Dispose();
+			}
 		}
 		catch
 		{
@@ -191,10 +203,16 @@ public class Boletim_de_Ocorrencia_EncerramentoPageProvider : GeneralProvider
 		{
 			DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 			// Same table, key and display as ComboBox2; change both together.
-			DataRow res = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("OCO_CODIGO") + " , '/' , " + Dao.PoeColAspas("OCO_OCORRENCIA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("OCO_CODIGO") + " FROM " + Dao.PoeColAspas("tb_cod_ocorrencia") + " WHERE " + Dao.PoeColAspas("OCO_CODIGO") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
-			Dao.CloseConnection();
-			Dao.Dispose();
-			return res;
+			try
+			{
+				DataRow res = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("OCO_CODIGO") + " , '/' , " + Dao.PoeColAspas("OCO_OCORRENCIA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("OCO_CODIGO") + " FROM " + Dao.PoeColAspas("tb_cod_ocorrencia") + " WHERE " + Dao.PoeColAspas("OCO_CODIGO") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
+				return res;
+			}
+			finally
+			{
+				Dao.CloseConnection();
+				Dao.Dispose();
+			}
 		}
 		catch
 		{
@@ -215,10 +233,16 @@ public class Boletim_de_Ocorrencia_EncerramentoPageProvider : GeneralProvider
 		{
 			DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 			// Keyed on VIA_ID while showing the vehicle and the plate.
-			DataRow res = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + Dao.PoeColAspas("VIA_PLACA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("VIA_ID") + " FROM " + Dao.PoeColAspas("tb_viaturas") + " WHERE " + Dao.PoeColAspas("VIA_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
-			Dao.CloseConnection();
-			Dao.Dispose();
-			return res;
+			try
+			{
+				DataRow res = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + Dao.PoeColAspas("VIA_PLACA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("VIA_ID") + " FROM " + Dao.PoeColAspas("tb_viaturas") + " WHERE " + Dao.PoeColAspas("VIA_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
+				return res;
+			}
+			finally
+			{
+				Dao.CloseConnection();
+				Dao.Dispose();
+			}
 		}
 		catch
 		{
