@@ -496,10 +496,16 @@ namespace zentatro.DataProviders
 	            DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);	            
 	            // Rows[0] throws when no vehicle has this id. The catch turns that, and any
 	            // database error, into a null result.
-	            DataRow Row = dao.RunSql("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("VIA_ID") + " as char)  , '/' , " + dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + dao.PoeColAspas("VIA_PLACA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("VIA_ID") + " FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = '" + EscapeSqlValue(Value) + "' LIMIT 1").Tables[0].Rows[0];
-	            dao.CloseConnection();
-	            dao.Dispose();
-	            return Row;
+	            try
+	            {
+	            	DataRow Row = dao.RunSql("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("VIA_ID") + " as char)  , '/' , " + dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + dao.PoeColAspas("VIA_PLACA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("VIA_ID") + " FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = '" + EscapeSqlValue(Value) + "' LIMIT 1").Tables[0].Rows[0];
+	            	return Row;
+	            }
+	            finally
+	            {
+	            	dao.CloseConnection();
+	            	dao.Dispose();
+	            }
 			}
 			catch
 			{
@@ -521,10 +527,16 @@ namespace zentatro.DataProviders
 			try
 			{
 	            DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);	            
-	            DataRow Row = dao.RunSql("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("ID_PRIORIDADE") + " as char)  , '/' , " + dao.PoeColAspas("PRE_DESCRICAO") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ID_PRIORIDADE") + " FROM " + dao.PoeColAspas("tb_prioridade") + " WHERE " + dao.PoeColAspas("ID_PRIORIDADE") + " = '" + EscapeSqlValue(Value) + "' LIMIT 1").Tables[0].Rows[0];
-	            dao.CloseConnection();
-	            dao.Dispose();
-	            return Row;
+	            try
+	            {
+	            	DataRow Row = dao.RunSql("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("ID_PRIORIDADE") + " as char)  , '/' , " + dao.PoeColAspas("PRE_DESCRICAO") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ID_PRIORIDADE") + " FROM " + dao.PoeColAspas("tb_prioridade") + " WHERE " + dao.PoeColAspas("ID_PRIORIDADE") + " = '" + EscapeSqlValue(Value) + "' LIMIT 1").Tables[0].Rows[0];
+	            	return Row;
+	            }
+	            finally
+	            {
+	            	dao.CloseConnection();
+	            	dao.Dispose();
+	            }
 			}
 			catch
 			{
@@ -546,10 +558,16 @@ namespace zentatro.DataProviders
 	            DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);	            
 	            // The display text is a space, then the code, a slash and the description. For
 	            // example, code "A1" with description "X" gives " A1/X".
-	            DataRow Row = dao.RunSql("SELECT Concat( ' ' , " + dao.PoeColAspas("OCO_CODIGO") + " , '/' , " + dao.PoeColAspas("OCO_OCORRENCIA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("OCO_ID") + " FROM " + dao.PoeColAspas("tb_cod_ocorrencia") + " WHERE " + dao.PoeColAspas("OCO_ID") + " = '" + EscapeSqlValue(Value) + "' LIMIT 1").Tables[0].Rows[0];
-	            dao.CloseConnection();
-	            dao.Dispose();
-	            return Row;
+	            try
+	            {
+	            	DataRow Row = dao.RunSql("SELECT Concat( ' ' , " + dao.PoeColAspas("OCO_CODIGO") + " , '/' , " + dao.PoeColAspas("OCO_OCORRENCIA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("OCO_ID") + " FROM " + dao.PoeColAspas("tb_cod_ocorrencia") + " WHERE " + dao.PoeColAspas("OCO_ID") + " = '" + EscapeSqlValue(Value) + "' LIMIT 1").Tables[0].Rows[0];
+	            	return Row;
+	            }
+	            finally
+	            {
+	            	dao.CloseConnection();
+	            	dao.Dispose();
+	            }
 			}
 			catch
 			{
@@ -569,10 +587,16 @@ namespace zentatro.DataProviders
 			try
 			{
 	            DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);	            
-	            DataRow Row = dao.RunSql("SELECT Concat( ' ' , " + dao.PoeColAspas("OCO_CODIGO") + " , '/' , " + dao.PoeColAspas("OCO_OCORRENCIA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("OCO_ID") + " FROM " + dao.PoeColAspas("tb_cod_ocorrencia") + " WHERE " + dao.PoeColAspas("OCO_ID") + " = '" + EscapeSqlValue(Value) + "' LIMIT 1").Tables[0].Rows[0];
-	            dao.CloseConnection();
-	            dao.Dispose();
-	            return Row;
+	            try
+	            {
+	            	DataRow Row = dao.RunSql("SELECT Concat( ' ' , " + dao.PoeColAspas("OCO_CODIGO") + " , '/' , " + dao.PoeColAspas("OCO_OCORRENCIA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("OCO_ID") + " FROM " + dao.PoeColAspas("tb_cod_ocorrencia") + " WHERE " + dao.PoeColAspas("OCO_ID") + " = '" + EscapeSqlValue(Value) + "' LIMIT 1").Tables[0].Rows[0];
+	            	return Row;
+	            }
+	            finally
+	            {
+	            	dao.CloseConnection();
+	            	dao.Dispose();
+	            }
 			}
 			catch
 			{
@@ -639,10 +663,16 @@ namespace zentatro.DataProviders
 			try
 			{
 	            DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]); 	         	            
-	            DataRow Row = dao.RunSql("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + dao.PoeColAspas("TORRIDOR_NOME") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("TORRIDOR_ID") + " FROM " + dao.PoeColAspas("tb_torridor") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") + " = '" + EscapeSqlValue(Value) + "' LIMIT 1").Tables[0].Rows[0];
-	            dao.CloseConnection();
-	            dao.Dispose();
-	            return Row;
+	            try
+	            {
+	            	DataRow Row = dao.RunSql("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + dao.PoeColAspas("TORRIDOR_NOME") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("TORRIDOR_ID") + " FROM " + dao.PoeColAspas("tb_torridor") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") + " = '" + EscapeSqlValue(Value) + "' LIMIT 1").Tables[0].Rows[0];
+	            	return Row;
+	            }
+	            finally
+	            {
+	            	dao.CloseConnection();
+	            	dao.Dispose();
+	            }
 			}
 			catch
 			{
@@ -669,7 +699,7 @@ namespace zentatro.DataProviders
 				// The stored values are "Masc" and "Fem". The text shown for each comes from
 				// resources.
 				Items.Add(new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "Masc"));
-				Items.Add(new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "Fem"));
+				Items.Add(new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem2").ToString(), "Fem"));
 				return Items;
 			}
 		}
@@ -713,10 +743,16 @@ namespace zentatro.DataProviders
 	            DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);	            
 	            // Only vehicle name and plate are shown here, without the id that ComboBox1 puts
 	            // in front.
-	            DataRow Row = dao.RunSql("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + dao.PoeColAspas("VIA_PLACA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("VIA_ID") + " FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = '" + EscapeSqlValue(Value) + "' LIMIT 1").Tables[0].Rows[0];
-	            dao.CloseConnection();
-	            dao.Dispose();
-	            return Row;
+	            try
+	            {
+	            	DataRow Row = dao.RunSql("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + dao.PoeColAspas("VIA_PLACA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("VIA_ID") + " FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = '" + EscapeSqlValue(Value) + "' LIMIT 1").Tables[0].Rows[0];
+	            	return Row;
+	            }
+	            finally
+	            {
+	            	dao.CloseConnection();
+	            	dao.Dispose();
+	            }
 			}
 			catch
 			{
@@ -743,7 +779,15 @@ namespace zentatro.DataProviders
 					dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 					// There is no LIMIT here; when several officers share the id, the first row
 					// returned is shown.
-					Data = dao.RunSql("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + dao.PoeColAspas("TORRIDOR_NOME") + ") FROM " + dao.PoeColAspas("tb_torridor") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") + " = '" + EscapeSqlValue(FieldId) + "'").Tables[0];
+					try
+					{
+						Data = dao.RunSql("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + dao.PoeColAspas("TORRIDOR_NOME") + ") FROM " + dao.PoeColAspas("tb_torridor") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") + " = '" + EscapeSqlValue(FieldId) + "'").Tables[0];
+					}
+					finally
+					{
+						dao.CloseConnection();
+						dao.Dispose();
+					}
 					if(Data.Rows.Count > 0)
 					{
 						return Data.Rows[0][0].ToString();
@@ -762,7 +806,15 @@ namespace zentatro.DataProviders
 					dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 					// The text has the same shape as the Grid4 vehicle combo, so the grid shows
 					// what the editor showed.
-					Data = dao.RunSql("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + dao.PoeColAspas("VIA_PLACA") + ") FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = '" + EscapeSqlValue(FieldId) + "'").Tables[0];
+					try
+					{
+						Data = dao.RunSql("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + dao.PoeColAspas("VIA_PLACA") + ") FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = '" + EscapeSqlValue(FieldId) + "'").Tables[0];
+					}
+					finally
+					{
+						dao.CloseConnection();
+						dao.Dispose();
+					}
 					if(Data.Rows.Count > 0)
 					{
 						return Data.Rows[0][0].ToString();
