@@ -115,8 +115,9 @@ namespace zentatro.DataProviders {
 		/// fails.
 		/// </summary>
 		public System.Data.DataRow ComboBox1_GetComboItem(string Value) {
+			COMPONENTS.Data.DataAccessObject Dao = null;
 			try {
-				COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 				// Rows[0] throws on an empty result, which the catch turns into null. Backslashes
 				// are doubled before quotes so a trailing backslash cannot escape the closing
 				// quote; for example a'b becomes a''b inside '{0}'.
@@ -125,14 +126,18 @@ namespace zentatro.DataProviders {
 				" FROM " + Dao.PoeColAspas("tb_leis") + 
 				" WHERE " + Dao.PoeColAspas("LEI") + " = '{0}' LIMIT 1", 
 				(Value ?? "").Replace("\\", "\\\\").Replace("'", "''"))).Tables[0].Rows[0];
-				// On an exception these lines are skipped, so the connection is not closed on the
-				// failure path.
-				Dao.CloseConnection();
-				Dao.Dispose();
+				// The connection is closed in the finally block on both the success and failure
+				// paths.
 				return Result;
 			}
 			catch {
 				return null;
+			}
+			finally {
+				if (Dao != null) {
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 			}
 		}
 		
