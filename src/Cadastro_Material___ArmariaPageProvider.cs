@@ -163,18 +163,23 @@ namespace zentatro.DataProviders {
 		/// the id matches no row, because Rows[0] throws and the catch swallows it.
 		/// </summary>
 		public DataRow ComboBox2_GetComboItem(string Value) {
+			DataAccessObject ComboDao = null;
 
 			try {
-				DataAccessObject ComboDao = Settings.GetDataAccessObject(Databases.Current["torridor"]);
+				ComboDao = Settings.GetDataAccessObject(Databases.Current["torridor"]);
 				string SQL = string.Format(@"SELECT Concat( + ' ' + cast(" + ComboDao.PoeColAspas("FOR_ID") + " as char)  , '/' , " + ComboDao.PoeColAspas("FOR_FANTASIA") + ") as DISPLAY_FIELD, " + ComboDao.PoeColAspas("FOR_ID") + " FROM " + ComboDao.PoeColAspas("tb_fornecedor") + " WHERE " + ComboDao.PoeColAspas("FOR_ID") + " = {0} LIMIT 1", ComboDao.ToSql(Value, FieldType.Text));
 				DataRow ReturnValue = ComboDao.RunSql(SQL).Tables[0].Rows[0];
 				// Reached only on success; when the query fails the connection is left for the
-				// catch path, which does not close it.
+				// catch path, which closes it.
 				ComboDao.CloseConnection();
 				ComboDao.Dispose();
 				return ReturnValue;
 
 			} catch {
+				if (ComboDao != null) {
+					ComboDao.CloseConnection();
+					ComboDao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -189,9 +194,10 @@ namespace zentatro.DataProviders {
 		}
 
 		public DataRow ComboBox3_GetComboItem(string Value) {
+			DataAccessObject ComboDao = null;
 
 			try {
-				DataAccessObject ComboDao = Settings.GetDataAccessObject(Databases.Current["torridor"]);
+				ComboDao = Settings.GetDataAccessObject(Databases.Current["torridor"]);
 				string SQL = string.Format(@"SELECT Concat( + ' ' + cast(" + ComboDao.PoeColAspas("GRUBEL_ID") + " as char)  , '/' , " + ComboDao.PoeColAspas("GRUBEL_DESCRICAO") + ") as DISPLAY_FIELD, " + ComboDao.PoeColAspas("GRUBEL_ID") + " FROM " + ComboDao.PoeColAspas("tb_grupo_mat_belico") + " WHERE " + ComboDao.PoeColAspas("GRUBEL_ID") + " = {0} LIMIT 1", ComboDao.ToSql(Value, FieldType.Text));
 				DataRow ReturnValue = ComboDao.RunSql(SQL).Tables[0].Rows[0];
 				ComboDao.CloseConnection();
@@ -199,6 +205,10 @@ namespace zentatro.DataProviders {
 				return ReturnValue;
 
 			} catch {
+				if (ComboDao != null) {
+					ComboDao.CloseConnection();
+					ComboDao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -215,9 +225,10 @@ namespace zentatro.DataProviders {
 		/// selected group but never added to the query, so the lookup goes by BELSUB_ID alone.
 		/// </summary>
 		public DataRow ComboBox4_GetComboItem(string Value) {
+			DataAccessObject ComboDao = null;
 
 			try {
-				DataAccessObject ComboDao = Settings.GetDataAccessObject(Databases.Current["torridor"]);
+				ComboDao = Settings.GetDataAccessObject(Databases.Current["torridor"]);
 				string WhereSQL = "";
 				try {
 					// A missing or null group alias raises an exception that the empty catch
@@ -231,6 +242,10 @@ namespace zentatro.DataProviders {
 				return ReturnValue;
 
 			} catch {
+				if (ComboDao != null) {
+					ComboDao.CloseConnection();
+					ComboDao.Dispose();
+				}
 				return null;
 			}
 		}
