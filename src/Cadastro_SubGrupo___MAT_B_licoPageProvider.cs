@@ -189,7 +189,7 @@ Cadastro_SubGrupo___MAT_B_lico_Grid1Provider.AliasVariables.Add("BELSUB_ID_GRUPO
             // Returns the group row (display text and GRUBEL_ID) for a combo value, or null when
             // the lookup fails or finds no row, because Rows[0] then throws and the catch returns
             // null.
-            COMPONENTS.Data.DataAccessObject Dao;
+            COMPONENTS.Data.DataAccessObject Dao = null;
             try
             {
                 Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
@@ -203,6 +203,11 @@ Cadastro_SubGrupo___MAT_B_lico_Grid1Provider.AliasVariables.Add("BELSUB_ID_GRUPO
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -222,7 +227,7 @@ Cadastro_SubGrupo___MAT_B_lico_Grid1Provider.AliasVariables.Add("BELSUB_ID_GRUPO
         /// </summary>
         public System.Data.DataRow Grid1_GridColumn2_ComboBox_GetComboItem(string Value)
         {            
-            COMPONENTS.Data.DataAccessObject Dao;
+            COMPONENTS.Data.DataAccessObject Dao = null;
             try
             {
                 Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
@@ -234,6 +239,11 @@ Cadastro_SubGrupo___MAT_B_lico_Grid1Provider.AliasVariables.Add("BELSUB_ID_GRUPO
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -257,6 +267,8 @@ Cadastro_SubGrupo___MAT_B_lico_Grid1Provider.AliasVariables.Add("BELSUB_ID_GRUPO
                 case  "Grid1_GridColumn2":
                     Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);                                       
                     var dt = Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("GRUBEL_ID") + " as char)  , '/' , " + Dao.PoeColAspas("GRUBEL_DESCRICAO") + ") FROM " + Dao.PoeColAspas("tb_grupo_mat_belico") + " WHERE " + Dao.PoeColAspas("GRUBEL_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+                    Dao.CloseConnection();
+                    Dao.Dispose();
                     if (dt.Rows.Count > 0) return dt.Rows[0][0].ToString();  
                     break;
                 default:
