@@ -689,8 +689,9 @@ namespace zentatro.DataProviders
             /// </summary>
             public DataRow TxtTipoLogradouro_GetComboItem(string Value)
             {
+                DataAccessObject Accessor = null;
                 try {
-                    DataAccessObject Accessor = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["banco_cep"]);
+                    Accessor = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["banco_cep"]);
                     // The value is embedded in the SQL text, so it goes through EscapeSqlValue
                     // first.
                     DataRow Row = Accessor.RunSql(string.Format("SELECT Concat( ' ' , " + Accessor.PoeColAspas("tipologradouro") + ") as DISPLAY_FIELD, " + Accessor.PoeColAspas("tipologradouro") + " FROM " + Accessor.PoeColAspas("log_tipo_logr") + " WHERE " + Accessor.PoeColAspas("tipologradouro") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
@@ -698,6 +699,10 @@ namespace zentatro.DataProviders
                     Accessor.Dispose();
                     return Row;
                 } catch {
+                    if (Accessor != null) {
+                        Accessor.CloseConnection();
+                        Accessor.Dispose();
+                    }
                     return null;
                 }
             }
@@ -718,13 +723,18 @@ namespace zentatro.DataProviders
             /// </summary>
             public DataRow Grid3_GridColumn63_ComboBox_GetComboItem(string Value)
             {
+                DataAccessObject Accessor = null;
                 try {
-                    DataAccessObject Accessor = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+                    Accessor = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
                     DataRow Row = Accessor.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Accessor.PoeColAspas("ID") + " as char)  , '/' , " + Accessor.PoeColAspas("DESCRICAO") + ") as DISPLAY_FIELD, " + Accessor.PoeColAspas("ID") + " FROM " + Accessor.PoeColAspas("tb_nivel_escolaridade") + " WHERE " + Accessor.PoeColAspas("ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                     Accessor.CloseConnection();
                     Accessor.Dispose();
                     return Row;
                 } catch {
+                    if (Accessor != null) {
+                        Accessor.CloseConnection();
+                        Accessor.Dispose();
+                    }
                     return null;
                 }
             }
@@ -745,13 +755,18 @@ namespace zentatro.DataProviders
             /// </summary>
             public DataRow Grid3_GridColumn64_ComboBox_GetComboItem(string Value)
             {
+                DataAccessObject Accessor = null;
                 try {
-                    DataAccessObject Accessor = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["banco_cep"]);
+                    Accessor = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["banco_cep"]);
                     DataRow Row = Accessor.RunSql(string.Format("SELECT Concat( ' ' , " + Accessor.PoeColAspas("loc_no") + ") as DISPLAY_FIELD, " + Accessor.PoeColAspas("loc_no") + " FROM " + Accessor.PoeColAspas("log_localidade") + " WHERE " + Accessor.PoeColAspas("loc_no") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                     Accessor.CloseConnection();
                     Accessor.Dispose();
                     return Row;
                 } catch {
+                    if (Accessor != null) {
+                        Accessor.CloseConnection();
+                        Accessor.Dispose();
+                    }
                     return null;
                 }
             }
@@ -770,13 +785,18 @@ namespace zentatro.DataProviders
             /// </summary>
             public DataRow Grid3_GridColumn65_ComboBox_GetComboItem(string Value)
             {
+                DataAccessObject Accessor = null;
                 try {
-                    DataAccessObject Accessor = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["banco_cep"]);
+                    Accessor = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["banco_cep"]);
                     DataRow Row = Accessor.RunSql(string.Format("SELECT Concat( ' ' , " + Accessor.PoeColAspas("ufe_no") + ") as DISPLAY_FIELD, " + Accessor.PoeColAspas("ufe_sg") + " FROM " + Accessor.PoeColAspas("log_faixa_uf") + " WHERE " + Accessor.PoeColAspas("ufe_sg") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                     Accessor.CloseConnection();
                     Accessor.Dispose();
                     return Row;
                 } catch {
+                    if (Accessor != null) {
+                        Accessor.CloseConnection();
+                        Accessor.Dispose();
+                    }
                     return null;
                 }
             }
@@ -795,13 +815,18 @@ namespace zentatro.DataProviders
             /// </summary>
             public DataRow Grid4_GridColumn74_ComboBox_GetComboItem(string Value)
             {
+                DataAccessObject Accessor = null;
                 try {
-                    DataAccessObject Accessor = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["banco_cep"]);
+                    Accessor = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["banco_cep"]);
                     DataRow Row = Accessor.RunSql(string.Format("SELECT Concat( ' ' , " + Accessor.PoeColAspas("loc_no") + ") as DISPLAY_FIELD, " + Accessor.PoeColAspas("loc_no") + " FROM " + Accessor.PoeColAspas("log_localidade") + " WHERE " + Accessor.PoeColAspas("loc_no") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                     Accessor.CloseConnection();
                     Accessor.Dispose();
                     return Row;
                 } catch {
+                    if (Accessor != null) {
+                        Accessor.CloseConnection();
+                        Accessor.Dispose();
+                    }
                     return null;
                 }
             }
@@ -816,13 +841,18 @@ namespace zentatro.DataProviders
             /// </summary>
             public DataRow Grid4_GridColumn75_ComboBox_GetComboItem(string Value)
             {
+                DataAccessObject Accessor = null;
                 try {
-                    DataAccessObject Accessor = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["banco_cep"]);
+                    Accessor = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["banco_cep"]);
                     DataRow Row = Accessor.RunSql(string.Format("SELECT Concat( ' ' , " + Accessor.PoeColAspas("ufe_no") + ") as DISPLAY_FIELD, " + Accessor.PoeColAspas("ufe_sg") + " FROM " + Accessor.PoeColAspas("log_faixa_uf") + " WHERE " + Accessor.PoeColAspas("ufe_sg") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                     Accessor.CloseConnection();
                     Accessor.Dispose();
                     return Row;
                 } catch {
+                    if (Accessor != null) {
+                        Accessor.CloseConnection();
+                        Accessor.Dispose();
+                    }
                     return null;
                 }
             }
@@ -837,13 +867,18 @@ namespace zentatro.DataProviders
             /// </summary>
             public DataRow Grid6_GridColumn51_ComboBox_GetComboItem(string Value)
             {
+                DataAccessObject Accessor = null;
                 try {
-                    DataAccessObject Accessor = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+                    Accessor = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
                     DataRow Row = Accessor.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Accessor.PoeColAspas("TORRIDOR_ID") + " as char) ) as DISPLAY_FIELD, " + Accessor.PoeColAspas("TORRIDOR_ID") + " FROM " + Accessor.PoeColAspas("tb_torridor") + " WHERE " + Accessor.PoeColAspas("TORRIDOR_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                     Accessor.CloseConnection();
                     Accessor.Dispose();
                     return Row;
                 } catch {
+                    if (Accessor != null) {
+                        Accessor.CloseConnection();
+                        Accessor.Dispose();
+                    }
                     return null;
                 }
             }
@@ -858,13 +893,18 @@ namespace zentatro.DataProviders
             /// </summary>
             public DataRow Grid6_GridColumn53_ComboBox_GetComboItem(string Value)
             {
+                DataAccessObject Accessor = null;
                 try {
-                    DataAccessObject Accessor = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+                    Accessor = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
                     DataRow Row = Accessor.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Accessor.PoeColAspas("TIPFOL_ID") + " as char) ) as DISPLAY_FIELD, " + Accessor.PoeColAspas("TIPFOL_ID") + " FROM " + Accessor.PoeColAspas("tb_tipo_folga") + " WHERE " + Accessor.PoeColAspas("TIPFOL_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                     Accessor.CloseConnection();
                     Accessor.Dispose();
                     return Row;
                 } catch {
+                    if (Accessor != null) {
+                        Accessor.CloseConnection();
+                        Accessor.Dispose();
+                    }
                     return null;
                 }
             }
@@ -920,9 +960,10 @@ namespace zentatro.DataProviders
             {
                 DataTable Table;
                 string Field = "";
-                DataAccessObject Accessor;
+                DataAccessObject Accessor = null;
                 string GridSQL = "";
                 RadComboBoxDataItem Data;
+                try {
                 switch (GridColumnId)
                 {
                     case "Grid3_GridColumn63":
@@ -975,6 +1016,12 @@ namespace zentatro.DataProviders
                         if (Data !=null)
                             return Data.Text;
                         break;
+                }
+                } finally {
+                    if (Accessor != null) {
+                        Accessor.CloseConnection();
+                        Accessor.Dispose();
+                    }
                 }
                 return "";
             }
