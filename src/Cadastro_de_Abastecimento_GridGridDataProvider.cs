@@ -329,10 +329,10 @@ namespace zentatro.DataProviders
 			}
 			try
 			{
-				// Dots become commas before parsing under the current culture. Example: "3.49"
-				// becomes "3,49", which reads as 3.49 where the comma is the decimal mark. If
+				// Commas become dots before parsing under the invariant culture. Example: "3,49"
+				// becomes "3.49", which reads as 3.49 whatever the server culture. If
 				// conversion fails, the previous value of the field is kept.
-				AB_VALOR_LITROField = System.Convert.ToDouble(Item["AB_VALOR_LITRO"].GetValue().ToString().Replace(".",","), CultureInfo.CurrentCulture);
+				AB_VALOR_LITROField = System.Convert.ToDouble(Item["AB_VALOR_LITRO"].GetValue().ToString().Replace(",","."), CultureInfo.InvariantCulture);
 			}
 			catch (System.Exception){}
 
