@@ -203,22 +203,28 @@ namespace zentatro.DataProviders
         /// </summary>
         public DataRow ComboBox1_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 // Display text is "id/description", e.g. ESP_ID 3 with "Pistola" shows as "
                 // 3/Pistola"; the value is quoted, so MySQL compares it as text converted to the
                 // column's type.
                 DataRow Filter = Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("ESP_ID") + " as char)  , '/' , " + Dao.PoeColAspas("ESP_DESCRICAO") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("ESP_ID") + " FROM " + Dao.PoeColAspas("tb_armas_especie") + " WHERE " + Dao.PoeColAspas("ESP_ID") + " = '{0}' LIMIT 1", ToSqlLiteral(Value))).Tables[0].Rows[0];
-                // Connection is closed only on success; when the query throws, control jumps to
-                // the catch before these lines.
-                Dao.CloseConnection();
-                Dao.Dispose();
                 return Filter;
             }
             catch
             {
                 return null;
+            }
+            finally
+            {
+                // Connection is closed whether the query succeeds or throws.
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
             }
         }
 
@@ -238,9 +244,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public DataRow ComboBox2_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 string StrFilter = "";
                 try
                 {
@@ -251,13 +258,19 @@ namespace zentatro.DataProviders
                 catch
                 {                }
                 DataRow Filter = Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("MOD_ID") + " as char)  , '/' , " + Dao.PoeColAspas("MOD_DESCRICAO") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("MOD_ID") + " FROM " + Dao.PoeColAspas("tb_armas_modelo") + " WHERE " + Dao.PoeColAspas("MOD_ID") + " = '{0}' LIMIT 1", ToSqlLiteral(Value))).Tables[0].Rows[0];
-                Dao.CloseConnection();
-                Dao.Dispose();
                 return Filter;
             }
             catch
             {
                 return null;
+            }
+            finally
+            {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
             }
         }
 
@@ -287,9 +300,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public DataRow ComboBox3_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 string StrFilter = "";
                 try
                 {
@@ -298,13 +312,19 @@ namespace zentatro.DataProviders
                 catch
                 {                }
                 DataRow Filter = Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("CAL_ID") + " as char)  , '/' , " + Dao.PoeColAspas("CAL_DESCRICAO") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("CAL_ID") + " FROM " + Dao.PoeColAspas("tb_armas_calibre") + " WHERE " + Dao.PoeColAspas("CAL_ID") + " = '{0}' LIMIT 1", ToSqlLiteral(Value))).Tables[0].Rows[0];
-                Dao.CloseConnection();
-                Dao.Dispose();
                 return Filter;
             }
             catch
             {
                 return null;
+            }
+            finally
+            {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
             }
         }
 
@@ -335,17 +355,24 @@ namespace zentatro.DataProviders
         /// </summary>
         public DataRow ComboBox4_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 DataRow Filter = Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("ID_MARCA_MB") + " as char)  , '/' , " + Dao.PoeColAspas("DESCRICAO") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("ID_MARCA_MB") + " FROM " + Dao.PoeColAspas("tb_marcas_mat_belico") + " WHERE " + Dao.PoeColAspas("ID_MARCA_MB") + " = '{0}' LIMIT 1", ToSqlLiteral(Value))).Tables[0].Rows[0];
-                Dao.CloseConnection();
-                Dao.Dispose();
                 return Filter;
             }
             catch
             {
                 return null;
+            }
+            finally
+            {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
             }
         }
 
