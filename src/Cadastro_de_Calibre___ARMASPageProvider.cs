@@ -241,20 +241,26 @@ namespace zentatro.DataProviders
 
 		public System.Data.DataRow ComboBox1_GetComboItem(string Value)
 		{
+			DataAccessObject dao = null;
 			try
 			{
-				DataAccessObject dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+				dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 				// Returns null if the lookup fails or no model matches the value, because Rows[0]
 				// then throws and the catch swallows it.
 				DataRow Row = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("MOD_ID") + " as char)  , ' ' , " + dao.PoeColAspas("MOD_DESCRICAO") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("MOD_ID") + " FROM " + dao.PoeColAspas("tb_armas_modelo") + " WHERE " + dao.PoeColAspas("MOD_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
-				// The DAO is closed and disposed only on success; when the query throws, the catch
-				// returns without closing it.
+				// The DAO is closed and disposed here on success; when the query throws, the catch
+				// closes and disposes it.
 				dao.CloseConnection();
 				dao.Dispose();
 				return Row;
 			}
 			catch
 			{
+				if (dao != null)
+				{
+					dao.CloseConnection();
+					dao.Dispose();
+				}
 				return null;
 			}
 		}		
@@ -273,9 +279,10 @@ namespace zentatro.DataProviders
 
 		public System.Data.DataRow Grid1_GridColumn3_ComboBox_GetComboItem(string Value)
 		{
+			DataAccessObject dao = null;
 			try
 			{
-				DataAccessObject dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+				dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 				// Same lookup as the page combo, but it uses '/' as the separator, so the grid and
 				// the form show the same model differently.
 				DataRow Row = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("MOD_ID") + " as char)  , '/' , " + dao.PoeColAspas("MOD_DESCRICAO") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("MOD_ID") + " FROM " + dao.PoeColAspas("tb_armas_modelo") + " WHERE " + dao.PoeColAspas("MOD_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
@@ -285,6 +292,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (dao != null)
+				{
+					dao.CloseConnection();
+					dao.Dispose();
+				}
 				return null;
 			}
 		}		
@@ -315,10 +327,18 @@ namespace zentatro.DataProviders
 			{
 				case "Grid1_GridColumn3":
 					dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
-					// Only the Grid1_GridColumn3 column resolves to text; any other column, or an
-					// ID with no matching model, gives an empty string.
-					Table = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("MOD_ID") + " as char)  , '/' , " + dao.PoeColAspas("MOD_DESCRICAO") + ") FROM " + dao.PoeColAspas("tb_armas_modelo") + " WHERE " + dao.PoeColAspas("MOD_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
-					if (Table.Rows.Count > 0) return Table.Rows[0][0].ToString();
+					try
+					{
+						// Only the Grid1_GridColumn3 column resolves to text; any other column, or an
+						// ID with no matching model, gives an empty string.
+						Table = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("MOD_ID") + " as char)  , '/' , " + dao.PoeColAspas("MOD_DESCRICAO") + ") FROM " + dao.PoeColAspas("tb_armas_modelo") + " WHERE " + dao.PoeColAspas("MOD_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+						if (Table.Rows.Count > 0) return Table.Rows[0][0].ToString();
+					}
+					finally
+					{
+						dao.CloseConnection();
+						dao.Dispose();
+					}
 					break;
 			}
 			return "";
