@@ -90,9 +90,9 @@ namespace zentatro.DataProviders
 
 			try
 			{
-				// Reads the alias set by InitializeAlias; CAL_ID_MODELO is converted to long, so a
-				// missing model becomes 0 rather than empty.
-				Result = ServerValidation.CheckNotEmpty(AliasVariables["CAL_ID_MODELOField"]);
+				// Reads the raw item value, because the alias converts a missing CAL_ID_MODELO to 0
+				// rather than empty.
+				Result = ServerValidation.CheckNotEmpty(ProviderItem["CAL_ID_MODELO"].GetValue());
 			}
 			catch (Exception)
 			{
