@@ -220,12 +220,13 @@ namespace zentatro.DataProviders
         /// <returns>Linha no DataSet</returns>
         public DataRow Grid1_GridColumn3_ComboBox_GetComboItem(string Value)
         {
+            DataAccessObject _Dao = null;
             try
             {
-                DataAccessObject _Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                _Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 // The display text has the form " matricula/guerra/nome". Rows[0] throws when
                 // nothing matches, and the catch turns that into a null return. In that case the
-                // connection is not closed here.
+                // catch closes the connection.
                 DataRow Row = _Dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + _Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + _Dao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + _Dao.PoeColAspas("TORRIDOR_NOME") + ") as DISPLAY_FIELD, " + _Dao.PoeColAspas("TORRIDOR_ID") + " FROM " + _Dao.PoeColAspas("tb_torridor") + " WHERE " + _Dao.PoeColAspas("TORRIDOR_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 
                 _Dao.CloseConnection();
@@ -235,6 +236,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (_Dao != null)
+                {
+                    _Dao.CloseConnection();
+                    _Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -265,9 +271,17 @@ namespace zentatro.DataProviders
                     DataAccessObject _Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                     // The same display expression as the combo, so the grid cell and the combo
                     // show identical text. An unknown id returns "".
-                    DataTable DataTable = _Dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + _Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + _Dao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + _Dao.PoeColAspas("TORRIDOR_NOME") + ") FROM " + _Dao.PoeColAspas("tb_torridor") + " WHERE " + _Dao.PoeColAspas("TORRIDOR_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
-                    if (DataTable.Rows.Count > 0)
-                        return DataTable.Rows[0][0].ToString();
+                    try
+                    {
+                        DataTable DataTable = _Dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + _Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + _Dao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + _Dao.PoeColAspas("TORRIDOR_NOME") + ") FROM " + _Dao.PoeColAspas("tb_torridor") + " WHERE " + _Dao.PoeColAspas("TORRIDOR_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+                        if (DataTable.Rows.Count > 0)
+                            return DataTable.Rows[0][0].ToString();
+                    }
+                    finally
+                    {
+                        _Dao.CloseConnection();
+                        _Dao.Dispose();
+                    }
                     break;
             }
 
