@@ -321,15 +321,16 @@ namespace zentatro.DataProviders
         /// </returns>
         public DataRow ComboBox5_GetComboItem(String Value)
         {
+            DataAccessObject vgDAO = null;
             try
             {
-                DataAccessObject vgDAO = Settings.GetDataAccessObject(((Databases) HttpContext.Current.Application["Databases"])["torridor"]);
+                vgDAO = Settings.GetDataAccessObject(((Databases) HttpContext.Current.Application["Databases"])["torridor"]);
                 // A null Value stays null, and String.Format then fills the placeholder with an
                 // empty string, so the query looks for an id equal to ''.
                 string SafeValue = Value == null ? null : MySqlHelper.EscapeString(Value);
                 // The value is escaped and then placed inside quotes in the WHERE clause, so a
                 // numeric id is compared as text. When no row matches, Rows[0] throws and the
-                // catch returns null; the connection is closed only on the success path.
+                // catch closes the connection and returns null.
                 DataRow ComboItem = vgDAO.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + vgDAO.PoeColAspas("DEP_ID") + " as char)  , '/' , " + vgDAO.PoeColAspas("DEP_DESCRICAO") + ") as DISPLAY_FIELD, " + vgDAO.PoeColAspas("DEP_ID") + " FROM " + vgDAO.PoeColAspas("tb_departamento") + " WHERE " + vgDAO.PoeColAspas("DEP_ID") + " = '{0}' LIMIT 1", SafeValue)).Tables[0].Rows[0];
                 vgDAO.CloseConnection();
                 vgDAO.Dispose();
@@ -337,6 +338,8 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (vgDAO != null) vgDAO.CloseConnection();
+                if (vgDAO != null) vgDAO.Dispose();
                 return null;
             }
         }
@@ -381,9 +384,10 @@ namespace zentatro.DataProviders
         /// </returns>
         public DataRow ComboBox6_GetComboItem(String Value)
         {
+            DataAccessObject vgDAO = null;
             try
             {
-                DataAccessObject vgDAO = Settings.GetDataAccessObject(((Databases) HttpContext.Current.Application["Databases"])["torridor"]);
+                vgDAO = Settings.GetDataAccessObject(((Databases) HttpContext.Current.Application["Databases"])["torridor"]);
                 string SafeValue = Value == null ? null : MySqlHelper.EscapeString(Value);
                 // Same pattern as the department lookup: escaped, quoted id, LIMIT 1, and null
                 // when the group id does not exist.
@@ -394,6 +398,8 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (vgDAO != null) vgDAO.CloseConnection();
+                if (vgDAO != null) vgDAO.Dispose();
                 return null;
             }
         }
@@ -436,9 +442,10 @@ namespace zentatro.DataProviders
         /// </returns>
         public DataRow ComboBox7_GetComboItem(String Value)
         {
+            DataAccessObject vgDAO = null;
             try
             {
-                DataAccessObject vgDAO = Settings.GetDataAccessObject(((Databases) HttpContext.Current.Application["Databases"])["torridor"]);
+                vgDAO = Settings.GetDataAccessObject(((Databases) HttpContext.Current.Application["Databases"])["torridor"]);
                 string SafeValue = Value == null ? null : MySqlHelper.EscapeString(Value);
                 // The display text joins three parts, id / SUB_GRUPO / description, so a subgroup
                 // shows as "3/1/Name" where the other combos show two parts.
@@ -449,6 +456,8 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (vgDAO != null) vgDAO.CloseConnection();
+                if (vgDAO != null) vgDAO.Dispose();
                 return null;
             }
         }
@@ -491,9 +500,10 @@ namespace zentatro.DataProviders
         /// </returns>
         public DataRow ComboBox8_GetComboItem(String Value)
         {
+            DataAccessObject vgDAO = null;
             try
             {
-                DataAccessObject vgDAO = Settings.GetDataAccessObject(((Databases) HttpContext.Current.Application["Databases"])["torridor"]);
+                vgDAO = Settings.GetDataAccessObject(((Databases) HttpContext.Current.Application["Databases"])["torridor"]);
                 string SafeValue = Value == null ? null : MySqlHelper.EscapeString(Value);
                 // Suppliers are shown by FOR_FANTASIA rather than by a description column; a
                 // missing id makes Rows[0] throw and the method returns null.
@@ -504,6 +514,8 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (vgDAO != null) vgDAO.CloseConnection();
+                if (vgDAO != null) vgDAO.Dispose();
                 return null;
             }
         }
