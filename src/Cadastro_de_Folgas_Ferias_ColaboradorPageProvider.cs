@@ -112,8 +112,9 @@ namespace zentatro.DataProviders {
         /// fails.
         /// </summary>
         public System.Data.DataRow ComboBox1_GetComboItem(string Value) {
+            COMPONENTS.Data.DataAccessObject Dao = null;
             try {
-                COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)(System.Web.HttpContext.Current.Application["Databases"]))["torridor"]);
+                Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)(System.Web.HttpContext.Current.Application["Databases"]))["torridor"]);
                 // DISPLAY_FIELD is a space, then RG_FUNCIONAL_TELRALIA, a slash and NOME, for
                 // example " 123/ANA". Rows[0] throws when nothing matches, and the catch turns
                 // that into null.
@@ -126,14 +127,17 @@ namespace zentatro.DataProviders {
                         + Dao.PoeColAspas("tb_colaborador") 
                         + " WHERE " 
                         + Dao.PoeColAspas("ID") + " = \'{0}\' LIMIT 1"), EscapeSqlValue(Value))).Tables[0].Rows[0];
-                // These lines are skipped when the query throws, so on the null path the
-                // connection is not explicitly closed here.
-                Dao.CloseConnection();
-                Dao.Dispose();
                 return Row;
             }
             catch  {
                 return null;
+            }
+            finally {
+                // The connection is closed and released whether or not the query succeeds.
+                if ((Dao != null)) {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
             }
         }
         
@@ -157,8 +161,9 @@ namespace zentatro.DataProviders {
         /// when there is no match or the query fails.
         /// </summary>
         public System.Data.DataRow ComboBox2_GetComboItem(string Value) {
+            COMPONENTS.Data.DataAccessObject Dao = null;
             try {
-                COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)(System.Web.HttpContext.Current.Application["Databases"]))["torridor"]);
+                Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)(System.Web.HttpContext.Current.Application["Databases"]))["torridor"]);
                 System.Data.DataRow Row = Dao.RunSql(string.Format(((("SELECT Concat( ' ' , " + 
                         Dao.PoeColAspas("TIPFOL_DESCRICAO")) 
                         + (") as DISPLAY_FIELD, " 
@@ -167,12 +172,16 @@ namespace zentatro.DataProviders {
                         + (Dao.PoeColAspas("tb_tipo_folga") 
                         + (" WHERE " 
                         + (Dao.PoeColAspas("TIPFOL_ID") + " = \'{0}\' LIMIT 1")))))))), EscapeSqlValue(Value))).Tables[0].Rows[0];
-                Dao.CloseConnection();
-                Dao.Dispose();
                 return Row;
             }
             catch  {
                 return null;
+            }
+            finally {
+                if ((Dao != null)) {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
             }
         }
         
