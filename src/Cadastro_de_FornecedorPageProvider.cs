@@ -124,11 +124,12 @@ namespace zentatro.DataProviders
 
         public DataRow TxtUF_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
                 // Looks up one state in the postal-code database. Any failure returns null,
                 // including a value with no match, because Rows[0] throws on an empty result.
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 DataRow dr = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("ufe_sg") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("ufe_sg") + " FROM " + Dao.PoeColAspas("log_faixa_uf") + " WHERE " + Dao.PoeColAspas("ufe_sg") + " = {0} LIMIT 1", Dao.ToSql(Value, FieldType.Text))).Tables[0].Rows[0];
                 Dao.CloseConnection();
                 Dao.Dispose();
@@ -136,6 +137,7 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null) { try { Dao.CloseConnection(); Dao.Dispose(); } catch { } }
                 return null;
             }
         }
@@ -155,9 +157,10 @@ namespace zentatro.DataProviders
         }
         public DataRow TxtBairro_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 string CheckConditions = "";
             try {CheckConditions = " AND " + Dao.PoeColAspas("loc_nu_sequencial") + " = " + Dao.ToSql(AliasVariables["FOR_CIDADEField"].ToString(), FieldType.Integer);} catch {}
                 // The lookup is by the district's own sequence number alone, so an existing
@@ -169,6 +172,7 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null) { try { Dao.CloseConnection(); Dao.Dispose(); } catch { } }
                 return null;
             }
         }
@@ -189,9 +193,10 @@ namespace zentatro.DataProviders
         }
         public DataRow TxtCidade_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 string CheckConditions = "";
             try {CheckConditions = " AND " + Dao.PoeColAspas("ufe_sg") + " = " + Dao.ToSql(AliasVariables["FOR_UFField"].ToString(), FieldType.Text);} catch {}
                 DataRow dr = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("loc_no") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("loc_nu_sequencial") + " FROM " + Dao.PoeColAspas("log_localidade") + " WHERE " + Dao.PoeColAspas("loc_nu_sequencial") + " = {0} LIMIT 1", Dao.ToSql(Value, FieldType.Text))).Tables[0].Rows[0];
@@ -201,6 +206,7 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null) { try { Dao.CloseConnection(); Dao.Dispose(); } catch { } }
                 return null;
             }
         }
@@ -220,9 +226,10 @@ namespace zentatro.DataProviders
         }
         public DataRow TxtLogradouro_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 string CheckConditions = "";
             try {CheckConditions = " AND " + Dao.PoeColAspas("bai_nu_sequencial_ini") + " = " + Dao.ToSql(AliasVariables["FOR_BAIRROField"].ToString(), FieldType.Integer);} catch {}
                 // The street name is both the display text and the stored value, so a lookup
@@ -234,6 +241,7 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null) { try { Dao.CloseConnection(); Dao.Dispose(); } catch { } }
                 return null;
             }
         }
@@ -253,9 +261,10 @@ namespace zentatro.DataProviders
         }
         public DataRow TxtTipoLogradouro_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 // Street-type lookup takes the stored text as both key and display value.
                 DataRow dr = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("tipologradouro") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("tipologradouro") + " FROM " + Dao.PoeColAspas("log_tipo_logr") + " WHERE " + Dao.PoeColAspas("tipologradouro") + " = {0} LIMIT 1", Dao.ToSql(Value, FieldType.Text))).Tables[0].Rows[0];
                 Dao.CloseConnection();
@@ -264,6 +273,7 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null) { try { Dao.CloseConnection(); Dao.Dispose(); } catch { } }
                 return null;
             }
         }
