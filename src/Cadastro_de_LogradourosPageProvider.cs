@@ -142,15 +142,20 @@ namespace zentatro.DataProviders
 			DataRow Row = null;
 			try
 			{
-				// Each call opens its own data access object and closes it only on success; an
-				// exception skips the close.
+				// Each call opens its own data access object and closes it when the lookup ends,
+				// whether or not it succeeds.
 				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases) HttpContext.Current.Application["Databases"])["banco_cep"]);
 				
-				DataSet Ds = Dao.RunSql(String.Format( "SELECT " +"Concat( ' ' , " + Dao.PoeColAspas("ufe_no") + ") as DISPLAY_FIELD" + ", "+ Dao.PoeColAspas("ufe_sg") + " FROM " + Dao.PoeColAspas("log_faixa_uf") + " WHERE " + Dao.PoeColAspas("ufe_sg") + " = '{0}' LIMIT 1" , EscapeSqlValue(Value)));
-				Row = Ds.Tables[0].Rows[0];
-
-				Dao.CloseConnection();
-				Dao.Dispose();
+				try
+				{
+					DataSet Ds = Dao.RunSql(String.Format( "SELECT " +"Concat( ' ' , " + Dao.PoeColAspas("ufe_no") + ") as DISPLAY_FIELD" + ", "+ Dao.PoeColAspas("ufe_sg") + " FROM " + Dao.PoeColAspas("log_faixa_uf") + " WHERE " + Dao.PoeColAspas("ufe_sg") + " = '{0}' LIMIT 1" , EscapeSqlValue(Value)));
+					Row = Ds.Tables[0].Rows[0];
+				}
+				finally
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 			}
 			catch { }
 			return Row;
@@ -181,11 +186,16 @@ namespace zentatro.DataProviders
 					Join = " AND " + Dao.PoeColAspas("ufe_sg") + " = " + Dao.ToSql(AliasVariables["ufe_sgField"].ToString(), FieldType.Text);}
 				catch { }
 
-				DataSet Ds = Dao.RunSql(String.Format( "SELECT " +"Concat( ' ' , " + Dao.PoeColAspas("loc_no") + ") as DISPLAY_FIELD" + ", "+ Dao.PoeColAspas("loc_nu_sequencial") + " FROM " + Dao.PoeColAspas("log_localidade") + " WHERE " + Dao.PoeColAspas("loc_nu_sequencial") + " = '{0}' LIMIT 1" , EscapeSqlValue(Value)));
-				Row = Ds.Tables[0].Rows[0];
-
-				Dao.CloseConnection();
-				Dao.Dispose();
+				try
+				{
+					DataSet Ds = Dao.RunSql(String.Format( "SELECT " +"Concat( ' ' , " + Dao.PoeColAspas("loc_no") + ") as DISPLAY_FIELD" + ", "+ Dao.PoeColAspas("loc_nu_sequencial") + " FROM " + Dao.PoeColAspas("log_localidade") + " WHERE " + Dao.PoeColAspas("loc_nu_sequencial") + " = '{0}' LIMIT 1" , EscapeSqlValue(Value)));
+					Row = Ds.Tables[0].Rows[0];
+				}
+				finally
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 			}
 			catch { }
 			return Row;
@@ -223,11 +233,16 @@ namespace zentatro.DataProviders
 					Join = " AND " + Dao.PoeColAspas("loc_nu_sequencial") + " = " + Dao.ToSql(AliasVariables["loc_nu_sequencialField"].ToString(), FieldType.Integer);}
 				catch { }
 
-				DataSet Ds = Dao.RunSql(String.Format( "SELECT " +"Concat( ' ' , " + Dao.PoeColAspas("bai_no") + ") as DISPLAY_FIELD" + ", "+ Dao.PoeColAspas("bai_nu_sequencial") + " FROM " + Dao.PoeColAspas("log_bairro") + " WHERE " + Dao.PoeColAspas("bai_nu_sequencial") + " = '{0}' LIMIT 1" , EscapeSqlValue(Value)));
-				Row = Ds.Tables[0].Rows[0];
-
-				Dao.CloseConnection();
-				Dao.Dispose();
+				try
+				{
+					DataSet Ds = Dao.RunSql(String.Format( "SELECT " +"Concat( ' ' , " + Dao.PoeColAspas("bai_no") + ") as DISPLAY_FIELD" + ", "+ Dao.PoeColAspas("bai_nu_sequencial") + " FROM " + Dao.PoeColAspas("log_bairro") + " WHERE " + Dao.PoeColAspas("bai_nu_sequencial") + " = '{0}' LIMIT 1" , EscapeSqlValue(Value)));
+					Row = Ds.Tables[0].Rows[0];
+				}
+				finally
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 			}
 			catch { }
 			return Row;
@@ -260,11 +275,16 @@ namespace zentatro.DataProviders
 				
 				// The street type is both the key and the text shown, so the stored value is the
 				// type name itself.
-				DataSet Ds = Dao.RunSql(String.Format( "SELECT " +"Concat( ' ' , " + Dao.PoeColAspas("tipologradouro") + ") as DISPLAY_FIELD" + ", "+ Dao.PoeColAspas("tipologradouro") + " FROM " + Dao.PoeColAspas("log_tipo_logr") + " WHERE " + Dao.PoeColAspas("tipologradouro") + " = '{0}' LIMIT 1" , EscapeSqlValue(Value)));
-				Row = Ds.Tables[0].Rows[0];
-
-				Dao.CloseConnection();
-				Dao.Dispose();
+				try
+				{
+					DataSet Ds = Dao.RunSql(String.Format( "SELECT " +"Concat( ' ' , " + Dao.PoeColAspas("tipologradouro") + ") as DISPLAY_FIELD" + ", "+ Dao.PoeColAspas("tipologradouro") + " FROM " + Dao.PoeColAspas("log_tipo_logr") + " WHERE " + Dao.PoeColAspas("tipologradouro") + " = '{0}' LIMIT 1" , EscapeSqlValue(Value)));
+					Row = Ds.Tables[0].Rows[0];
+				}
+				finally
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 			}
 			catch { }
 			return Row;
