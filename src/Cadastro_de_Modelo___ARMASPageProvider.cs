@@ -213,9 +213,10 @@ namespace zentatro.DataProviders
     #region Combo Box Methods (ComboBox)
     public DataRow ComboBox1_GetComboItem(string Value)
     {
+      DataAccessObject Dbgcm = null;
       try
       {
-        DataAccessObject Dbgcm = Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+        Dbgcm = Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
         // The display text is the id and the description joined by a space. If no row matches,
         // Rows[0] throws, and the catch returns null.
         DataRow ItemRow = Dbgcm.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dbgcm.PoeColAspas("ESP_ID") + " as char)  , ' ' , " + Dbgcm.PoeColAspas("ESP_DESCRICAO") + ") as DISPLAY_FIELD, " + Dbgcm.PoeColAspas("ESP_ID") + " FROM " + Dbgcm.PoeColAspas("tb_armas_especie") + " WHERE " + Dbgcm.PoeColAspas("ESP_ID") + " = '{0}' LIMIT 1", SqlValue(Value))).Tables[0].Rows[0];
@@ -225,6 +226,11 @@ namespace zentatro.DataProviders
       }
       catch (Exception ex)
       {
+        if (Dbgcm != null)
+        {
+          Dbgcm.CloseConnection();
+          Dbgcm.Dispose();
+        }
         return null;
       }
     }
@@ -248,9 +254,10 @@ namespace zentatro.DataProviders
     #region GridComboBoxes Methods
     public DataRow Grid1_GridColumn3_ComboBox_GetComboItem(string Value)
     {
+      DataAccessObject Dbgcm = null;
       try
       {
-        DataAccessObject Dbgcm = Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+        Dbgcm = Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
         // The grid column joins the id and description with '/', not a space as in ComboBox1.
         DataRow ItemRow = Dbgcm.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dbgcm.PoeColAspas("ESP_ID") + " as char)  , '/' , " + Dbgcm.PoeColAspas("ESP_DESCRICAO") + ") as DISPLAY_FIELD, " + Dbgcm.PoeColAspas("ESP_ID") + " FROM " + Dbgcm.PoeColAspas("tb_armas_especie") + " WHERE " + Dbgcm.PoeColAspas("ESP_ID") + " = '{0}' LIMIT 1", SqlValue(Value))).Tables[0].Rows[0];
         Dbgcm.CloseConnection();
@@ -259,6 +266,11 @@ namespace zentatro.DataProviders
       }
       catch (Exception ex)
       {
+        if (Dbgcm != null)
+        {
+          Dbgcm.CloseConnection();
+          Dbgcm.Dispose();
+        }
         return null;
       }
     }
@@ -296,6 +308,8 @@ namespace zentatro.DataProviders
         case ("Grid1_GridColumn3"):
           Dbgcm = Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
           Dt = Dbgcm.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dbgcm.PoeColAspas("ESP_ID") + " as char)  , '/' , " + Dbgcm.PoeColAspas("ESP_DESCRICAO") + ") FROM " + Dbgcm.PoeColAspas("tb_armas_especie") + " WHERE " + Dbgcm.PoeColAspas("ESP_ID") + " = '{0}'", SqlValue(FieldId))).Tables[0];
+          Dbgcm.CloseConnection();
+          Dbgcm.Dispose();
           if (Dt.Rows.Count > 0) return Dt.Rows[0][0].ToString();
           break;
       }
