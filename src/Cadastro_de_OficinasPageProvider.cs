@@ -118,12 +118,13 @@ namespace zentatro.DataProviders
 		/// </summary>
 		public System.Data.DataRow TxtUF_GetComboItem(string Value)
 		{
+			COMPONENTS.Data.DataAccessObject Dao = null;
 			try
 			{
 				// Each lookup opens its own Dao on the "banco_cep" database taken from the
 				// application-wide Databases collection, and closes and disposes it before
 				// returning.
-				COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["banco_cep"]);
+				Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["banco_cep"]);
 				// The leading space added by Concat must stay the same as in FillTxtUF, so that a
 				// stored value shows the same text as the item picked from the list.
 				System.Data.DataRow Row = Dao.RunSql(string.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("ufe_sg") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("ufe_sg") + " FROM " + Dao.PoeColAspas("log_faixa_uf") + " WHERE " + Dao.PoeColAspas("ufe_sg") + " = {0} LIMIT 1", Dao.ToSql(Value, COMPONENTS.Data.FieldType.Char))).Tables[0].Rows[0];
@@ -131,7 +132,7 @@ namespace zentatro.DataProviders
 				Dao.Dispose();
 				return Row;
 			}
-			catch { return null; }
+			catch { try { if (Dao != null) { Dao.CloseConnection(); Dao.Dispose(); } } catch { } return null; }
 		}
 		/// <summary>
 		/// Loads up to NumberOfItems state codes whose display text contains TextFilter; the 15
@@ -149,9 +150,10 @@ namespace zentatro.DataProviders
 		/// </summary>
 		public System.Data.DataRow TxtLogradouro_GetComboItem(string Value)
 		{
+			COMPONENTS.Data.DataAccessObject Dao = null;
 			try
 			{
-				COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["banco_cep"]);
+				Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["banco_cep"]);
 				string SearchFilter = "";
 				// If the alias is missing or not a valid integer, the exception is swallowed and
 				// the filter stays empty.
@@ -162,7 +164,7 @@ namespace zentatro.DataProviders
 				Dao.Dispose();
 				return Row;
 			}
-			catch { return null; }
+			catch { try { if (Dao != null) { Dao.CloseConnection(); Dao.Dispose(); } } catch { } return null; }
 		}
 		/// <summary>
 		/// Streets are limited to the neighbourhood chosen in TxtBairro; if that field is missing
@@ -183,9 +185,10 @@ namespace zentatro.DataProviders
 		/// </summary>
 		public System.Data.DataRow TxtBairro_GetComboItem(string Value)
 		{
+			COMPONENTS.Data.DataAccessObject Dao = null;
 			try
 			{
-				COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["banco_cep"]);
+				Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["banco_cep"]);
 				string SearchFilter = "";
 				try { SearchFilter = " AND " + Dao.PoeColAspas("loc_nu_sequencial") + " = " + Dao.ToSql(AliasVariables["OFIC_CIDADEField"].ToString(), COMPONENTS.Data.FieldType.Integer); }
 				catch { }
@@ -194,7 +197,7 @@ namespace zentatro.DataProviders
 				Dao.Dispose();
 				return Row;
 			}
-			catch { return null; }
+			catch { try { if (Dao != null) { Dao.CloseConnection(); Dao.Dispose(); } } catch { } return null; }
 		}
 		/// <summary>
 		/// Neighbourhoods are limited to the city chosen in TxtCidade. This chain (UF to city to
@@ -212,9 +215,10 @@ namespace zentatro.DataProviders
 		}
 		public System.Data.DataRow TxtCidade_GetComboItem(string Value)
 		{
+			COMPONENTS.Data.DataAccessObject Dao = null;
 			try
 			{
-				COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["banco_cep"]);
+				Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["banco_cep"]);
 				string SearchFilter = "";
 				try { SearchFilter = " AND " + Dao.PoeColAspas("ufe_sg") + " = " + Dao.ToSql(AliasVariables["OFIC_UFField"].ToString(), COMPONENTS.Data.FieldType.Char); }
 				catch { }
@@ -223,7 +227,7 @@ namespace zentatro.DataProviders
 				Dao.Dispose();
 				return Row;
 			}
-			catch { return null; }
+			catch { try { if (Dao != null) { Dao.CloseConnection(); Dao.Dispose(); } } catch { } return null; }
 		}
 		/// <summary>
 		/// Cities are limited to the state code in TxtUF, compared as Char because state codes are
@@ -240,15 +244,16 @@ namespace zentatro.DataProviders
 		}
 		public System.Data.DataRow TxtTipoLogradouro_GetComboItem(string Value)
 		{
+			COMPONENTS.Data.DataAccessObject Dao = null;
 			try
 			{
-				COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["banco_cep"]);
+				Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["banco_cep"]);
 				System.Data.DataRow Row = Dao.RunSql(string.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("tipologradouro") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("tipologradouro") + " FROM " + Dao.PoeColAspas("log_tipo_logr") + " WHERE " + Dao.PoeColAspas("tipologradouro") + " = {0} LIMIT 1", Dao.ToSql(Value, COMPONENTS.Data.FieldType.Char))).Tables[0].Rows[0];
 				Dao.CloseConnection();
 				Dao.Dispose();
 				return Row;
 			}
-			catch { return null; }
+			catch { try { if (Dao != null) { Dao.CloseConnection(); Dao.Dispose(); } } catch { } return null; }
 		}
 		public bool FillTxtTipoLogradouro(Telerik.Web.UI.RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
 		{
