@@ -127,8 +127,9 @@ Process.Clear();
 
 ///** Combo events **/
 public DataRow ComboBox1_GetComboItem(string Value) {
+			DataAccessObject pDao = null;
 			try {
-				DataAccessObject pDao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				pDao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				// Backslashes are doubled before quotes are doubled, since MySQL treats a
 				// backslash as an escape inside quoted text. A null value becomes an empty string.
 				string SafeValue = (Value ?? "").Replace("\\", "\\\\").Replace("'", "''");
@@ -136,14 +137,18 @@ public DataRow ComboBox1_GetComboItem(string Value) {
 				// Rows[0] throws and the catch returns null.
 				DataRow ComboItem = pDao.RunSql(string.Format("SELECT Concat( ' ' , " + pDao.PoeColAspas("GRU_DESCRICAO") + ") as DISPLAY_FIELD, " + pDao.PoeColAspas("GRU_ID") + " FROM " + pDao.PoeColAspas("tb_grupo") + " WHERE " + pDao.PoeColAspas("GRU_ID") + " = \'{0}\' LIMIT 1", SafeValue)).Tables[0].Rows[0];
 
-				// The connection is closed only on success. On failure the DAO is left for
-				// collection.
+				// The connection is closed on success here. On failure the catch closes and
+				// disposes the DAO.
 				pDao.CloseConnection();
 				pDao.Dispose();
 				return ComboItem;
 			}
 			catch
 			{
+				if (pDao != null) {
+					pDao.CloseConnection();
+					pDao.Dispose();
+				}
 				return null;
 			}
 		}
