@@ -317,13 +317,14 @@ namespace zentatro.DataProviders
 
             try
             {
-                // Every dot is turned into a comma before parsing with the current culture. For
-                // example "1500.50" becomes "1500,50", which is 1500.5 in a culture whose decimal
-                // separator is a comma.
-                VIA_VALORField = Convert.ToDouble(Item["VIA_VALOR"].GetValue().ToString().Replace(".", ","), CultureInfo.CurrentCulture);
+                // Every comma is turned into a dot before parsing with the invariant culture. For
+                // example "1500,50" becomes "1500.50", which is 1500.5 whatever the current
+                // culture.
+                VIA_VALORField = Convert.ToDouble(Item["VIA_VALOR"].GetValue().ToString().Replace(",", "."), CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
+                VIA_VALORField = 0;
             }
             
             if(AliasVariables.ContainsKey("VIA_VALORField"))
