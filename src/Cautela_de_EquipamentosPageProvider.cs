@@ -384,20 +384,27 @@ namespace zentatro.DataProviders
 		#region ComboBox2 - RE do Policial
 		public System.Data.DataRow ComboBox2_GetComboItem(string Value)
 		{
+			COMPONENTS.Data.DataAccessObject Dao = null;
 			try
 			{
-				COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 				// Returns the display row for one TORRIDOR_ID from torridor_disponivel. When there is no
 				// row, Rows[0] throws, and the catch turns that into null, the same as any
 				// database failure.
 				System.Data.DataRow result = Dao.RunSql(string.Format(@"SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + @" as char)  , '/' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + @" , '/' , " + Dao.PoeColAspas("TORRIDOR_NOME") + @") as DISPLAY_FIELD, " + Dao.PoeColAspas("TORRIDOR_ID") + @" FROM " + Dao.PoeColAspas("torridor_disponivel") + @" WHERE " + Dao.PoeColAspas("TORRIDOR_ID") + @" = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
-				Dao.CloseConnection();
-				Dao.Dispose();
 				return result;
 			}
 			catch
 			{
                 return null;
+			}
+			finally
+			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 			}
 		}
 		/// <summary>
@@ -434,17 +441,24 @@ namespace zentatro.DataProviders
 		#region ComboBox5 - TIPO MATERIAL BÉLICO
 		public System.Data.DataRow ComboBox5_GetComboItem(string Value)
 		{
+			COMPONENTS.Data.DataAccessObject Dao = null;
 			try
 			{
-				COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 				System.Data.DataRow result = Dao.RunSql(string.Format(@"SELECT Concat( ' ' , " + Dao.PoeColAspas("MATBEL_DESCRICAO") + @" , '/' , " + Dao.PoeColAspas("MATBEL_MODELO") + @") as DISPLAY_FIELD, " + Dao.PoeColAspas("MATBEL_ID") + @" FROM " + Dao.PoeColAspas("radio_comunicador") + @" WHERE " + Dao.PoeColAspas("MATBEL_ID") + @" = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
-				Dao.CloseConnection();
-				Dao.Dispose();
 				return result;
 			}
 			catch
 			{
                 return null;
+			}
+			finally
+			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 			}
 		}
 		public bool FillComboBox5(Telerik.Web.UI.RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
@@ -517,17 +531,24 @@ namespace zentatro.DataProviders
 		#region ComboBox12 - ARMA
 		public System.Data.DataRow ComboBox12_GetComboItem(string Value)
 		{
+			COMPONENTS.Data.DataAccessObject Dao = null;
 			try
 			{
-				COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 				System.Data.DataRow result = Dao.RunSql(string.Format(@"SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("ARM_NUM_DO_REGISTRO") + @" as char)  , ' ' , " + Dao.PoeColAspas("DESCRICAO") + @") as DISPLAY_FIELD, " + Dao.PoeColAspas("ARM_ID") + @" FROM " + Dao.PoeColAspas("arma_espingarda") + @" WHERE " + Dao.PoeColAspas("ARM_ID") + @" = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
-				Dao.CloseConnection();
-				Dao.Dispose();
 				return result;
 			}
 			catch
 			{
                 return null;
+			}
+			finally
+			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 			}
 		}
 		public bool FillComboBox12(Telerik.Web.UI.RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
@@ -540,17 +561,24 @@ namespace zentatro.DataProviders
 		#region ComboBox13 - ARMA NUMERO DE SERIE
 		public System.Data.DataRow ComboBox13_GetComboItem(string Value)
 		{
+			COMPONENTS.Data.DataAccessObject Dao = null;
 			try
 			{
-				COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 				System.Data.DataRow result = Dao.RunSql(string.Format(@"SELECT Concat( ' ' , " + Dao.PoeColAspas("ARM_NUM_DA_ARMA") + @" , '/' , " + Dao.PoeColAspas("ARM_NUM_DO_REGISTRO") + @" , '/' , " + Dao.PoeColAspas("ARM_ESPECIE") + @") as DISPLAY_FIELD, " + Dao.PoeColAspas("ARM_ID") + @" FROM " + Dao.PoeColAspas("armas_disponivel") + @" WHERE " + Dao.PoeColAspas("ARM_ID") + @" = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
-				Dao.CloseConnection();
-				Dao.Dispose();
 				return result;
 			}
 			catch
 			{
                 return null;
+			}
+			finally
+			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 			}
 		}
 		public bool FillComboBox13(Telerik.Web.UI.RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
