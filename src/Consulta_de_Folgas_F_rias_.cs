@@ -170,9 +170,10 @@ namespace zentatro.DataProviders
 		{
 			// Looks up one staff member by ID for the combo. With no matching row, Rows[0] throws
 			// and the caller gets null. Any other failure also returns null.
+			Components.Data.DataAccessObject Dao = null;
 			try
 			{
-				Components.Data.DataAccessObject Dao = Components.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Components.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				// DISPLAY_FIELD starts with a space and joins the two columns with a slash.
 				// Example: RG_FUNCIONAL_TELRALIA 4521 and NOME X give " 4521/X".
 				DataRow ComboItem = Dao.RunSql(
@@ -188,6 +189,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -208,9 +214,10 @@ return	Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15
 		/// </summary>
 		public DataRow Grid1_GridColumn4_ComboBox_GetComboItem(string Value)
 		{
+			Components.Data.DataAccessObject Dao = null;
 			try
 			{
-				Components.Data.DataAccessObject Dao = Components.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Components.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow ComboItem = Dao.RunSql(
 					string.Format(
 						"SELECT Concat( ' ' , " + Dao.PoeColAspas("TIPFOL_DESCRICAO") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TIPFOL_ID") + 
@@ -224,6 +231,11 @@ return	Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -253,6 +265,8 @@ switch(GridColumnId)
                         string.Format(
 							"SELECT Concat( ' ' , " + Dao.PoeColAspas("RG_FUNCIONAL_TELRALIA") + " , '/' , " + Dao.PoeColAspas("NOME") + ") FROM " + 
 							Dao.PoeColAspas("tb_colaborador") + " WHERE " + Dao.PoeColAspas("ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+                    Dao.CloseConnection();
+                    Dao.Dispose();
                     // Without LIMIT this query may return several rows. Only the first is used.
                     if (Data.Rows.Count > 0)
                     {
@@ -265,6 +279,8 @@ switch(GridColumnId)
                         string.Format(
 							"SELECT Concat( ' ' , " + Dao.PoeColAspas("TIPFOL_DESCRICAO") + ") FROM " + 
 							Dao.PoeColAspas("tb_tipo_folga") + " WHERE " + Dao.PoeColAspas("TIPFOL_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+                    Dao.CloseConnection();
+                    Dao.Dispose();
                     if (Data.Rows.Count > 0)
                     {
                         return Data.Rows[0][0].ToString();
