@@ -26,8 +26,8 @@ namespace zentatro.DataProviders
 		public Consulta_de_Solicita__o_de_F_rias_Folgas_Grid1GridDataProvider Consulta_de_Solicita__o_de_F_rias_Folgas_Grid1Provider;
 
 		/// <summary>
-		/// Builds a fresh list on every read, so callers never share or mutate one instance. All
-		/// three entries read the same resource key and differ only by value "1", "2" and "3".
+		/// Builds a fresh list on every read, so callers never share or mutate one instance. Each
+		/// of the values "1", "2" and "3" reads its own resource key.
 		/// </summary>
 		public List<RadComboBoxDataItem> Grid1_GridColumn7Items
 		{
@@ -35,8 +35,8 @@ namespace zentatro.DataProviders
 			{
 				return new List<RadComboBoxDataItem> {
 					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)this.MainProvider).AppRelativeVirtualPath,"GComboBoxItem1").ToString(),"1"), 
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)this.MainProvider).AppRelativeVirtualPath,"GComboBoxItem1").ToString(),"2"), 
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)this.MainProvider).AppRelativeVirtualPath,"GComboBoxItem1").ToString(),"3")
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)this.MainProvider).AppRelativeVirtualPath,"GComboBoxItem2").ToString(),"2"), 
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)this.MainProvider).AppRelativeVirtualPath,"GComboBoxItem3").ToString(),"3")
 				};
 			}
 		}
@@ -192,14 +192,14 @@ namespace zentatro.DataProviders
 		/// <summary>
 		/// Looks up the display row for one guard member id, shown as a leading space, the
 		/// registration number as text, then the nickname and the name, separated by '/'. Returns
-		/// null when no row matches, because Rows[0] throws and the catch returns null. In that
-		/// case the connection is not closed.
+		/// null when no row matches, because Rows[0] throws and the catch returns null.
 		/// </summary>
 		public DataRow Grid1_GridColumn2_ComboBox_GetComboItem(string Value)
 		{
+			DataAccessObject dao = null;
 			try
 			{
-				DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow dr = dao.RunSql(String.Format(@"SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + @" as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + @" , '/' , " + dao.PoeColAspas("TORRIDOR_NOME") + @") as DISPLAY_FIELD, " + dao.PoeColAspas("TORRIDOR_ID") + @" FROM " + dao.PoeColAspas("tb_torridor") + @" WHERE " + dao.PoeColAspas("TORRIDOR_ID") + @" = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 				dao.CloseConnection();
 				dao.Dispose();
@@ -208,6 +208,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{	
+				if (dao != null)
+				{
+					dao.CloseConnection();
+					dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -230,9 +235,10 @@ namespace zentatro.DataProviders
 		/// </summary>
 		public DataRow Grid1_GridColumn4_ComboBox_GetComboItem(string Value)
 		{
+			DataAccessObject dao = null;
 			try
 			{
-				DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow dr = dao.RunSql(String.Format(@"SELECT Concat( ' ' , " + dao.PoeColAspas("TIPFOL_DESCRICAO") + @") as DISPLAY_FIELD, " + dao.PoeColAspas("TIPFOL_ID") + @" FROM " + dao.PoeColAspas("tb_tipo_folga") + @" WHERE " + dao.PoeColAspas("TIPFOL_ID") + @" = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 				dao.CloseConnection();
 				dao.Dispose();
@@ -241,6 +247,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{	
+				if (dao != null)
+				{
+					dao.CloseConnection();
+					dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -295,12 +306,16 @@ namespace zentatro.DataProviders
 			case "Grid1_GridColumn2":
 				dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				dt = dao.RunSql(String.Format(@"SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + @" as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + @" , '/' , " + dao.PoeColAspas("TORRIDOR_NOME") + @") FROM " + dao.PoeColAspas("tb_torridor") + @" WHERE " + dao.PoeColAspas("TORRIDOR_ID") + @" = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+				dao.CloseConnection();
+				dao.Dispose();
 				if (dt.Rows.Count > 0)
 				return dt.Rows[0][0].ToString();
 				break;
 			case "Grid1_GridColumn4":
 				dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				dt = dao.RunSql(String.Format(@"SELECT Concat( ' ' , " + dao.PoeColAspas("TIPFOL_DESCRICAO") + @") FROM " + dao.PoeColAspas("tb_tipo_folga") + @" WHERE " + dao.PoeColAspas("TIPFOL_ID") + @" = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+				dao.CloseConnection();
+				dao.Dispose();
 				if (dt.Rows.Count > 0)
 				return dt.Rows[0][0].ToString();
 				break;
