@@ -210,9 +210,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public  System.Data.DataRow Grid1_GridColumn2_ComboBox_GetComboItem(string Value)
         {
+            COMPONENTS.Data.DataAccessObject Dao = null;
             try
             {
-                 COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                 Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                  System.Data.DataRow Row = Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + Dao.PoeColAspas("TORRIDOR_NOME") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TORRIDOR_ID") + " FROM " + Dao.PoeColAspas("tb_torridor") + " WHERE " + Dao.PoeColAspas("TORRIDOR_ID") + " = '" + "{0}" + "' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 
                  Dao.CloseConnection(); Dao.Dispose();
@@ -220,6 +221,10 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection(); Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -240,9 +245,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public  System.Data.DataRow Grid1_GridColumn4_ComboBox_GetComboItem(string Value)
         {
+            COMPONENTS.Data.DataAccessObject Dao = null;
             try
             {
-                 COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                 Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                  System.Data.DataRow Row = Dao.RunSql(string.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("TIPFOL_DESCRICAO") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TIPFOL_ID") + " FROM " + Dao.PoeColAspas("tb_tipo_folga") + " WHERE " + Dao.PoeColAspas("TIPFOL_ID") + " = '" + "{0}" + "' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 
                  Dao.CloseConnection(); Dao.Dispose();
@@ -250,6 +256,10 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection(); Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -276,12 +286,26 @@ namespace zentatro.DataProviders
             {
                 case "Grid1_GridColumn2":
                     COMPONENTS.Data.DataAccessObject Dao2 = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-                    Table = Dao2.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao2.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + Dao2.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + Dao2.PoeColAspas("TORRIDOR_NOME") + ") FROM " + Dao2.PoeColAspas("tb_torridor") + " WHERE " + Dao2.PoeColAspas("TORRIDOR_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+                    try
+                    {
+                        Table = Dao2.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao2.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + Dao2.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + Dao2.PoeColAspas("TORRIDOR_NOME") + ") FROM " + Dao2.PoeColAspas("tb_torridor") + " WHERE " + Dao2.PoeColAspas("TORRIDOR_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+                    }
+                    finally
+                    {
+                        Dao2.CloseConnection(); Dao2.Dispose();
+                    }
                     if (Table.Rows.Count > 0) return Table.Rows[0][0].ToString();
                     break;
                 case "Grid1_GridColumn4":
                     COMPONENTS.Data.DataAccessObject Dao4 = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-                    Table = Dao4.RunSql(string.Format("SELECT Concat( ' ' , " + Dao4.PoeColAspas("TIPFOL_DESCRICAO") + ") FROM " + Dao4.PoeColAspas("tb_tipo_folga") + " WHERE " + Dao4.PoeColAspas("TIPFOL_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+                    try
+                    {
+                        Table = Dao4.RunSql(string.Format("SELECT Concat( ' ' , " + Dao4.PoeColAspas("TIPFOL_DESCRICAO") + ") FROM " + Dao4.PoeColAspas("tb_tipo_folga") + " WHERE " + Dao4.PoeColAspas("TIPFOL_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+                    }
+                    finally
+                    {
+                        Dao4.CloseConnection(); Dao4.Dispose();
+                    }
                     if (Table.Rows.Count > 0) return Table.Rows[0][0].ToString();
                     break;
             }
