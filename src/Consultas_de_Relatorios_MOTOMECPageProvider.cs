@@ -35,10 +35,10 @@ namespace zentatro.DataProviders
                 return new List<RadComboBoxDataItem>
                 {
                     new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)this.MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)this.MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "2"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)this.MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "3"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)this.MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "4"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)this.MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "5")
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)this.MainProvider).AppRelativeVirtualPath, "GComboBoxItem2").ToString(), "2"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)this.MainProvider).AppRelativeVirtualPath, "GComboBoxItem3").ToString(), "3"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)this.MainProvider).AppRelativeVirtualPath, "GComboBoxItem4").ToString(), "4"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)this.MainProvider).AppRelativeVirtualPath, "GComboBoxItem5").ToString(), "5")
                 };
             }
         }
@@ -228,9 +228,10 @@ namespace zentatro.DataProviders
         }
         public DataRow Grid1_GridColumn6_ComboBox_GetComboItem(String Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 // VIA_ID is compared with a quoted string value. When no vehicle matches, Rows[0]
                 // throws and the catch returns null.
                 DataRow Row = Dao.RunSql(String.Format(@"SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("VIA_ID") + " as char) ) as DISPLAY_FIELD, " + Dao.PoeColAspas("VIA_ID") + " FROM " + Dao.PoeColAspas("tb_viaturas") + " WHERE " + Dao.PoeColAspas("VIA_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
@@ -240,6 +241,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -255,9 +261,10 @@ namespace zentatro.DataProviders
         }
         public DataRow Grid1_GridColumn7_ComboBox_GetComboItem(String Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 // Same lookup as column 6. A missing vehicle returns null.
                 DataRow Row = Dao.RunSql(String.Format(@"SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("VIA_ID") + " as char) ) as DISPLAY_FIELD, " + Dao.PoeColAspas("VIA_ID") + " FROM " + Dao.PoeColAspas("tb_viaturas") + " WHERE " + Dao.PoeColAspas("VIA_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                 Dao.CloseConnection();
@@ -266,6 +273,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -280,9 +292,10 @@ namespace zentatro.DataProviders
         }
         public DataRow Grid1_GridColumn8_ComboBox_GetComboItem(String Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 // Same lookup as column 6. A missing vehicle returns null.
                 DataRow Row = Dao.RunSql(String.Format(@"SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("VIA_ID") + " as char) ) as DISPLAY_FIELD, " + Dao.PoeColAspas("VIA_ID") + " FROM " + Dao.PoeColAspas("tb_viaturas") + " WHERE " + Dao.PoeColAspas("VIA_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                 Dao.CloseConnection();
@@ -291,6 +304,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -324,18 +342,24 @@ namespace zentatro.DataProviders
                     Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                     // This query has no LIMIT, and only the first returned row is used.
                     t = Dao.RunSql(String.Format(@"SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("VIA_ID") + " as char) ) FROM " + Dao.PoeColAspas("tb_viaturas") + " WHERE " + Dao.PoeColAspas("VIA_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+                    Dao.CloseConnection();
+                    Dao.Dispose();
                     if (t.Rows.Count > 0)
                         return t.Rows[0][0].ToString();
                     break;
                 case "Grid1_GridColumn7":
                     Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                     t = Dao.RunSql(String.Format(@"SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("VIA_ID") + " as char) ) FROM " + Dao.PoeColAspas("tb_viaturas") + " WHERE " + Dao.PoeColAspas("VIA_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+                    Dao.CloseConnection();
+                    Dao.Dispose();
                     if (t.Rows.Count > 0)
                         return t.Rows[0][0].ToString();
                     break;
                 case "Grid1_GridColumn8":
                     Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                     t = Dao.RunSql(String.Format(@"SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("VIA_ID") + " as char) ) FROM " + Dao.PoeColAspas("tb_viaturas") + " WHERE " + Dao.PoeColAspas("VIA_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+                    Dao.CloseConnection();
+                    Dao.Dispose();
                     if (t.Rows.Count > 0)
                         return t.Rows[0][0].ToString();
                     break;
