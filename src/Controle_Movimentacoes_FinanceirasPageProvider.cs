@@ -272,16 +272,17 @@ namespace zentatro.DataProviders
         #region Grid1_GridColumn5_ComboBox_GetComboItem
         public DataRow Grid1_GridColumn5_ComboBox_GetComboItem(string Value)
         {
+            DataAccessObject dao = null;
             try
             {
                 // Each call opens its own connection to the torridor database and disposes of it before
                 // returning.
-                DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 // The value is escaped and placed inside single quotes. If no category has that
                 // DESCRICAO, Rows[0] throws, and the catch returns null.
                 DataRow row = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("DESCRICAO") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("DESCRICAO") + " FROM " + dao.PoeColAspas("tb_cat_caixa") + " WHERE " + dao.PoeColAspas("DESCRICAO") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
-                // If the query throws, these lines are skipped, and the connection is not closed
-                // on the null path.
+                // If the query throws, these lines are skipped, and the catch closes the connection
+                // instead.
                 dao.CloseConnection();
                 dao.Dispose();
                 return row;
@@ -289,6 +290,11 @@ namespace zentatro.DataProviders
             catch
             {
                 // Any failure, including a missing row, gives the caller null.
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
         }
@@ -331,12 +337,14 @@ namespace zentatro.DataProviders
                 case "Grid1_GridColumn5":
                     DataTable dt;
                     DataAccessObject dao;
-                    // This connection is neither closed nor disposed in this method.
+                    // This connection is closed and disposed once the query has returned.
                     dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                     // The result keeps the leading space from Concat, so a caller comparing it
                     // with the raw DESCRICAO has to trim it. Without LIMIT, the first of any
                     // duplicate descriptions is used.
                     dt = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("DESCRICAO") + ") FROM " + dao.PoeColAspas("tb_cat_caixa") + " WHERE " + dao.PoeColAspas("DESCRICAO") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];                       
+                    dao.CloseConnection();
+                    dao.Dispose();
                     if (dt.Rows.Count > 0)
                     {
                         return dt.Rows[0][0].ToString();
