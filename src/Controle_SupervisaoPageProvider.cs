@@ -156,23 +156,29 @@ namespace zentatro.DataProviders
 		//Grid Combos
 		public DataRow Grid1_GridColumn6_ComboBox_GetComboItem(string Value)
 		{
+			Components.Data.DataAccessObject Dao = null;
 			try
 			{
-				Components.Data.DataAccessObject Dao = Components.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Components.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow ComboItem = Dao.RunSql(
 					string.Format(
 						"SELECT Concat( ' ' , " + Dao.PoeColAspas("VIA_VIATURA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("VIA_ID") + 
 						" FROM " + Dao.PoeColAspas("viaturas_disponiveis") +  " WHERE " + Dao.PoeColAspas("VIA_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))
 						).Tables[0].Rows[0];
 	            
-	            Dao.CloseConnection();
-		        Dao.Dispose();
-				
 				return ComboItem;
 			}
 			catch
 			{
 				return null;
+			}
+			finally
+			{
+				if(Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 			}
 		}
 		
@@ -205,6 +211,8 @@ switch(GridColumnId)
                         string.Format(
 							"SELECT Concat( ' ' , " + Dao.PoeColAspas("VIA_VIATURA") + ") FROM " + 
 							Dao.PoeColAspas("viaturas_disponiveis") + " WHERE " + Dao.PoeColAspas("VIA_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+                    Dao.CloseConnection();
+                    Dao.Dispose();
                     if (Data.Rows.Count > 0)
                     {
                         return Data.Rows[0][0].ToString();
