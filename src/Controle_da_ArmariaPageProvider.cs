@@ -20,15 +20,15 @@ namespace zentatro.DataProviders
             {
                 return new List<RadComboBoxDataItem>() {
                     new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "1"),
-                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "2"),
-                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "3"),
-                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "4"),
-                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "5"),
-                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "6"),
-                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "7"),
-                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "8"),
-                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "9"),
-                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "10")
+                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem2").ToString(), "2"),
+                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem3").ToString(), "3"),
+                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem4").ToString(), "4"),
+                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem5").ToString(), "5"),
+                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem6").ToString(), "6"),
+                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem7").ToString(), "7"),
+                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem8").ToString(), "8"),
+                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem9").ToString(), "9"),
+                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem10").ToString(), "10")
                     };
             }
         }
@@ -38,8 +38,8 @@ namespace zentatro.DataProviders
             get
             {
                 return new List<RadComboBoxDataItem>() {
-                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "S"),
-                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "N")
+                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem11").ToString(), "S"),
+                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem12").ToString(), "N")
                     };
             }
         }
@@ -49,8 +49,8 @@ namespace zentatro.DataProviders
             get
             {
                 return new List<RadComboBoxDataItem>() {
-                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "S"),
-                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "N")
+                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem11").ToString(), "S"),
+                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem12").ToString(), "N")
                     };
             }
         }
@@ -60,8 +60,8 @@ namespace zentatro.DataProviders
             get
             {
                 return new List<RadComboBoxDataItem>() {
-                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "S"),
-                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "N")
+                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem11").ToString(), "S"),
+                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem12").ToString(), "N")
                     };
             }
         }
@@ -185,9 +185,10 @@ namespace zentatro.DataProviders
 
         public DataRow GridCautela_GridColumn3_ComboBox_GetComboItem(string Value)
         {
+            DataAccessObject dao = null;
             try
             {
-                DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 DataRow Row = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char) ) as DISPLAY_FIELD, " + dao.PoeColAspas("TORRIDOR_ID") + " FROM " + dao.PoeColAspas("torridor_disponivel") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                 dao.CloseConnection();
                 dao.Dispose();
@@ -196,6 +197,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
 
@@ -243,9 +249,10 @@ namespace zentatro.DataProviders
 
         public DataRow GridCautela_GridColumn13_ComboBox_GetComboItem(string Value)
         {
+            DataAccessObject dao = null;
             try
             {
-                DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 DataRow Row = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("MATBEL_DESCRICAO") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("MATBEL_ID") + " FROM " + dao.PoeColAspas("radio_comunicador") + " WHERE " + dao.PoeColAspas("MATBEL_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                 dao.CloseConnection();
                 dao.Dispose();
@@ -254,6 +261,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
 
@@ -364,6 +376,8 @@ namespace zentatro.DataProviders
 
                     DataAccessObject dao1 = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                     dt = dao1.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao1.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char) ) FROM " + dao1.PoeColAspas("torridor_disponivel") + " WHERE " + dao1.PoeColAspas("TORRIDOR_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+                    dao1.CloseConnection();
+                    dao1.Dispose();
 
                     if (dt.Rows.Count > 0)
                         return dt.Rows[0][0].ToString();
@@ -382,6 +396,8 @@ namespace zentatro.DataProviders
 
                     DataAccessObject dao2 = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                     dt = dao2.RunSql(string.Format("SELECT Concat( ' ' , " + dao2.PoeColAspas("MATBEL_DESCRICAO") + ") FROM " + dao2.PoeColAspas("radio_comunicador") + " WHERE " + dao2.PoeColAspas("MATBEL_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+                    dao2.CloseConnection();
+                    dao2.Dispose();
 
                     if (dt.Rows.Count > 0)
                         return dt.Rows[0][0].ToString();
