@@ -266,10 +266,11 @@ namespace zentatro.DataProviders
         /// </summary>
         public System.Data.DataRow ComboBox1_GetComboItem(string Value)
         {
+            COMPONENTS.Data.DataAccessObject dao = null;
             try
             {
                 //get a configured DataAccessObject
-                COMPONENTS.Data.DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 
                 // The leading space comes from Concat. DISPLAY_FIELD is the column name the combo
                 // reads, and LIMIT 1 keeps at most one row even if the id repeats.
@@ -287,6 +288,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
         }
@@ -311,10 +317,11 @@ namespace zentatro.DataProviders
 		/// </summary>
 		public System.Data.DataRow ComboBox2_GetComboItem(string Value)
         {
+            COMPONENTS.Data.DataAccessObject dao = null;
             try
             {
                 //get a configured DataAccessObject
-                COMPONENTS.Data.DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 
                 string sql = string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_PLACA") + ") as DISPLAY_FIELD, " +
                             dao.PoeColAspas("VIA_ID") + " FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = '{0}' LIMIT 1",EscapeSqlValue(Value));
@@ -328,6 +335,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
         }
@@ -352,10 +364,11 @@ namespace zentatro.DataProviders
 		/// </summary>
 		public System.Data.DataRow ComboBox3_GetComboItem(string Value)
         {
+            COMPONENTS.Data.DataAccessObject dao = null;
             try
             {
                 //get a configured DataAccessObject
-                COMPONENTS.Data.DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 
                 string sql = string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("FOR_FANTASIA") + ") as DISPLAY_FIELD, " +
                             dao.PoeColAspas("FOR_ID") + " FROM " + dao.PoeColAspas("tb_fornecedor") + " WHERE " + dao.PoeColAspas("FOR_ID") + " = '{0}' LIMIT 1",EscapeSqlValue(Value));
@@ -369,6 +382,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
         }
@@ -393,10 +411,11 @@ namespace zentatro.DataProviders
         /// </summary>
         public System.Data.DataRow Grid1_GridColumn2_ComboBox_GetComboItem(string Value)
         {
+            COMPONENTS.Data.DataAccessObject dao = null;
             try
             {
                 //get a configured DataAccessObject
-                COMPONENTS.Data.DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 
                 string sql = string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + ") as DISPLAY_FIELD, " +
                             dao.PoeColAspas("VIA_ID") + " FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = '{0}' LIMIT 1",EscapeSqlValue(Value));
@@ -410,6 +429,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
             
@@ -430,10 +454,11 @@ namespace zentatro.DataProviders
         /// </summary>
         public System.Data.DataRow Grid1_GridColumn3_ComboBox_GetComboItem(string Value)
         {
+            COMPONENTS.Data.DataAccessObject dao = null;
             try
             {
                 //get a configured DataAccessObject
-                COMPONENTS.Data.DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 
                 string sql = string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_PLACA") + ") as DISPLAY_FIELD, " +
                             dao.PoeColAspas("VIA_ID") + " FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = '{0}' LIMIT 1",EscapeSqlValue(Value));
@@ -447,6 +472,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
             
@@ -487,6 +517,8 @@ namespace zentatro.DataProviders
 				   dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = '{0}'";
 		           //make the query
                    dt = dao.RunSql(string.Format(SqlString, EscapeSqlValue(FieldId))).Tables[0];
+                   dao.CloseConnection();
+                   dao.Dispose();
                    // Only the first matching row is used.
                    if (dt.Rows.Count > 0) return dt.Rows[0][0].ToString();
                }
@@ -499,6 +531,8 @@ namespace zentatro.DataProviders
 				   dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = '{0}'";
 		           //make the query
                    dt = dao.RunSql(string.Format(SqlString, EscapeSqlValue(FieldId))).Tables[0];
+                   dao.CloseConnection();
+                   dao.Dispose();
                    if (dt.Rows.Count > 0) return dt.Rows[0][0].ToString();
                }
                break;
