@@ -200,9 +200,10 @@ namespace zentatro.DataProviders
 		
         public System.Data.DataRow ComboBox2_GetComboItem(string Value)
         {
+            COMPONENTS.Data.DataAccessObject Dao = null;
             try
             {
-                COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
                 // When no vehicle matches, Rows[0] throws and the catch returns null, so callers
                 // get null both for a missing row and for a database error.
                 System.Data.DataRow dRow = Dao.RunSql(string.Format("SELECT Concat( + " + "' '" + " + cast(" + Dao.PoeColAspas("VIA_ID") + " as char)  , '/' , " + Dao.PoeColAspas("VIA_VIATURA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("VIA_ID") + " FROM " + Dao.PoeColAspas("tb_viaturas") + " WHERE " + Dao.PoeColAspas("VIA_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
@@ -212,6 +213,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -233,9 +239,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public System.Data.DataRow ComboBox3_GetComboItem(string Value)
         {
+            COMPONENTS.Data.DataAccessObject Dao = null;
             try
             {
-                COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
                 System.Data.DataRow dRow = Dao.RunSql(string.Format("SELECT Concat( " + "' '" + " , " + Dao.PoeColAspas("VIA_PLACA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("VIA_ID") + " FROM " + Dao.PoeColAspas("tb_viaturas") + " WHERE " + Dao.PoeColAspas("VIA_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                 Dao.CloseConnection();
                 Dao.Dispose();
@@ -243,6 +250,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -263,9 +275,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public System.Data.DataRow ComboBox1_GetComboItem(string Value)
         {
+            COMPONENTS.Data.DataAccessObject Dao = null;
             try
             {
-                COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
                 System.Data.DataRow dRow = Dao.RunSql(string.Format("SELECT Concat( + " + "' '" + " + cast(" + Dao.PoeColAspas("OFIC_ID") + " as char)  , '/' , " + Dao.PoeColAspas("OFIC_FANTASIA") + " , '/' , " + Dao.PoeColAspas("OFIC_CNPJ") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("OFIC_ID") + " FROM " + Dao.PoeColAspas("tb_oficina") + " WHERE " + Dao.PoeColAspas("OFIC_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                 Dao.CloseConnection();
                 Dao.Dispose();
@@ -273,6 +286,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -292,9 +310,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public System.Data.DataRow Grid1_GridColumn3_ComboBox_GetComboItem(string Value)
         {
+            COMPONENTS.Data.DataAccessObject Dao = null;
             try
             {
-                COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
                 System.Data.DataRow dRow = Dao.RunSql(string.Format("SELECT Concat( + " + "' '" + " + cast(" + Dao.PoeColAspas("VIA_ID") + " as char) ) as DISPLAY_FIELD, " + Dao.PoeColAspas("VIA_ID") + " FROM " + Dao.PoeColAspas("tb_viaturas") + " WHERE " + Dao.PoeColAspas("VIA_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                 Dao.CloseConnection();
                 Dao.Dispose();
@@ -302,6 +321,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -317,9 +341,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public System.Data.DataRow Grid1_GridColumn4_ComboBox_GetComboItem(string Value)
         {
+            COMPONENTS.Data.DataAccessObject Dao = null;
             try
             {
-                COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
                 System.Data.DataRow dRow = Dao.RunSql(string.Format("SELECT Concat( + " + "' '" + " + cast(" + Dao.PoeColAspas("VIA_ID") + " as char) ) as DISPLAY_FIELD, " + Dao.PoeColAspas("VIA_ID") + " FROM " + Dao.PoeColAspas("tb_viaturas") + " WHERE " + Dao.PoeColAspas("VIA_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                 Dao.CloseConnection();
                 Dao.Dispose();
@@ -327,6 +352,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -342,9 +372,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public System.Data.DataRow Grid1_GridColumn5_ComboBox_GetComboItem(string Value)
         {
+            COMPONENTS.Data.DataAccessObject Dao = null;
             try
             {
-                COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
                 System.Data.DataRow dRow = Dao.RunSql(string.Format("SELECT Concat( + " + "' '" + " + cast(" + Dao.PoeColAspas("OFIC_ID") + " as char) ) as DISPLAY_FIELD, " + Dao.PoeColAspas("OFIC_ID") + " FROM " + Dao.PoeColAspas("tb_oficina") + " WHERE " + Dao.PoeColAspas("OFIC_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                 Dao.CloseConnection();
                 Dao.Dispose();
@@ -352,6 +383,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -379,6 +415,8 @@ namespace zentatro.DataProviders
 				case @"Grid1_GridColumn3":				
 					Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 				dt = Dao.RunSql(string.Format("SELECT Concat( + " + "' '" + " + cast(" + Dao.PoeColAspas("VIA_ID") + " as char) ) FROM " + Dao.PoeColAspas("tb_viaturas") + " WHERE " + Dao.PoeColAspas("VIA_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+					Dao.CloseConnection();
+					Dao.Dispose();
 					// A missing row falls through to break and then to the final return of "".
 					if (dt.Rows.Count > 0)
 						return dt.Rows[0][0].ToString();
@@ -386,12 +424,16 @@ namespace zentatro.DataProviders
 				case @"Grid1_GridColumn4":				
 					Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 				dt = Dao.RunSql(string.Format("SELECT Concat( + " + "' '" + " + cast(" + Dao.PoeColAspas("VIA_ID") + " as char) ) FROM " + Dao.PoeColAspas("tb_viaturas") + " WHERE " + Dao.PoeColAspas("VIA_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+					Dao.CloseConnection();
+					Dao.Dispose();
 					if (dt.Rows.Count > 0)
 						return dt.Rows[0][0].ToString();
 				break;	
 				case @"Grid1_GridColumn5":				
 					Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 				dt = Dao.RunSql(string.Format("SELECT Concat( + " + "' '" + " + cast(" + Dao.PoeColAspas("OFIC_ID") + " as char) ) FROM " + Dao.PoeColAspas("tb_oficina") + " WHERE " + Dao.PoeColAspas("OFIC_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+					Dao.CloseConnection();
+					Dao.Dispose();
 					if (dt.Rows.Count > 0)
 						return dt.Rows[0][0].ToString();
 				break;	
