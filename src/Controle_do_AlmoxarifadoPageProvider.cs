@@ -186,9 +186,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public DataRow Grid1_GridColumn7_ComboBox_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 DataRow Filter = Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("SUB_ID") + " as char) ) as DISPLAY_FIELD, " + Dao.PoeColAspas("SUB_ID") + " FROM " + Dao.PoeColAspas("tb_subgrupo") + " WHERE " + Dao.PoeColAspas("SUB_ID") + " = '{0}' LIMIT 1", ToSqlLiteral(Value))).Tables[0].Rows[0];
                 Dao.CloseConnection();
                 Dao.Dispose();
@@ -196,6 +197,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -210,7 +216,7 @@ namespace zentatro.DataProviders
         #region "Combo Grids"
         /// <summary>
         /// Returns the display text for a grid combo cell; unknown column ids and ids with no
-        /// matching row both give an empty string. This DAO is never closed or disposed here.
+        /// matching row both give an empty string. The DAO is closed and disposed after the query.
         /// </summary>
         public override string GetGridComboText(string GridColumnId, string FieldId)
         {
@@ -223,6 +229,8 @@ namespace zentatro.DataProviders
                 case "Grid1_GridColumn7":
                     Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                     oTable = Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("SUB_ID") + " as char) ) FROM " + Dao.PoeColAspas("tb_subgrupo") + " WHERE " + Dao.PoeColAspas("SUB_ID") + " = '{0}'", ToSqlLiteral(FieldId))).Tables[0];
+                    Dao.CloseConnection();
+                    Dao.Dispose();
                     if (oTable.Rows.Count > 0)
                         return oTable.Rows[0][0].ToString();
                     break;
