@@ -181,7 +181,7 @@ namespace zentatro.DataProviders
         public override string ProviderFilterExpression()
         {
             // The filter expression is built only from the fields named by GetUniqueKeyFields.
-            return GetFilterExpression(torridor_torridor_disponivelItem.CreateItemFields(false, GetUniqueKeyFields()));
+            return GetFilterExpression(torridor_torridor_disponivelItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[] { }));
         }
         public override string[] GetUniqueKeyFields()
         {
