@@ -487,18 +487,25 @@ namespace zentatro.DataProviders
 
     public DataRow ComboBox2_GetComboItem(string Value)
     {
+      DataAccessObject TORRIDORDao = null;
       try
       {
-        DataAccessObject TORRIDORDao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+        TORRIDORDao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
         // The key is escaped and placed inside quotes, and LIMIT 1 caps the result at one row. If
         // no row matches, Rows[0] throws and the catch returns null.
         DataRow ReturnValue = TORRIDORDao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + TORRIDORDao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + TORRIDORDao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + TORRIDORDao.PoeColAspas("TORRIDOR_NOME") + ") as DISPLAY_FIELD, " + TORRIDORDao.PoeColAspas("TORRIDOR_ID") + " FROM " + TORRIDORDao.PoeColAspas("torridor_disponivel") + " WHERE " + TORRIDORDao.PoeColAspas("TORRIDOR_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 
-        TORRIDORDao.CloseConnection();
-        TORRIDORDao.Dispose();
         return ReturnValue;
       }
       catch (Exception E) { return null; }
+      finally
+      {
+        if (TORRIDORDao != null)
+        {
+          TORRIDORDao.CloseConnection();
+          TORRIDORDao.Dispose();
+        }
+      }
     }
     public bool FillComboBox2(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
     {
@@ -545,16 +552,23 @@ namespace zentatro.DataProviders
 
     public DataRow ComboBox5_GetComboItem(string Value)
     {
+      DataAccessObject TORRIDORDao = null;
       try
       {
-        DataAccessObject TORRIDORDao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+        TORRIDORDao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
         DataRow ReturnValue = TORRIDORDao.RunSql(String.Format("SELECT Concat( ' ' , " + TORRIDORDao.PoeColAspas("MATBEL_MODELO") + " , '/' , " + TORRIDORDao.PoeColAspas("MATBEL_DESCRICAO") + ") as DISPLAY_FIELD, " + TORRIDORDao.PoeColAspas("MATBEL_ID") + " FROM " + TORRIDORDao.PoeColAspas("radio_comunicador") + " WHERE " + TORRIDORDao.PoeColAspas("MATBEL_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 
-        TORRIDORDao.CloseConnection();
-        TORRIDORDao.Dispose();
         return ReturnValue;
       }
       catch (Exception E) { return null; }
+      finally
+      {
+        if (TORRIDORDao != null)
+        {
+          TORRIDORDao.CloseConnection();
+          TORRIDORDao.Dispose();
+        }
+      }
     }
     public bool FillComboBox5(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
     {
@@ -564,16 +578,23 @@ namespace zentatro.DataProviders
     }
     public DataRow TextBoxRadio_GetComboItem(string Value)
     {
+      DataAccessObject TORRIDORDao = null;
       try
       {
-        DataAccessObject TORRIDORDao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+        TORRIDORDao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
         DataRow ReturnValue = TORRIDORDao.RunSql(String.Format("SELECT Concat( ' ' , " + TORRIDORDao.PoeColAspas("MATBEL_MODELO") + " , '/' , " + TORRIDORDao.PoeColAspas("MATBEL_DESCRICAO") + ") as DISPLAY_FIELD, " + TORRIDORDao.PoeColAspas("MATBEL_ID") + " FROM " + TORRIDORDao.PoeColAspas("radio_comunicador") + " WHERE " + TORRIDORDao.PoeColAspas("MATBEL_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 
-        TORRIDORDao.CloseConnection();
-        TORRIDORDao.Dispose();
         return ReturnValue;
       }
       catch (Exception E) { return null; }
+      finally
+      {
+        if (TORRIDORDao != null)
+        {
+          TORRIDORDao.CloseConnection();
+          TORRIDORDao.Dispose();
+        }
+      }
     }
     public bool FillTextBoxRadio(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
     {
@@ -685,16 +706,23 @@ namespace zentatro.DataProviders
     }
     public DataRow TextBoxArmaDev_GetComboItem(string Value)
     {
+      DataAccessObject TORRIDORDao = null;
       try
       {
-        DataAccessObject TORRIDORDao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+        TORRIDORDao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
         DataRow ReturnValue = TORRIDORDao.RunSql(String.Format("SELECT Concat( ' ' , " + TORRIDORDao.PoeColAspas("ARM_NUM_DA_ARMA") + " , '/' , " + TORRIDORDao.PoeColAspas("ARM_NUM_DO_REGISTRO") + " , '/' , " + TORRIDORDao.PoeColAspas("ARM_ESPECIE") + ") as DISPLAY_FIELD, " + TORRIDORDao.PoeColAspas("ARM_ID") + " FROM " + TORRIDORDao.PoeColAspas("tb_armas") + " WHERE " + TORRIDORDao.PoeColAspas("ARM_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 
-        TORRIDORDao.CloseConnection();
-        TORRIDORDao.Dispose();
         return ReturnValue;
       }
       catch (Exception E) { return null; }
+      finally
+      {
+        if (TORRIDORDao != null)
+        {
+          TORRIDORDao.CloseConnection();
+          TORRIDORDao.Dispose();
+        }
+      }
     }
     public bool FillTextBoxArmaDev(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
     {
@@ -704,18 +732,25 @@ namespace zentatro.DataProviders
     }
     public DataRow TextBoxSegundaArma_GetComboItem(string Value)
     {
+      DataAccessObject TORRIDORDao = null;
       try
       {
-        DataAccessObject TORRIDORDao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+        TORRIDORDao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
         // The lookup reads the arma_espingarda view or table, not tb_armas. Its keys must
         // therefore be ARM_ID values present there.
         DataRow ReturnValue = TORRIDORDao.RunSql(String.Format("SELECT Concat( ' ' , " + TORRIDORDao.PoeColAspas("ESP_DESCRICAO") + " , '/' , " + TORRIDORDao.PoeColAspas("ARM_NUM_DO_REGISTRO") + ") as DISPLAY_FIELD, " + TORRIDORDao.PoeColAspas("ARM_ID") + " FROM " + TORRIDORDao.PoeColAspas("arma_espingarda") + " WHERE " + TORRIDORDao.PoeColAspas("ARM_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 
-        TORRIDORDao.CloseConnection();
-        TORRIDORDao.Dispose();
         return ReturnValue;
       }
       catch (Exception E) { return null; }
+      finally
+      {
+        if (TORRIDORDao != null)
+        {
+          TORRIDORDao.CloseConnection();
+          TORRIDORDao.Dispose();
+        }
+      }
     }
     public bool FillTextBoxSegundaArma(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
     {
@@ -725,18 +760,25 @@ namespace zentatro.DataProviders
     }
     public DataRow ComboBox12_GetComboItem(string Value)
     {
+      DataAccessObject TORRIDORDao = null;
       try
       {
-        DataAccessObject TORRIDORDao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+        TORRIDORDao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
         // This query reads tb_torridor, while ComboBox2 reads torridor_disponivel. It also joins the first
         // two fields with a space instead of '/'.
         DataRow ReturnValue = TORRIDORDao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + TORRIDORDao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , ' ' , " + TORRIDORDao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + TORRIDORDao.PoeColAspas("TORRIDOR_NOME") + ") as DISPLAY_FIELD, " + TORRIDORDao.PoeColAspas("TORRIDOR_ID") + " FROM " + TORRIDORDao.PoeColAspas("tb_torridor") + " WHERE " + TORRIDORDao.PoeColAspas("TORRIDOR_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 
-        TORRIDORDao.CloseConnection();
-        TORRIDORDao.Dispose();
         return ReturnValue;
       }
       catch (Exception E) { return null; }
+      finally
+      {
+        if (TORRIDORDao != null)
+        {
+          TORRIDORDao.CloseConnection();
+          TORRIDORDao.Dispose();
+        }
+      }
     }
     public bool FillComboBox12(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
     {
@@ -746,16 +788,23 @@ namespace zentatro.DataProviders
     }
     public DataRow ComboBox13_GetComboItem(string Value)
     {
+      DataAccessObject TORRIDORDao = null;
       try
       {
-        DataAccessObject TORRIDORDao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+        TORRIDORDao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
         DataRow ReturnValue = TORRIDORDao.RunSql(String.Format("SELECT Concat( ' ' , " + TORRIDORDao.PoeColAspas("ESP_DESCRICAO") + " , '/' , " + TORRIDORDao.PoeColAspas("ARM_NUM_DO_REGISTRO") + ") as DISPLAY_FIELD, " + TORRIDORDao.PoeColAspas("ARM_ID") + " FROM " + TORRIDORDao.PoeColAspas("arma_espingarda") + " WHERE " + TORRIDORDao.PoeColAspas("ARM_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 
-        TORRIDORDao.CloseConnection();
-        TORRIDORDao.Dispose();
         return ReturnValue;
       }
       catch (Exception E) { return null; }
+      finally
+      {
+        if (TORRIDORDao != null)
+        {
+          TORRIDORDao.CloseConnection();
+          TORRIDORDao.Dispose();
+        }
+      }
     }
     public bool FillComboBox13(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
     {
