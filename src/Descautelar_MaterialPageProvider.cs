@@ -509,11 +509,14 @@ AUX_Material_tb_mat_belico_seg_ArmaProvider.SelectItem(1, FormPositioningEnum.Fi
             DataAccessObject dao = Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);            
             // A missing row makes Rows[0] throw, which the catch turns into null. The value is
             // escaped before it is placed inside the quoted literal.
+            try {
             DataRow row = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + dao.PoeColAspas("TORRIDOR_NOME") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("TORRIDOR_ID") + " FROM " + dao.PoeColAspas("torridor_disponivel") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") + " = '{0}' LIMIT 1", MySqlHelper.EscapeString(Value ?? ""))).Tables[0].Rows[0];
+            return row;
+            } finally {
             // The connection is closed and released only after the row has been read.
             dao.CloseConnection();
             dao.Dispose();
-            return row;
+            }
             } catch {return null;}
         }
                 
@@ -537,10 +540,13 @@ AUX_Material_tb_mat_belico_seg_ArmaProvider.SelectItem(1, FormPositioningEnum.Fi
         {
             try {
             DataAccessObject dao = Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);            
+            try {
             DataRow row = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("ARM_NUM_DA_ARMA") + " , '/' , " + dao.PoeColAspas("ARM_NUM_DO_REGISTRO") + " , '/' , " + dao.PoeColAspas("ARM_ESPECIE") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ARM_ID") + " FROM " + dao.PoeColAspas("tb_armas") + " WHERE " + dao.PoeColAspas("ARM_ID") + " = '{0}' LIMIT 1", MySqlHelper.EscapeString(Value ?? ""))).Tables[0].Rows[0];
+            return row;
+            } finally {
             dao.CloseConnection();
             dao.Dispose();
-            return row;
+            }
             } catch {return null;}
         }
                 
@@ -587,10 +593,13 @@ AUX_Material_tb_mat_belico_seg_ArmaProvider.SelectItem(1, FormPositioningEnum.Fi
             DataAccessObject dao = Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);            
             string filter = "";
             try { filter = " AND " + dao.PoeColAspas("MATBEL_ID") + " = '" + MySqlHelper.EscapeString(AliasVariables["RADIOHTField"].ToString()) + "'"; } catch {}
+            try {
             DataRow row = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("MATBEL_DESCRICAO") + " , '/' , " + dao.PoeColAspas("MATBEL_MODELO") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("MATBEL_ID") + " FROM " + dao.PoeColAspas("radio_comunicador") + " WHERE " + dao.PoeColAspas("MATBEL_ID") + " = '{0}' LIMIT 1", MySqlHelper.EscapeString(Value ?? ""))).Tables[0].Rows[0];
+            return row;
+            } finally {
             dao.CloseConnection();
             dao.Dispose();
-            return row;
+            }
             } catch {return null;}
         }
                 
@@ -745,10 +754,13 @@ AUX_Material_tb_mat_belico_seg_ArmaProvider.SelectItem(1, FormPositioningEnum.Fi
             DataAccessObject dao = Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);            
             // Shotgun display text comes from the arma_espingarda source: registration number,
             // then description.
+            try {
             DataRow row = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("ARM_NUM_DO_REGISTRO") + " as char)  , '/' , " + dao.PoeColAspas("ESP_DESCRICAO") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ARM_ID") + " FROM " + dao.PoeColAspas("arma_espingarda") + " WHERE " + dao.PoeColAspas("ARM_ID") + " = '{0}' LIMIT 1", MySqlHelper.EscapeString(Value ?? ""))).Tables[0].Rows[0];
+            return row;
+            } finally {
             dao.CloseConnection();
             dao.Dispose();
-            return row;
+            }
             } catch {return null;}
         }
                 
@@ -772,10 +784,13 @@ AUX_Material_tb_mat_belico_seg_ArmaProvider.SelectItem(1, FormPositioningEnum.Fi
             DataAccessObject dao = Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);            
             string filter = "";
             try { filter = " AND " + dao.PoeColAspas("ARM_ID") + " = '" + MySqlHelper.EscapeString(AliasVariables["SEG_ARMAField"].ToString()) + "'"; } catch {}
+            try {
             DataRow row = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("ARM_NUM_DA_ARMA") + " , '/' , " + dao.PoeColAspas("ARM_NUM_DO_REGISTRO") + " , '/' , " + dao.PoeColAspas("ARM_ESPECIE") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ARM_ID") + " FROM " + dao.PoeColAspas("tb_armas") + " WHERE " + dao.PoeColAspas("ARM_ID") + " = '{0}' LIMIT 1", MySqlHelper.EscapeString(Value ?? ""))).Tables[0].Rows[0];
+            return row;
+            } finally {
             dao.CloseConnection();
             dao.Dispose();
-            return row;
+            }
             } catch {return null;}
         }
                 
@@ -822,10 +837,13 @@ AUX_Material_tb_mat_belico_seg_ArmaProvider.SelectItem(1, FormPositioningEnum.Fi
         {
             try {
             DataAccessObject dao = Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);            
+            try {
             DataRow row = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("ARM_NUM_DA_ARMA") + " , '/' , " + dao.PoeColAspas("ARM_NUM_DO_REGISTRO") + " , '/' , " + dao.PoeColAspas("ARM_ESPECIE") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ARM_ID") + " FROM " + dao.PoeColAspas("tb_armas") + " WHERE " + dao.PoeColAspas("ARM_ID") + " = '{0}' LIMIT 1", MySqlHelper.EscapeString(Value ?? ""))).Tables[0].Rows[0];
+            return row;
+            } finally {
             dao.CloseConnection();
             dao.Dispose();
-            return row;
+            }
             } catch {return null;}
         }
                 
@@ -847,10 +865,13 @@ AUX_Material_tb_mat_belico_seg_ArmaProvider.SelectItem(1, FormPositioningEnum.Fi
         {
             try {
             DataAccessObject dao = Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);            
+            try {
             DataRow row = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("MATBEL_DESCRICAO") + " , '/' , " + dao.PoeColAspas("MATBEL_MODELO") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("MATBEL_ID") + " FROM " + dao.PoeColAspas("radio_comunicador") + " WHERE " + dao.PoeColAspas("MATBEL_ID") + " = '{0}' LIMIT 1", MySqlHelper.EscapeString(Value ?? ""))).Tables[0].Rows[0];
+            return row;
+            } finally {
             dao.CloseConnection();
             dao.Dispose();
-            return row;
+            }
             } catch {return null;}
         }
                 
