@@ -254,16 +254,18 @@ namespace zentatro.DataProviders {
 		/// occurs.
 		/// </summary>
 		public DataRow ComboBox1_GetComboItem(string Value) {
+			DataAccessObject vDao = null;
 			try {
-				DataAccessObject vDao;
 				vDao = (DataAccessObject)Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow vDataRow = vDao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + vDao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + vDao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + vDao.PoeColAspas("TORRIDOR_NOME") + ") as DISPLAY_FIELD, " + vDao.PoeColAspas("TORRIDOR_ID") + " FROM " + vDao.PoeColAspas("tb_torridor") + " WHERE " + vDao.PoeColAspas("TORRIDOR_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
-				// The connection is closed only on success; if the query throws, the Dao is not
-				// disposed.
 				vDao.CloseConnection();
 				vDao.Dispose();
 				return vDataRow;
 			} catch {
+				if (vDao != null) {
+					vDao.CloseConnection();
+					vDao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -280,14 +282,18 @@ namespace zentatro.DataProviders {
 		}
 
 		public DataRow Grid1_GridColumn3_ComboBox_GetComboItem(string Value) {
+			DataAccessObject vDao = null;
 			try {
-				DataAccessObject vDao;
 				vDao = (DataAccessObject)Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow vDataRow = vDao.RunSql(String.Format("SELECT Concat( ' ' , " + vDao.PoeColAspas("MATBEL_DESCRICAO") + " , '/' , " + vDao.PoeColAspas("MATBEL_MODELO") + ") as DISPLAY_FIELD, " + vDao.PoeColAspas("MATBEL_ID") + " FROM " + vDao.PoeColAspas("tb_mat_belico") + " WHERE " + vDao.PoeColAspas("MATBEL_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 				vDao.CloseConnection();
 				vDao.Dispose();
 				return vDataRow;
 			} catch {
+				if (vDao != null) {
+					vDao.CloseConnection();
+					vDao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -300,14 +306,18 @@ namespace zentatro.DataProviders {
 		}
 
 		public DataRow Grid2_GridColumn7_ComboBox_GetComboItem(string Value) {
+			DataAccessObject vDao = null;
 			try {
-				DataAccessObject vDao;
 				vDao = (DataAccessObject)Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow vDataRow = vDao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + vDao.PoeColAspas("ARM_NUM_DO_REGISTRO") + " as char)  , '/' , " + vDao.PoeColAspas("ARM_ESPECIE") + " , '/' , " + vDao.PoeColAspas("ARM_MODELO_M") + ") as DISPLAY_FIELD, " + vDao.PoeColAspas("ARM_ID") + " FROM " + vDao.PoeColAspas("arma_cautelada") + " WHERE " + vDao.PoeColAspas("ARM_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 				vDao.CloseConnection();
 				vDao.Dispose();
 				return vDataRow;
 			} catch {
+				if (vDao != null) {
+					vDao.CloseConnection();
+					vDao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -340,6 +350,8 @@ namespace zentatro.DataProviders {
 							+ " = '{0}'"
 						, EscapeSqlValue(FieldId))).Tables[0];
 
+					vDao_Grid1_GridColumn3.CloseConnection();
+					vDao_Grid1_GridColumn3.Dispose();
 					if (vTable_Grid1_GridColumn3.Rows.Count > 0) {
 						return vTable_Grid1_GridColumn3.Rows[0][0].ToString();
 					}
@@ -360,6 +372,8 @@ namespace zentatro.DataProviders {
 							+ " = '{0}'"
 						, EscapeSqlValue(FieldId))).Tables[0];
 
+					vDao_Grid2_GridColumn7.CloseConnection();
+					vDao_Grid2_GridColumn7.Dispose();
 					if (vTable_Grid2_GridColumn7.Rows.Count > 0) {
 						return vTable_Grid2_GridColumn7.Rows[0][0].ToString();
 					}
