@@ -231,10 +231,11 @@ namespace zentatro.DataProviders
 /*>>PAGEEVENTS*/
 		public System.Data.DataRow ComboBox1_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
 				// Lookups always use the "torridor" database, whatever database the main provider uses.
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 	string dqfield = Dao.PoeColAspas("FOR_ID");
 				string dqfield1 = Dao.PoeColAspas("FOR_FANTASIA");
 				string dqfield2 = Dao.PoeColAspas("FOR_CNPJ");
@@ -257,6 +258,11 @@ namespace zentatro.DataProviders
 			catch
 			{
 				// Also reached when no supplier matches, because Rows[0] throws on an empty table.
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -280,9 +286,10 @@ namespace zentatro.DataProviders
 
 		public System.Data.DataRow Grid1_GridColumn2_ComboBox_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 	string dqfield = Dao.PoeColAspas("ESTOQUE_ID");
 				string dqfield1 = Dao.PoeColAspas("ESTOQUE_DESCRICAO");
 				string dqfield2 = Dao.PoeColAspas("ESTOQUE_GRUPO");
@@ -303,6 +310,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -351,6 +363,8 @@ namespace zentatro.DataProviders
 						+ dqfield2 + ") "
 						+ " FROM " + Dao.PoeColAspas("tb_estoque")
 						+ " WHERE " + dqfield + " = \'{0}\'", EscapeSqlValue(FieldId))).Tables[0];
+				Dao.CloseConnection();
+				Dao.Dispose();
 				// There is no LIMIT here, so if several rows match, the first one is used.
 				if (dt.Rows.Count > 0)
 					return dt.Rows[0][0].ToString();
