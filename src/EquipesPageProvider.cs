@@ -202,23 +202,26 @@ public override void CreateEntriesItems(Entry Entry, int vgNparc) {
 
 #region ComboBox1
 public System.Data.DataRow ComboBox1_GetComboItem(string Value) {
+  COMPONENTS.Data.DataAccessObject Dao = null;
   try {
 
-    COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+    Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
     // The leading "+ ' ' +" inside Concat is evaluated by MySQL as arithmetic, not string joining,
     // and yields 0, so the display text begins with that value followed by the matrícula, '/' and
     // the nome de guerra. Every combo and GetGridComboText uses the same expression, so changing
     // it in one place makes the picked text differ from the grid text.
     System.Data.DataRow Item = Dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TORRIDOR_ID") + " FROM " + Dao.PoeColAspas("torridor_disponivel") + " WHERE " + Dao.PoeColAspas("TORRIDOR_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
-    // The connection is closed and disposed only on the success path, after the row has been read
-    // into the DataTable.
+    // The connection is closed and disposed after the row has been read into the DataTable.
     Dao.CloseConnection();
     Dao.Dispose();
     return Item;
   } catch {
     // Any failure, including no matching row (Rows[0] throws when the table is empty), returns
-    // null. Callers treat null as "value not found". When an exception is thrown, the connection
-    // is not closed here.
+    // null. Callers treat null as "value not found". The connection is closed here too.
+    if(Dao != null) {
+      Dao.CloseConnection();
+      Dao.Dispose();
+    }
     return null;
   }
 }
@@ -237,14 +240,19 @@ public bool FillComboBox1(RadComboBox ComboBox, int NumberOfItems, string TextFi
 #endregion
 #region ComboBox2
 public System.Data.DataRow ComboBox2_GetComboItem(string Value) {
+  COMPONENTS.Data.DataAccessObject Dao = null;
   try {
 
-    COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+    Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
     System.Data.DataRow Item = Dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TORRIDOR_ID") + " FROM " + Dao.PoeColAspas("torridor_disponivel") + " WHERE " + Dao.PoeColAspas("TORRIDOR_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
     Dao.CloseConnection();
     Dao.Dispose();
     return Item;
   } catch {
+    if(Dao != null) {
+      Dao.CloseConnection();
+      Dao.Dispose();
+    }
     return null;
   }
 }
@@ -259,14 +267,19 @@ public bool FillComboBox2(RadComboBox ComboBox, int NumberOfItems, string TextFi
 #endregion
 #region ComboBox3
 public System.Data.DataRow ComboBox3_GetComboItem(string Value) {
+  COMPONENTS.Data.DataAccessObject Dao = null;
   try {
 
-    COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+    Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
     System.Data.DataRow Item = Dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TORRIDOR_ID") + " FROM " + Dao.PoeColAspas("torridor_disponivel") + " WHERE " + Dao.PoeColAspas("TORRIDOR_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
     Dao.CloseConnection();
     Dao.Dispose();
     return Item;
   } catch {
+    if(Dao != null) {
+      Dao.CloseConnection();
+      Dao.Dispose();
+    }
     return null;
   }
 }
@@ -281,14 +294,19 @@ public bool FillComboBox3(RadComboBox ComboBox, int NumberOfItems, string TextFi
 #endregion
 #region ComboBox4
 public System.Data.DataRow ComboBox4_GetComboItem(string Value) {
+  COMPONENTS.Data.DataAccessObject Dao = null;
   try {
 
-    COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+    Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
     System.Data.DataRow Item = Dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TORRIDOR_ID") + " FROM " + Dao.PoeColAspas("torridor_disponivel") + " WHERE " + Dao.PoeColAspas("TORRIDOR_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
     Dao.CloseConnection();
     Dao.Dispose();
     return Item;
   } catch {
+    if(Dao != null) {
+      Dao.CloseConnection();
+      Dao.Dispose();
+    }
     return null;
   }
 }
@@ -303,14 +321,19 @@ public bool FillComboBox4(RadComboBox ComboBox, int NumberOfItems, string TextFi
 #endregion
 #region ComboBox5
 public System.Data.DataRow ComboBox5_GetComboItem(string Value) {
+  COMPONENTS.Data.DataAccessObject Dao = null;
   try {
 
-    COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+    Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
     System.Data.DataRow Item = Dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TORRIDOR_ID") + " FROM " + Dao.PoeColAspas("torridor_disponivel") + " WHERE " + Dao.PoeColAspas("TORRIDOR_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
     Dao.CloseConnection();
     Dao.Dispose();
     return Item;
   } catch {
+    if(Dao != null) {
+      Dao.CloseConnection();
+      Dao.Dispose();
+    }
     return null;
   }
 }
@@ -325,14 +348,19 @@ public bool FillComboBox5(RadComboBox ComboBox, int NumberOfItems, string TextFi
 #endregion
 #region Grid1_GridColumn3_ComboBox
 public System.Data.DataRow Grid1_GridColumn3_ComboBox_GetComboItem(string Value) {
+  COMPONENTS.Data.DataAccessObject Dao = null;
   try {
 
-    COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+    Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
     System.Data.DataRow Item = Dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TORRIDOR_ID") + " FROM " + Dao.PoeColAspas("torridor_disponivel") + " WHERE " + Dao.PoeColAspas("TORRIDOR_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
     Dao.CloseConnection();
     Dao.Dispose();
     return Item;
   } catch {
+    if(Dao != null) {
+      Dao.CloseConnection();
+      Dao.Dispose();
+    }
     return null;
   }
 }
@@ -347,14 +375,19 @@ public bool FillGrid1_GridColumn3_ComboBox(RadComboBox ComboBox, int NumberOfIte
 #endregion
 #region Grid1_GridColumn4_ComboBox
 public System.Data.DataRow Grid1_GridColumn4_ComboBox_GetComboItem(string Value) {
+  COMPONENTS.Data.DataAccessObject Dao = null;
   try {
 
-    COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+    Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
     System.Data.DataRow Item = Dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TORRIDOR_ID") + " FROM " + Dao.PoeColAspas("torridor_disponivel") + " WHERE " + Dao.PoeColAspas("TORRIDOR_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
     Dao.CloseConnection();
     Dao.Dispose();
     return Item;
   } catch {
+    if(Dao != null) {
+      Dao.CloseConnection();
+      Dao.Dispose();
+    }
     return null;
   }
 }
@@ -369,14 +402,19 @@ public bool FillGrid1_GridColumn4_ComboBox(RadComboBox ComboBox, int NumberOfIte
 #endregion
 #region Grid1_GridColumn5_ComboBox
 public System.Data.DataRow Grid1_GridColumn5_ComboBox_GetComboItem(string Value) {
+  COMPONENTS.Data.DataAccessObject Dao = null;
   try {
 
-    COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+    Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
     System.Data.DataRow Item = Dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TORRIDOR_ID") + " FROM " + Dao.PoeColAspas("torridor_disponivel") + " WHERE " + Dao.PoeColAspas("TORRIDOR_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
     Dao.CloseConnection();
     Dao.Dispose();
     return Item;
   } catch {
+    if(Dao != null) {
+      Dao.CloseConnection();
+      Dao.Dispose();
+    }
     return null;
   }
 }
@@ -391,9 +429,10 @@ public bool FillGrid1_GridColumn5_ComboBox(RadComboBox ComboBox, int NumberOfIte
 #endregion
 #region Grid1_GridColumn6_ComboBox
 public System.Data.DataRow Grid1_GridColumn6_ComboBox_GetComboItem(string Value) {
+  COMPONENTS.Data.DataAccessObject Dao = null;
   try {
 
-    COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+    Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
     // This column separates matrícula and nome de guerra with a space, while every other combo
     // uses '/'. It must stay in step with the Grid1_GridColumn6 case in GetGridComboText and with
     // FillGrid1_GridColumn6_ComboBox, or the text shown in the grid will not match the item
@@ -403,6 +442,10 @@ public System.Data.DataRow Grid1_GridColumn6_ComboBox_GetComboItem(string Value)
     Dao.Dispose();
     return Item;
   } catch {
+    if(Dao != null) {
+      Dao.CloseConnection();
+      Dao.Dispose();
+    }
     return null;
   }
 }
@@ -417,14 +460,19 @@ public bool FillGrid1_GridColumn6_ComboBox(RadComboBox ComboBox, int NumberOfIte
 #endregion
 #region Grid1_GridColumn7_ComboBox
 public System.Data.DataRow Grid1_GridColumn7_ComboBox_GetComboItem(string Value) {
+  COMPONENTS.Data.DataAccessObject Dao = null;
   try {
 
-    COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+    Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
     System.Data.DataRow Item = Dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TORRIDOR_ID") + " FROM " + Dao.PoeColAspas("torridor_disponivel") + " WHERE " + Dao.PoeColAspas("TORRIDOR_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
     Dao.CloseConnection();
     Dao.Dispose();
     return Item;
   } catch {
+    if(Dao != null) {
+      Dao.CloseConnection();
+      Dao.Dispose();
+    }
     return null;
   }
 }
@@ -443,7 +491,7 @@ public bool FillGrid1_GridColumn7_ComboBox(RadComboBox ComboBox, int NumberOfIte
 
 // Returns the grid display text.
 public override string GetGridComboText(string GridColumnId, string FieldId) {
-  // Each case opens its own data access object and never closes it here.
+  // Each case opens its own data access object and closes it after the query.
   DataTable Tb = null; COMPONENTS.Data.DataAccessObject Dao;
   switch(GridColumnId) {
     case "Grid1_GridColumn3":
@@ -451,27 +499,37 @@ public override string GetGridComboText(string GridColumnId, string FieldId) {
     // No LIMIT here; only the first row is used. When no guard matches, the code falls through to
     // the empty string at the end.
     Tb = Dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + ") FROM " + Dao.PoeColAspas("torridor_disponivel") + " WHERE " + Dao.PoeColAspas("TORRIDOR_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+    Dao.CloseConnection();
+    Dao.Dispose();
     if(Tb.Rows.Count > 0) return Tb.Rows[0][0].ToString();
     break;
     case "Grid1_GridColumn4":
     Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
     Tb = Dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + ") FROM " + Dao.PoeColAspas("torridor_disponivel") + " WHERE " + Dao.PoeColAspas("TORRIDOR_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+    Dao.CloseConnection();
+    Dao.Dispose();
     if(Tb.Rows.Count > 0) return Tb.Rows[0][0].ToString();
     break;
     case "Grid1_GridColumn5":
     Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
     Tb = Dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + ") FROM " + Dao.PoeColAspas("torridor_disponivel") + " WHERE " + Dao.PoeColAspas("TORRIDOR_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+    Dao.CloseConnection();
+    Dao.Dispose();
     if(Tb.Rows.Count > 0) return Tb.Rows[0][0].ToString();
     break;
     case "Grid1_GridColumn6":
     Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
     // The space separator matches Grid1_GridColumn6 combo lookups; the other columns use '/'.
     Tb = Dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , ' ' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + ") FROM " + Dao.PoeColAspas("torridor_disponivel") + " WHERE " + Dao.PoeColAspas("TORRIDOR_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+    Dao.CloseConnection();
+    Dao.Dispose();
     if(Tb.Rows.Count > 0) return Tb.Rows[0][0].ToString();
     break;
     case "Grid1_GridColumn7":
     Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
     Tb = Dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + ") FROM " + Dao.PoeColAspas("torridor_disponivel") + " WHERE " + Dao.PoeColAspas("TORRIDOR_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+    Dao.CloseConnection();
+    Dao.Dispose();
     if(Tb.Rows.Count > 0) return Tb.Rows[0][0].ToString();
     break;
   }
