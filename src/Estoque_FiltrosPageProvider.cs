@@ -173,20 +173,27 @@ namespace zentatro.DataProviders
         /// </summary>
         public DataRow Grid1_GridColumn3_ComboBox_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 DataRow Item;
                 // The leading space in the display text is part of the shown value. The grid text
                 // lookup builds it the same way, so both agree.
                 Item = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("GRU_DESCRICAO") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("GRU_ID") + " FROM " + Dao.PoeColAspas("tb_grupo") + " WHERE " + Dao.PoeColAspas("GRU_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
-                Dao.CloseConnection();
-                Dao.Dispose();
                 return Item;
             }
             catch
             {
                 return null;
+            }
+            finally
+            {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
             }
         }
 
@@ -200,20 +207,27 @@ namespace zentatro.DataProviders
 
         public DataRow Grid1_GridColumn4_ComboBox_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 DataRow Item;
                 // The subgroup display is built from SUB_ID cast to char, so this list shows ids
                 // rather than descriptions.
                 Item = Dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("SUB_ID") + " as char) ) as DISPLAY_FIELD, " + Dao.PoeColAspas("SUB_ID") + " FROM " + Dao.PoeColAspas("tb_subgrupo") + " WHERE " + Dao.PoeColAspas("SUB_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
-                Dao.CloseConnection();
-                Dao.Dispose();
                 return Item;
             }
             catch
             {
                 return null;
+            }
+            finally
+            {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
             }
         }
 
@@ -225,18 +239,25 @@ namespace zentatro.DataProviders
 
         public DataRow Grid1_GridColumn8_ComboBox_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 DataRow Item;
                 Item = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("FOR_FANTASIA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("FOR_ID") + " FROM " + Dao.PoeColAspas("tb_fornecedor") + " WHERE " + Dao.PoeColAspas("FOR_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
-                Dao.CloseConnection();
-                Dao.Dispose();
                 return Item;
             }
             catch
             {
                 return null;
+            }
+            finally
+            {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
             }
         }
 
@@ -248,18 +269,25 @@ namespace zentatro.DataProviders
 
         public DataRow Grid1_GridColumn18_ComboBox_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 DataRow Item;
                 Item = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("DEP_DESCRICAO") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("DEP_ID") + " FROM " + Dao.PoeColAspas("tb_departamento") + " WHERE " + Dao.PoeColAspas("DEP_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
-                Dao.CloseConnection();
-                Dao.Dispose();
                 return Item;
             }
             catch
             {
                 return null;
+            }
+            finally
+            {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
             }
         }
 
@@ -288,22 +316,30 @@ namespace zentatro.DataProviders
                     Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                     SqlSelect = "SELECT Concat( ' ' , " + Dao.PoeColAspas("GRU_DESCRICAO") + ") FROM " + Dao.PoeColAspas("tb_grupo") + " WHERE " + Dao.PoeColAspas("GRU_ID") + " = '{0}'";
                     Table = Dao.RunSql(String.Format(SqlSelect, EscapeSqlValue(FieldId))).Tables[0];
+                    Dao.CloseConnection();
+                    Dao.Dispose();
                     // break leaves the switch and reaches the empty-string return.
                     if (Table.Rows.Count > 0) return Table.Rows[0][0].ToString(); else break;
                 case "Grid1_GridColumn4":
                     Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                     SqlSelect = "SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("SUB_ID") + " as char) ) FROM " + Dao.PoeColAspas("tb_subgrupo") + " WHERE " + Dao.PoeColAspas("SUB_ID") + " = '{0}'";
                     Table = Dao.RunSql(String.Format(SqlSelect, EscapeSqlValue(FieldId))).Tables[0];
+                    Dao.CloseConnection();
+                    Dao.Dispose();
                     if (Table.Rows.Count > 0) return Table.Rows[0][0].ToString(); else break;
                 case "Grid1_GridColumn8":
                     Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                     SqlSelect = "SELECT Concat( ' ' , " + Dao.PoeColAspas("FOR_FANTASIA") + ") FROM " + Dao.PoeColAspas("tb_fornecedor") + " WHERE " + Dao.PoeColAspas("FOR_ID") + " = '{0}'";
                     Table = Dao.RunSql(String.Format(SqlSelect, EscapeSqlValue(FieldId))).Tables[0];
+                    Dao.CloseConnection();
+                    Dao.Dispose();
                     if (Table.Rows.Count > 0) return Table.Rows[0][0].ToString(); else break;
                 case "Grid1_GridColumn18":
                     Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                     SqlSelect = "SELECT Concat( ' ' , " + Dao.PoeColAspas("DEP_DESCRICAO") + ") FROM " + Dao.PoeColAspas("tb_departamento") + " WHERE " + Dao.PoeColAspas("DEP_ID") + " = '{0}'";
                     Table = Dao.RunSql(String.Format(SqlSelect, EscapeSqlValue(FieldId))).Tables[0];
+                    Dao.CloseConnection();
+                    Dao.Dispose();
                     if (Table.Rows.Count > 0) return Table.Rows[0][0].ToString(); else break;
                 default: break;
             }
