@@ -164,10 +164,11 @@ namespace zentatro.DataProviders
         // Preenche informações de combo na Coluna de ComboBox, se Value = NullConstant.NULL então é inserção, somente preenche item para exibição, não preenche dataset
         public DataRow ComboBox1_GetComboItem(String Value)
         {
+            DataAccessObject Dao = null;
             try
             {
                 // Acessa a base de dados
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);              
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);              
                 
                 // The display has the form " registration|nickname|name"; the registration is cast
                 // to char so Concat can join it.
@@ -180,7 +181,12 @@ namespace zentatro.DataProviders
             }
             catch
             {
-                // A missing guard or any query error gives null, and the Dao is left open.
+                // A missing guard or any query error gives null, and the Dao is closed.
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -197,10 +203,11 @@ namespace zentatro.DataProviders
         // Preenche informações de combo na Coluna de ComboBox, se Value = NullConstant.NULL então é inserção, somente preenche item para exibição, não preenche dataset
         public DataRow ComboBox2_GetComboItem(String Value)
         {
+            DataAccessObject Dao = null;
             try
             {
                 // Acessa a base de dados
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);              
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);              
                 
                 // Shows the leave type id next to its description, separated by a pipe.
                 DataRow Retorno = Dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TIPFOL_ID") + " as char)  , '|' , " + Dao.PoeColAspas("TIPFOL_DESCRICAO") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TIPFOL_ID") + " FROM " + Dao.PoeColAspas("tb_tipo_folga") + " WHERE " + Dao.PoeColAspas("TIPFOL_ID") + " = '{0}' LIMIT 1",EscapeSqlValue(Value))).Tables[0].Rows[0];
@@ -212,6 +219,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
