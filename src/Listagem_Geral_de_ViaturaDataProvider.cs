@@ -549,10 +549,10 @@ else
 			}
 			try
 			{
-				// The decimal point is turned into a comma before parsing with the current
-				// culture. For example "1500.50" becomes "1500,50", which reads as 1500.5 only
-				// under a comma-decimal culture. A parse failure keeps the previous row's value.
-				VIA_VALORField = Convert.ToDouble(Item["VIA_VALOR"].GetValue().ToString().Replace(".", ","), CultureInfo.CurrentCulture);
+				// The decimal comma is turned into a dot before parsing with the invariant culture.
+				// For example "1500,50" becomes "1500.50", which reads as 1500.5 whatever the
+				// current culture. A parse failure keeps the previous row's value.
+				VIA_VALORField = Convert.ToDouble(Item["VIA_VALOR"].GetValue().ToString().Replace(",", "."), CultureInfo.InvariantCulture);
 			}
 			catch(Exception e)
 			{
