@@ -328,12 +328,13 @@ namespace zentatro.DataProviders
 		#region ComboBox2_GetComboItem
 		public DataRow ComboBox2_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 				// The lookup returns one row with DISPLAY_FIELD shaped as id/fantasy name/CNPJ. If
 				// there is no row, Rows[0] throws and null is returned. On that path the Dao is
-				// not closed.
+				// closed and disposed in the catch.
 				DataRow _Item = Dao.RunSql(string.Format("SELECT "+
 		"Concat( "+
 				"+ ' ' "+
@@ -364,6 +365,7 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null) { Dao.CloseConnection();Dao.Dispose(); }
 				return null;
 			}
 		}
@@ -398,9 +400,10 @@ namespace zentatro.DataProviders
 		#region ComboBox3_GetComboItem
 		public DataRow ComboBox3_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow _Item = Dao.RunSql(string.Format("SELECT "+
 		"Concat( "+
 				"' ' "+
@@ -420,6 +423,7 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null) { Dao.CloseConnection();Dao.Dispose(); }
 				return null;
 			}
 		}
@@ -445,9 +449,10 @@ namespace zentatro.DataProviders
 		#region ComboPLACA_GetComboItem
 		public DataRow ComboPLACA_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow _Item = Dao.RunSql(string.Format("SELECT "+
 		"Concat( "+
 				"' ' "+
@@ -467,6 +472,7 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null) { Dao.CloseConnection();Dao.Dispose(); }
 				return null;
 			}
 		}
@@ -492,9 +498,10 @@ namespace zentatro.DataProviders
 		#region ComboVIATURA_GetComboItem
 		public DataRow ComboVIATURA_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow _Item = Dao.RunSql(string.Format("SELECT "+
 		"Concat( "+
 				"' ' "+
@@ -514,6 +521,7 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null) { Dao.CloseConnection();Dao.Dispose(); }
 				return null;
 			}
 		}
@@ -539,9 +547,10 @@ namespace zentatro.DataProviders
 		#region ComboPREFIXO_GetComboItem
 		public DataRow ComboPREFIXO_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow _Item = Dao.RunSql(string.Format("SELECT "+
 		"Concat( "+
 				"' ' "+
@@ -561,6 +570,7 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null) { Dao.CloseConnection();Dao.Dispose(); }
 				return null;
 			}
 		}
