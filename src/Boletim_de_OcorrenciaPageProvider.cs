@@ -123,14 +123,15 @@ namespace zentatro.DataProviders
     #region Combo
         /// <summary>
         /// Looks up a single combo row by key from its own connection. Any failure, including no
-        /// matching row (Rows[0] throws), returns null. On that path the connection is not closed
-        /// by this method.
+        /// matching row (Rows[0] throws), returns null. On that path the catch closes the
+        /// connection.
         /// </summary>
         public DataRow ComboBox1_GetComboItem(String Value)
         {
+            DataAccessObject vgDAO = null;
             try
             {
-                DataAccessObject vgDAO = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                vgDAO = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 // The key goes through ToSql as text, so numeric IDs are compared against a quoted
                 // value. The display text is " <id>/<description>", for example " 3/Alta".
                 DataRow vgRow = vgDAO.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + vgDAO.PoeColAspas("ID_PRIORIDADE") + " as char)  , '/' , " + vgDAO.PoeColAspas("PRE_DESCRICAO") + ") as DISPLAY_FIELD, " + vgDAO.PoeColAspas("ID_PRIORIDADE") + " FROM " + vgDAO.PoeColAspas("tb_prioridade") + " WHERE " + vgDAO.PoeColAspas("ID_PRIORIDADE") + " = {0} LIMIT 1", vgDAO.ToSql(Value, FieldType.TEXT))).Tables[0].Rows[0];
@@ -140,6 +141,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (vgDAO != null)
+                {
+                    vgDAO.CloseConnection();
+                    vgDAO.Dispose();
+                }
                 return null;
             }
         }
@@ -156,9 +162,10 @@ namespace zentatro.DataProviders
 
         public DataRow ComboBox3_GetComboItem(String Value)
         {
+            DataAccessObject vgDAO = null;
             try
             {
-                DataAccessObject vgDAO = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                vgDAO = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 DataRow vgRow = vgDAO.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + vgDAO.PoeColAspas("ID_STATUS") + " as char)  , '/' , " + vgDAO.PoeColAspas("DESCRICAO") + ") as DISPLAY_FIELD, " + vgDAO.PoeColAspas("ID_STATUS") + " FROM " + vgDAO.PoeColAspas("tb_status_ocorrencia") + " WHERE " + vgDAO.PoeColAspas("ID_STATUS") + " = {0} LIMIT 1", vgDAO.ToSql(Value, FieldType.TEXT))).Tables[0].Rows[0];
                  vgDAO.CloseConnection();
                  vgDAO.Dispose();
@@ -166,6 +173,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (vgDAO != null)
+                {
+                    vgDAO.CloseConnection();
+                    vgDAO.Dispose();
+                }
                 return null;
             }
         }
@@ -179,9 +191,10 @@ namespace zentatro.DataProviders
 
         public DataRow ComboBox4_GetComboItem(String Value)
         {
+            DataAccessObject vgDAO = null;
             try
             {
-                DataAccessObject vgDAO = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                vgDAO = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 // Unlike the other display texts, the code column is concatenated without a cast,
                 // giving " <code>/<occurrence>".
                 DataRow vgRow = vgDAO.RunSql(string.Format("SELECT Concat( ' ' , " + vgDAO.PoeColAspas("OCO_CODIGO") + " , '/' , " + vgDAO.PoeColAspas("OCO_OCORRENCIA") + ") as DISPLAY_FIELD, " + vgDAO.PoeColAspas("OCO_CODIGO") + " FROM " + vgDAO.PoeColAspas("tb_cod_ocorrencia") + " WHERE " + vgDAO.PoeColAspas("OCO_CODIGO") + " = {0} LIMIT 1", vgDAO.ToSql(Value, FieldType.TEXT))).Tables[0].Rows[0];
@@ -191,6 +204,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (vgDAO != null)
+                {
+                    vgDAO.CloseConnection();
+                    vgDAO.Dispose();
+                }
                 return null;
             }
         }
@@ -204,9 +222,10 @@ namespace zentatro.DataProviders
 
         public DataRow ComboBox5_GetComboItem(String Value)
         {
+            DataAccessObject vgDAO = null;
             try
             {
-                DataAccessObject vgDAO = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                vgDAO = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 // The vehicle display joins three parts, " <id>/<name>/<plate>".
                 DataRow vgRow = vgDAO.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + vgDAO.PoeColAspas("VIA_ID") + " as char)  , '/' , " + vgDAO.PoeColAspas("VIA_VIATURA") + " , '/' , " + vgDAO.PoeColAspas("VIA_PLACA") + ") as DISPLAY_FIELD, " + vgDAO.PoeColAspas("VIA_ID") + " FROM " + vgDAO.PoeColAspas("tb_viaturas") + " WHERE " + vgDAO.PoeColAspas("VIA_ID") + " = {0} LIMIT 1", vgDAO.ToSql(Value, FieldType.TEXT))).Tables[0].Rows[0];
                  vgDAO.CloseConnection();
@@ -215,6 +234,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (vgDAO != null)
+                {
+                    vgDAO.CloseConnection();
+                    vgDAO.Dispose();
+                }
                 return null;
             }
         }
@@ -228,10 +252,11 @@ namespace zentatro.DataProviders
 
         public DataRow TxtTipoLogradouro_GetComboItem(String Value)
         {
+            DataAccessObject vgDAO = null;
             try
             {
                 // The address lookups use the "banco_cep" database rather than "torridor".
-                DataAccessObject vgDAO = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                vgDAO = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 DataRow vgRow = vgDAO.RunSql(string.Format("SELECT Concat( ' ' , " + vgDAO.PoeColAspas("tipologradouro") + ") as DISPLAY_FIELD, " + vgDAO.PoeColAspas("tipologradouro") + " FROM " + vgDAO.PoeColAspas("log_tipo_logr") + " WHERE " + vgDAO.PoeColAspas("tipologradouro") + " = {0} LIMIT 1", vgDAO.ToSql(Value, FieldType.TEXT))).Tables[0].Rows[0];
                  vgDAO.CloseConnection();
                  vgDAO.Dispose();
@@ -239,6 +264,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (vgDAO != null)
+                {
+                    vgDAO.CloseConnection();
+                    vgDAO.Dispose();
+                }
                 return null;
             }
         }
@@ -252,9 +282,10 @@ namespace zentatro.DataProviders
 
         public DataRow TxtLogradouro_GetComboItem(String Value)
         {
+            DataAccessObject vgDAO = null;
             try
             {
-                DataAccessObject vgDAO = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                vgDAO = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 DataRow vgRow = vgDAO.RunSql(string.Format("SELECT Concat( ' ' , " + vgDAO.PoeColAspas("log_no") + ") as DISPLAY_FIELD, " + vgDAO.PoeColAspas("log_no") + " FROM " + vgDAO.PoeColAspas("log_logradouro") + " WHERE " + vgDAO.PoeColAspas("log_no") + " = {0} LIMIT 1", vgDAO.ToSql(Value, FieldType.TEXT))).Tables[0].Rows[0];
                  vgDAO.CloseConnection();
                  vgDAO.Dispose();
@@ -262,6 +293,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (vgDAO != null)
+                {
+                    vgDAO.CloseConnection();
+                    vgDAO.Dispose();
+                }
                 return null;
             }
         }
@@ -291,9 +327,10 @@ namespace zentatro.DataProviders
 
         public DataRow TxtBairro_GetComboItem(String Value)
         {
+            DataAccessObject vgDAO = null;
             try
             {
-                DataAccessObject vgDAO = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                vgDAO = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 // The district combo shows bai_no but keys on bai_nu_sequencial, which is the
                 // value the street filter above receives.
                 DataRow vgRow = vgDAO.RunSql(string.Format("SELECT Concat( ' ' , " + vgDAO.PoeColAspas("bai_no") + ") as DISPLAY_FIELD, " + vgDAO.PoeColAspas("bai_nu_sequencial") + " FROM " + vgDAO.PoeColAspas("log_bairro") + " WHERE " + vgDAO.PoeColAspas("bai_nu_sequencial") + " = {0} LIMIT 1", vgDAO.ToSql(Value, FieldType.TEXT))).Tables[0].Rows[0];
@@ -303,6 +340,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (vgDAO != null)
+                {
+                    vgDAO.CloseConnection();
+                    vgDAO.Dispose();
+                }
                 return null;
             }
         }
@@ -329,9 +371,10 @@ namespace zentatro.DataProviders
 
         public DataRow TxtCidade_GetComboItem(String Value)
         {
+            DataAccessObject vgDAO = null;
             try
             {
-                DataAccessObject vgDAO = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                vgDAO = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 DataRow vgRow = vgDAO.RunSql(string.Format("SELECT Concat( ' ' , " + vgDAO.PoeColAspas("loc_no") + ") as DISPLAY_FIELD, " + vgDAO.PoeColAspas("loc_nu_sequencial") + " FROM " + vgDAO.PoeColAspas("log_localidade") + " WHERE " + vgDAO.PoeColAspas("loc_nu_sequencial") + " = {0} LIMIT 1", vgDAO.ToSql(Value, FieldType.TEXT))).Tables[0].Rows[0];
                  vgDAO.CloseConnection();
                  vgDAO.Dispose();
@@ -339,6 +382,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (vgDAO != null)
+                {
+                    vgDAO.CloseConnection();
+                    vgDAO.Dispose();
+                }
                 return null;
             }
         }
@@ -363,9 +411,10 @@ namespace zentatro.DataProviders
 
         public DataRow TxtUF_GetComboItem(String Value)
         {
+            DataAccessObject vgDAO = null;
             try
             {
-                DataAccessObject vgDAO = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                vgDAO = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 DataRow vgRow = vgDAO.RunSql(string.Format("SELECT Concat( ' ' , " + vgDAO.PoeColAspas("ufe_sg") + ") as DISPLAY_FIELD, " + vgDAO.PoeColAspas("ufe_sg") + " FROM " + vgDAO.PoeColAspas("log_faixa_uf") + " WHERE " + vgDAO.PoeColAspas("ufe_sg") + " = {0} LIMIT 1", vgDAO.ToSql(Value, FieldType.TEXT))).Tables[0].Rows[0];
                  vgDAO.CloseConnection();
                  vgDAO.Dispose();
@@ -373,6 +422,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (vgDAO != null)
+                {
+                    vgDAO.CloseConnection();
+                    vgDAO.Dispose();
+                }
                 return null;
             }
         }
