@@ -122,20 +122,26 @@ namespace zentatro.DataProviders
 		}
 		public System.Data.DataRow ComboBox1_GetComboItem(string Value)
 		{
+			COMPONENTS.Data.DataAccessObject Dao_ = null;
 			try
 			{
-				COMPONENTS.Data.DataAccessObject Dao_ = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao_ = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 				// Value is passed through ToSql as an integer before it goes into the query. A
 				// missing id makes Rows[0] throw, and the catch turns that into null.
 				System.Data.DataRow row = Dao_.RunSql(string.Format("SELECT Concat( ' ' , " + Dao_.PoeColAspas("DEP_DESCRICAO") + ") as DISPLAY_FIELD, " + Dao_.PoeColAspas("DEP_ID") + " FROM " + Dao_.PoeColAspas("tb_departamento") + " WHERE " + Dao_.PoeColAspas("DEP_ID") + " = {0} LIMIT 1", Dao_.ToSql(Value, FieldType.Integer))).Tables[0].Rows[0];
-				// The connection is closed and disposed only on success. When the query throws,
-				// the catch returns without doing either.
+				// On success the connection is closed and disposed here; when the query throws,
+				// the catch closes and disposes it.
 				Dao_.CloseConnection();
 				Dao_.Dispose();
 				return row;
 			}
 			catch
 			{
+				if (Dao_ != null)
+				{
+					Dao_.CloseConnection();
+					Dao_.Dispose();
+				}
 				return null;
 			}
 		}
@@ -149,9 +155,10 @@ namespace zentatro.DataProviders
 		}
 		public System.Data.DataRow ComboBox2_GetComboItem(string Value)
 		{
+			COMPONENTS.Data.DataAccessObject Dao_ = null;
 			try 
 			{
-				COMPONENTS.Data.DataAccessObject Dao_ = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao_ = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 				System.Data.DataRow row = Dao_.RunSql(string.Format("SELECT Concat( ' ' , " + Dao_.PoeColAspas("GRU_DESCRICAO") + ") as DISPLAY_FIELD, " + Dao_.PoeColAspas("GRU_ID") + " FROM " + Dao_.PoeColAspas("tb_grupo") + " WHERE " + Dao_.PoeColAspas("GRU_ID") + " = {0} LIMIT 1", Dao_.ToSql(Value, FieldType.Integer))).Tables[0].Rows[0];
 				Dao_.CloseConnection();
 				Dao_.Dispose();
@@ -159,6 +166,11 @@ namespace zentatro.DataProviders
 			}
 			catch 
 			{
+				if (Dao_ != null)
+				{
+					Dao_.CloseConnection();
+					Dao_.Dispose();
+				}
 				return null;
 			}
 		}
@@ -170,9 +182,10 @@ namespace zentatro.DataProviders
 		}
 		public System.Data.DataRow ComboBox3_GetComboItem(string Value)
 		{
+			COMPONENTS.Data.DataAccessObject Dao_ = null;
 			try
 			{
-				COMPONENTS.Data.DataAccessObject Dao_ = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao_ = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 				string AddFilter = "";
 				// When the ALM_GRUPO alias is missing or not numeric, the catch leaves AddFilter
 				// empty. The single-row query below does not use it, so the lookup is still by
@@ -191,6 +204,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao_ != null)
+				{
+					Dao_.CloseConnection();
+					Dao_.Dispose();
+				}
 				return null;
 			}
 		}
@@ -233,9 +251,10 @@ namespace zentatro.DataProviders
 		}
 		public System.Data.DataRow ComboBox4_GetComboItem(string Value)
 		{
+			COMPONENTS.Data.DataAccessObject Dao_ = null;
 			try
 			{
-				COMPONENTS.Data.DataAccessObject Dao_ = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao_ = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 				System.Data.DataRow row = Dao_.RunSql(string.Format("SELECT Concat( ' ' , " + Dao_.PoeColAspas("FOR_FANTASIA") + ") as DISPLAY_FIELD, " + Dao_.PoeColAspas("FOR_ID") + " FROM " + Dao_.PoeColAspas("tb_fornecedor") + " WHERE " + Dao_.PoeColAspas("FOR_ID") + " = {0} LIMIT 1", Dao_.ToSql(Value, FieldType.Integer))).Tables[0].Rows[0];
 				Dao_.CloseConnection();
 				Dao_.Dispose();
@@ -243,6 +262,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao_ != null)
+				{
+					Dao_.CloseConnection();
+					Dao_.Dispose();
+				}
 				return null;
 			}
 		}
