@@ -120,8 +120,9 @@ namespace zentatro.DataProviders {
     /// </summary>
     public System.Data.DataRow ComboBox1_GetComboItem(string Value) {
       DataRow dr;
+      DataAccessObject dao = null;
       try {
-        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+        dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
         // Names start with a leading space because of the Concat, so the display text always
         // begins with a blank.
         dr = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("ufe_no") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ufe_sg") + " FROM " + dao.PoeColAspas("log_faixa_uf") + " WHERE " + dao.PoeColAspas("ufe_sg") + " = {0} LIMIT 1", dao.ToSql(Value))).Tables[0].Rows[0];
@@ -129,6 +130,10 @@ namespace zentatro.DataProviders {
         dao.Dispose();
 
       } catch {
+        if (dao != null) {
+          dao.CloseConnection();
+          dao.Dispose();
+        }
         dr = null;
       }
 
@@ -155,8 +160,9 @@ namespace zentatro.DataProviders {
     /// </summary>
     public System.Data.DataRow ComboBox2_GetComboItem(string Value) {
       DataRow dr;
+      DataAccessObject dao = null;
       try {
-        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+        dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
         string filter = "";
         try {
           // Reading the alias variable fails when it is absent, and the empty catch leaves the
@@ -169,6 +175,10 @@ namespace zentatro.DataProviders {
         dao.Dispose();
 
       } catch {
+        if (dao != null) {
+          dao.CloseConnection();
+          dao.Dispose();
+        }
         dr = null;
       }
 
