@@ -114,9 +114,10 @@ namespace zentatro.DataProviders
 
         public DataRow ComboBox1_GetComboItem(string Value)
         {
+            COMPONENTS.Data.DataAccessObject Dao = null;
             try
             {
-                COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
                 DataRow Col = Dao.RunSql(string.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("TIPFOL_DESCRICAO") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TIPFOL_ID") + " FROM " + Dao.PoeColAspas("tb_tipo_folga") + " WHERE " + Dao.PoeColAspas("TIPFOL_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                 Dao.CloseConnection();
                 Dao.Dispose();
@@ -124,6 +125,11 @@ namespace zentatro.DataProviders
             }
             catch (Exception)
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -137,9 +143,10 @@ namespace zentatro.DataProviders
 
         public DataRow ComboBox2_GetComboItem(string Value)
         {
+            COMPONENTS.Data.DataAccessObject Dao = null;
             try
             {
-                COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
                 DataRow Col = Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + Dao.PoeColAspas("TORRIDOR_NOME") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TORRIDOR_ID") + " FROM " + Dao.PoeColAspas("tb_torridor") + " WHERE " + Dao.PoeColAspas("TORRIDOR_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                 Dao.CloseConnection();
                 Dao.Dispose();
@@ -147,6 +154,11 @@ namespace zentatro.DataProviders
             }
             catch (Exception)
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
