@@ -141,12 +141,13 @@ namespace zentatro.DataProviders
 
         public DataRow ComboBox1_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 // The display text has a leading space, matching the fill query below. A missing
-                // row throws inside the try and returns null, and in that case the connection is
-                // not closed.
+                // row throws inside the try and returns null, and in that case the catch closes
+                // the connection.
                 DataRow Row = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("TORRIDOR_NOME") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TORRIDOR_ID") + " FROM " + Dao.PoeColAspas("tb_torridor") + " WHERE " + Dao.PoeColAspas("TORRIDOR_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                 Dao.CloseConnection();
                 Dao.Dispose();
@@ -154,6 +155,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -170,9 +176,10 @@ namespace zentatro.DataProviders
 
         public DataRow ComboBox2_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 DataRow Row = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("TIPFOL_DESCRICAO") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TIPFOL_ID") + " FROM " + Dao.PoeColAspas("tb_tipo_folga") + " WHERE " + Dao.PoeColAspas("TIPFOL_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                 Dao.CloseConnection();
                 Dao.Dispose();
@@ -180,6 +187,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
