@@ -248,8 +248,9 @@ public class Cautela_Permanente_PageProvider : GeneralProvider {
           return Utility.FillComboBoxItems(ComboBox, 15, this.ComboBox1Items);
     }
     public DataRow ComboBox2_GetComboItem(string Value) {
+       COMPONENTS.Data.DataAccessObject Dao = null;
        try {
-          COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+          Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 
           // The escaped value is placed inside a quoted literal. When no row matches, Rows[0]
           // throws and the catch returns null.
@@ -259,6 +260,10 @@ public class Cautela_Permanente_PageProvider : GeneralProvider {
           return Item;
        }
        catch {
+          if (Dao != null) {
+             Dao.CloseConnection();
+             Dao.Dispose();
+          }
           return null;
        }
     }
@@ -275,8 +280,9 @@ public class Cautela_Permanente_PageProvider : GeneralProvider {
     /// Uses the same query shape as ComboBox2, read from armas_disponivel and keyed by ARM_ID.
     /// </summary>
     public DataRow ComboBox3_GetComboItem(string Value) {
+       COMPONENTS.Data.DataAccessObject Dao = null;
        try {
-          COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+          Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 
           DataRow Item = Dao.RunSql(string.Format(@"SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("ARM_NUM_DO_REGISTRO") + @" as char)  , '/' , " + Dao.PoeColAspas("ARM_NUM_DA_ARMA") + @" , '/' , " + Dao.PoeColAspas("ARM_ESPECIE") + @") as DISPLAY_FIELD, " + Dao.PoeColAspas("ARM_ID") + @" FROM " + Dao.PoeColAspas("armas_disponivel") + @" WHERE " + Dao.PoeColAspas("ARM_ID") + @" = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
           Dao.CloseConnection();
@@ -284,6 +290,10 @@ public class Cautela_Permanente_PageProvider : GeneralProvider {
           return Item;
        }
        catch {
+          if (Dao != null) {
+             Dao.CloseConnection();
+             Dao.Dispose();
+          }
           return null;
        }
     }
@@ -359,8 +369,9 @@ public class Cautela_Permanente_PageProvider : GeneralProvider {
     /// Radios are read from the radio_comunicador view and keyed by MATBEL_ID.
     /// </summary>
     public DataRow ComboBox9_GetComboItem(string Value) {
+       COMPONENTS.Data.DataAccessObject Dao = null;
        try {
-          COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+          Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 
           DataRow Item = Dao.RunSql(string.Format(@"SELECT Concat( ' ' , " + Dao.PoeColAspas("MATBEL_DESCRICAO") + @" , '/' , " + Dao.PoeColAspas("MATBEL_MODELO") + @") as DISPLAY_FIELD, " + Dao.PoeColAspas("MATBEL_ID") + @" FROM " + Dao.PoeColAspas("radio_comunicador") + @" WHERE " + Dao.PoeColAspas("MATBEL_ID") + @" = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
           Dao.CloseConnection();
@@ -368,6 +379,10 @@ public class Cautela_Permanente_PageProvider : GeneralProvider {
           return Item;
        }
        catch {
+          if (Dao != null) {
+             Dao.CloseConnection();
+             Dao.Dispose();
+          }
           return null;
        }
     }
