@@ -97,23 +97,29 @@ namespace zentatro.DataProviders
         
         public DataRow ComboBox6_GetComboItem(string Value)
         {
+            DataAccessObject dao = null;
             try 
             {
             // Open Conection
-            DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+            dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
             // SQL String
             var SQLString = String.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("ufe_sg") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ufe_sg") + " FROM " + dao.PoeColAspas("log_faixa_uf") + " WHERE " + dao.PoeColAspas("ufe_sg") + " = {0} LIMIT 1", dao.ToSql(Value, FieldType.String));
             // Rows[0] throws when no row matches; the catch turns that into a null result.
             DataRow comboBoxItem = dao.RunSql(SQLString).Tables[0].Rows[0];
             // Close Connection	
             dao.CloseConnection();
-            // Close and Dispose run only when the query returns a row; on the exception path the
-            // catch returns before reaching them.
+            // Close and Dispose run here when the query returns a row; on the exception path the
+            // catch runs them.
             dao.Dispose();
             return comboBoxItem;
             }
             catch 
             {
+            if (dao != null)
+            {
+                dao.CloseConnection();
+                dao.Dispose();
+            }
             return null;
             } 
         }
@@ -141,10 +147,11 @@ namespace zentatro.DataProviders
         
         public DataRow ComboBox7_GetComboItem(string Value)
         {
+            DataAccessObject dao = null;
             try 
             {
             // Open Conection
-            DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+            dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
             // SQL String
             var SQLString = String.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("tipologradouro") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("tipologradouro") + " FROM " + dao.PoeColAspas("log_tipo_logr") + " WHERE " + dao.PoeColAspas("tipologradouro") + " = {0} LIMIT 1", dao.ToSql(Value, FieldType.String));
             DataRow comboBoxItem = dao.RunSql(SQLString).Tables[0].Rows[0];
@@ -155,6 +162,11 @@ namespace zentatro.DataProviders
             }
             catch 
             {
+            if (dao != null)
+            {
+                dao.CloseConnection();
+                dao.Dispose();
+            }
             return null;
             } 
         }
@@ -182,10 +194,11 @@ namespace zentatro.DataProviders
         
         public DataRow ComboBox8_GetComboItem(string Value)
         {
+            DataAccessObject dao = null;
             try 
             {
             // Open Conection
-            DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+            dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
             // Parent Filter
             string ParentFilter = "";
             // The parent clause starts with " AND " so it can be appended after an existing WHERE
@@ -202,6 +215,11 @@ namespace zentatro.DataProviders
             }
             catch 
             {
+            if (dao != null)
+            {
+                dao.CloseConnection();
+                dao.Dispose();
+            }
             return null;
             } 
         }
@@ -236,10 +254,11 @@ namespace zentatro.DataProviders
         
         public DataRow ComboBox9_GetComboItem(string Value)
         {
+            DataAccessObject dao = null;
             try 
             {
             // Open Conection
-            DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+            dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
             // SQL String
             var SQLString = String.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("ufe_sg") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ufe_sg") + " FROM " + dao.PoeColAspas("log_faixa_uf") + " WHERE " + dao.PoeColAspas("ufe_sg") + " = {0} LIMIT 1", dao.ToSql(Value, FieldType.String));
             // Same lookup as ComboBox6: one state row by its code, or null when none exists.
@@ -251,6 +270,11 @@ namespace zentatro.DataProviders
             }
             catch 
             {
+            if (dao != null)
+            {
+                dao.CloseConnection();
+                dao.Dispose();
+            }
             return null;
             } 
         }
@@ -278,10 +302,11 @@ namespace zentatro.DataProviders
         
         public DataRow ComboBox10_GetComboItem(string Value)
         {
+            DataAccessObject dao = null;
             try 
             {
             // Open Conection
-            DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+            dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
             // Parent Filter
             string ParentFilter = "";
             // The state code is converted by dao.ToSql as a string, whereas the city and district
@@ -298,6 +323,11 @@ namespace zentatro.DataProviders
             }
             catch 
             {
+            if (dao != null)
+            {
+                dao.CloseConnection();
+                dao.Dispose();
+            }
             return null;
             } 
         }
@@ -330,10 +360,11 @@ namespace zentatro.DataProviders
         
         public DataRow ComboBox11_GetComboItem(string Value)
         {
+            DataAccessObject dao = null;
             try 
             {
             // Open Conection
-            DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+            dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
             // Parent Filter
             string ParentFilter = "";
             // The district lookup's parent key is CIDADE_AUTORField, converted as an integer.
@@ -349,6 +380,11 @@ namespace zentatro.DataProviders
             }
             catch 
             {
+            if (dao != null)
+            {
+                dao.CloseConnection();
+                dao.Dispose();
+            }
             return null;
             } 
         }
@@ -381,10 +417,11 @@ namespace zentatro.DataProviders
         
         public DataRow ComboBox12_GetComboItem(string Value)
         {
+            DataAccessObject dao = null;
             try 
             {
             // Open Conection
-            DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+            dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
             // SQL String
             var SQLString = String.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("tipologradouro") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("tipologradouro") + " FROM " + dao.PoeColAspas("log_tipo_logr") + " WHERE " + dao.PoeColAspas("tipologradouro") + " = {0} LIMIT 1", dao.ToSql(Value, FieldType.String));
             DataRow comboBoxItem = dao.RunSql(SQLString).Tables[0].Rows[0];
@@ -395,6 +432,11 @@ namespace zentatro.DataProviders
             }
             catch 
             {
+            if (dao != null)
+            {
+                dao.CloseConnection();
+                dao.Dispose();
+            }
             return null;
             } 
         }
@@ -422,10 +464,11 @@ namespace zentatro.DataProviders
         
         public DataRow ComboBox13_GetComboItem(string Value)
         {
+            DataAccessObject dao = null;
             try 
             {
             // Open Conection
-            DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+            dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
             // Parent Filter
             string ParentFilter = "";
             // Parent key for the second street lookup is BAIRRO_AUTORField, the district of this
@@ -442,6 +485,11 @@ namespace zentatro.DataProviders
             }
             catch 
             {
+            if (dao != null)
+            {
+                dao.CloseConnection();
+                dao.Dispose();
+            }
             return null;
             } 
         }
