@@ -605,11 +605,12 @@ namespace zentatro.DataProviders
     /// <returns>A ComboBox item</returns>
     public DataRow ComboBox1_GetComboItem(string Value)
     {
+      DataAccessObject dao = null;
       try
       {
          // The connection comes from the "torridor" entry of the Databases collection kept in
          // application state. That entry must exist before any combo query runs.
-         DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+         dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
          // Looks up the display text of one team by ID. LIMIT 1 keeps a single row. When there is
          // no match, Rows[0] throws and the method returns null instead.
          DataRow dr = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("EQUIPE") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ID") + " FROM " + dao.PoeColAspas("tb_equipes") + " WHERE " + dao.PoeColAspas("ID") +  " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
@@ -621,6 +622,11 @@ namespace zentatro.DataProviders
       }
       catch
       {
+         if (dao != null)
+         {
+            dao.CloseConnection();
+            dao.Dispose();
+         }
          return null;
       }
     }
@@ -649,10 +655,11 @@ namespace zentatro.DataProviders
     /// <returns>A ComboBox item</returns>
     public DataRow ComboBox2_GetComboItem(string Value)
     {
+      DataAccessObject dao = null;
       try
       {
          // Shares the "torridor" database with every other combo on this page.
-         DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+         dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
          // Resolves one guard from torridor_disponivel by TORRIDOR_ID. The display joins TORRIDOR_RE_MATRICULA,
          // cast to char, and TORRIDOR_GUERRA with '/'. A missing row returns null through the catch.
          DataRow dr = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("TORRIDOR_ID") + " FROM " + dao.PoeColAspas("torridor_disponivel") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") +  " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
@@ -662,6 +669,11 @@ namespace zentatro.DataProviders
       }
       catch
       {
+         if (dao != null)
+         {
+            dao.CloseConnection();
+            dao.Dispose();
+         }
          return null;
       }
     }
@@ -690,9 +702,10 @@ namespace zentatro.DataProviders
     /// <returns>A ComboBox item</returns>
     public DataRow ComboBox4_GetComboItem(string Value)
     {
+      DataAccessObject dao = null;
       try
       {
-         DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+         dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
          // Resolves one shift from tb_plantao by ID. A missing row returns null.
          DataRow dr = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("HORARIO") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ID") + " FROM " + dao.PoeColAspas("tb_plantao") + " WHERE " + dao.PoeColAspas("ID") +  " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
          dao.CloseConnection();
@@ -701,6 +714,11 @@ namespace zentatro.DataProviders
       }
       catch
       {
+         if (dao != null)
+         {
+            dao.CloseConnection();
+            dao.Dispose();
+         }
          return null;
       }
     }
@@ -728,9 +746,10 @@ namespace zentatro.DataProviders
     /// <returns>A ComboBox item</returns>
     public DataRow Grid3_GridColumnViatura_ComboBox_GetComboItem(string Value)
     {
+      DataAccessObject dao = null;
       try
       {
-         DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+         dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
          // Resolves one vehicle from viaturas_disponiveis by VIA_ID. A missing row returns null.
          DataRow dr = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("VIA_ID") + " FROM " + dao.PoeColAspas("viaturas_disponiveis") + " WHERE " + dao.PoeColAspas("VIA_ID") +  " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
          dao.CloseConnection();
@@ -739,6 +758,11 @@ namespace zentatro.DataProviders
       }
       catch
       {
+         if (dao != null)
+         {
+            dao.CloseConnection();
+            dao.Dispose();
+         }
          return null;
       }
     }
@@ -767,9 +791,10 @@ namespace zentatro.DataProviders
     /// <returns>A ComboBox item</returns>
     public DataRow Grid3_GridColumn27_ComboBox_GetComboItem(string Value)
     {
+      DataAccessObject dao = null;
       try
       {
-         DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+         dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
          // Guard lookup for Grid3 column 27. It must keep the same expression as the matching case
          // in GetGridComboText.
          DataRow dr = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("TORRIDOR_ID") + " FROM " + dao.PoeColAspas("torridor_disponivel") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") +  " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
@@ -779,6 +804,11 @@ namespace zentatro.DataProviders
       }
       catch
       {
+         if (dao != null)
+         {
+            dao.CloseConnection();
+            dao.Dispose();
+         }
          return null;
       }
     }
@@ -806,9 +836,10 @@ namespace zentatro.DataProviders
     /// <returns>A ComboBox item</returns>
     public DataRow Grid3_GridColumn28_ComboBox_GetComboItem(string Value)
     {
+      DataAccessObject dao = null;
       try
       {
-         DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+         dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
          // Guard lookup for Grid3 column 28. A missing row returns null.
          DataRow dr = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("TORRIDOR_ID") + " FROM " + dao.PoeColAspas("torridor_disponivel") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") +  " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
          dao.CloseConnection();
@@ -817,6 +848,11 @@ namespace zentatro.DataProviders
       }
       catch
       {
+         if (dao != null)
+         {
+            dao.CloseConnection();
+            dao.Dispose();
+         }
          return null;
       }
     }
@@ -844,9 +880,10 @@ namespace zentatro.DataProviders
     /// <returns>A ComboBox item</returns>
     public DataRow Grid3_GridColumn29_ComboBox_GetComboItem(string Value)
     {
+      DataAccessObject dao = null;
       try
       {
-         DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+         dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
          // Guard lookup for Grid3 column 29. A missing row returns null.
          DataRow dr = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("TORRIDOR_ID") + " FROM " + dao.PoeColAspas("torridor_disponivel") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") +  " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
          dao.CloseConnection();
@@ -855,6 +892,11 @@ namespace zentatro.DataProviders
       }
       catch
       {
+         if (dao != null)
+         {
+            dao.CloseConnection();
+            dao.Dispose();
+         }
          return null;
       }
     }
@@ -882,9 +924,10 @@ namespace zentatro.DataProviders
     /// <returns>A ComboBox item</returns>
     public DataRow Grid3_GridColumn32_ComboBox_GetComboItem(string Value)
     {
+      DataAccessObject dao = null;
       try
       {
-         DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+         dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
          // Resolves one sector from tb_setor by ID. A missing row returns null.
          DataRow dr = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("SETOR") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ID") + " FROM " + dao.PoeColAspas("tb_setor") + " WHERE " + dao.PoeColAspas("ID") +  " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
          dao.CloseConnection();
@@ -893,6 +936,11 @@ namespace zentatro.DataProviders
       }
       catch
       {
+         if (dao != null)
+         {
+            dao.CloseConnection();
+            dao.Dispose();
+         }
          return null;
       }
     }
@@ -920,9 +968,10 @@ namespace zentatro.DataProviders
     /// <returns>A ComboBox item</returns>
     public DataRow Grid3_GridColumn33_ComboBox_GetComboItem(string Value)
     {
+      DataAccessObject dao = null;
       try
       {
-         DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+         dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
          // Shift lookup for Grid3 column 33. A missing row returns null.
          DataRow dr = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("HORARIO") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ID") + " FROM " + dao.PoeColAspas("tb_plantao") + " WHERE " + dao.PoeColAspas("ID") +  " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
          dao.CloseConnection();
@@ -931,6 +980,11 @@ namespace zentatro.DataProviders
       }
       catch
       {
+         if (dao != null)
+         {
+            dao.CloseConnection();
+            dao.Dispose();
+         }
          return null;
       }
     }
@@ -958,9 +1012,10 @@ namespace zentatro.DataProviders
     /// <returns>A ComboBox item</returns>
     public DataRow Grid2_GridColumn12_ComboBox_GetComboItem(string Value)
     {
+      DataAccessObject dao = null;
       try
       {
-         DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+         dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
          // Vehicle lookup for Grid2 column 12. A missing row returns null.
          DataRow dr = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("VIA_ID") + " FROM " + dao.PoeColAspas("viaturas_disponiveis") + " WHERE " + dao.PoeColAspas("VIA_ID") +  " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
          dao.CloseConnection();
@@ -969,6 +1024,11 @@ namespace zentatro.DataProviders
       }
       catch
       {
+         if (dao != null)
+         {
+            dao.CloseConnection();
+            dao.Dispose();
+         }
          return null;
       }
     }
@@ -996,9 +1056,10 @@ namespace zentatro.DataProviders
     /// <returns>A ComboBox item</returns>
     public DataRow Grid2_GridColumn13_ComboBox_GetComboItem(string Value)
     {
+      DataAccessObject dao = null;
       try
       {
-         DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+         dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
          // Guard lookup for Grid2 column 13. A missing row returns null.
          DataRow dr = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("TORRIDOR_ID") + " FROM " + dao.PoeColAspas("torridor_disponivel") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") +  " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
          dao.CloseConnection();
@@ -1007,6 +1068,11 @@ namespace zentatro.DataProviders
       }
       catch
       {
+         if (dao != null)
+         {
+            dao.CloseConnection();
+            dao.Dispose();
+         }
          return null;
       }
     }
@@ -1034,9 +1100,10 @@ namespace zentatro.DataProviders
     /// <returns>A ComboBox item</returns>
     public DataRow Grid2_GridColumn14_ComboBox_GetComboItem(string Value)
     {
+      DataAccessObject dao = null;
       try
       {
-         DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+         dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
          // Guard lookup for Grid2 column 14. A missing row returns null.
          DataRow dr = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("TORRIDOR_ID") + " FROM " + dao.PoeColAspas("torridor_disponivel") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") +  " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
          dao.CloseConnection();
@@ -1045,6 +1112,11 @@ namespace zentatro.DataProviders
       }
       catch
       {
+         if (dao != null)
+         {
+            dao.CloseConnection();
+            dao.Dispose();
+         }
          return null;
       }
     }
@@ -1072,9 +1144,10 @@ namespace zentatro.DataProviders
     /// <returns>A ComboBox item</returns>
     public DataRow Grid2_GridColumn15_ComboBox_GetComboItem(string Value)
     {
+      DataAccessObject dao = null;
       try
       {
-         DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+         dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
          // Guard lookup for Grid2 column 15. A missing row returns null.
          DataRow dr = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("TORRIDOR_ID") + " FROM " + dao.PoeColAspas("torridor_disponivel") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") +  " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
          dao.CloseConnection();
@@ -1083,6 +1156,11 @@ namespace zentatro.DataProviders
       }
       catch
       {
+         if (dao != null)
+         {
+            dao.CloseConnection();
+            dao.Dispose();
+         }
          return null;
       }
     }
@@ -1110,9 +1188,10 @@ namespace zentatro.DataProviders
     /// <returns>A ComboBox item</returns>
     public DataRow Grid2_GridColumn18_ComboBox_GetComboItem(string Value)
     {
+      DataAccessObject dao = null;
       try
       {
-         DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+         dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
          // Sector lookup for Grid2 column 18. A missing row returns null.
          DataRow dr = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("SETOR") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ID") + " FROM " + dao.PoeColAspas("tb_setor") + " WHERE " + dao.PoeColAspas("ID") +  " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
          dao.CloseConnection();
@@ -1121,6 +1200,11 @@ namespace zentatro.DataProviders
       }
       catch
       {
+         if (dao != null)
+         {
+            dao.CloseConnection();
+            dao.Dispose();
+         }
          return null;
       }
     }
@@ -1148,9 +1232,10 @@ namespace zentatro.DataProviders
     /// <returns>A ComboBox item</returns>
     public DataRow Grid2_GridColumn19_ComboBox_GetComboItem(string Value)
     {
+      DataAccessObject dao = null;
       try
       {
-         DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+         dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
          // Shift lookup for Grid2 column 19. A missing row returns null.
          DataRow dr = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("HORARIO") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ID") + " FROM " + dao.PoeColAspas("tb_plantao") + " WHERE " + dao.PoeColAspas("ID") +  " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
          dao.CloseConnection();
@@ -1159,6 +1244,11 @@ namespace zentatro.DataProviders
       }
       catch
       {
+         if (dao != null)
+         {
+            dao.CloseConnection();
+            dao.Dispose();
+         }
          return null;
       }
     }
@@ -1186,9 +1276,10 @@ namespace zentatro.DataProviders
     /// <returns>A ComboBox item</returns>
     public DataRow Grid1_GridColumn3_ComboBox_GetComboItem(string Value)
     {
+      DataAccessObject dao = null;
       try
       {
-         DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+         dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
          // Resolves one fixed post from tb_postos_fixos by ID. A missing row returns null.
          DataRow dr = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("POSTO") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ID") + " FROM " + dao.PoeColAspas("tb_postos_fixos") + " WHERE " + dao.PoeColAspas("ID") +  " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
          dao.CloseConnection();
@@ -1197,6 +1288,11 @@ namespace zentatro.DataProviders
       }
       catch
       {
+         if (dao != null)
+         {
+            dao.CloseConnection();
+            dao.Dispose();
+         }
          return null;
       }
     }
@@ -1224,9 +1320,10 @@ namespace zentatro.DataProviders
     /// <returns>A ComboBox item</returns>
     public DataRow Grid1_GridColumn4_ComboBox_GetComboItem(string Value)
     {
+      DataAccessObject dao = null;
       try
       {
-         DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+         dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
          // Guard lookup for Grid1 column 4. A missing row returns null.
          DataRow dr = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("TORRIDOR_ID") + " FROM " + dao.PoeColAspas("torridor_disponivel") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") +  " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
          dao.CloseConnection();
@@ -1235,6 +1332,11 @@ namespace zentatro.DataProviders
       }
       catch
       {
+         if (dao != null)
+         {
+            dao.CloseConnection();
+            dao.Dispose();
+         }
          return null;
       }
     }
@@ -1262,9 +1364,10 @@ namespace zentatro.DataProviders
     /// <returns>A ComboBox item</returns>
     public DataRow Grid1_GridColumn5_ComboBox_GetComboItem(string Value)
     {
+      DataAccessObject dao = null;
       try
       {
-         DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+         dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
          // Guard lookup for Grid1 column 5. A missing row returns null.
          DataRow dr = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("TORRIDOR_ID") + " FROM " + dao.PoeColAspas("torridor_disponivel") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") +  " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
          dao.CloseConnection();
@@ -1273,6 +1376,11 @@ namespace zentatro.DataProviders
       }
       catch
       {
+         if (dao != null)
+         {
+            dao.CloseConnection();
+            dao.Dispose();
+         }
          return null;
       }
     }
@@ -1300,9 +1408,10 @@ namespace zentatro.DataProviders
     /// <returns>A ComboBox item</returns>
     public DataRow Grid1_GridColumn6_ComboBox_GetComboItem(string Value)
     {
+      DataAccessObject dao = null;
       try
       {
-         DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+         dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
          // Guard lookup for Grid1 column 6. A missing row returns null.
          DataRow dr = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("TORRIDOR_ID") + " FROM " + dao.PoeColAspas("torridor_disponivel") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") +  " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
          dao.CloseConnection();
@@ -1311,6 +1420,11 @@ namespace zentatro.DataProviders
       }
       catch
       {
+         if (dao != null)
+         {
+            dao.CloseConnection();
+            dao.Dispose();
+         }
          return null;
       }
     }
@@ -1338,9 +1452,10 @@ namespace zentatro.DataProviders
     /// <returns>A ComboBox item</returns>
     public DataRow Grid1_GridColumn9_ComboBox_GetComboItem(string Value)
     {
+      DataAccessObject dao = null;
       try
       {
-         DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+         dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
          // Shift lookup for Grid1 column 9. A missing row returns null.
          DataRow dr = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("HORARIO") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ID") + " FROM " + dao.PoeColAspas("tb_plantao") + " WHERE " + dao.PoeColAspas("ID") +  " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
          dao.CloseConnection();
@@ -1349,6 +1464,11 @@ namespace zentatro.DataProviders
       }
       catch
       {
+         if (dao != null)
+         {
+            dao.CloseConnection();
+            dao.Dispose();
+         }
          return null;
       }
     }
@@ -1376,9 +1496,10 @@ namespace zentatro.DataProviders
     /// <returns>A ComboBox item</returns>
     public DataRow Grid4_GridColumn23_ComboBox_GetComboItem(string Value)
     {
+      DataAccessObject dao = null;
       try
       {
-         DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+         dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
          // Guard lookup for Grid4 column 23. A missing row returns null.
          DataRow dr = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("TORRIDOR_ID") + " FROM " + dao.PoeColAspas("torridor_disponivel") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") +  " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
          dao.CloseConnection();
@@ -1387,6 +1508,11 @@ namespace zentatro.DataProviders
       }
       catch
       {
+         if (dao != null)
+         {
+            dao.CloseConnection();
+            dao.Dispose();
+         }
          return null;
       }
     }
@@ -1430,6 +1556,8 @@ namespace zentatro.DataProviders
           // used.
           dt = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + ") " +
                                  " FROM " + dao.PoeColAspas("viaturas_disponiveis") + " WHERE " + dao.PoeColAspas("VIA_ID") +  " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+          dao.CloseConnection();
+          dao.Dispose();
           // No matching row leaves the switch and ends in an empty string, never null.
           if (dt.Rows.Count > 0)
           {
@@ -1443,6 +1571,8 @@ namespace zentatro.DataProviders
           DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
           dt = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") " +
                                  " FROM " + dao.PoeColAspas("torridor_disponivel") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") +  " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+          dao.CloseConnection();
+          dao.Dispose();
           if (dt.Rows.Count > 0)
           {
             return dt.Rows[0][0].ToString();
@@ -1454,6 +1584,8 @@ namespace zentatro.DataProviders
           DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
           dt = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") " +
                                  " FROM " + dao.PoeColAspas("torridor_disponivel") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") +  " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+          dao.CloseConnection();
+          dao.Dispose();
           if (dt.Rows.Count > 0)
           {
             return dt.Rows[0][0].ToString();
@@ -1465,6 +1597,8 @@ namespace zentatro.DataProviders
           DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
           dt = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") " +
                                  " FROM " + dao.PoeColAspas("torridor_disponivel") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") +  " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+          dao.CloseConnection();
+          dao.Dispose();
           if (dt.Rows.Count > 0)
           {
             return dt.Rows[0][0].ToString();
@@ -1477,6 +1611,8 @@ namespace zentatro.DataProviders
           DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
           dt = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("SETOR") + ") " +
                                  " FROM " + dao.PoeColAspas("tb_setor") + " WHERE " + dao.PoeColAspas("ID") +  " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+          dao.CloseConnection();
+          dao.Dispose();
           if (dt.Rows.Count > 0)
           {
             return dt.Rows[0][0].ToString();
@@ -1489,6 +1625,8 @@ namespace zentatro.DataProviders
           DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
           dt = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("HORARIO") + ") " +
                                  " FROM " + dao.PoeColAspas("tb_plantao") + " WHERE " + dao.PoeColAspas("ID") +  " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+          dao.CloseConnection();
+          dao.Dispose();
           if (dt.Rows.Count > 0)
           {
             return dt.Rows[0][0].ToString();
@@ -1500,6 +1638,8 @@ namespace zentatro.DataProviders
           DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
           dt = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + ") " +
                                  " FROM " + dao.PoeColAspas("viaturas_disponiveis") + " WHERE " + dao.PoeColAspas("VIA_ID") +  " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+          dao.CloseConnection();
+          dao.Dispose();
           if (dt.Rows.Count > 0)
           {
             return dt.Rows[0][0].ToString();
@@ -1511,6 +1651,8 @@ namespace zentatro.DataProviders
           DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
           dt = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") " +
                                  " FROM " + dao.PoeColAspas("torridor_disponivel") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") +  " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+          dao.CloseConnection();
+          dao.Dispose();
           if (dt.Rows.Count > 0)
           {
             return dt.Rows[0][0].ToString();
@@ -1522,6 +1664,8 @@ namespace zentatro.DataProviders
           DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
           dt = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") " +
                                  " FROM " + dao.PoeColAspas("torridor_disponivel") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") +  " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+          dao.CloseConnection();
+          dao.Dispose();
           if (dt.Rows.Count > 0)
           {
             return dt.Rows[0][0].ToString();
@@ -1533,6 +1677,8 @@ namespace zentatro.DataProviders
           DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
           dt = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") " +
                                  " FROM " + dao.PoeColAspas("torridor_disponivel") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") +  " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+          dao.CloseConnection();
+          dao.Dispose();
           if (dt.Rows.Count > 0)
           {
             return dt.Rows[0][0].ToString();
@@ -1544,6 +1690,8 @@ namespace zentatro.DataProviders
           DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
           dt = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("SETOR") + ") " +
                                  " FROM " + dao.PoeColAspas("tb_setor") + " WHERE " + dao.PoeColAspas("ID") +  " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+          dao.CloseConnection();
+          dao.Dispose();
           if (dt.Rows.Count > 0)
           {
             return dt.Rows[0][0].ToString();
@@ -1555,6 +1703,8 @@ namespace zentatro.DataProviders
           DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
           dt = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("HORARIO") + ") " +
                                  " FROM " + dao.PoeColAspas("tb_plantao") + " WHERE " + dao.PoeColAspas("ID") +  " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+          dao.CloseConnection();
+          dao.Dispose();
           if (dt.Rows.Count > 0)
           {
             return dt.Rows[0][0].ToString();
@@ -1567,6 +1717,8 @@ namespace zentatro.DataProviders
           DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
           dt = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("POSTO") + ") " +
                                  " FROM " + dao.PoeColAspas("tb_postos_fixos") + " WHERE " + dao.PoeColAspas("ID") +  " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+          dao.CloseConnection();
+          dao.Dispose();
           if (dt.Rows.Count > 0)
           {
             return dt.Rows[0][0].ToString();
@@ -1578,6 +1730,8 @@ namespace zentatro.DataProviders
           DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
           dt = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") " +
                                  " FROM " + dao.PoeColAspas("torridor_disponivel") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") +  " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+          dao.CloseConnection();
+          dao.Dispose();
           if (dt.Rows.Count > 0)
           {
             return dt.Rows[0][0].ToString();
@@ -1589,6 +1743,8 @@ namespace zentatro.DataProviders
           DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
           dt = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") " +
                                  " FROM " + dao.PoeColAspas("torridor_disponivel") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") +  " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+          dao.CloseConnection();
+          dao.Dispose();
           if (dt.Rows.Count > 0)
           {
             return dt.Rows[0][0].ToString();
@@ -1600,6 +1756,8 @@ namespace zentatro.DataProviders
           DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
           dt = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") " +
                                  " FROM " + dao.PoeColAspas("torridor_disponivel") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") +  " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+          dao.CloseConnection();
+          dao.Dispose();
           if (dt.Rows.Count > 0)
           {
             return dt.Rows[0][0].ToString();
@@ -1611,6 +1769,8 @@ namespace zentatro.DataProviders
           DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
           dt = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("HORARIO") + ") " +
                                  " FROM " + dao.PoeColAspas("tb_plantao") + " WHERE " + dao.PoeColAspas("ID") +  " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+          dao.CloseConnection();
+          dao.Dispose();
           if (dt.Rows.Count > 0)
           {
             return dt.Rows[0][0].ToString();
@@ -1622,6 +1782,8 @@ namespace zentatro.DataProviders
           DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
           dt = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") " +
                                  " FROM " + dao.PoeColAspas("torridor_disponivel") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") +  " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+          dao.CloseConnection();
+          dao.Dispose();
           if (dt.Rows.Count > 0)
           {
             return dt.Rows[0][0].ToString();
