@@ -185,9 +185,10 @@ new RadComboBoxDataItem(System.Web.HttpContext.GetLocalResourceObject(((System.W
 
         public DataRow ComboBoxvIATURA_GetComboItem(string Value)
         {
+            COMPONENTS.Data.DataAccessObject Dao = null;
             try
             {
-                COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
                 DataRow Col = Dao.RunSql(string.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("VIA_VIATURA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("VIA_ID") + " FROM " + Dao.PoeColAspas("viaturas_disponiveis") + " WHERE " + Dao.PoeColAspas("VIA_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                 Dao.CloseConnection();
                 Dao.Dispose();
@@ -195,6 +196,11 @@ new RadComboBoxDataItem(System.Web.HttpContext.GetLocalResourceObject(((System.W
             }
             catch (Exception)
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
