@@ -373,9 +373,10 @@ namespace zentatro.DataProviders
         /// <returns>RadComboBoxItem</returns>
         public System.Data.DataRow Grid1_GridColumnVIATURA_ComboBox_GetComboItem(string Value)
         {
+            COMPONENTS.Data.DataAccessObject Dao = null;
             try
             {
-                    COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+                    Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases) System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
                     System.Data.DataRow Item = Dao.RunSql("SELECT Concat( ' ' , " + Dao.PoeColAspas("VIA_VIATURA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("VIA_ID") + " FROM " + Dao.PoeColAspas("viaturas_disponiveis") + " WHERE " + Dao.PoeColAspas("VIA_ID") + " = '" + EscapeSqlValue(Value) + "' LIMIT 1").Tables[0].Rows[0];
                     Dao.CloseConnection();
                     Dao.Dispose();
@@ -383,6 +384,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -420,6 +426,8 @@ namespace zentatro.DataProviders
 					TableName = "viaturas_disponiveis";
 					Expression = "Concat( ' ' , " + Dao.PoeColAspas("VIA_VIATURA") + ")";
 				    Table = Dao.RunSql("SELECT " + Expression + " FROM " + Dao.PoeColAspas(TableName) + " WHERE " + Dao.PoeColAspas("VIA_ID") + " = '" + EscapeSqlValue(FieldId) + "'").Tables[0];
+				    Dao.CloseConnection();
+				    Dao.Dispose();
 				    if (Table.Rows.Count > 0)
                         return Table.Rows[0][0].ToString();
 				    else
