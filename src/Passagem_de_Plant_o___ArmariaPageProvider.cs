@@ -159,8 +159,8 @@ namespace zentatro.DataProviders
 		
 		public DataRow ComboBox2_GetComboItem (string Value)
 		{
+			DataAccessObject Dao = null;
 			try {
-				DataAccessObject Dao;
 				DataRow ComboRow;
 				
 				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
@@ -173,6 +173,10 @@ namespace zentatro.DataProviders
 				return ComboRow;
 			}
 			catch {
+				if (Dao != null) {
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -190,8 +194,8 @@ namespace zentatro.DataProviders
 		
 		public DataRow ComboBox3_GetComboItem (string Value)
 		{
+			DataAccessObject Dao = null;
 			try {
-				DataAccessObject Dao;
 				DataRow ComboRow;
 				
 				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
@@ -204,6 +208,10 @@ namespace zentatro.DataProviders
 				return ComboRow;
 			}
 			catch {
+				if (Dao != null) {
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -221,8 +229,8 @@ namespace zentatro.DataProviders
 		
 		public DataRow ComboBox4_GetComboItem (string Value)
 		{
+			DataAccessObject Dao = null;
 			try {
-				DataAccessObject Dao;
 				DataRow ComboRow;
 				
 				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
@@ -235,6 +243,10 @@ namespace zentatro.DataProviders
 				return ComboRow;
 			}
 			catch {
+				if (Dao != null) {
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
