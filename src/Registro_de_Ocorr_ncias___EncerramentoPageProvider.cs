@@ -140,9 +140,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public DataRow ComboBox1_GetComboItem(string Value)
         {
+            COMPONENTS.Data.DataAccessObject dao = null;
             try
             {
-                COMPONENTS.Data.DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 
                 DataRow dr = dao.RunSql(String.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("OCO_CODIGO") + " , '/' , " + dao.PoeColAspas("OCO_OCORRENCIA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("OCO_CODIGO") + " FROM " + dao.PoeColAspas("tb_cod_ocorrencia") + " WHERE " + dao.PoeColAspas("OCO_CODIGO") + " = '{0}' LIMIT 1", SqlLiteral(Value))).Tables[0].Rows[0];
                 dao.CloseConnection();
@@ -151,6 +152,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }            
         }
@@ -170,9 +176,10 @@ namespace zentatro.DataProviders
           
         public DataRow ComboBox2_GetComboItem(string Value)
         {
+            COMPONENTS.Data.DataAccessObject dao = null;
             try
             {
-                COMPONENTS.Data.DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 
                 DataRow dr = dao.RunSql(String.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("OCO_CODIGO") + " , '/' , " + dao.PoeColAspas("OCO_OCORRENCIA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("OCO_CODIGO") + " FROM " + dao.PoeColAspas("tb_cod_ocorrencia") + " WHERE " + dao.PoeColAspas("OCO_CODIGO") + " = '{0}' LIMIT 1", SqlLiteral(Value))).Tables[0].Rows[0];
                 dao.CloseConnection();
@@ -181,6 +188,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }            
         }
@@ -200,9 +212,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public DataRow ComboBox3_GetComboItem(string Value)
         {
+            COMPONENTS.Data.DataAccessObject dao = null;
             try
             {
-                COMPONENTS.Data.DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 
                 DataRow dr = dao.RunSql(String.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + dao.PoeColAspas("VIA_PLACA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("VIA_ID") + " FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = '{0}' LIMIT 1", SqlLiteral(Value))).Tables[0].Rows[0];
                 dao.CloseConnection();
@@ -211,6 +224,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }            
         }
