@@ -167,9 +167,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public DataRow ComboBox1_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 string addParams = "";
                 try
                 {
@@ -192,6 +193,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -225,9 +231,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public DataRow ComboBox2_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 DataRow Row = Dao.RunSql(string.Format(@"SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("ID_PRIORIDADE") + @" as char)  , '/' , " + Dao.PoeColAspas("PRE_DESCRICAO") + @") as DISPLAY_FIELD, " + Dao.PoeColAspas("ID_PRIORIDADE") + @" FROM " + Dao.PoeColAspas(@"tb_prioridade") + @" WHERE " + Dao.PoeColAspas(@"ID_PRIORIDADE") + @" = '{0}' LIMIT 1", SqlValue(Value))).Tables[0].Rows[0];
                 Dao.CloseConnection();
                 Dao.Dispose();
@@ -236,6 +243,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -256,9 +268,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public DataRow ComboBox5_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 DataRow Row = Dao.RunSql(string.Format(@"SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("ID_STATUS") + @" as char)  , '/' , " + Dao.PoeColAspas("DESCRICAO") + @") as DISPLAY_FIELD, " + Dao.PoeColAspas("ID_STATUS") + @" FROM " + Dao.PoeColAspas(@"tb_status_ocorrencia") + @" WHERE " + Dao.PoeColAspas(@"ID_STATUS") + @" = '{0}' LIMIT 1", SqlValue(Value))).Tables[0].Rows[0];
                 Dao.CloseConnection();
                 Dao.Dispose();
@@ -267,6 +280,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -289,9 +307,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public DataRow ComboBox6_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 DataRow Row = Dao.RunSql(string.Format(@"SELECT Concat( ' ' , " + Dao.PoeColAspas("OCO_CODIGO") + @" , '/' , " + Dao.PoeColAspas("OCO_OCORRENCIA") + @") as DISPLAY_FIELD, " + Dao.PoeColAspas("OCO_CODIGO") + @" FROM " + Dao.PoeColAspas(@"tb_cod_ocorrencia") + @" WHERE " + Dao.PoeColAspas(@"OCO_CODIGO") + @" = '{0}' LIMIT 1", SqlValue(Value))).Tables[0].Rows[0];
                 Dao.CloseConnection();
                 Dao.Dispose();
@@ -300,6 +319,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -320,9 +344,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public DataRow ComboBox7_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 DataRow Row = Dao.RunSql(string.Format(@"SELECT Concat( ' ' , " + Dao.PoeColAspas("OCO_CODIGO") + @" , '/' , " + Dao.PoeColAspas("OCO_OCORRENCIA") + @") as DISPLAY_FIELD, " + Dao.PoeColAspas("OCO_CODIGO") + @" FROM " + Dao.PoeColAspas(@"tb_cod_ocorrencia") + @" WHERE " + Dao.PoeColAspas(@"OCO_CODIGO") + @" = '{0}' LIMIT 1", SqlValue(Value))).Tables[0].Rows[0];
                 Dao.CloseConnection();
                 Dao.Dispose();
@@ -331,6 +356,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -349,9 +379,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public DataRow TxtUF_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 DataRow Row = Dao.RunSql(string.Format(@"SELECT Concat( ' ' , " + Dao.PoeColAspas("ufe_sg") + @") as DISPLAY_FIELD, " + Dao.PoeColAspas("ufe_sg") + @" FROM " + Dao.PoeColAspas(@"log_faixa_uf") + @" WHERE " + Dao.PoeColAspas(@"ufe_sg") + @" = '{0}' LIMIT 1", SqlValue(Value))).Tables[0].Rows[0];
                 Dao.CloseConnection();
                 Dao.Dispose();
@@ -360,6 +391,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -381,9 +417,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public DataRow TxtBairro_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 string addParams = "";
                 try
                 {
@@ -402,6 +439,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -434,9 +476,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public DataRow TxtCidade_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 string addParams = "";
                 try
                 {
@@ -453,6 +496,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -485,9 +533,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public DataRow TxtLogradouro_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 string addParams = "";
                 try
                 {
@@ -506,6 +555,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -536,9 +590,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public DataRow TxtTipoLogradouro_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 DataRow Row = Dao.RunSql(string.Format(@"SELECT Concat( ' ' , " + Dao.PoeColAspas("tipologradouro") + @") as DISPLAY_FIELD, " + Dao.PoeColAspas("tipologradouro") + @" FROM " + Dao.PoeColAspas(@"log_tipo_logr") + @" WHERE " + Dao.PoeColAspas(@"tipologradouro") + @" = '{0}' LIMIT 1", SqlValue(Value))).Tables[0].Rows[0];
                 Dao.CloseConnection();
                 Dao.Dispose();
@@ -547,6 +602,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
