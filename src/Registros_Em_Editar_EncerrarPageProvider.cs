@@ -169,18 +169,23 @@ namespace zentatro.DataProviders
         /// null; callers must check for null.
         /// </summary>
         public DataRow ComboBox1_GetComboItem(string Value) {
+            COMPONENTS.Data.DataAccessObject dao = null;
             try {
-                COMPONENTS.Data.DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 // The id is always compared as a quoted string, so it goes through EscapeSqlValue
                 // first. LIMIT 1 keeps a single row even if the id repeats.
                 DataRow ComboBoxRow = dao.RunSql(String.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + dao.PoeColAspas("VIA_PLACA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("VIA_ID") + " FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
-                // The connection is closed and disposed only after a successful read; the catch
-                // path returns without reaching these calls.
+                // The connection is closed and disposed here after a successful read; the catch
+                // closes and disposes it when the read fails.
                 dao.CloseConnection();
                 dao.Dispose();
                 return ComboBoxRow;
             }
             catch {
+                if (dao != null) {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
         }
@@ -202,14 +207,19 @@ namespace zentatro.DataProviders
         /// a failed query.
         /// </summary>
         public DataRow ComboBox2_GetComboItem(string Value) {
+            COMPONENTS.Data.DataAccessObject dao = null;
             try {
-                COMPONENTS.Data.DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 DataRow ComboBoxRow = dao.RunSql(String.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("OCO_CODIGO") + " , '/' , " + dao.PoeColAspas("OCO_OCORRENCIA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("OCO_ID") + " FROM " + dao.PoeColAspas("tb_cod_ocorrencia") + " WHERE " + dao.PoeColAspas("OCO_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                 dao.CloseConnection();
                 dao.Dispose();
                 return ComboBoxRow;
             }
             catch {
+                if (dao != null) {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
         }
@@ -224,14 +234,19 @@ namespace zentatro.DataProviders
         /// Status lookup. ID_STATUS is cast to char so it can be joined into the display text.
         /// </summary>
         public DataRow ComboBox3_GetComboItem(string Value) {
+            COMPONENTS.Data.DataAccessObject dao = null;
             try {
-                COMPONENTS.Data.DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 DataRow ComboBoxRow = dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("ID_STATUS") + " as char)  , '/' , " + dao.PoeColAspas("DESCRICAO") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ID_STATUS") + " FROM " + dao.PoeColAspas("tb_status_ocorrencia") + " WHERE " + dao.PoeColAspas("ID_STATUS") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                 dao.CloseConnection();
                 dao.Dispose();
                 return ComboBoxRow;
             }
             catch {
+                if (dao != null) {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
         }
@@ -250,14 +265,19 @@ namespace zentatro.DataProviders
         /// failed query.
         /// </summary>
         public DataRow ComboBox4_GetComboItem(string Value) {
+            COMPONENTS.Data.DataAccessObject dao = null;
             try {
-                COMPONENTS.Data.DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 DataRow ComboBoxRow = dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("ID_PRIORIDADE") + " as char)  , '/' , " + dao.PoeColAspas("PRE_DESCRICAO") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ID_PRIORIDADE") + " FROM " + dao.PoeColAspas("tb_prioridade") + " WHERE " + dao.PoeColAspas("ID_PRIORIDADE") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                 dao.CloseConnection();
                 dao.Dispose();
                 return ComboBoxRow;
             }
             catch {
+                if (dao != null) {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
         }
@@ -273,14 +293,19 @@ namespace zentatro.DataProviders
         /// list the same incident codes.
         /// </summary>
         public DataRow ComboBox5_GetComboItem(string Value) {
+            COMPONENTS.Data.DataAccessObject dao = null;
             try {
-                COMPONENTS.Data.DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 DataRow ComboBoxRow = dao.RunSql(String.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("OCO_CODIGO") + " , '/' , " + dao.PoeColAspas("OCO_OCORRENCIA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("OCO_ID") + " FROM " + dao.PoeColAspas("tb_cod_ocorrencia") + " WHERE " + dao.PoeColAspas("OCO_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                 dao.CloseConnection();
                 dao.Dispose();
                 return ComboBoxRow;
             }
             catch {
+                if (dao != null) {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
         }
