@@ -189,9 +189,10 @@ namespace zentatro.DataProviders
 		
 		public DataRow Grid1_GridColumn3_ComboBox_GetComboItem(string Value)
 		{
+			DataAccessObject dao = null;
 			try
 			{
-				DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow dr = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("VIA_ID") + " as char) ) as DISPLAY_FIELD, " + dao.PoeColAspas("VIA_ID") + " FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = '{0}' LIMIT 1",EscapeSqlValue(Value))).Tables[0].Rows[0];
 				
 				dao.CloseConnection();
@@ -201,6 +202,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (dao != null)
+				{
+					dao.CloseConnection();
+					dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -213,9 +219,10 @@ namespace zentatro.DataProviders
 		}
 		public DataRow Grid1_GridColumn8_ComboBox_GetComboItem(string Value)
 		{
+			DataAccessObject dao = null;
 			try
 			{
-				DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow dr = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("OCO_CODIGO") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("OCO_CODIGO") + " FROM " + dao.PoeColAspas("tb_cod_ocorrencia") + " WHERE " + dao.PoeColAspas("OCO_CODIGO") + " = '{0}' LIMIT 1",EscapeSqlValue(Value))).Tables[0].Rows[0];
 				
 				dao.CloseConnection();
@@ -225,6 +232,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (dao != null)
+				{
+					dao.CloseConnection();
+					dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -246,12 +258,16 @@ namespace zentatro.DataProviders
 				case "Grid1_GridColumn3":
 				dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				dt = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("VIA_ID") + " as char) ) FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = '{0}'",EscapeSqlValue(FieldId))).Tables[0];
+				dao.CloseConnection();
+				dao.Dispose();
 					if(dt.Rows.Count > 0)
 						return dt.Rows[0][0].ToString();
 					return "";
 				case "Grid1_GridColumn8":
 				dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				dt = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("OCO_CODIGO") + ") FROM " + dao.PoeColAspas("tb_cod_ocorrencia") + " WHERE " + dao.PoeColAspas("OCO_CODIGO") + " = '{0}'",EscapeSqlValue(FieldId))).Tables[0];
+				dao.CloseConnection();
+				dao.Dispose();
 					if(dt.Rows.Count > 0)
 						return dt.Rows[0][0].ToString();
 					return "";
