@@ -403,9 +403,10 @@ public class Relatorio_MOTOMEC_CadastroPageProvider : GeneralProvider
 
     public DataRow ComboBox2_GetComboItem(string Value)
     {
+      DataAccessObject dao = null;
       try
       {
-        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+        dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 		// Rows[0] throws when no vehicle has this id, and the catch returns null. Every display
 		// value starts with a space because of the Concat, for example ' ABC1234'.
 		DataRow dr = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("VIA_ID") + " FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
@@ -415,6 +416,11 @@ public class Relatorio_MOTOMEC_CadastroPageProvider : GeneralProvider
       }
       catch
       {
+        if (dao != null)
+        {
+          dao.CloseConnection();
+          dao.Dispose();
+        }
         return null;
       }
     }
@@ -437,9 +443,10 @@ public class Relatorio_MOTOMEC_CadastroPageProvider : GeneralProvider
 
     public DataRow ComboBox3_GetComboItem(string Value)
     {
+      DataAccessObject dao = null;
       try
       {
-        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+        dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 		DataRow dr = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_PLACA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("VIA_ID") + " FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
         dao.CloseConnection();
         dao.Dispose();
@@ -447,6 +454,11 @@ public class Relatorio_MOTOMEC_CadastroPageProvider : GeneralProvider
       }
       catch
       {
+        if (dao != null)
+        {
+          dao.CloseConnection();
+          dao.Dispose();
+        }
         return null;
       }
     }
@@ -469,9 +481,10 @@ public class Relatorio_MOTOMEC_CadastroPageProvider : GeneralProvider
 
     public DataRow ComboBox4_GetComboItem(string Value)
     {
+      DataAccessObject dao = null;
       try
       {
-        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+        dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 		DataRow dr = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_PREFIXO") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("VIA_ID") + " FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
         dao.CloseConnection();
         dao.Dispose();
@@ -479,6 +492,11 @@ public class Relatorio_MOTOMEC_CadastroPageProvider : GeneralProvider
       }
       catch
       {
+        if (dao != null)
+        {
+          dao.CloseConnection();
+          dao.Dispose();
+        }
         return null;
       }
     }
@@ -506,9 +524,10 @@ public class Relatorio_MOTOMEC_CadastroPageProvider : GeneralProvider
 
     public DataRow Grid1_GridColumn3_ComboBox_GetComboItem(string Value)
     {
+      DataAccessObject dao = null;
       try
       {
-        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+        dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 		// The display text joins three columns with '/', for example ' NAME/123/FULL NAME'. It is
 		// read from torridor_disponivel, so only guards listed there resolve.
 		DataRow dr = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " , '/' , " + dao.PoeColAspas("TORRIDOR_NOME") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("TORRIDOR_ID") + " FROM " + dao.PoeColAspas("torridor_disponivel") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
@@ -518,6 +537,11 @@ public class Relatorio_MOTOMEC_CadastroPageProvider : GeneralProvider
       }
       catch
       {
+        if (dao != null)
+        {
+          dao.CloseConnection();
+          dao.Dispose();
+        }
         return null;
       }
     }
@@ -550,6 +574,8 @@ public class Relatorio_MOTOMEC_CadastroPageProvider : GeneralProvider
                         dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                         // There is no LIMIT here, so only the first matching row is used.
                         dtCombo = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " , '/' , " + dao.PoeColAspas("TORRIDOR_NOME") + ") FROM " + dao.PoeColAspas("torridor_disponivel") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+                        dao.CloseConnection();
+                        dao.Dispose();
                         if (dtCombo.Rows.Count > 0)
                           return dtCombo.Rows[0][0].ToString();
                         break;
