@@ -237,22 +237,28 @@ namespace zentatro.DataProviders
 		/// </summary>
 		public System.Data.DataRow ComboBox3_GetComboItem(String Value)
 		{
+			DataAccessObject dao = null;
 			try
 			{	
-				DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 					
 				// The stray "+" tokens sit inside the SQL text and act as unary operators in
 				// MySQL. The value goes through dao.ToSql.
 				DataRow dr = dao.RunSql(string.Format("SELECT Concat( + " + "\' \'" + " + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , " + "\'/\'" + " , " + dao.PoeColAspas("TORRIDOR_GUERRA") + " , " + "\'/\'" + " , " + dao.PoeColAspas("TORRIDOR_NOME") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("TORRIDOR_ID") + " FROM " + dao.PoeColAspas("tb_torridor") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") + " = {0} " + " LIMIT 1",dao.ToSql(Value,FieldType.NChar))).Tables[0].Rows[0];
 				
-				// The connection is closed only on success. On an exception the catch returns
-				// without disposing.
+				// The connection is closed here on success. On an exception the catch closes and
+				// disposes it.
 				dao.CloseConnection();
 				dao.Dispose();
 				return dr;
 			}
 			catch
 			{
+				if (dao != null)
+				{
+					dao.CloseConnection();
+					dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -272,9 +278,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public System.Data.DataRow TxtUF_GetComboItem(String Value)
 		{
+			DataAccessObject dao = null;
 			try
 			{	
-				DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+				dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
 					
 				DataRow dr = dao.RunSql(string.Format("SELECT Concat( " + "\' \'" + " , " + dao.PoeColAspas("ufe_sg") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ufe_sg") + " FROM " + dao.PoeColAspas("log_faixa_uf") + " WHERE " + dao.PoeColAspas("ufe_sg") + " = {0} " + " LIMIT 1",dao.ToSql(Value,FieldType.NChar))).Tables[0].Rows[0];
 				
@@ -284,6 +291,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (dao != null)
+				{
+					dao.CloseConnection();
+					dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -299,9 +311,10 @@ namespace zentatro.DataProviders
 		}
         public System.Data.DataRow TxtCidade_GetComboItem(String Value)
 		{
+			DataAccessObject dao = null;
 			try
 			{	
-				DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+				dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
 					
 				DataRow dr = dao.RunSql(string.Format("SELECT Concat( " + "\' \'" + " , " + dao.PoeColAspas("loc_no") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("loc_nu_sequencial") + " FROM " + dao.PoeColAspas("log_localidade") + " WHERE " + dao.PoeColAspas("loc_nu_sequencial") + " = {0} " + " LIMIT 1",dao.ToSql(Value,FieldType.NChar))).Tables[0].Rows[0];
 				
@@ -311,6 +324,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (dao != null)
+				{
+					dao.CloseConnection();
+					dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -338,9 +356,10 @@ namespace zentatro.DataProviders
 		}
         public System.Data.DataRow TxtTipoLogradouro_GetComboItem(String Value)
 		{
+			DataAccessObject dao = null;
 			try
 			{	
-				DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+				dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
 					
 				DataRow dr = dao.RunSql(string.Format("SELECT Concat( " + "\' \'" + " , " + dao.PoeColAspas("tipologradouro") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("tipologradouro") + " FROM " + dao.PoeColAspas("log_tipo_logr") + " WHERE " + dao.PoeColAspas("tipologradouro") + " = {0} " + " LIMIT 1",dao.ToSql(Value,FieldType.NChar))).Tables[0].Rows[0];
 				
@@ -350,6 +369,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (dao != null)
+				{
+					dao.CloseConnection();
+					dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -365,9 +389,10 @@ namespace zentatro.DataProviders
 		}
         public System.Data.DataRow TxtBairro_GetComboItem(String Value)
 		{
+			DataAccessObject dao = null;
 			try
 			{	
-				DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+				dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
 					
 				DataRow dr = dao.RunSql(string.Format("SELECT Concat( " + "\' \'" + " , " + dao.PoeColAspas("bai_no") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("bai_nu_sequencial") + " FROM " + dao.PoeColAspas("log_bairro") + " WHERE " + dao.PoeColAspas("bai_nu_sequencial") + " = {0} " + " LIMIT 1",dao.ToSql(Value,FieldType.NChar))).Tables[0].Rows[0];
 				
@@ -377,6 +402,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (dao != null)
+				{
+					dao.CloseConnection();
+					dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -408,9 +438,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public System.Data.DataRow TxtLogradouro_GetComboItem(String Value)
 		{
+			DataAccessObject dao = null;
 			try
 			{	
-				DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+				dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
 					
 				DataRow dr = dao.RunSql(string.Format("SELECT Concat( " + "\' \'" + " , " + dao.PoeColAspas("log_no") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("log_no") + " FROM " + dao.PoeColAspas("log_logradouro") + " WHERE " + dao.PoeColAspas("log_no") + " = {0} " + " LIMIT 1",dao.ToSql(Value,FieldType.NChar))).Tables[0].Rows[0];
 				
@@ -420,6 +451,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (dao != null)
+				{
+					dao.CloseConnection();
+					dao.Dispose();
+				}
 				return null;
 			}
 		}
