@@ -119,9 +119,10 @@ public class TB_AVALIACAO_PSICOPageProvider : GeneralProvider
 
     public System.Data.DataRow ComboBox1_GetComboItem(string Value)
     {
+        DataAccessObject DaoTORRIDOR = null;
         try
         {
-             DataAccessObject DaoTORRIDOR = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+             DaoTORRIDOR = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
              string SafeValue = Value.Replace("\\", "\\\\").Replace("'", "''");
              DataRow r = DaoTORRIDOR.RunSql(string.Format("SELECT Concat( ' ' , " + DaoTORRIDOR.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + DaoTORRIDOR.PoeColAspas("TORRIDOR_RE_MATRICULA") + " , '/' , " + DaoTORRIDOR.PoeColAspas("TORRIDOR_NOME") + ") as DISPLAY_FIELD, " + DaoTORRIDOR.PoeColAspas("TORRIDOR_ID") + " FROM " + DaoTORRIDOR.PoeColAspas("tb_torridor") + " WHERE " + DaoTORRIDOR.PoeColAspas("TORRIDOR_ID") + " = '{0}' LIMIT 1", SafeValue)).Tables[0].Rows[0];
              DaoTORRIDOR.CloseConnection();
@@ -130,6 +131,11 @@ public class TB_AVALIACAO_PSICOPageProvider : GeneralProvider
         }
         catch  
         {
+            if (DaoTORRIDOR != null)
+            {
+                DaoTORRIDOR.CloseConnection();
+                DaoTORRIDOR.Dispose();
+            }
             return null;
         }
     }
