@@ -178,11 +178,11 @@ namespace zentatro.DataProviders {
         }
 
         public DataRow Grid1_GridColumn2_ComboBox_GetComboItem(string Value) {
+            DataAccessObject Dao = null;
             try {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 // Display text is registration/nickname/name, joined with "/". When no officer
-                // matches, Rows[0] throws, the catch returns null, and the lines closing the
-                // connection are not reached.
+                // matches, Rows[0] throws, and the catch closes the connection and returns null.
                 DataRow ReturnRow = Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + Dao.PoeColAspas("TORRIDOR_NOME") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TORRIDOR_ID") + " FROM " + Dao.PoeColAspas("tb_torridor") + " WHERE " + Dao.PoeColAspas("TORRIDOR_ID") + " = '{0}' LIMIT 1", EscapeSqlLiteral(Value))).Tables[0].Rows[0];
 
                 Dao.CloseConnection();
@@ -190,6 +190,10 @@ namespace zentatro.DataProviders {
 
                 return ReturnRow;
             } catch {
+                if (Dao != null) {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -213,6 +217,8 @@ namespace zentatro.DataProviders {
                     // Takes the first column of the first row. It returns an empty string when no
                     // officer matches or when the column id is not Grid1_GridColumn2.
                     tbGridCombo = Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + Dao.PoeColAspas("TORRIDOR_NOME") + ") FROM " + Dao.PoeColAspas("tb_torridor") + " WHERE " + Dao.PoeColAspas("TORRIDOR_ID") + " = '{0}'", EscapeSqlLiteral(FieldId))).Tables[0];
+                    Dao.CloseConnection();
+                    Dao.Dispose();
                     if (tbGridCombo.Rows.Count > 0) return tbGridCombo.Rows[0][0].ToString();
                     break;
             }
