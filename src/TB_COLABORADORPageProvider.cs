@@ -496,11 +496,12 @@ namespace zentatro.DataProviders
     #region Grid2_GridColumn16_ComboBox
     public DataRow Grid2_GridColumn16_ComboBox_GetComboItem(string Value)
     {
+      DataAccessObject DAOB = null;
       try
       {
         // State names and abbreviations come from the "banco_cep" database, not the main "torridor"
         // one.
-        DataAccessObject DAOB = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+        DAOB = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
         // Rows[0] throws when no state matches. The catch turns that into null, so an unknown
         // abbreviation gives no selected item.
         DataRow Row = DAOB.RunSql(string.Format("SELECT Concat( ' ' , "+DAOB.PoeColAspas("ufe_no")+") as DISPLAY_FIELD, "+DAOB.PoeColAspas("ufe_sg")+" FROM "+DAOB.PoeColAspas("log_faixa_uf")+" WHERE "+DAOB.PoeColAspas("ufe_sg")+" = {0} LIMIT 1", DAOB.ToSql(Value, FieldType.tCHARACTER))).Tables[0].Rows[0];
@@ -509,6 +510,11 @@ namespace zentatro.DataProviders
       }
       catch
       {
+        if (DAOB != null)
+        {
+          DAOB.CloseConnection();
+          DAOB.Dispose();
+        }
         return null;
       }
     }
@@ -526,9 +532,10 @@ namespace zentatro.DataProviders
     #region Grid2_GridColumn15_ComboBox
     public DataRow Grid2_GridColumn15_ComboBox_GetComboItem(string Value)
     {
+      DataAccessObject DAOB = null;
       try
       {
-        DataAccessObject DAOB = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+        DAOB = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
         // Towns are keyed by name (loc_no), so the value and the display text are the same column.
         DataRow Row = DAOB.RunSql(string.Format("SELECT Concat( ' ' , "+DAOB.PoeColAspas("loc_no")+") as DISPLAY_FIELD, "+DAOB.PoeColAspas("loc_no")+" FROM "+DAOB.PoeColAspas("log_localidade")+" WHERE "+DAOB.PoeColAspas("loc_no")+" = {0} LIMIT 1", DAOB.ToSql(Value, FieldType.tCHARACTER))).Tables[0].Rows[0];
         DAOB.CloseConnection(); DAOB.Dispose();
@@ -536,6 +543,11 @@ namespace zentatro.DataProviders
       }
       catch
       {
+        if (DAOB != null)
+        {
+          DAOB.CloseConnection();
+          DAOB.Dispose();
+        }
         return null;
       }
     }
@@ -560,17 +572,23 @@ namespace zentatro.DataProviders
     #region Grid1_GridColumn4_ComboBox
     public DataRow Grid1_GridColumn4_ComboBox_GetComboItem(string Value)
     {
+      DataAccessObject DAOB = null;
       try
       {
         // Leave types are read from the main "torridor" database. The value is TIPFOL_ID and the text
         // is TIPFOL_DESCRICAO.
-        DataAccessObject DAOB = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+        DAOB = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
         DataRow Row = DAOB.RunSql(string.Format("SELECT Concat( ' ' , "+DAOB.PoeColAspas("TIPFOL_DESCRICAO")+") as DISPLAY_FIELD, "+DAOB.PoeColAspas("TIPFOL_ID")+" FROM "+DAOB.PoeColAspas("tb_tipo_folga")+" WHERE "+DAOB.PoeColAspas("TIPFOL_ID")+" = {0} LIMIT 1", DAOB.ToSql(Value, FieldType.tCHARACTER))).Tables[0].Rows[0];
         DAOB.CloseConnection(); DAOB.Dispose();
         return Row;
       }
       catch
       {
+        if (DAOB != null)
+        {
+          DAOB.CloseConnection();
+          DAOB.Dispose();
+        }
         return null;
       }
     }
@@ -600,6 +618,7 @@ namespace zentatro.DataProviders
           DAOB = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
         // If no row matches, break falls through to the final return "".
         Table = DAOB.RunSql(string.Format("SELECT Concat( ' ' , "+DAOB.PoeColAspas("ufe_no")+") FROM "+DAOB.PoeColAspas("log_faixa_uf")+" WHERE "+DAOB.PoeColAspas("ufe_sg")+" = {0}", DAOB.ToSql(FieldId, FieldType.tCHARACTER))).Tables[0];
+        DAOB.CloseConnection(); DAOB.Dispose();
         if (Table.Rows.Count > 0)
         return Table.Rows[0][0].ToString();
         break;
@@ -624,12 +643,14 @@ namespace zentatro.DataProviders
           SQL += string.Format(" AND {0}", relationField);
         }
         Table = DAOB.RunSql(SQL).Tables[0];
+        DAOB.CloseConnection(); DAOB.Dispose();
         if (Table.Rows.Count > 0)
         return Table.Rows[0][0].ToString();
         return "";
         case "Grid1_GridColumn4":
           DAOB = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
         Table = DAOB.RunSql(string.Format("SELECT Concat( ' ' , "+DAOB.PoeColAspas("TIPFOL_DESCRICAO")+") FROM "+DAOB.PoeColAspas("tb_tipo_folga")+" WHERE "+DAOB.PoeColAspas("TIPFOL_ID")+" = {0}", DAOB.ToSql(FieldId, FieldType.tCHARACTER))).Tables[0];
+        DAOB.CloseConnection(); DAOB.Dispose();
         if (Table.Rows.Count > 0)
         return Table.Rows[0][0].ToString();
         return "";
