@@ -158,9 +158,10 @@ namespace zentatro.DataProviders
         #region ComboBox1
         public DataRow ComboBox1_GetComboItem(string Value)
         {
+            DataAccessObject dao = null;
             try
             {
-                DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
                 System.Data.DataRow vgRow = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("RG_FUNCIONAL_PMJ") + " , '/' , " + dao.PoeColAspas("NOME") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ID") + " FROM " + dao.PoeColAspas("tb_colaborador") + " WHERE " + dao.PoeColAspas("ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                 dao.CloseConnection();
                 dao.Dispose();
@@ -168,6 +169,11 @@ namespace zentatro.DataProviders
             }
             catch 
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
         }
@@ -182,9 +188,10 @@ namespace zentatro.DataProviders
         #region ComboBox2
         public DataRow ComboBox2_GetComboItem(string Value)
         {
+            DataAccessObject dao = null;
             try
             {
-                DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["banco_cep"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["banco_cep"]);
                 System.Data.DataRow vgRow = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("loc_no") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("loc_no") + " FROM " + dao.PoeColAspas("log_localidade") + " WHERE " + dao.PoeColAspas("loc_no") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                 dao.CloseConnection();
                 dao.Dispose();
@@ -192,6 +199,11 @@ namespace zentatro.DataProviders
             }
             catch 
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
         }
@@ -206,9 +218,10 @@ namespace zentatro.DataProviders
         #region ComboBox3
         public DataRow ComboBox3_GetComboItem(string Value)
         {
+            DataAccessObject dao = null;
             try
             {
-                DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["banco_cep"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["banco_cep"]);
                 System.Data.DataRow vgRow = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("ufe_no") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ufe_sg") + " FROM " + dao.PoeColAspas("log_faixa_uf") + " WHERE " + dao.PoeColAspas("ufe_sg") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                 dao.CloseConnection();
                 dao.Dispose();
@@ -216,6 +229,11 @@ namespace zentatro.DataProviders
             }
             catch 
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
         }
