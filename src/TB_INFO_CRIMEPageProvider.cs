@@ -383,11 +383,12 @@ namespace zentatro.DataProviders
 
         public DataRow ComboBox3_GetComboItem(string Value)
         {
+            DataAccessObject dao = null;
             try
             {
                 // Vehicle data is read from the database registered under "torridor" in the
                 // application-level database list.
-                DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 // Rows[0] throws when no vehicle matches. The catch then returns null. LIMIT 1
                 // keeps only the first row when the value appears more than once.
                 DataRow row = dao.RunSql("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("VIA_VIATURA") + " FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_VIATURA") + " = " + dao.ToSql(Value, FieldType.Char) + " LIMIT 1").Tables[0].Rows[0];
@@ -397,6 +398,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
         }
@@ -414,9 +420,10 @@ namespace zentatro.DataProviders
 
         public DataRow ComboBox1_GetComboItem(string Value)
         {
+            DataAccessObject dao = null;
             try
             {
-                DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 // The display text joins code and description with a slash after a leading space.
                 // For example, code 101 with description "Furto" is shown as " 101/Furto". When
                 // the code is not found, Rows[0] throws and null is returned.
@@ -427,6 +434,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
         }
@@ -442,10 +454,11 @@ namespace zentatro.DataProviders
 
         public DataRow TxtBairro_GetComboItem(string Value)
         {
+            DataAccessObject dao = null;
             try
             {
                 // Address lookups use the separate "banco_cep" database, not "torridor".
-                DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 string where = "";
                 try {where = " AND " + dao.PoeColAspas("loc_nu_sequencial") + " = " + dao.ToSql(AliasVariables["CIDADEField"].ToString(), FieldType.Integer);} catch {}
                 // The neighbourhood is looked up by its sequence number. When nothing matches,
@@ -457,6 +470,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
         }
@@ -478,9 +496,10 @@ namespace zentatro.DataProviders
 
         public DataRow TxtUF_GetComboItem(string Value)
         {
+            DataAccessObject dao = null;
             try
             {
-                DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 // States are looked up by their abbreviation, ufe_sg, which is both the display
                 // text and the stored value.
                 DataRow row = dao.RunSql("SELECT Concat( ' ' , " + dao.PoeColAspas("ufe_sg") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ufe_sg") + " FROM " + dao.PoeColAspas("log_faixa_uf") + " WHERE " + dao.PoeColAspas("ufe_sg") + " = " + dao.ToSql(Value, FieldType.Char) + " LIMIT 1").Tables[0].Rows[0];
@@ -490,6 +509,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
         }
@@ -505,9 +529,10 @@ namespace zentatro.DataProviders
 
         public DataRow TxtTipoLogradouro_GetComboItem(string Value)
         {
+            DataAccessObject dao = null;
             try
             {
-                DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 // The street-type lookup uses the same column for display and value. A missing
                 // match returns null through the catch.
                 DataRow row = dao.RunSql("SELECT Concat( ' ' , " + dao.PoeColAspas("tipologradouro") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("tipologradouro") + " FROM " + dao.PoeColAspas("log_tipo_logr") + " WHERE " + dao.PoeColAspas("tipologradouro") + " = " + dao.ToSql(Value, FieldType.Char) + " LIMIT 1").Tables[0].Rows[0];
@@ -517,6 +542,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
         }
@@ -530,9 +560,10 @@ namespace zentatro.DataProviders
 
         public DataRow TxtLogradouro_GetComboItem(string Value)
         {
+            DataAccessObject dao = null;
             try
             {
-                DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 string where = "";
                 try {where = " AND " + dao.PoeColAspas("bai_nu_sequencial_ini") + " = " + dao.ToSql(AliasVariables["BAIRROField"].ToString(), FieldType.Integer);} catch {}
                 // Streets are matched by name (log_no), not by a numeric key. The first row with
@@ -544,6 +575,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
         }
@@ -563,9 +599,10 @@ namespace zentatro.DataProviders
 
         public DataRow TxtCidade_GetComboItem(string Value)
         {
+            DataAccessObject dao = null;
             try
             {
-                DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 string where = "";
                 try {where = " AND " + dao.PoeColAspas("ufe_sg") + " = " + dao.ToSql(AliasVariables["UFField"].ToString(), FieldType.Char);} catch {}
                 // Cities are looked up by loc_nu_sequencial, while the display shows loc_no. A
@@ -577,6 +614,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
         }
