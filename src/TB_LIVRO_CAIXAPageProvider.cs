@@ -236,11 +236,12 @@ namespace zentatro.DataProviders
 
         public DataRow ComboBox2_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
     		try
 		    {
                 // Opens its own DAO on the "torridor" database from application state and disposes it
                 // before returning.
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);          // Getting the Def. Connection               
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);          // Getting the Def. Connection               
                 // A null Value becomes empty. Backslashes are doubled before quotes so that the
                 // escaping added for quotes is not itself escaped again; for example, O'Neil
                 // becomes O''Neil inside the quoted literal.
@@ -253,8 +254,12 @@ namespace zentatro.DataProviders
                 Dao.Dispose();
 			    return Row;
 		    } catch {
-			    // Any failure, including a connection error, returns null. In that case the DAO is
-			    // not closed here.
+			    // Any failure, including a connection error, returns null.
+			    if (Dao != null)
+			    {
+			        Dao.CloseConnection();
+			        Dao.Dispose();
+			    }
 			    return null;
 		    }
         }
