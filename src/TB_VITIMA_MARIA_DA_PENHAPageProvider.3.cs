@@ -311,20 +311,25 @@ namespace zentatro.DataProviders
 		/// </summary>
 		public System.Data.DataRow ComboBox2_GetComboItem(string Value)
 		{
+			DataAccessObject dao = null;
 			try
 			{
-				DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+				dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
 				// The leading space in Concat keeps the display text identical to the text field
 				// that FillComboBox2 uses. Without it, the shown item and the listed items would
 				// not match.
 				DataRow dr = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("loc_no") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("loc_nu_sequencial") + " FROM " + dao.PoeColAspas("log_localidade") + " WHERE " + dao.PoeColAspas("loc_nu_sequencial") + " = {0} LIMIT 1", dao.ToSql(Value, COMPONENTS.Data.FieldType.Text))).Tables[0].Rows[0];
-				// The connection is closed only on the success path.
 				dao.CloseConnection();
 				dao.Dispose();
 				return dr;
 			}
 			catch
 			{
+				if (dao != null)
+				{
+					dao.CloseConnection();
+					dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -360,9 +365,10 @@ namespace zentatro.DataProviders
 		/// </summary>
 		public System.Data.DataRow ComboBox3_GetComboItem(string Value)
 		{
+			DataAccessObject dao = null;
 			try
 			{
-				DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+				dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
 				// The bai_nu_sequencial value is passed through ToSql as text. At most one row is
 				// returned.
 				DataRow dr = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("bai_no") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("bai_nu_sequencial") + " FROM " + dao.PoeColAspas("log_bairro") + " WHERE " + dao.PoeColAspas("bai_nu_sequencial") + " = {0} LIMIT 1", dao.ToSql(Value, COMPONENTS.Data.FieldType.Text))).Tables[0].Rows[0];
@@ -372,6 +378,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (dao != null)
+				{
+					dao.CloseConnection();
+					dao.Dispose();
+				}
 				return null;
 			}
 		}
