@@ -128,16 +128,23 @@ namespace zentatro.DataProviders
 	    /// </summary>
 	    public DataRow Grid1_GridColumn9_ComboBox_GetComboItem(string Value)
 	    {
+	    DataAccessObject dao = null;
 	    try
 	    {
-	          DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+	          dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 	          // When no guard has this registration number, Rows[0] throws and the catch returns
 	          // null. Callers must treat null as "not found" as well as "query failed".
 	          DataRow item = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '-' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " FROM " + dao.PoeColAspas("tb_torridor") + " WHERE "+ dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 	          dao.CloseConnection();
 	          dao.Dispose();
 	          return item;
-	        }catch{ return null; }
+	        }catch{
+	          if(dao != null){
+	            dao.CloseConnection();
+	            dao.Dispose();
+	          }
+	          return null;
+	        }
 	    }
 
 	    /// <summary>
@@ -154,14 +161,21 @@ namespace zentatro.DataProviders
 
 	    public DataRow Grid1_GridColumn10_ComboBox_GetComboItem(string Value)
 	    {
+	    DataAccessObject dao = null;
 	    try
 	    {
-	          DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+	          dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 	          DataRow item = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '-' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " FROM " + dao.PoeColAspas("tb_torridor") + " WHERE "+ dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 	          dao.CloseConnection();
 	          dao.Dispose();
 	          return item;
-	        }catch{ return null; }
+	        }catch{
+	          if(dao != null){
+	            dao.CloseConnection();
+	            dao.Dispose();
+	          }
+	          return null;
+	        }
 	    }
 
 	    public bool FillGrid1_GridColumn10_ComboBox(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
@@ -173,9 +187,10 @@ namespace zentatro.DataProviders
 
 	    public DataRow Grid1_GridColumn11_ComboBox_GetComboItem(string Value)
 	    {
+	    DataAccessObject dao = null;
 	    try
 	    {
-	          DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+	          dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 	          // This column joins number and name with a space, while the other three columns use
 	          // a hyphen. The display text here must stay in step with
 	          // FillGrid1_GridColumn11_ComboBox and the Grid1_GridColumn11 case in
@@ -184,7 +199,13 @@ namespace zentatro.DataProviders
 	          dao.CloseConnection();
 	          dao.Dispose();
 	          return item;
-	        }catch{ return null; }
+	        }catch{
+	          if(dao != null){
+	            dao.CloseConnection();
+	            dao.Dispose();
+	          }
+	          return null;
+	        }
 	    }
 
 	    public bool FillGrid1_GridColumn11_ComboBox(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
@@ -198,14 +219,21 @@ namespace zentatro.DataProviders
 
 	    public DataRow Grid1_GridColumn12_ComboBox_GetComboItem(string Value)
 	    {
+	    DataAccessObject dao = null;
 	    try
 	    {
-	          DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+	          dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 	          DataRow item = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '-' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " FROM " + dao.PoeColAspas("tb_torridor") + " WHERE "+ dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 	          dao.CloseConnection();
 	          dao.Dispose();
 	          return item;
-	        }catch{ return null; }
+	        }catch{
+	          if(dao != null){
+	            dao.CloseConnection();
+	            dao.Dispose();
+	          }
+	          return null;
+	        }
 	    }
 
 	    public bool FillGrid1_GridColumn12_ComboBox(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
@@ -229,24 +257,32 @@ namespace zentatro.DataProviders
 	        // Unlike the single-item lookups, this query has no LIMIT. When the number repeats,
 	        // only the first returned row's text is used.
 	        dt = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '-' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") FROM " + dao.PoeColAspas("tb_torridor") + " WHERE " + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+	        dao.CloseConnection();
+	        dao.Dispose();
 	        if(dt.Rows.Count > 0)
 	          return dt.Rows[0][0].ToString();
 	        break;
 	      case "Grid1_GridColumn10":
 	        dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 	        dt = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '-' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") FROM " + dao.PoeColAspas("tb_torridor") + " WHERE " + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+	        dao.CloseConnection();
+	        dao.Dispose();
 	        if(dt.Rows.Count > 0)
 	          return dt.Rows[0][0].ToString();
 	        break;
 	      case "Grid1_GridColumn11":
 	        dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 	        dt = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , ' ' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") FROM " + dao.PoeColAspas("tb_torridor") + " WHERE " + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+	        dao.CloseConnection();
+	        dao.Dispose();
 	        if(dt.Rows.Count > 0)
 	          return dt.Rows[0][0].ToString();
 	        break;
 	      case "Grid1_GridColumn12":
 	        dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 	        dt = dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '-' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ") FROM " + dao.PoeColAspas("tb_torridor") + " WHERE " + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+	        dao.CloseConnection();
+	        dao.Dispose();
 	        if(dt.Rows.Count > 0)
 	          return dt.Rows[0][0].ToString();
 	        break;
