@@ -179,9 +179,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public DataRow Grid1_GridColumn17_ComboBox_GetComboItem(string Value)
         {
+            DataAccessObject dao = null;
             try
             {
-                DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 DataRow SelectedItem = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("ufe_sg") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ufe_sg") + " FROM " + dao.PoeColAspas("log_faixa_uf") + " WHERE " + dao.PoeColAspas("ufe_sg") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                 dao.CloseConnection();
                 dao.Dispose();
@@ -189,6 +190,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
 
@@ -209,9 +215,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public DataRow Grid1_GridColumn19_ComboBox_GetComboItem(string Value)
         {
+            DataAccessObject dao = null;
             try
             {
-                DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 DataRow SelectedItem = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("bai_no") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("bai_nu_sequencial") + " FROM " + dao.PoeColAspas("log_bairro") + " WHERE " + dao.PoeColAspas("bai_nu_sequencial") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                 dao.CloseConnection();
                 dao.Dispose();
@@ -219,6 +226,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
 
@@ -245,12 +257,16 @@ namespace zentatro.DataProviders
                 case "Grid1_GridColumn17":
                     dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                     dt = dao.RunSql(string.Format("SELECT Concat( ' ' , "+dao.PoeColAspas("ufe_sg")+") FROM "+dao.PoeColAspas("log_faixa_uf")+" WHERE "+dao.PoeColAspas("ufe_sg")+" = '{0}'",EscapeSqlValue(FieldId))).Tables[0];
+                    dao.CloseConnection();
+                    dao.Dispose();
                     if (dt.Rows.Count > 0) return dt.Rows[0][0].ToString();
                     break;
 
                 case "Grid1_GridColumn19":
                     dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                     dt = dao.RunSql(string.Format("SELECT Concat( ' ' , "+dao.PoeColAspas("bai_no")+") FROM "+dao.PoeColAspas("log_bairro")+" WHERE "+dao.PoeColAspas("bai_nu_sequencial")+" = '{0}'",EscapeSqlValue(FieldId))).Tables[0];
+                    dao.CloseConnection();
+                    dao.Dispose();
                     if (dt.Rows.Count > 0) return dt.Rows[0][0].ToString();
                     break;
 
