@@ -141,10 +141,11 @@ CreateProcess("", true, Pos);
 
         public DataRow ComboBox1_GetComboItem(String Value)
         {
+            DataAccessObject dao = null;
             try
             {
              
-                DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                     
                  // Any failure yields null, including the IndexOutOfRangeException from Rows[0]
                  // when no victim has this ID. The result text passes through String.Format, so it
@@ -156,6 +157,11 @@ CreateProcess("", true, Pos);
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
            
@@ -173,10 +179,11 @@ CreateProcess("", true, Pos);
 
         public DataRow ComboBox2_GetComboItem(String Value)
         {
+            DataAccessObject dao = null;
             try
             {
              
-                DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                     
                  // Returns null when no officer has this registration number or the query fails.
                  // The value is compared as a quoted string literal.
@@ -187,6 +194,11 @@ CreateProcess("", true, Pos);
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
            
@@ -204,10 +216,11 @@ CreateProcess("", true, Pos);
 
         public DataRow ComboBox7_GetComboItem(String Value)
         {
+            DataAccessObject dao = null;
             try
             {
              
-                DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                     
                  DataRow row = dao.RunSql(String.Format("SELECT Concat( + ' ' + cast("+dao.PoeColAspas("TORRIDOR_RE_MATRICULA")+" as char)  , '/' , "+dao.PoeColAspas("TORRIDOR_GUERRA")+" , '/' , "+dao.PoeColAspas("TORRIDOR_NOME")+") as DISPLAY_FIELD, "+dao.PoeColAspas("TORRIDOR_RE_MATRICULA")+" FROM "+dao.PoeColAspas("tb_torridor")+" WHERE "+dao.PoeColAspas("TORRIDOR_RE_MATRICULA")+" = '{0}' LIMIT 1", SqlValue(Value))).Tables[0].Rows[0];
                 dao.CloseConnection();
@@ -216,6 +229,11 @@ CreateProcess("", true, Pos);
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
            
@@ -233,10 +251,11 @@ CreateProcess("", true, Pos);
 
         public DataRow ComboBox8_GetComboItem(String Value)
         {
+            DataAccessObject dao = null;
             try
             {
              
-                DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                     
                  DataRow row = dao.RunSql(String.Format("SELECT Concat( + ' ' + cast("+dao.PoeColAspas("TORRIDOR_RE_MATRICULA")+" as char)  , '/' , "+dao.PoeColAspas("TORRIDOR_GUERRA")+" , '/' , "+dao.PoeColAspas("TORRIDOR_NOME")+") as DISPLAY_FIELD, "+dao.PoeColAspas("TORRIDOR_RE_MATRICULA")+" FROM "+dao.PoeColAspas("tb_torridor")+" WHERE "+dao.PoeColAspas("TORRIDOR_RE_MATRICULA")+" = '{0}' LIMIT 1", SqlValue(Value))).Tables[0].Rows[0];
                 dao.CloseConnection();
@@ -245,6 +264,11 @@ CreateProcess("", true, Pos);
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
            
@@ -261,10 +285,11 @@ CreateProcess("", true, Pos);
 
         public DataRow ComboBox9_GetComboItem(String Value)
         {
+            DataAccessObject dao = null;
             try
             {
              
-                DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                     
                  DataRow row = dao.RunSql(String.Format("SELECT Concat( + ' ' + cast("+dao.PoeColAspas("TORRIDOR_RE_MATRICULA")+" as char)  , '/' , "+dao.PoeColAspas("TORRIDOR_GUERRA")+" , '/' , "+dao.PoeColAspas("TORRIDOR_NOME")+") as DISPLAY_FIELD, "+dao.PoeColAspas("TORRIDOR_RE_MATRICULA")+" FROM "+dao.PoeColAspas("tb_torridor")+" WHERE "+dao.PoeColAspas("TORRIDOR_RE_MATRICULA")+" = '{0}' LIMIT 1", SqlValue(Value))).Tables[0].Rows[0];
                 dao.CloseConnection();
@@ -273,6 +298,11 @@ CreateProcess("", true, Pos);
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
            
@@ -289,10 +319,11 @@ CreateProcess("", true, Pos);
 
         public DataRow ComboBox10_GetComboItem(String Value)
         {
+            DataAccessObject dao = null;
             try
             {
              
-                DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                     
                  // Vehicles are keyed and shown by VIA_VIATURA itself. Returns null when there is
                  // no match or the query fails.
@@ -303,6 +334,11 @@ CreateProcess("", true, Pos);
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
            
