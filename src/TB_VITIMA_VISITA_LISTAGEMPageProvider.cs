@@ -228,9 +228,10 @@ namespace zentatro.DataProviders
     {
       // Returns the victim row for one ID, or null when the query fails or finds no row. With no
       // match, Rows[0] throws and the catch turns that into null.
+      DataAccessObject Dao = null;
       try
       {
-        var Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+        Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
         // DISPLAY_FIELD starts with a space so it matches the text built by the fill method and by
         // GetGridComboText.
         var Row = Dao.RunSql(string.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("NOME") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("ID") + " FROM " + Dao.PoeColAspas("tb_vitima_maria_da_penha") + " WHERE " + Dao.PoeColAspas("ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
@@ -242,6 +243,11 @@ namespace zentatro.DataProviders
       }
       catch
       {
+        if (Dao != null)
+        {
+          Dao.CloseConnection();
+          Dao.Dispose();
+        }
         return null;
       }
     }
@@ -275,9 +281,10 @@ namespace zentatro.DataProviders
     {
       // Returns the vehicle row whose code equals Value, or null on failure or no match. Here the
       // code is both the displayed text and the item value.
+      DataAccessObject Dao = null;
       try
       {
-        var Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+        Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
         var Row = Dao.RunSql(string.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("VIA_VIATURA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("VIA_VIATURA") + " FROM " + Dao.PoeColAspas("tb_viaturas") + " WHERE " + Dao.PoeColAspas("VIA_VIATURA") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 
         Dao.CloseConnection();
@@ -287,6 +294,11 @@ namespace zentatro.DataProviders
       }
       catch
       {
+        if (Dao != null)
+        {
+          Dao.CloseConnection();
+          Dao.Dispose();
+        }
         return null;
       }
     }
@@ -328,6 +340,8 @@ namespace zentatro.DataProviders
         case "Grid1_GridColumn2":
           Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
           Dt = Dao.RunSql(string.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("NOME") + ") FROM " + Dao.PoeColAspas("tb_vitima_maria_da_penha") + " WHERE " + Dao.PoeColAspas("ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+          Dao.CloseConnection();
+          Dao.Dispose();
 
           // When no row matches, control falls through to the empty string at the end.
           if (Dt.Rows.Count > 0)
@@ -339,6 +353,8 @@ namespace zentatro.DataProviders
         case "Grid1_GridColumn5":
           Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
           Dt = Dao.RunSql(string.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("VIA_VIATURA") + ") FROM " + Dao.PoeColAspas("tb_viaturas") + " WHERE " + Dao.PoeColAspas("VIA_VIATURA") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+          Dao.CloseConnection();
+          Dao.Dispose();
 
           if (Dt.Rows.Count > 0)
             return Dt.Rows[0][0].ToString();
