@@ -116,10 +116,11 @@ namespace zentatro.DataProviders
 
 		public System.Data.DataRow ComboBox1_GetComboItem(string Value)
 		{
+			COMPONENTS.Data.DataAccessObject Dao = null;
 			try
 			{
 
-				COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow Row = Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + Dao.PoeColAspas("TORRIDOR_NOME") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TORRIDOR_ID") + " FROM " + Dao.PoeColAspas("tb_torridor") + " WHERE " + Dao.PoeColAspas("TORRIDOR_ID") + " = '{0}' LIMIT 1", (Value ?? "").Replace("\\", "\\\\").Replace("'", "''"))).Tables[0].Rows[0];
 				Dao.CloseConnection();
 				Dao.Dispose();
@@ -127,6 +128,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
