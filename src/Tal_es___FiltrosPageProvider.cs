@@ -210,8 +210,9 @@ namespace zentatro.DataProviders {
                 return Utility.FillComboBoxItems(ComboBox, 15, TextboxStatusItems);
         }
         public DataRow TextboxViatura_GetComboItem(string Value) {
+            COMPONENTS.Data.DataAccessObject DAO = null;
             try {
-                var DAO = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                DAO = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 // DISPLAY_FIELD must stay identical to displayField in FillTextboxViatura, or the
                 // text shown for a stored value will differ from the text in the list. For
                 // example, VIA_VIATURA 12 and VIA_PLACA ABC1234 give " 12/ABC1234", with a leading
@@ -228,6 +229,10 @@ namespace zentatro.DataProviders {
                 DAO.Dispose();
                 return ret;
             } catch {
+                if (DAO != null) {
+                    DAO.CloseConnection();
+                    DAO.Dispose();
+                }
                 return null;
             }
         }
@@ -260,8 +265,9 @@ namespace zentatro.DataProviders {
         /// value.
         /// </summary>
         public DataRow TextboxLogradouro_GetComboItem(string Value) {
+            COMPONENTS.Data.DataAccessObject DAO = null;
             try {
-                var DAO = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                DAO = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 string sql = string.Format(
                     "SELECT Concat( ' ' , " + DAO.PoeColAspas("log_nome") + ") as DISPLAY_FIELD, " +
                                 "" + DAO.PoeColAspas("log_nome")+" " +
@@ -272,6 +278,10 @@ namespace zentatro.DataProviders {
                 DAO.Dispose();
                 return ret;
             } catch {
+                if (DAO != null) {
+                    DAO.CloseConnection();
+                    DAO.Dispose();
+                }
                 return null;
             }
         }
@@ -304,8 +314,9 @@ namespace zentatro.DataProviders {
         /// and the method returns null.
         /// </summary>
         public DataRow TextboxBairro_GetComboItem(string Value) {
+            COMPONENTS.Data.DataAccessObject DAO = null;
             try {
-                var DAO = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                DAO = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 string sql = string.Format(
                     "SELECT Concat( ' ' , " + DAO.PoeColAspas("bai_no") + ") as DISPLAY_FIELD, " +
                                 "" + DAO.PoeColAspas("bai_nu_sequencial")+" " +
@@ -316,6 +327,10 @@ namespace zentatro.DataProviders {
                 DAO.Dispose();
                 return ret;
             } catch {
+                if (DAO != null) {
+                    DAO.CloseConnection();
+                    DAO.Dispose();
+                }
                 return null;
             }
         }
@@ -347,8 +362,9 @@ namespace zentatro.DataProviders {
         /// null.
         /// </summary>
         public DataRow TextboxCidade_GetComboItem(string Value) {
+            COMPONENTS.Data.DataAccessObject DAO = null;
             try {
-                var DAO = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                DAO = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 string sql = string.Format(
                     "SELECT Concat( ' ' , " + DAO.PoeColAspas("loc_no") + ") as DISPLAY_FIELD, " +
                                 "" + DAO.PoeColAspas("loc_nu_sequencial")+" " +
@@ -359,6 +375,10 @@ namespace zentatro.DataProviders {
                 DAO.Dispose();
                 return ret;
             } catch {
+                if (DAO != null) {
+                    DAO.CloseConnection();
+                    DAO.Dispose();
+                }
                 return null;
             }
         }
@@ -387,8 +407,9 @@ namespace zentatro.DataProviders {
         /// so the two lookups return identical rows for the same code.
         /// </summary>
         public DataRow TextboxNatFim_GetComboItem(string Value) {
+            COMPONENTS.Data.DataAccessObject DAO = null;
             try {
-                var DAO = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                DAO = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 string sql = string.Format(
                     "SELECT Concat( ' ' , " + DAO.PoeColAspas("OCO_CODIGO") + ") as DISPLAY_FIELD, " +
                                 "" + DAO.PoeColAspas("OCO_CODIGO")+" " +
@@ -399,6 +420,10 @@ namespace zentatro.DataProviders {
                 DAO.Dispose();
                 return ret;
             } catch {
+                if (DAO != null) {
+                    DAO.CloseConnection();
+                    DAO.Dispose();
+                }
                 return null;
             }
         }
@@ -423,8 +448,9 @@ namespace zentatro.DataProviders {
                 );
         }
         public DataRow TextboxNatIni_GetComboItem(string Value) {
+            COMPONENTS.Data.DataAccessObject DAO = null;
             try {
-                var DAO = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                DAO = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 string sql = string.Format(
                     "SELECT Concat( ' ' , " + DAO.PoeColAspas("OCO_CODIGO") + ") as DISPLAY_FIELD, " +
                                 "" + DAO.PoeColAspas("OCO_CODIGO")+" " +
@@ -435,6 +461,10 @@ namespace zentatro.DataProviders {
                 DAO.Dispose();
                 return ret;
             } catch {
+                if (DAO != null) {
+                    DAO.CloseConnection();
+                    DAO.Dispose();
+                }
                 return null;
             }
         }
@@ -477,8 +507,9 @@ namespace zentatro.DataProviders {
         /// so the grid cell text and the editor item match.
         /// </summary>
         public DataRow GridTalao_GridColumn13_ComboBox_GetComboItem(string Value) {
+            COMPONENTS.Data.DataAccessObject DAO = null;
             try {
-                var DAO = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+                DAO = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
                 string sql = string.Format(
                     "SELECT Concat( ' ' , " + DAO.PoeColAspas("bai_no") + ") as DISPLAY_FIELD, " +
                                 "" + DAO.PoeColAspas("bai_nu_sequencial")+" " +
@@ -489,6 +520,10 @@ namespace zentatro.DataProviders {
                 DAO.Dispose();
                 return ret;
             } catch {
+                if (DAO != null) {
+                    DAO.CloseConnection();
+                    DAO.Dispose();
+                }
                 return null;
             }
         }
@@ -548,6 +583,8 @@ namespace zentatro.DataProviders {
                     // TextboxBairro. It has no LIMIT, so only the first matching row's text is
                     // used. The text keeps the leading space added by Concat.
                     DataTable DataTableGridTalao_GridColumn13 = connGridTalao_GridColumn13.RunSql(string.Format("SELECT Concat( ' ' , " + connGridTalao_GridColumn13.PoeColAspas("bai_no") + ") FROM " + connGridTalao_GridColumn13.PoeColAspas("log_bairro") + " WHERE " + connGridTalao_GridColumn13.PoeColAspas("bai_nu_sequencial") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+                    connGridTalao_GridColumn13.CloseConnection();
+                    connGridTalao_GridColumn13.Dispose();
                     if (DataTableGridTalao_GridColumn13.Rows.Count > 0) {
                         return DataTableGridTalao_GridColumn13.Rows[0][0].ToString();
                     }
