@@ -291,13 +291,14 @@ namespace zentatro.DataProviders
         /// <summary>
         /// Looks up the display row for one code. The value is escaped and quoted into the WHERE
         /// clause. A missing row throws on Rows[0] and null is returned. On that path the Dao is
-        /// not closed.
+        /// closed in the catch.
         /// </summary>
         public DataRow ComboBox2_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				// The display text is the code and the description joined with "/", with a leading
 				// space. Example: " 12/Description".
 				DataRow Result = Dao.RunSql(string.Format(
@@ -312,6 +313,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -325,10 +331,11 @@ namespace zentatro.DataProviders
         
         public DataRow ComboBox4_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
 				// Cities come from the separate "banco_cep" database, not from "torridor".
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
 				DataRow Result = Dao.RunSql(string.Format(
 					"SELECT Concat( ' ' , " + Dao.PoeColAspas("loc_no") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("loc_nu_sequencial") + 
 					" FROM " + Dao.PoeColAspas("log_localidade") + 
@@ -341,6 +348,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -354,9 +366,10 @@ namespace zentatro.DataProviders
         
         public DataRow ComboBox5_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
 				string Filter = "";
 				try
 				{
@@ -380,6 +393,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -405,9 +423,10 @@ namespace zentatro.DataProviders
         
         public DataRow ComboBox6_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
 				string Filter = "";
 				try
 				{
@@ -431,6 +450,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -456,9 +480,10 @@ namespace zentatro.DataProviders
         
         public DataRow ComboBox7_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				// The text shows the registration number cast to char, then "/", then TORRIDOR_GUERRA.
 				// Officers are drawn from torridor_disponivel. ComboBox7 through ComboBox11 use the
 				// same query.
@@ -474,6 +499,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -491,9 +521,10 @@ namespace zentatro.DataProviders
         
         public DataRow ComboBox8_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow Result = Dao.RunSql(string.Format(
 					"SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + 
 					" FROM " + Dao.PoeColAspas("torridor_disponivel") + 
@@ -506,6 +537,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -519,9 +555,10 @@ namespace zentatro.DataProviders
         
         public DataRow ComboBox9_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow Result = Dao.RunSql(string.Format(
 					"SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + 
 					" FROM " + Dao.PoeColAspas("torridor_disponivel") + 
@@ -534,6 +571,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -547,9 +589,10 @@ namespace zentatro.DataProviders
         
         public DataRow ComboBox10_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow Result = Dao.RunSql(string.Format(
 					"SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + 
 					" FROM " + Dao.PoeColAspas("torridor_disponivel") + 
@@ -562,6 +605,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -575,9 +623,10 @@ namespace zentatro.DataProviders
         
         public DataRow ComboBox11_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow Result = Dao.RunSql(string.Format(
 					"SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + 
 					" FROM " + Dao.PoeColAspas("torridor_disponivel") + 
@@ -590,6 +639,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -603,11 +657,12 @@ namespace zentatro.DataProviders
         
         public DataRow ComboBox12_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
 				// Vehicles are drawn from viaturas_disponiveis. The key is VIA_ID, which is the
 				// value that ends up in TAL_VIATURAField.
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow Result = Dao.RunSql(string.Format(
 					"SELECT Concat( ' ' , " + Dao.PoeColAspas("VIA_VIATURA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("VIA_ID") + 
 					" FROM " + Dao.PoeColAspas("viaturas_disponiveis") + 
@@ -620,6 +675,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
