@@ -283,9 +283,10 @@ namespace zentatro.DataProviders
 
 		public DataRow ComboBox3_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				// The display text is " code/description". The value is quoted by Dao.ToSql. When
 				// no row matches, Rows[0] throws and the catch returns null.
 				DataRow Retorno = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("OCO_CODIGO")  + " , '/' , "   + Dao.PoeColAspas("OCO_OCORRENCIA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("OCO_CODIGO") + " FROM " + Dao.PoeColAspas("tb_cod_ocorrencia")  + " WHERE " + Dao.PoeColAspas("OCO_CODIGO") + " = {0} LIMIT 1", Dao.ToSql(Value, FieldType.String))).Tables[0].Rows[0];
@@ -295,6 +296,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -308,11 +314,12 @@ namespace zentatro.DataProviders
 
 		public DataRow ComboBox5_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
 			// Street lookup in the banco_cep database. The neighbourhood filter built here is not
 			// part of the query below, so the match is by log_nome alone.
-			DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);string AdditionalFilter = "";
+			Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);string AdditionalFilter = "";
 			try
 			{
 				// If TAL_BAIRROField is missing or null, the exception is swallowed and the filter
@@ -327,6 +334,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -350,9 +362,10 @@ namespace zentatro.DataProviders
 
 		public DataRow ComboBox7_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				// The display text is " matrícula/nome de guerra", with the registration cast to
 				// char so Concat gets text. Rows come from torridor_disponivel, so only records present
 				// there can be resolved.
@@ -363,6 +376,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -380,9 +398,10 @@ namespace zentatro.DataProviders
 
 		public DataRow ComboBox8_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow Retorno = Dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , "  + Dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " FROM " + Dao.PoeColAspas("torridor_disponivel")  + " WHERE " + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " = {0} LIMIT 1", Dao.ToSql(Value, FieldType.String))).Tables[0].Rows[0];
 				Dao.CloseConnection();
 				Dao.Dispose();
@@ -390,6 +409,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -403,9 +427,10 @@ namespace zentatro.DataProviders
 
 		public DataRow ComboBox9_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow Retorno = Dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , "  + Dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " FROM " + Dao.PoeColAspas("torridor_disponivel")  + " WHERE " + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " = {0} LIMIT 1", Dao.ToSql(Value, FieldType.String))).Tables[0].Rows[0];
 				Dao.CloseConnection();
 				Dao.Dispose();
@@ -413,6 +438,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -426,9 +456,10 @@ namespace zentatro.DataProviders
 
 		public DataRow ComboBox10_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow Retorno = Dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , "  + Dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " FROM " + Dao.PoeColAspas("torridor_disponivel")  + " WHERE " + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " = {0} LIMIT 1", Dao.ToSql(Value, FieldType.String))).Tables[0].Rows[0];
 				Dao.CloseConnection();
 				Dao.Dispose();
@@ -436,6 +467,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -449,9 +485,10 @@ namespace zentatro.DataProviders
 
 		public DataRow ComboBox11_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow Retorno = Dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , "  + Dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " FROM " + Dao.PoeColAspas("torridor_disponivel")  + " WHERE " + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " = {0} LIMIT 1", Dao.ToSql(Value, FieldType.String))).Tables[0].Rows[0];
 				Dao.CloseConnection();
 				Dao.Dispose();
@@ -459,6 +496,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -472,9 +514,10 @@ namespace zentatro.DataProviders
 
 		public DataRow ComboBox12_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
+				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
 				// City lookup in banco_cep. ComboBox13 and, through it, ComboBox5 are filtered by
 				// this value.
 				DataRow Retorno = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("loc_no")  + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("loc_nu_sequencial") + " FROM " + Dao.PoeColAspas("log_localidade")  + " WHERE " + Dao.PoeColAspas("loc_nu_sequencial") + " = {0} LIMIT 1", Dao.ToSql(Value, FieldType.String))).Tables[0].Rows[0];
@@ -484,6 +527,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -497,11 +545,12 @@ namespace zentatro.DataProviders
 
 		public DataRow ComboBox13_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
 			// As in ComboBox5, the city filter built below does not enter the query, so a
 			// neighbourhood resolves by bai_nu_sequencial alone.
-			DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);string AdditionalFilter = "";
+			Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);string AdditionalFilter = "";
 			try
 			{
 				AdditionalFilter = " AND " + Dao.PoeColAspas("loc_nu_sequencial") + " = " + Dao.ToSql(AliasVariables["TAL_CIDADEField"].ToString(), FieldType.String);
@@ -514,6 +563,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -551,9 +605,10 @@ namespace zentatro.DataProviders
 
 		public DataRow ComboBox15_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				// The vehicle is shown by VIA_VIATURA and stored by VIA_ID. This is the same
 				// tb_viaturas table whose status CreateProcess updates.
 				DataRow Retorno = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("VIA_VIATURA")  + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("VIA_ID") + " FROM " + Dao.PoeColAspas("tb_viaturas")  + " WHERE " + Dao.PoeColAspas("VIA_ID") + " = {0} LIMIT 1", Dao.ToSql(Value, FieldType.String))).Tables[0].Rows[0];
@@ -563,6 +618,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -576,9 +636,10 @@ namespace zentatro.DataProviders
 
 		public DataRow ComboBox16_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				// Occurrence types: shown by TIPO_OCORRENCIA and stored by ID_TIPO_OCO. An unknown
 				// id returns null.
 				DataRow Retorno = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("TIPO_OCORRENCIA")  + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("ID_TIPO_OCO") + " FROM " + Dao.PoeColAspas("tb_tipo_ocorrencia")  + " WHERE " + Dao.PoeColAspas("ID_TIPO_OCO") + " = {0} LIMIT 1", Dao.ToSql(Value, FieldType.String))).Tables[0].Rows[0];
@@ -588,6 +649,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
