@@ -185,18 +185,22 @@ namespace zentatro.DataProviders {
         /// </summary>
         public DataRow Grid1_GridColumn7_ComboBox_GetComboItem(string Value)
         {
+			DataAccessObject dao = null;
 			try
 			{
-				DataAccessObject dao = Settings.GetDataAccessObject(((Databases)(HttpContext.Current.Application["Databases"]))["torridor"]);
+				dao = Settings.GetDataAccessObject(((Databases)(HttpContext.Current.Application["Databases"]))["torridor"]);
 				DataRow vlItem = (dao.RunSql(string.Format((string)(("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + dao.PoeColAspas("VIA_PLACA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("VIA_ID") + " FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = \'{0}\' LIMIT 1")), SqlLiteral(Value))).Tables[0].Rows[0]);
-				// The connection is closed only on success; the catch path returns without closing
-				// it.
 				dao.CloseConnection();
 				dao.Dispose();
 				return vlItem;
 			}
 			catch
 			{
+				if (dao != null)
+				{
+					dao.CloseConnection();
+					dao.Dispose();
+				}
 				return null;
 			}
         }
@@ -256,6 +260,8 @@ namespace zentatro.DataProviders {
                 case "Grid1_GridColumn7":
                     dao = Settings.GetDataAccessObject(((Databases)(HttpContext.Current.Application["Databases"]))["torridor"]);
                     ItemList = dao.RunSql(string.Format((string)(("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + dao.PoeColAspas("VIA_PLACA") + ") FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = \'{0}\'")), SqlLiteral(FieldId))).Tables[0];
+                    dao.CloseConnection();
+                    dao.Dispose();
                     if (ItemList.Rows.Count > 0)
                         return ItemList.Rows[0][0].ToString();
                     break;
