@@ -190,9 +190,10 @@ namespace zentatro.DataProviders
         // @178-21704971
         public DataRow Grid1_GridColumn5_ComboBox_GetComboItem(string Value)
         {
+            DataAccessObject Dao = null;
             try
             {
-                DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 // The first matching vehicle row is returned with "VIA_VIATURA/VIA_PLACA" as
                 // DISPLAY_FIELD, plus VIA_ID. A null value is escaped as an empty string, and when
                 // there is no match the indexing throws, which gives null.
@@ -204,6 +205,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
         }
@@ -258,6 +264,8 @@ namespace zentatro.DataProviders
                     // The vehicle label is read fresh from the database on each call; an unknown
                     // id gives an empty string.
                     DataTable Table5 = Dao5.RunSql(String.Format("SELECT Concat( ' ' , " + Dao5.PoeColAspas("VIA_VIATURA") + " , '/' , " + Dao5.PoeColAspas("VIA_PLACA") + ") FROM " + Dao5.PoeColAspas("tb_viaturas") + " WHERE " + Dao5.PoeColAspas("VIA_ID") + " = '{0}'", MySqlHelper.EscapeString(FieldId ?? ""))).Tables[0];
+                    Dao5.CloseConnection();
+                    Dao5.Dispose();
                     if (Table5.Rows.Count > 0) return Table5.Rows[0][0].ToString(); else return "";
                 case "Grid1_GridColumn6":
                     RadComboBoxDataItem Item6 = Utility.FindComboBoxItem(Grid1_GridColumn6Items, FieldId);
