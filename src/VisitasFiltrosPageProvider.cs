@@ -189,9 +189,10 @@ namespace zentatro.DataProviders
         #region Grid1GridColumn2
         public DataRow Grid1_GridColumn2_ComboBox_GetComboItem(string Value)
         {
+            DataAccessObject dao = null;
             try
             {
-                DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
                 System.Data.DataRow vgRow = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("NOME") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ID") + " FROM " + dao.PoeColAspas("tb_vitima_maria_da_penha") + " WHERE " + dao.PoeColAspas("ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                 dao.CloseConnection();
                 dao.Dispose();
@@ -199,6 +200,11 @@ namespace zentatro.DataProviders
             }
             catch 
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
         }
@@ -213,9 +219,10 @@ namespace zentatro.DataProviders
         #region Grid1GridColumn5
         public DataRow Grid1_GridColumn5_ComboBox_GetComboItem(string Value)
         {
+            DataAccessObject dao = null;
             try
             {
-                DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
                 System.Data.DataRow vgRow = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("VIA_VIATURA") + " FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_VIATURA") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
                 dao.CloseConnection();
                 dao.Dispose();
@@ -223,6 +230,11 @@ namespace zentatro.DataProviders
             }
             catch 
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }
         }
@@ -246,12 +258,16 @@ namespace zentatro.DataProviders
 				case "Grid1_GridColumn2":
 					vgCommand = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 					vgTable = vgCommand.RunSql(string.Format("SELECT Concat( ' ' , " + vgCommand.PoeColAspas("NOME") + ") FROM " + vgCommand.PoeColAspas("tb_vitima_maria_da_penha") + " WHERE " + vgCommand.PoeColAspas("ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+					vgCommand.CloseConnection();
+					vgCommand.Dispose();
 					if (vgTable.Rows.Count > 0)
 						return vgTable.Rows[0][0].ToString();
 					break;
 				case "Grid1_GridColumn5":
 					vgCommand = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])["torridor"]);
 					vgTable = vgCommand.RunSql(string.Format("SELECT Concat( ' ' , " + vgCommand.PoeColAspas("VIA_VIATURA") + ") FROM " + vgCommand.PoeColAspas("tb_viaturas") + " WHERE " + vgCommand.PoeColAspas("VIA_VIATURA") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+					vgCommand.CloseConnection();
+					vgCommand.Dispose();
 					if (vgTable.Rows.Count > 0)
 						return vgTable.Rows[0][0].ToString();
 					break;
