@@ -141,22 +141,28 @@ namespace zentatro.DataProviders
         /// </summary>
         public System.Data.DataRow ComboBox1_GetComboItem(string Value)
         {
+            COMPONENTS.Data.DataAccessObject Dao = null;
             try
             {
-                COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 // The value is placed inside single quotes by string.Format, which is why it is
                 // escaped with the MySQL helper before substitution.
                 string sql = "SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '|' , " + Dao.PoeColAspas("TORRIDOR_NOME") + " , '|' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TORRIDOR_ID") + " FROM " + Dao.PoeColAspas("tb_torridor") + " WHERE " + Dao.PoeColAspas("TORRIDOR_ID") + " = '{0}' LIMIT 1";
                 string safeValue = Value == null ? Value : MySql.Data.MySqlClient.MySqlHelper.EscapeString(Value);
                 System.Data.DataRow Item = Dao.RunSql(string.Format(sql, safeValue)).Tables[0].Rows[0];
-                // The connection is closed and disposed only on the success path; when the query
-                // throws, control goes straight to the catch block.
+                // The connection is closed and disposed here on the success path; when the query
+                // throws, control goes straight to the catch block, which closes it too.
                 Dao.CloseConnection();
                 Dao.Dispose();
                 return Item;
             }
             catch (Exception e)
             {
+                if (Dao != null)
+                {
+                    Dao.CloseConnection();
+                    Dao.Dispose();
+                }
                 return null;
             }
 
