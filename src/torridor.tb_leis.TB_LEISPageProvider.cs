@@ -186,9 +186,10 @@ namespace zentatro.DataProviders
 		#region "Item Combos"
 		public DataRow ComboBox1_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow Row = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("TIPO_LEI") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TIPO_LEI") + " FROM " + Dao.PoeColAspas("tb_tipos_leis") + " WHERE " + Dao.PoeColAspas("TIPO_LEI") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 				Dao.CloseConnection();
 				Dao.Dispose();
@@ -196,6 +197,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -223,9 +229,10 @@ namespace zentatro.DataProviders
 		#region "Item Combos"
 		public DataRow Grid1_GridColumn3_ComboBox_GetComboItem(string Value)
 		{
+			DataAccessObject Dao = null;
 			try
 			{
-				DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow Row = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("TIPO_LEI") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("TIPO_LEI") + " FROM " + Dao.PoeColAspas("tb_tipos_leis") + " WHERE " + Dao.PoeColAspas("TIPO_LEI") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 				Dao.CloseConnection();
 				Dao.Dispose();
@@ -233,6 +240,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (Dao != null)
+				{
+					Dao.CloseConnection();
+					Dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -271,6 +283,8 @@ namespace zentatro.DataProviders
 				case "Grid1_GridColumn3":
 					Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 					Table = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("TIPO_LEI") + ") FROM " + Dao.PoeColAspas("tb_tipos_leis") + " WHERE " + Dao.PoeColAspas("TIPO_LEI") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+					Dao.CloseConnection();
+					Dao.Dispose();
 					if (Table.Rows.Count > 0) return Table.Rows[0][0].ToString();
 					break;
 			}
