@@ -227,9 +227,10 @@ namespace zentatro.DataProviders
         /// </summary>
         public DataRow Grid1_GridColumn3_ComboBox_GetComboItem(string Value)
         {
+            COMPONENTS.Data.DataAccessObject dao = null;
             try
             {
-                COMPONENTS.Data.DataAccessObject dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+                dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 
                 // The id is compared as a quoted string, with LIMIT 1 keeping only the first
                 // match.
@@ -240,6 +241,11 @@ namespace zentatro.DataProviders
             }
             catch
             {
+                if (dao != null)
+                {
+                    dao.CloseConnection();
+                    dao.Dispose();
+                }
                 return null;
             }            
         }
@@ -273,6 +279,8 @@ namespace zentatro.DataProviders
                         case "Grid1_GridColumn3":
                                   dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                                   dt = dao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + dao.PoeColAspas("TORRIDOR_NOME") + ")" + " FROM " + dao.PoeColAspas("tb_torridor") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") + " = '{0}'", SqlLiteral(FieldId))).Tables[0];
+                                  dao.CloseConnection();
+                                  dao.Dispose();
                                  if (dt.Rows.Count > 0) return dt.Rows[0][0].ToString();
 
                             break;
