@@ -401,12 +401,12 @@ public class banco_cep_log_tipo_logrDataProvider : GeneralDataProvider
 	/// </summary>
 	public override string ProviderFilterExpression()
 	{
-		return GetFilterExpression(banco_cep_log_tipo_logrItem.CreateItemFields(false, GetUniqueKeyFields()));
+		return GetFilterExpression(banco_cep_log_tipo_logrItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 	}
 	#endregion
 	/// <summary>
 	/// No unique key is declared for this table. The result is null, not an empty array, and
-	/// ProviderFilterExpression passes it straight into CreateItemFields.
+	/// ProviderFilterExpression reads it as no key.
 	/// </summary>
 	public override string[] GetUniqueKeyFields(){
 		return null;
