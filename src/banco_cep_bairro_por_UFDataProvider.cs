@@ -25,7 +25,7 @@ namespace zentatro.DataProviders
 		 
         public override string ProviderFilterExpression()
         {
-            return GetFilterExpression(banco_cep_bairro_por_UFItem.CreateItemFields(false, GetUniqueKeyFields()));
+            return GetFilterExpression(banco_cep_bairro_por_UFItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
         }
         
         public override string[] GetUniqueKeyFields()
