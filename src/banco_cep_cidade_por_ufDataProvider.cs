@@ -23,12 +23,12 @@ namespace zentatro.DataProviders
         public banco_cep_cidade_por_ufDataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name) : base(BasePage, TableName, DataBaseName, IndexName, Name, "") { }
 
         /// <summary>
-        /// Passes the null key list from GetUniqueKeyFields into CreateItemFields with AllFields
-        /// false.
+        /// Builds the filter from the key columns of GetUniqueKeyFields; with none (null) the
+        /// filter is empty.
         /// </summary>
         public override string ProviderFilterExpression()
         {
-            return GetFilterExpression(banco_cep_cidade_por_ufItem.CreateItemFields(false, GetUniqueKeyFields()));
+            return GetFilterExpression(banco_cep_cidade_por_ufItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
         }
 
         /// <summary>
