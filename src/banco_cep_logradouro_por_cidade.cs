@@ -141,9 +141,9 @@ namespace zentatro.DataProviders
 
         public override string ProviderFilterExpression()
         {
-            // GetUniqueKeyFields returns null here, so this call reaches the foreach with null
-            // FieldNames.
-            return GetFilterExpression(banco_cep_logradouro_por_cidadeItem.CreateItemFields(false, GetUniqueKeyFields()));
+            // GetUniqueKeyFields returns null here, which is read as no key, so the filter is
+            // empty.
+            return GetFilterExpression(banco_cep_logradouro_por_cidadeItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
         }
 
         /// <summary>
