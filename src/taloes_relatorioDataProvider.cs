@@ -131,7 +131,7 @@ namespace zentatro.DataProviders
 		
 		public override string ProviderFilterExpression()
 		{
-			return GetFilterExpression(torridor_taloes_relatorioItem.CreateItemFields(false, GetUniqueKeyFields()));         
+			return GetFilterExpression(torridor_taloes_relatorioItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));         
 		}
 
 		/// <summary>
