@@ -141,7 +141,7 @@ namespace zentatro.DataProviders
         public override string ProviderFilterExpression()
         {
             // The filter is built only from the columns returned by GetUniqueKeyFields.
-            return GetFilterExpression(torridor_arma_espingardaItem.CreateItemFields(false, GetUniqueKeyFields()));
+            return GetFilterExpression(torridor_arma_espingardaItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
         }
 
         /// <summary>
