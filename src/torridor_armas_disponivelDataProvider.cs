@@ -145,8 +145,8 @@ namespace zentatro.DataProviders
 
         public override string ProviderFilterExpression()
         {
-            // GetUniqueKeyFields returns null here, so this call passes a null FieldNames array.
-            return GetFilterExpression(torridor_armas_disponivelItem.CreateItemFields(false, this.GetUniqueKeyFields()));
+            // GetUniqueKeyFields returns null here, which is read as no key: the filter is empty.
+            return GetFilterExpression(torridor_armas_disponivelItem.CreateItemFields(false, this.GetUniqueKeyFields() ?? new string[0]));
         }
 
         /// <summary>
