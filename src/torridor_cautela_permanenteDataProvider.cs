@@ -177,7 +177,7 @@ namespace zentatro.DataProviders
 		public override string ProviderFilterExpression()
 		{
 			// The filter is built only from the columns named by GetUniqueKeyFields.
-			return GetFilterExpression(torridor_cautela_permanenteItem.CreateItemFields(false, GetUniqueKeyFields()));
+			return GetFilterExpression(torridor_cautela_permanenteItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 		}
 		#endregion		
 		#endregion		
