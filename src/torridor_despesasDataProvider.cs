@@ -103,7 +103,7 @@ namespace zentatro.DataProviders
 
 		public override string ProviderFilterExpression()
 		{
-			return GetFilterExpression(torridor_despesasItem.CreateItemFields(false, GetUniqueKeyFields()));
+			return GetFilterExpression(torridor_despesasItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 		}
 
 		public override string[] GetUniqueKeyFields()
