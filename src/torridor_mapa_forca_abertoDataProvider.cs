@@ -138,7 +138,7 @@ public class torridor_mapa_forca_abertoItem : GeneralDataProviderItem{
            }
 
         public override string ProviderFilterExpression() {
-            return GetFilterExpression(torridor_mapa_forca_abertoItem.CreateItemFields(false, GetUniqueKeyFields()));
+            return GetFilterExpression(torridor_mapa_forca_abertoItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
         }
 
         public override string[] GetUniqueKeyFields() {
