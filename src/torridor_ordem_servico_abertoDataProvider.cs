@@ -33,7 +33,7 @@ namespace zentatro.DataProviders
 
 		public override string ProviderFilterExpression()
 		{ 
-			return GetFilterExpression(torridor_ordem_servico_abertoItem.CreateItemFields(false, GetUniqueKeyFields()));
+			return GetFilterExpression(torridor_ordem_servico_abertoItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 		}
 
 		/// <summary>
