@@ -32,9 +32,9 @@ namespace zentatro.DataProviders {
 
 		#region ProviderFilterExpression
 		public override string ProviderFilterExpression() {
-			// GetUniqueKeyFields returns null, so the params array passed here is null;
-			// CreateItemFields then throws if it reaches the name check.
-			return GetFilterExpression(torridor_passagem_armariaItem.CreateItemFields(false, GetUniqueKeyFields()));
+			// GetUniqueKeyFields returns null, which is read as no key, so the filter is
+			// empty.
+			return GetFilterExpression(torridor_passagem_armariaItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 		}
 		#endregion
 
