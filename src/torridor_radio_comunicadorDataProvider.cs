@@ -35,12 +35,11 @@ namespace zentatro.DataProviders
         public torridor_radio_comunicadorDataProvider(IGeneralDataProvider BasePage, string TableName, String DataBaseName, String IndexName, String Name) : base(BasePage, TableName, DataBaseName, IndexName, Name, "")	{}
 
         /// <summary>
-        /// GetUniqueKeyFields returns null, so the filter is built from CreateItemFields(false,
-        /// null).
+        /// GetUniqueKeyFields returns null, which is read as no key, so the filter is empty.
         /// </summary>
         public override string ProviderFilterExpression()
         {
-            return GetFilterExpression(torridor_radio_comunicadorItem.CreateItemFields(false, GetUniqueKeyFields()));
+            return GetFilterExpression(torridor_radio_comunicadorItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
         }
 
         public override string[] GetUniqueKeyFields()
