@@ -33,7 +33,7 @@ namespace zentatro.DataProviders
 		/// </summary>
 		public override string ProviderFilterExpression()
 		{
-			return GetFilterExpression(torridor_receitaItem.CreateItemFields(false, GetUniqueKeyFields()));
+			return GetFilterExpression(torridor_receitaItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 		}
 
 		public override string[] GetUniqueKeyFields()
