@@ -115,9 +115,9 @@ namespace zentatro.DataProviders
 
         public override string ProviderFilterExpression()
         {
-            // The key list passed here comes from GetUniqueKeyFields, which for this table returns
-            // null rather than an array of names.
-            return GetFilterExpression(torridor_registro_ocorrenciasItem.CreateItemFields(false, GetUniqueKeyFields()));
+            // The key list comes from GetUniqueKeyFields, which for this table returns null rather
+            // than an array of names; null is read as no key, so the filter is empty.
+            return GetFilterExpression(torridor_registro_ocorrenciasItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
         }
 
 
