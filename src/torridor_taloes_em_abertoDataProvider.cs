@@ -152,7 +152,7 @@ namespace zentatro.DataProviders
 		
 		public override string ProviderFilterExpression()
 		{
-			return this.GetFilterExpression(torridor_taloes_em_abertoItem.CreateItemFields(false, this.GetUniqueKeyFields()));
+			return this.GetFilterExpression(torridor_taloes_em_abertoItem.CreateItemFields(false, this.GetUniqueKeyFields() ?? new string[0]));
 		}
 		
 		/// <summary>
