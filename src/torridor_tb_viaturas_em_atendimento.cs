@@ -77,9 +77,9 @@ namespace zentatro.DataProviders {
 
 		public torridor_viaturas_em_atendimentoDataProvider(IGeneralDataProvider BasePage, string TableName, string DataBaseName, string IndexName, string Name) : base(BasePage, TableName, DataBaseName, IndexName, Name, "") { }
 		public override string ProviderFilterExpression() {
-			// GetUniqueKeyFields returns null, so CreateItemFields is called with a null
-			// FieldNames array in the subset path.
-			return GetFilterExpression(torridor_viaturas_em_atendimentoItem.CreateItemFields(false, GetUniqueKeyFields()));
+			// GetUniqueKeyFields returns null, which is read as no key, so the filter is
+			// empty.
+			return GetFilterExpression(torridor_viaturas_em_atendimentoItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 		}
 		
 		public override string[] GetUniqueKeyFields() {
