@@ -46,7 +46,7 @@ namespace zentatro.DataProviders {
 		{
 			// The key columns become a field subset, and that subset is turned into the filter for
 			// this provider.
-			return GetFilterExpression(torridor_torridor_supervisorItem.CreateItemFields(false, GetUniqueKeyFields()));
+			return GetFilterExpression(torridor_torridor_supervisorItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
 		} 
 		public override string[] GetUniqueKeyFields()
 		{
