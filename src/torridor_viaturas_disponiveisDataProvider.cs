@@ -33,12 +33,12 @@ namespace zentatro.DataProviders
     }
 
     /// <summary>
-    /// GetUniqueKeyFields returns null, so the filter is built from whatever CreateItemFields
-    /// yields when passed a null name list.
+    /// GetUniqueKeyFields returns null, which is read as no key, so the filter is built from no
+    /// columns and is empty.
     /// </summary>
     public override string ProviderFilterExpression()
     {
-      return this.GetFilterExpression(torridor_viaturas_disponiveisItem.CreateItemFields(false, this.GetUniqueKeyFields()));
+      return this.GetFilterExpression(torridor_viaturas_disponiveisItem.CreateItemFields(false, this.GetUniqueKeyFields() ?? new string[0]));
     }
 
     /// <summary>
