@@ -49,7 +49,7 @@ namespace zentatro.DataProviders {
             get {
                 return new List<RadComboBoxDataItem> {
                     new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(MainProvider)).AppRelativeVirtualPath,"GComboBoxItem1").ToString(),"1"),
-                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(MainProvider)).AppRelativeVirtualPath,"GComboBoxItem1").ToString(),"2")
+                    new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(MainProvider)).AppRelativeVirtualPath,"GComboBoxItem2").ToString(),"2")
             	};
             }
         }
