@@ -1146,10 +1146,8 @@ namespace zentatro.DataProviders
         /// </returns>
         public override string ProviderFilterExpression()
         {
-            // GetUniqueKeyFields returns null here, so CreateItemFields receives a null FieldNames
-            // array with AllFields false; the Contains checks and the foreach over FieldNames then
-            // run against null.
-            return GetFilterExpression(torridor_autuacoesItem.CreateItemFields(false, GetUniqueKeyFields()));
+            // GetUniqueKeyFields returns null here; it is read as no key, so the filter is empty.
+            return GetFilterExpression(torridor_autuacoesItem.CreateItemFields(false, GetUniqueKeyFields() ?? new string[0]));
         }
 
         /// <summary>
