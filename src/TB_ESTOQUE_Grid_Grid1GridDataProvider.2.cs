@@ -148,9 +148,10 @@ namespace zentatro.DataProviders
 		}
 		public DataRow Grid1_GridColumn5_ComboBox_GetComboItem(String Value)
 		{
+			DataAccessObject dao = null;
 			try
 			{
-				DataAccessObject dao = Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				dao = Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 DataRow dr = dao.RunSql(string.Format(@"SELECT Concat( + ' ' + cast(" + dao.PoeColAspas(@"GRU_ID") + " as char) ) as DISPLAY_FIELD, " + dao.PoeColAspas(@"GRU_ID") + " FROM " + dao.PoeColAspas(@"tb_grupo") + " WHERE " + dao.PoeColAspas(@"GRU_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 				dao.CloseConnection();
 				dao.Dispose();
@@ -158,6 +159,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (dao != null)
+				{
+					dao.CloseConnection();
+					dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -191,9 +197,10 @@ namespace zentatro.DataProviders
 		}
 		public DataRow Grid1_GridColumn10_ComboBox_GetComboItem(String Value)
 		{
+			DataAccessObject dao = null;
 			try
 			{
-				DataAccessObject dao = Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				dao = Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
                 DataRow dr = dao.RunSql(string.Format(@"SELECT Concat( + ' ' + cast(" + dao.PoeColAspas(@"FOR_ID") + " as char) ) as DISPLAY_FIELD, " + dao.PoeColAspas(@"FOR_ID") + " FROM " + dao.PoeColAspas(@"tb_fornecedor") + " WHERE " + dao.PoeColAspas(@"FOR_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 				dao.CloseConnection();
 				dao.Dispose();
@@ -201,6 +208,11 @@ namespace zentatro.DataProviders
 			}
 			catch
 			{
+				if (dao != null)
+				{
+					dao.CloseConnection();
+					dao.Dispose();
+				}
 				return null;
 			}
 		}
@@ -223,6 +235,8 @@ namespace zentatro.DataProviders
 				case "Grid1_GridColumn5":
 					dao = Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 					dt = dao.RunSql(String.Format(@"SELECT Concat( + ' ' + cast(" + dao.PoeColAspas(@"GRU_ID") + " as char) ) FROM " + dao.PoeColAspas(@"tb_grupo") + " WHERE " + dao.PoeColAspas(@"GRU_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+					dao.CloseConnection();
+					dao.Dispose();
 					if (dt.Rows.Count > 0)
 					{
 						ItemText = dt.Rows[0][0].ToString();
@@ -239,6 +253,8 @@ namespace zentatro.DataProviders
 				case "Grid1_GridColumn10":
 					dao = Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 					dt = dao.RunSql(String.Format(@"SELECT Concat( + ' ' + cast(" + dao.PoeColAspas(@"FOR_ID") + " as char) ) FROM " + dao.PoeColAspas(@"tb_fornecedor") + " WHERE " + dao.PoeColAspas(@"FOR_ID") + " = '{0}'", EscapeSqlValue(FieldId))).Tables[0];
+					dao.CloseConnection();
+					dao.Dispose();
 					if (dt.Rows.Count > 0)
 					{
 						ItemText = dt.Rows[0][0].ToString();
