@@ -222,10 +222,10 @@ namespace zentatro.DataProviders
 			}
 			try
 			{
-				// The decimal point is swapped for a comma before parsing with the current
-				// culture, which assumes a comma-decimal culture. For example, "12.5" becomes
-				// "12,5". On failure the previous IT_VALORField value is kept.
-				IT_VALORField = Convert.ToDouble(Item["IT_VALOR"].GetValue().ToString().Replace(".", ","), CultureInfo.CurrentCulture);
+				// The decimal comma is swapped for a dot before parsing with the invariant
+				// culture, whatever the server culture. For example, "12,5" becomes "12.5". On
+				// failure the previous IT_VALORField value is kept.
+				IT_VALORField = Convert.ToDouble(Item["IT_VALOR"].GetValue().ToString().Replace(",", "."), CultureInfo.InvariantCulture);
 			}
 			catch (Exception)
 			{
