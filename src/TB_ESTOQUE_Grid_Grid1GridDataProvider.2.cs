@@ -591,7 +591,7 @@ namespace zentatro.DataProviders
 			}
 			try
 			{
-				ESTOQUE_VALORField = Convert.ToDouble(Item["ESTOQUE_VALOR"].GetValue().ToString().Replace(".", ","), CultureInfo.CurrentCulture);
+				ESTOQUE_VALORField = Convert.ToDouble(Item["ESTOQUE_VALOR"].GetValue().ToString().Replace(",", "."), CultureInfo.InvariantCulture);
 			}
 			catch (Exception)
 			{
