@@ -430,13 +430,13 @@ namespace zentatro.DataProviders
 			}
 			Key = "VIA_VALOR";
 
-			// The value is normalised to a comma decimal before parsing. For example, "1234.5"
-			// becomes "1234,5", which is 1234.5 under a comma-decimal culture. Under a dot-decimal
-			// culture the comma is read as a group separator. A failure is swallowed, and the
-			// field keeps the value from the previous call.
+			// The value is normalised to a dot decimal before parsing with the invariant culture.
+			// For example, "1234,5" becomes "1234.5", which is 1234.5 whatever the current
+			// culture. A failure is swallowed, and the field keeps the value from the previous
+			// call.
 			try
 			{
-				VIA_VALORField = Convert.ToDouble(Item[Key].GetValue().ToString().Replace(".", ","),System.Globalization.CultureInfo.CurrentCulture); 
+				VIA_VALORField = Convert.ToDouble(Item[Key].GetValue().ToString().Replace(",", "."),System.Globalization.CultureInfo.InvariantCulture); 
             }
 			catch (Exception){}
 			if (AliasVariables.ContainsKey("VIA_VALORField"))
