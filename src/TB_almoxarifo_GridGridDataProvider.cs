@@ -259,11 +259,11 @@ namespace zentatro.DataProviders {
                 AliasVariables.Add("ESTOQUE_QTDEField",ESTOQUE_QTDEField);
             }
         
-            // The decimal point is replaced by a comma before parsing in the current culture.
-            // Under a comma-decimal culture, "12.5" becomes "12,5" and parses to 12.5. If parsing
+            // The decimal comma is replaced by a dot before parsing in the invariant culture, so
+            // "12,5" becomes "12.5" and parses to 12.5 under any server culture. If parsing
             // fails, the field keeps its previous value: 0 on first use, or the last value read.
             try {
-            ESTOQUE_VALORField = Convert.ToDouble(Item["ESTOQUE_VALOR"].GetValue().ToString().Replace(".",","),System.Globalization.CultureInfo.CurrentCulture);
+            ESTOQUE_VALORField = Convert.ToDouble(Item["ESTOQUE_VALOR"].GetValue().ToString().Replace(",","."),System.Globalization.CultureInfo.InvariantCulture);
         	} 
             catch (Exception) 
             {
