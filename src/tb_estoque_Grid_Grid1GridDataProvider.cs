@@ -281,11 +281,10 @@ namespace zentatro.DataProviders
 			{
 				AliasVariables.Add("ESTOQUE_DEPARTAMENTOField",ESTOQUE_DEPARTAMENTOField);
 			}
-			// Dots are swapped for commas before parsing with the current culture. Under a
-			// comma-decimal culture, "12.5" becomes "12,5", which gives 12.5. Under a dot-decimal
-			// culture, "12,5" reads the comma as a group separator and gives 125. On a parse
-			// failure the field keeps its previous value, and that value is stored.
-			try { ESTOQUE_VALORField = Convert.ToDouble(Item["ESTOQUE_VALOR"].GetValue().ToString().Replace(".", ","), CultureInfo.CurrentCulture); } catch (Exception){}
+			// Commas are swapped for dots before parsing with the invariant culture, so "12,5"
+			// becomes "12.5", which gives 12.5 under any server culture. On a parse failure the
+			// field keeps its previous value, and that value is stored.
+			try { ESTOQUE_VALORField = Convert.ToDouble(Item["ESTOQUE_VALOR"].GetValue().ToString().Replace(",", "."), CultureInfo.InvariantCulture); } catch (Exception){}
 			if(AliasVariables.ContainsKey("ESTOQUE_VALORField"))
 			{
 				AliasVariables["ESTOQUE_VALORField"] = ESTOQUE_VALORField;
