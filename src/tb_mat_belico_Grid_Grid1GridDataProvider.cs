@@ -350,11 +350,11 @@ namespace zentatro.DataProviders
 		 }
 		 //MATBEL_VALOR
 		 try{
-		 // The value is read as text and every "." is turned into "," before parsing with the
-		 // current culture, so a value like "12.50" parses as 12,50 under a comma-decimal culture.
+		 // The value is read as text and every "," is turned into "." before parsing with the
+		 // invariant culture, so a value like "12,50" parses as 12.50 under any server culture.
 		 // If parsing throws, the exception is swallowed and the field keeps whatever it held
 		 // before, so a stale value from an earlier record can be written to AliasVariables below.
-		 MATBEL_VALORField = System.Convert.ToDouble((Item["MATBEL_VALOR"].GetValue()).ToString().Replace(".",","),System.Globalization.CultureInfo.CurrentCulture);
+		 MATBEL_VALORField = System.Convert.ToDouble((Item["MATBEL_VALOR"].GetValue()).ToString().Replace(",","."),System.Globalization.CultureInfo.InvariantCulture);
 		 }catch (System.Exception) {}
 		 if (AliasVariables.ContainsKey("MATBEL_VALORField"))
 		 {
