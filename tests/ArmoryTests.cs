@@ -204,6 +204,10 @@ public class ArmoryTests
 		Client.Press("Salvar linha", new Dictionary<string, string> { { "R_ITEM_ENTRADA", "1" }, { "R_ITEM_QTDE", "12" } });
 		Client.Open("Pages/Entrada_Armaria.aspx?id=" + Receipt + "&grid=Entrada_Armaria_Grid2Provider&row=new");
 		Client.Press("Salvar linha", new Dictionary<string, string> { { "R_ITEM_ENTRADA", "1" } });
+		// A weapon line with no weapon (ITEM_ENTRADA; ID_ARMA holds the receipt) is refused.
+		Client.Open("Pages/Entrada_Armaria.aspx?id=" + Receipt + "&grid=Entrada_Armaria_Grid2Provider&row=new");
+		Client.Press("Salvar linha", new Dictionary<string, string> { { "R_ITEM_QTDE", "2" } });
+		Assert.Contains(System.Web.HttpUtility.HtmlEncode("ARMA não pode ser vazio!"), Client.Html);
 		Client.Open("Pages/Entrada_Armaria.aspx?id=" + Receipt + "&grid=Entrada_Armaria_Grid1Provider&row=0");
 		Client.Press("Salvar linha", new Dictionary<string, string> { { "R_ITEM_QTDE", "13" } });
 		Assert.Equal(13L, Number("SELECT ITEM_QTDE FROM tb_item_ent_mat_bel WHERE ID_MAT_BEL = @p0", Receipt));
