@@ -304,10 +304,9 @@ namespace zentatro
 
                 try
                 {
-                    // The text is parsed with the current culture after every "." has been turned
-                    // into ",", so parsing relies on a comma decimal separator: "125.50" becomes
-                    // "125,50", which is 125.5 under a comma culture.
-                    OLE_VALOR_TOTALField = System.Convert.ToDouble(Item["OLE_VALOR_TOTAL"].GetValue().ToString().Replace(".", ","), CultureInfo.CurrentCulture);
+                    // The text is parsed with the invariant culture after every "," has been turned
+                    // into ".": "125,50" becomes "125.50", which is 125.5 whatever the server culture.
+                    OLE_VALOR_TOTALField = System.Convert.ToDouble(Item["OLE_VALOR_TOTAL"].GetValue().ToString().Replace(",", "."), CultureInfo.InvariantCulture);
                 }
                 catch (Exception)
                 { }
