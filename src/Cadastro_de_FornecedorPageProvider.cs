@@ -137,7 +137,7 @@ namespace zentatro.DataProviders
             }
             catch
             {
-                if (Dao != null) { try { Dao.CloseConnection(); Dao.Dispose(); } catch { } }
+                if (Dao != null) { Dao.CloseConnection(); Dao.Dispose(); }
                 return null;
             }
         }
@@ -172,7 +172,7 @@ namespace zentatro.DataProviders
             }
             catch
             {
-                if (Dao != null) { try { Dao.CloseConnection(); Dao.Dispose(); } catch { } }
+                if (Dao != null) { Dao.CloseConnection(); Dao.Dispose(); }
                 return null;
             }
         }
@@ -206,7 +206,7 @@ namespace zentatro.DataProviders
             }
             catch
             {
-                if (Dao != null) { try { Dao.CloseConnection(); Dao.Dispose(); } catch { } }
+                if (Dao != null) { Dao.CloseConnection(); Dao.Dispose(); }
                 return null;
             }
         }
@@ -241,7 +241,7 @@ namespace zentatro.DataProviders
             }
             catch
             {
-                if (Dao != null) { try { Dao.CloseConnection(); Dao.Dispose(); } catch { } }
+                if (Dao != null) { Dao.CloseConnection(); Dao.Dispose(); }
                 return null;
             }
         }
@@ -273,7 +273,7 @@ namespace zentatro.DataProviders
             }
             catch
             {
-                if (Dao != null) { try { Dao.CloseConnection(); Dao.Dispose(); } catch { } }
+                if (Dao != null) { Dao.CloseConnection(); Dao.Dispose(); }
                 return null;
             }
         }

@@ -132,7 +132,7 @@ namespace zentatro.DataProviders
 				Dao.Dispose();
 				return Row;
 			}
-			catch { try { if (Dao != null) { Dao.CloseConnection(); Dao.Dispose(); } } catch { } return null; }
+			catch { if (Dao != null) { Dao.CloseConnection(); Dao.Dispose(); } return null; }
 		}
 		/// <summary>
 		/// Loads up to NumberOfItems state codes whose display text contains TextFilter; the 15
@@ -164,7 +164,7 @@ namespace zentatro.DataProviders
 				Dao.Dispose();
 				return Row;
 			}
-			catch { try { if (Dao != null) { Dao.CloseConnection(); Dao.Dispose(); } } catch { } return null; }
+			catch { if (Dao != null) { Dao.CloseConnection(); Dao.Dispose(); } return null; }
 		}
 		/// <summary>
 		/// Streets are limited to the neighbourhood chosen in TxtBairro; if that field is missing
@@ -197,7 +197,7 @@ namespace zentatro.DataProviders
 				Dao.Dispose();
 				return Row;
 			}
-			catch { try { if (Dao != null) { Dao.CloseConnection(); Dao.Dispose(); } } catch { } return null; }
+			catch { if (Dao != null) { Dao.CloseConnection(); Dao.Dispose(); } return null; }
 		}
 		/// <summary>
 		/// Neighbourhoods are limited to the city chosen in TxtCidade. This chain (UF to city to
@@ -227,7 +227,7 @@ namespace zentatro.DataProviders
 				Dao.Dispose();
 				return Row;
 			}
-			catch { try { if (Dao != null) { Dao.CloseConnection(); Dao.Dispose(); } } catch { } return null; }
+			catch { if (Dao != null) { Dao.CloseConnection(); Dao.Dispose(); } return null; }
 		}
 		/// <summary>
 		/// Cities are limited to the state code in TxtUF, compared as Char because state codes are
@@ -253,7 +253,7 @@ namespace zentatro.DataProviders
 				Dao.Dispose();
 				return Row;
 			}
-			catch { try { if (Dao != null) { Dao.CloseConnection(); Dao.Dispose(); } } catch { } return null; }
+			catch { if (Dao != null) { Dao.CloseConnection(); Dao.Dispose(); } return null; }
 		}
 		public bool FillTxtTipoLogradouro(Telerik.Web.UI.RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
 		{
