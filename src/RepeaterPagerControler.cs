@@ -20,9 +20,10 @@ public static class RepeaterPagerControler
         if (t.Rows.Count > 0)
         {
 
-            // The N'...' prefix is stripped because DataTable.Select does not accept it. Example:
+            // The N'...' prefix is stripped because DataTable.Select does not accept it; each quoted
+            // value is matched whole, so an N ending a value (N'JOAN') stays. Example:
             // a match at row index 25 with PageSize 10 gives page 2.
-            DataRow[] r = t.Select(FilterPosition.Replace(@"N'", @"'"));
+            DataRow[] r = t.Select(System.Text.RegularExpressions.Regex.Replace(FilterPosition, @"N?('(?:[^']|'')*')", "$1"));
             if (r.Length > 0)
             {
                 currentpage = t.Rows.IndexOf(r[0]) / PageSize;
