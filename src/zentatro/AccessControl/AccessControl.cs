@@ -16,7 +16,7 @@ namespace zentatro.AccessControl
         {
             get
             {
-                if (Index > 0)
+                if (Index >= 0)
                 {
                     return ((SitePage)List[Index]);
                 }
