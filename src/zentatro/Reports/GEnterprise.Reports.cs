@@ -62,7 +62,8 @@ public class Relat_rio_TalaoReportDataProvider: List<GeneralReportDataProvider>
             {}
             try 
             {
-                this.DATAINI = System.DateTime.Parse(HttpContext.Current.Session["DATAINI"].ToString());
+                if (this.DATAINI == new System.DateTime())
+                    this.DATAINI = System.DateTime.Parse(HttpContext.Current.Session["DATAINI"].ToString());
             }
             catch(System.Exception ex)
             {}
