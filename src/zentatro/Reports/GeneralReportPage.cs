@@ -125,8 +125,8 @@ namespace zentatro.Reports {
         }
 
         /// <summary>
-        /// Joins all error messages with &lt;br&gt;; when a label is present it is shown and the
-        /// main area is hidden, even if there are no errors.
+        /// Joins all error messages with &lt;br&gt;; when a label is present and there are errors
+        /// it is shown and the main area is hidden.
         /// </summary>
         protected virtual void ShowErrors() {
             string Message = "";
@@ -135,7 +135,7 @@ namespace zentatro.Reports {
                 if (Message != "") Message += "<br>";
                 Message += PageErrors[i];
             }
-            if (ErrorLabel != null) {
+            if (ErrorLabel != null && Message != "") {
                 ErrorLabel.Visible = true;
                 ErrorLabel.Text = Message;
                 if (MainDiv != null) {
