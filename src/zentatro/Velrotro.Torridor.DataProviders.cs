@@ -309,7 +309,7 @@ namespace zentatro
                     OLE_VALOR_TOTALField = System.Convert.ToDouble(Item["OLE_VALOR_TOTAL"].GetValue().ToString().Replace(",", "."), CultureInfo.InvariantCulture);
                 }
                 catch (Exception)
-                { }
+                { OLE_VALOR_TOTALField = 0; }
                 if (AliasVariables.ContainsKey("OLE_VALOR_TOTALField"))
                 {
                     AliasVariables["OLE_VALOR_TOTALField"] = OLE_VALOR_TOTALField;
