@@ -261,15 +261,14 @@ namespace zentatro.DataProviders {
         
             // The decimal comma is replaced by a dot before parsing in the invariant culture, so
             // "12,5" becomes "12.5" and parses to 12.5 under any server culture. If parsing
-            // fails, the field keeps its previous value: 0 on first use, or the last value read.
+            // fails, or the value is empty, the field is 0.
             try {
             ESTOQUE_VALORField = Convert.ToDouble(Item["ESTOQUE_VALOR"].GetValue().ToString().Replace(",","."),System.Globalization.CultureInfo.InvariantCulture);
         	} 
             catch (Exception) 
             {
+                ESTOQUE_VALORField = 0;
         	}
-            // The alias is written even when parsing failed, so it can carry the previous record's
-            // value.
             if (AliasVariables.ContainsKey("ESTOQUE_VALORField")) {
                 AliasVariables["ESTOQUE_VALORField"] = ESTOQUE_VALORField;
             } else {
