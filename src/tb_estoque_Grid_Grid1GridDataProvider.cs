@@ -282,9 +282,9 @@ namespace zentatro.DataProviders
 				AliasVariables.Add("ESTOQUE_DEPARTAMENTOField",ESTOQUE_DEPARTAMENTOField);
 			}
 			// Commas are swapped for dots before parsing with the invariant culture, so "12,5"
-			// becomes "12.5", which gives 12.5 under any server culture. On a parse failure the
-			// field keeps its previous value, and that value is stored.
-			try { ESTOQUE_VALORField = Convert.ToDouble(Item["ESTOQUE_VALOR"].GetValue().ToString().Replace(",", "."), CultureInfo.InvariantCulture); } catch (Exception){}
+			// becomes "12.5", which gives 12.5 under any server culture. On a parse failure, or an
+			// empty value, the field is 0.
+			try { ESTOQUE_VALORField = Convert.ToDouble(Item["ESTOQUE_VALOR"].GetValue().ToString().Replace(",", "."), CultureInfo.InvariantCulture); } catch (Exception){ ESTOQUE_VALORField = 0; }
 			if(AliasVariables.ContainsKey("ESTOQUE_VALORField"))
 			{
 				AliasVariables["ESTOQUE_VALORField"] = ESTOQUE_VALORField;
