@@ -595,6 +595,7 @@ namespace zentatro.DataProviders
 			}
 			catch (Exception)
 			{
+				ESTOQUE_VALORField = 0;
 			}
 			if (AliasVariables.ContainsKey("ESTOQUE_VALORField"))
 			{
