@@ -331,10 +331,10 @@ namespace zentatro.DataProviders
 			{
 				// Commas become dots before parsing under the invariant culture. Example: "3,49"
 				// becomes "3.49", which reads as 3.49 whatever the server culture. If
-				// conversion fails, the previous value of the field is kept.
+				// conversion fails, or the value is empty, the field is 0.
 				AB_VALOR_LITROField = System.Convert.ToDouble(Item["AB_VALOR_LITRO"].GetValue().ToString().Replace(",","."), CultureInfo.InvariantCulture);
 			}
-			catch (System.Exception){}
+			catch (System.Exception){ AB_VALOR_LITROField = 0; }
 
 			if (AliasVariables.ContainsKey("AB_VALOR_LITROField"))
 			{
