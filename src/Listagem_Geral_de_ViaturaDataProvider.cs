@@ -551,11 +551,12 @@ else
 			{
 				// The decimal comma is turned into a dot before parsing with the invariant culture.
 				// For example "1500,50" becomes "1500.50", which reads as 1500.5 whatever the
-				// current culture. A parse failure keeps the previous row's value.
+				// current culture. A parse failure, or an empty value, gives 0.
 				VIA_VALORField = Convert.ToDouble(Item["VIA_VALOR"].GetValue().ToString().Replace(",", "."), CultureInfo.InvariantCulture);
 			}
 			catch(Exception e)
 			{
+				VIA_VALORField = 0;
 			}
 			if (AliasVariables.ContainsKey("VIA_VALORField"))
 			{
