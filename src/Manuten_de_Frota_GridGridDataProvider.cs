@@ -224,11 +224,12 @@ namespace zentatro.DataProviders
 			{
 				// The decimal comma is swapped for a dot before parsing with the invariant
 				// culture, whatever the server culture. For example, "12,5" becomes "12.5". On
-				// failure the previous IT_VALORField value is kept.
+				// failure, or with an empty value, IT_VALORField is 0.
 				IT_VALORField = Convert.ToDouble(Item["IT_VALOR"].GetValue().ToString().Replace(",", "."), CultureInfo.InvariantCulture);
 			}
 			catch (Exception)
 			{
+				IT_VALORField = 0;
 			}
 			if (AliasVariables.ContainsKey("IT_VALORField"))
 			{
