@@ -432,13 +432,12 @@ namespace zentatro.DataProviders
 
 			// The value is normalised to a dot decimal before parsing with the invariant culture.
 			// For example, "1234,5" becomes "1234.5", which is 1234.5 whatever the current
-			// culture. A failure is swallowed, and the field keeps the value from the previous
-			// call.
+			// culture. A failure, or an empty value, gives 0.
 			try
 			{
 				VIA_VALORField = Convert.ToDouble(Item[Key].GetValue().ToString().Replace(",", "."),System.Globalization.CultureInfo.InvariantCulture); 
             }
-			catch (Exception){}
+			catch (Exception){ VIA_VALORField = 0; }
 			if (AliasVariables.ContainsKey("VIA_VALORField"))
 			{
 		    	AliasVariables["VIA_VALORField"] =  VIA_VALORField;
