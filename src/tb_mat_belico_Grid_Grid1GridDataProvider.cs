@@ -352,10 +352,9 @@ namespace zentatro.DataProviders
 		 try{
 		 // The value is read as text and every "," is turned into "." before parsing with the
 		 // invariant culture, so a value like "12,50" parses as 12.50 under any server culture.
-		 // If parsing throws, the exception is swallowed and the field keeps whatever it held
-		 // before, so a stale value from an earlier record can be written to AliasVariables below.
+		 // If parsing throws, or the value is empty, the field is 0.
 		 MATBEL_VALORField = System.Convert.ToDouble((Item["MATBEL_VALOR"].GetValue()).ToString().Replace(",","."),System.Globalization.CultureInfo.InvariantCulture);
-		 }catch (System.Exception) {}
+		 }catch (System.Exception) { MATBEL_VALORField = 0; }
 		 if (AliasVariables.ContainsKey("MATBEL_VALORField"))
 		 {
 		    AliasVariables["MATBEL_VALORField"] = MATBEL_VALORField;
