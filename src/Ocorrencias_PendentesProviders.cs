@@ -12,7 +12,7 @@ using zentatro.Reports;
 
 namespace zentatro.DataProviders
 {
-#if false // hand-written copies of the two grids: the generated ones in Ocorrencias_PendentesPageProvider.cs are built (README)
+#if false // hand-written copies of the two grids: the generated ones in Ocorrencias_Pendentes_GridDataProviders.cs are built (README)
     // GRIDS
     // Ocorrencias_Pendentes_Grid1
     // Ocorrencias_Pendentes_Grid2
