@@ -34,7 +34,7 @@ namespace zentatro
             {
                 get
                 {
-                    return (GeneralDataProvider)_DataProvider;
+                    return _DataProvider;
                 }
                 set
                 {
