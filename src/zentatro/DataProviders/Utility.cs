@@ -205,8 +205,7 @@ namespace zentatro.DataProviders
 				Pattern = @"(?<!\w)" + Pattern + @"(?!\w)";
 			}
 			Regex Expression = new Regex(Pattern, MatchCase ? RegexOptions.None : RegexOptions.IgnoreCase);
-			string Replacement = NewValue;
-			return Expression.Replace(Text, m => Replacement, ReplaceAll ? -1 : 1);
+			return Expression.Replace(Text, m => NewValue, ReplaceAll ? -1 : 1);
 		}
 
 		#endregion
