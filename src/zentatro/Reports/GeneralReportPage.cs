@@ -131,7 +131,6 @@ namespace zentatro.Reports {
         protected virtual void ShowErrors() {
             string Message = "";
             for (int i = 0; i < PageErrors.Count; i++) {
-                string Key = PageErrors.AllKeys[i];
                 if (Message != "") Message += "<br>";
                 Message += PageErrors[i];
             }
