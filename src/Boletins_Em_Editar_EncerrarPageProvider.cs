@@ -358,7 +358,7 @@ namespace zentatro.DataProviders
 		{
 			// Only the main provider gets an item here; this is a reference comparison. Every
 			// other provider receives null.
-			if(Provider == (GeneralDataProvider) MainProvider.DataProvider)
+			if(Provider == MainProvider.DataProvider)
 			{
 				return new torridor_tb_bol_ocorrenciaItem(MainProvider.DatabaseName);
 			}
@@ -518,7 +518,7 @@ namespace zentatro.DataProviders
             string DisplayField = "Concat( + ' ' + cast(" + dao.PoeColAspas("VIA_ID") + " as char)  , '/' , " + dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + dao.PoeColAspas("VIA_PLACA") + ")";
 			// Filtering uses the Contains style, so typed text may match anywhere in the display
 			// text, not only at its start.
-			return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, (int)15, "tb_viaturas", DisplayField, "VIA_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+			return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_viaturas", DisplayField, "VIA_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
 		}
 		#endregion
 		#region ComboBox3 - ID_PRIORIDADE
@@ -547,7 +547,7 @@ namespace zentatro.DataProviders
 		{
             DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
             string DisplayField = "Concat( + ' ' + cast(" + dao.PoeColAspas("ID_PRIORIDADE") + " as char)  , '/' , " + dao.PoeColAspas("PRE_DESCRICAO") + ")";
-			return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, (int)15, "tb_prioridade", DisplayField, "ID_PRIORIDADE", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+			return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_prioridade", DisplayField, "ID_PRIORIDADE", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
 		}
 		#endregion
 		#region ComboBox4 - OCO_ID
@@ -578,7 +578,7 @@ namespace zentatro.DataProviders
 		{
             DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
             string DisplayField = "Concat( ' ' , " + dao.PoeColAspas("OCO_CODIGO") + " , '/' , " + dao.PoeColAspas("OCO_OCORRENCIA") + ")";
-			return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, (int)15, "tb_cod_ocorrencia", DisplayField, "OCO_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+			return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_cod_ocorrencia", DisplayField, "OCO_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
 		}
 		#endregion
 		#region ComboBox5 - OCO_ID
@@ -607,7 +607,7 @@ namespace zentatro.DataProviders
 		{
             DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
             string DisplayField = "Concat( ' ' , " + dao.PoeColAspas("OCO_CODIGO") + " , '/' , " + dao.PoeColAspas("OCO_OCORRENCIA") + ")";
-			return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, (int)15, "tb_cod_ocorrencia", DisplayField, "OCO_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+			return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_cod_ocorrencia", DisplayField, "OCO_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
 		}
 		#endregion
 		#region ComboBox6 - Create Items
@@ -646,11 +646,11 @@ namespace zentatro.DataProviders
 			{
 				// Matching ignores case because both sides are lowered. An empty filter, or
 				// filtering turned off, lists every item.
-				return Utility.FillComboBoxItems(ComboBox, (int)15, this.ComboBox6Items.FindAll(c => c.Text.ToLower().Contains(TextFilter.ToLower())));
+				return Utility.FillComboBoxItems(ComboBox, 15, this.ComboBox6Items.FindAll(c => c.Text.ToLower().Contains(TextFilter.ToLower())));
 			}
 			else
 			{
-				return Utility.FillComboBoxItems(ComboBox, (int)15, this.ComboBox6Items);
+				return Utility.FillComboBoxItems(ComboBox, 15, this.ComboBox6Items);
 			}
 		}
 		#endregion
@@ -687,7 +687,7 @@ namespace zentatro.DataProviders
             // The text built here must stay the same as in the single-item lookup, so a selected
             // officer shows the same label.
             string DisplayField = "Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + dao.PoeColAspas("TORRIDOR_NOME") + ")";
-			return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, (int)15, "tb_torridor", DisplayField, "TORRIDOR_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+			return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_torridor", DisplayField, "TORRIDOR_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
 		}
 		#endregion
 		#region Grid2 - GridColumn19 ComboBox - Create Items
@@ -727,11 +727,11 @@ namespace zentatro.DataProviders
 			if(AllowFilter == true && !string.IsNullOrEmpty(TextFilter))
 			{
 				// The match ignores case. Without filter text, both items are listed.
-				return Utility.FillComboBoxItems(ComboBox, (int)15, Grid2_GridColumn19Items.FindAll(c => c.Text.ToLower().Contains(TextFilter.ToLower())));
+				return Utility.FillComboBoxItems(ComboBox, 15, Grid2_GridColumn19Items.FindAll(c => c.Text.ToLower().Contains(TextFilter.ToLower())));
 			}
 			else
 			{
-				return Utility.FillComboBoxItems(ComboBox, (int)15, Grid2_GridColumn19Items);
+				return Utility.FillComboBoxItems(ComboBox, 15, Grid2_GridColumn19Items);
 			}
 		}
 		#endregion
@@ -765,7 +765,7 @@ namespace zentatro.DataProviders
 		{
             DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
             string DisplayField = "Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + dao.PoeColAspas("VIA_PLACA") + ")";
-			return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, (int)15, "tb_viaturas", DisplayField, "VIA_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+			return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_viaturas", DisplayField, "VIA_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
 		}
 		#endregion
 		#endregion		
