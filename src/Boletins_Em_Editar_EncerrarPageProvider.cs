@@ -498,8 +498,7 @@ namespace zentatro.DataProviders
 	            // database error, into a null result.
 	            try
 	            {
-	            	DataRow Row = dao.RunSql("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("VIA_ID") + " as char)  , '/' , " + dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + dao.PoeColAspas("VIA_PLACA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("VIA_ID") + " FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = '" + EscapeSqlValue(Value) + "' LIMIT 1").Tables[0].Rows[0];
-	            	return Row;
+	            	return dao.RunSql("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("VIA_ID") + " as char)  , '/' , " + dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + dao.PoeColAspas("VIA_PLACA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("VIA_ID") + " FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = '" + EscapeSqlValue(Value) + "' LIMIT 1").Tables[0].Rows[0];
 	            }
 	            finally
 	            {
@@ -529,8 +528,7 @@ namespace zentatro.DataProviders
 	            DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);	            
 	            try
 	            {
-	            	DataRow Row = dao.RunSql("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("ID_PRIORIDADE") + " as char)  , '/' , " + dao.PoeColAspas("PRE_DESCRICAO") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ID_PRIORIDADE") + " FROM " + dao.PoeColAspas("tb_prioridade") + " WHERE " + dao.PoeColAspas("ID_PRIORIDADE") + " = '" + EscapeSqlValue(Value) + "' LIMIT 1").Tables[0].Rows[0];
-	            	return Row;
+	            	return dao.RunSql("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("ID_PRIORIDADE") + " as char)  , '/' , " + dao.PoeColAspas("PRE_DESCRICAO") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("ID_PRIORIDADE") + " FROM " + dao.PoeColAspas("tb_prioridade") + " WHERE " + dao.PoeColAspas("ID_PRIORIDADE") + " = '" + EscapeSqlValue(Value) + "' LIMIT 1").Tables[0].Rows[0];
 	            }
 	            finally
 	            {
@@ -560,8 +558,7 @@ namespace zentatro.DataProviders
 	            // example, code "A1" with description "X" gives " A1/X".
 	            try
 	            {
-	            	DataRow Row = dao.RunSql("SELECT Concat( ' ' , " + dao.PoeColAspas("OCO_CODIGO") + " , '/' , " + dao.PoeColAspas("OCO_OCORRENCIA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("OCO_ID") + " FROM " + dao.PoeColAspas("tb_cod_ocorrencia") + " WHERE " + dao.PoeColAspas("OCO_ID") + " = '" + EscapeSqlValue(Value) + "' LIMIT 1").Tables[0].Rows[0];
-	            	return Row;
+	            	return dao.RunSql("SELECT Concat( ' ' , " + dao.PoeColAspas("OCO_CODIGO") + " , '/' , " + dao.PoeColAspas("OCO_OCORRENCIA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("OCO_ID") + " FROM " + dao.PoeColAspas("tb_cod_ocorrencia") + " WHERE " + dao.PoeColAspas("OCO_ID") + " = '" + EscapeSqlValue(Value) + "' LIMIT 1").Tables[0].Rows[0];
 	            }
 	            finally
 	            {
@@ -589,8 +586,7 @@ namespace zentatro.DataProviders
 	            DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);	            
 	            try
 	            {
-	            	DataRow Row = dao.RunSql("SELECT Concat( ' ' , " + dao.PoeColAspas("OCO_CODIGO") + " , '/' , " + dao.PoeColAspas("OCO_OCORRENCIA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("OCO_ID") + " FROM " + dao.PoeColAspas("tb_cod_ocorrencia") + " WHERE " + dao.PoeColAspas("OCO_ID") + " = '" + EscapeSqlValue(Value) + "' LIMIT 1").Tables[0].Rows[0];
-	            	return Row;
+	            	return dao.RunSql("SELECT Concat( ' ' , " + dao.PoeColAspas("OCO_CODIGO") + " , '/' , " + dao.PoeColAspas("OCO_OCORRENCIA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("OCO_ID") + " FROM " + dao.PoeColAspas("tb_cod_ocorrencia") + " WHERE " + dao.PoeColAspas("OCO_ID") + " = '" + EscapeSqlValue(Value) + "' LIMIT 1").Tables[0].Rows[0];
 	            }
 	            finally
 	            {
@@ -665,8 +661,7 @@ namespace zentatro.DataProviders
 	            DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]); 	         	            
 	            try
 	            {
-	            	DataRow Row = dao.RunSql("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + dao.PoeColAspas("TORRIDOR_NOME") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("TORRIDOR_ID") + " FROM " + dao.PoeColAspas("tb_torridor") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") + " = '" + EscapeSqlValue(Value) + "' LIMIT 1").Tables[0].Rows[0];
-	            	return Row;
+	            	return dao.RunSql("SELECT Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + dao.PoeColAspas("TORRIDOR_NOME") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("TORRIDOR_ID") + " FROM " + dao.PoeColAspas("tb_torridor") + " WHERE " + dao.PoeColAspas("TORRIDOR_ID") + " = '" + EscapeSqlValue(Value) + "' LIMIT 1").Tables[0].Rows[0];
 	            }
 	            finally
 	            {
@@ -745,8 +740,7 @@ namespace zentatro.DataProviders
 	            // in front.
 	            try
 	            {
-	            	DataRow Row = dao.RunSql("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + dao.PoeColAspas("VIA_PLACA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("VIA_ID") + " FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = '" + EscapeSqlValue(Value) + "' LIMIT 1").Tables[0].Rows[0];
-	            	return Row;
+	            	return dao.RunSql("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + dao.PoeColAspas("VIA_PLACA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("VIA_ID") + " FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = '" + EscapeSqlValue(Value) + "' LIMIT 1").Tables[0].Rows[0];
 	            }
 	            finally
 	            {
