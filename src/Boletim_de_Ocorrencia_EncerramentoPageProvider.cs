@@ -24,15 +24,15 @@ public class Boletim_de_Ocorrencia_EncerramentoPageProvider : GeneralProvider
 		MainProvider = Provider;
 
 		//Create Data Provider
-		((IGeneralDataProvider)MainProvider).DataProvider = new torridor_tb_bol_ocorrenciaDataProvider(MainProvider, MainProvider.TableName, MainProvider.DatabaseName, "PK_TB_BOL_OCORRENCIA", "Boletim_de_Ocorrencia_Encerramento");
+		MainProvider.DataProvider = new torridor_tb_bol_ocorrenciaDataProvider(MainProvider, MainProvider.TableName, MainProvider.DatabaseName, "PK_TB_BOL_OCORRENCIA", "Boletim_de_Ocorrencia_Encerramento");
 
-		((IGeneralDataProvider)MainProvider).DataProvider.PageProvider = this;
+		MainProvider.DataProvider.PageProvider = this;
 	}
 
 	public override GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider)
 	{
 		// Only the main data provider gets an item. Any other provider yields null.
-		if (Provider == ((IGeneralDataProvider)MainProvider).DataProvider)
+		if (Provider == MainProvider.DataProvider)
 		{
 			return new torridor_tb_bol_ocorrenciaItem(MainProvider.DatabaseName);
 		}
