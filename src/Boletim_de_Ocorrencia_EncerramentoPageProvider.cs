@@ -142,8 +142,7 @@ public class Boletim_de_Ocorrencia_EncerramentoPageProvider : GeneralProvider
 			// example " Alta".
 			try
 			{
-				DataRow res = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("PRE_DESCRICAO") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("ID_PRIORIDADE") + " FROM " + Dao.PoeColAspas("tb_prioridade") + " WHERE " + Dao.PoeColAspas("ID_PRIORIDADE") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
-				return res;
+				return Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("PRE_DESCRICAO") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("ID_PRIORIDADE") + " FROM " + Dao.PoeColAspas("tb_prioridade") + " WHERE " + Dao.PoeColAspas("ID_PRIORIDADE") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 			}
 			finally
 			{
@@ -175,8 +174,7 @@ public class Boletim_de_Ocorrencia_EncerramentoPageProvider : GeneralProvider
 			// MySQL CONCAT returns NULL if either column is NULL.
 			try
 			{
-				DataRow res = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("OCO_CODIGO") + " , '/' , " + Dao.PoeColAspas("OCO_OCORRENCIA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("OCO_CODIGO") + " FROM " + Dao.PoeColAspas("tb_cod_ocorrencia") + " WHERE " + Dao.PoeColAspas("OCO_CODIGO") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
-				return res;
+				return Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("OCO_CODIGO") + " , '/' , " + Dao.PoeColAspas("OCO_OCORRENCIA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("OCO_CODIGO") + " FROM " + Dao.PoeColAspas("tb_cod_ocorrencia") + " WHERE " + Dao.PoeColAspas("OCO_CODIGO") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 			}
 			finally
 			{
@@ -205,8 +203,7 @@ public class Boletim_de_Ocorrencia_EncerramentoPageProvider : GeneralProvider
 			// Same table, key and display as ComboBox2; change both together.
 			try
 			{
-				DataRow res = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("OCO_CODIGO") + " , '/' , " + Dao.PoeColAspas("OCO_OCORRENCIA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("OCO_CODIGO") + " FROM " + Dao.PoeColAspas("tb_cod_ocorrencia") + " WHERE " + Dao.PoeColAspas("OCO_CODIGO") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
-				return res;
+				return Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("OCO_CODIGO") + " , '/' , " + Dao.PoeColAspas("OCO_OCORRENCIA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("OCO_CODIGO") + " FROM " + Dao.PoeColAspas("tb_cod_ocorrencia") + " WHERE " + Dao.PoeColAspas("OCO_CODIGO") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 			}
 			finally
 			{
@@ -235,8 +232,7 @@ public class Boletim_de_Ocorrencia_EncerramentoPageProvider : GeneralProvider
 			// Keyed on VIA_ID while showing the vehicle and the plate.
 			try
 			{
-				DataRow res = Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + Dao.PoeColAspas("VIA_PLACA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("VIA_ID") + " FROM " + Dao.PoeColAspas("tb_viaturas") + " WHERE " + Dao.PoeColAspas("VIA_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
-				return res;
+				return Dao.RunSql(String.Format("SELECT Concat( ' ' , " + Dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + Dao.PoeColAspas("VIA_PLACA") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("VIA_ID") + " FROM " + Dao.PoeColAspas("tb_viaturas") + " WHERE " + Dao.PoeColAspas("VIA_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 			}
 			finally
 			{
