@@ -71,9 +71,9 @@ public class Boletim_de_Ocorrencia_EncerramentoPageProvider : GeneralProvider
 		CreateProcess(ProcessName,false);
 		// CreateProcess leaves Process empty, so the count check keeps ExecuteProcess from
 		// running.
-		List<Process> al = new List<Process>(Process.Values);
-		if (al.Count > 0)
-			DataProcessEntry.ExecuteProcess(al, MainProvider.DataProvider.Dao);
+		List<Process> Processes = new List<Process>(Process.Values);
+		if (Processes.Count > 0)
+			DataProcessEntry.ExecuteProcess(Processes, MainProvider.DataProvider.Dao);
 	}
 
 
