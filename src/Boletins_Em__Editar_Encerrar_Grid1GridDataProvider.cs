@@ -241,7 +241,7 @@ namespace zentatro.DataProviders
 			}
 			else
 			{
-				this.AliasVariables.Add("ID_APREENSOESField", (Object)ID_APREENSOESField);
+				this.AliasVariables.Add("ID_APREENSOESField", ID_APREENSOESField);
 			}
             BOL_IDField =	Convert.ToInt64(Item["BOL_ID"].GetValue(), CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("BOL_IDField"))
@@ -250,7 +250,7 @@ namespace zentatro.DataProviders
 			}
 			else
 			{
-				this.AliasVariables.Add("BOL_IDField", (Object)BOL_IDField);
+				this.AliasVariables.Add("BOL_IDField", BOL_IDField);
 			}
             APREE_OBJETOField =	Convert.ToString(Item["APREE_OBJETO"].GetValue(), CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("APREE_OBJETOField"))
@@ -259,7 +259,7 @@ namespace zentatro.DataProviders
 			}
 			else
 			{
-				this.AliasVariables.Add("APREE_OBJETOField", (Object)APREE_OBJETOField);
+				this.AliasVariables.Add("APREE_OBJETOField", APREE_OBJETOField);
 			}
             APREE_QTDEField =	Convert.ToInt64(Item["APREE_QTDE"].GetValue(), CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("APREE_QTDEField"))
@@ -268,7 +268,7 @@ namespace zentatro.DataProviders
 			}
 			else
 			{
-				this.AliasVariables.Add("APREE_QTDEField", (Object)APREE_QTDEField);
+				this.AliasVariables.Add("APREE_QTDEField", APREE_QTDEField);
 			}
             APREE_MARCAField =	Convert.ToString(Item["APREE_MARCA"].GetValue(), CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("APREE_MARCAField"))
@@ -277,7 +277,7 @@ namespace zentatro.DataProviders
 			}
 			else
 			{
-				this.AliasVariables.Add("APREE_MARCAField", (Object)APREE_MARCAField);
+				this.AliasVariables.Add("APREE_MARCAField", APREE_MARCAField);
 			}
             APREE_MODELOField =	Convert.ToString(Item["APREE_MODELO"].GetValue(), CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("APREE_MODELOField"))
@@ -286,7 +286,7 @@ namespace zentatro.DataProviders
 			}
 			else
 			{
-				this.AliasVariables.Add("APREE_MODELOField", (Object)APREE_MODELOField);
+				this.AliasVariables.Add("APREE_MODELOField", APREE_MODELOField);
 			}
             APREE_NUM_FABRICACAOField =	Convert.ToString(Item["APREE_NUM_FABRICACAO"].GetValue(), CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("APREE_NUM_FABRICACAOField"))
@@ -295,7 +295,7 @@ namespace zentatro.DataProviders
 			}
 			else
 			{
-				this.AliasVariables.Add("APREE_NUM_FABRICACAOField", (Object)APREE_NUM_FABRICACAOField);
+				this.AliasVariables.Add("APREE_NUM_FABRICACAOField", APREE_NUM_FABRICACAOField);
 			}
             APREE_DESTINOField =	Convert.ToString(Item["APREE_DESTINO"].GetValue(), CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("APREE_DESTINOField"))
@@ -304,7 +304,7 @@ namespace zentatro.DataProviders
 			}
 			else
 			{
-				this.AliasVariables.Add("APREE_DESTINOField", (Object)APREE_DESTINOField);
+				this.AliasVariables.Add("APREE_DESTINOField", APREE_DESTINOField);
 			}
             APREE_RECEBEDORField =	Convert.ToString(Item["APREE_RECEBEDOR"].GetValue(), CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("APREE_RECEBEDORField"))
@@ -313,7 +313,7 @@ namespace zentatro.DataProviders
 			}
 			else
 			{
-				this.AliasVariables.Add("APREE_RECEBEDORField", (Object)APREE_RECEBEDORField);
+				this.AliasVariables.Add("APREE_RECEBEDORField", APREE_RECEBEDORField);
 			}
             APREE_LEIField =	Convert.ToString(Item["APREE_LEI"].GetValue(), CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("APREE_LEIField"))
@@ -322,7 +322,7 @@ namespace zentatro.DataProviders
 			}
 			else
 			{
-				this.AliasVariables.Add("APREE_LEIField", (Object)APREE_LEIField);
+				this.AliasVariables.Add("APREE_LEIField", APREE_LEIField);
 			}
             APRRE_NUM_AUTOField =	Convert.ToString(Item["APRRE_NUM_AUTO"].GetValue(), CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("APRRE_NUM_AUTOField"))
@@ -331,7 +331,7 @@ namespace zentatro.DataProviders
 			}
 			else
 			{
-				this.AliasVariables.Add("APRRE_NUM_AUTOField", (Object)APRRE_NUM_AUTOField);
+				this.AliasVariables.Add("APRRE_NUM_AUTOField", APRRE_NUM_AUTOField);
 			}
             APREE_NUM_INFRACAOField =	Convert.ToString(Item["APREE_NUM_INFRACAO"].GetValue(), CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("APREE_NUM_INFRACAOField"))
@@ -340,7 +340,7 @@ namespace zentatro.DataProviders
 			}
 			else
 			{
-				this.AliasVariables.Add("APREE_NUM_INFRACAOField", (Object)APREE_NUM_INFRACAOField);
+				this.AliasVariables.Add("APREE_NUM_INFRACAOField", APREE_NUM_INFRACAOField);
 			}
             APREE_PROPRIETARIOField =	Convert.ToString(Item["APREE_PROPRIETARIO"].GetValue(), CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("APREE_PROPRIETARIOField"))
@@ -349,7 +349,7 @@ namespace zentatro.DataProviders
 			}
 			else
 			{
-				this.AliasVariables.Add("APREE_PROPRIETARIOField", (Object)APREE_PROPRIETARIOField);
+				this.AliasVariables.Add("APREE_PROPRIETARIOField", APREE_PROPRIETARIOField);
 			}
             APREE_CPF_PROPRIETARIOField =	Convert.ToString(Item["APREE_CPF_PROPRIETARIO"].GetValue(), CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("APREE_CPF_PROPRIETARIOField"))
@@ -358,7 +358,7 @@ namespace zentatro.DataProviders
 			}
 			else
 			{
-				this.AliasVariables.Add("APREE_CPF_PROPRIETARIOField", (Object)APREE_CPF_PROPRIETARIOField);
+				this.AliasVariables.Add("APREE_CPF_PROPRIETARIOField", APREE_CPF_PROPRIETARIOField);
 			}
             APREE_REF_PLACA_CODField =	Convert.ToString(Item["APREE_REF_PLACA_COD"].GetValue(), CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("APREE_REF_PLACA_CODField"))
@@ -367,7 +367,7 @@ namespace zentatro.DataProviders
 			}
 			else
 			{
-				this.AliasVariables.Add("APREE_REF_PLACA_CODField", (Object)APREE_REF_PLACA_CODField);
+				this.AliasVariables.Add("APREE_REF_PLACA_CODField", APREE_REF_PLACA_CODField);
 			}
             APREE_RESUMOField =	Convert.ToString(Item["APREE_RESUMO"].GetValue(), CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("APREE_RESUMOField"))
@@ -376,7 +376,7 @@ namespace zentatro.DataProviders
 			}
 			else
 			{
-				this.AliasVariables.Add("APREE_RESUMOField", (Object)APREE_RESUMOField);
+				this.AliasVariables.Add("APREE_RESUMOField", APREE_RESUMOField);
 			}
             // Text dates are parsed with the server's current culture. For example, "03/04/2020"
             // reads as 3 April under pt-BR but as March 4 under en-US.
@@ -387,7 +387,7 @@ namespace zentatro.DataProviders
 			}
 			else
 			{
-				this.AliasVariables.Add("APREE_DATAField", (Object)APREE_DATAField);
+				this.AliasVariables.Add("APREE_DATAField", APREE_DATAField);
 			}
 
             // The auxiliary tables are filled only after every alias is set, so they can read the
