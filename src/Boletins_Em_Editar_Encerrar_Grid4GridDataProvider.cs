@@ -23,8 +23,7 @@ namespace zentatro.DataProviders
 
 		public override int GetMaxProcessLanc()
 		{
-			int MaxProcessLacm = 1;
-			return (MaxProcessLacm);
+			return 1;
 		}
 
 		public override GeneralDataProvider DataProvider 
