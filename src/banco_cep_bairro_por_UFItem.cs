@@ -51,27 +51,27 @@ namespace zentatro.DataProviders
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "bai_nu_sequencial"))
             {
-                ItemFields.Add("bai_nu_sequencial", new LongField("bai_nu_sequencial", "", (object)null, true));
+                ItemFields.Add("bai_nu_sequencial", new LongField("bai_nu_sequencial", "", null, true));
             }
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "ufe_sg"))
             {
-                ItemFields.Add("ufe_sg", new TextField("ufe_sg", "", (object)null, true));
+                ItemFields.Add("ufe_sg", new TextField("ufe_sg", "", null, true));
             }
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "loc_nu_sequencial"))
             {
-                ItemFields.Add("loc_nu_sequencial", new LongField("loc_nu_sequencial", "", (object)null, true));
+                ItemFields.Add("loc_nu_sequencial", new LongField("loc_nu_sequencial", "", null, true));
             }
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "bai_no"))
             {
-                ItemFields.Add("bai_no", new TextField("bai_no", "", (object)null, true));
+                ItemFields.Add("bai_no", new TextField("bai_no", "", null, true));
             }
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "bai_no_abrev"))
             {
-                ItemFields.Add("bai_no_abrev", new TextField("bai_no_abrev", "", (object)null, true));
+                ItemFields.Add("bai_no_abrev", new TextField("bai_no_abrev", "", null, true));
             }
 
             // This keeps exactly the requested names. An unknown name throws KeyNotFoundException
