@@ -210,8 +210,7 @@ namespace zentatro.DataProviders
                 // Display text is "id/description", e.g. ESP_ID 3 with "Pistola" shows as "
                 // 3/Pistola"; the value is quoted, so MySQL compares it as text converted to the
                 // column's type.
-                DataRow Filter = Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("ESP_ID") + " as char)  , '/' , " + Dao.PoeColAspas("ESP_DESCRICAO") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("ESP_ID") + " FROM " + Dao.PoeColAspas("tb_armas_especie") + " WHERE " + Dao.PoeColAspas("ESP_ID") + " = '{0}' LIMIT 1", ToSqlLiteral(Value))).Tables[0].Rows[0];
-                return Filter;
+                return Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("ESP_ID") + " as char)  , '/' , " + Dao.PoeColAspas("ESP_DESCRICAO") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("ESP_ID") + " FROM " + Dao.PoeColAspas("tb_armas_especie") + " WHERE " + Dao.PoeColAspas("ESP_ID") + " = '{0}' LIMIT 1", ToSqlLiteral(Value))).Tables[0].Rows[0];
             }
             catch
             {
@@ -257,8 +256,7 @@ namespace zentatro.DataProviders
                 }
                 catch
                 {                }
-                DataRow Filter = Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("MOD_ID") + " as char)  , '/' , " + Dao.PoeColAspas("MOD_DESCRICAO") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("MOD_ID") + " FROM " + Dao.PoeColAspas("tb_armas_modelo") + " WHERE " + Dao.PoeColAspas("MOD_ID") + " = '{0}' LIMIT 1", ToSqlLiteral(Value))).Tables[0].Rows[0];
-                return Filter;
+                return Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("MOD_ID") + " as char)  , '/' , " + Dao.PoeColAspas("MOD_DESCRICAO") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("MOD_ID") + " FROM " + Dao.PoeColAspas("tb_armas_modelo") + " WHERE " + Dao.PoeColAspas("MOD_ID") + " = '{0}' LIMIT 1", ToSqlLiteral(Value))).Tables[0].Rows[0];
             }
             catch
             {
@@ -311,8 +309,7 @@ namespace zentatro.DataProviders
                 }
                 catch
                 {                }
-                DataRow Filter = Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("CAL_ID") + " as char)  , '/' , " + Dao.PoeColAspas("CAL_DESCRICAO") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("CAL_ID") + " FROM " + Dao.PoeColAspas("tb_armas_calibre") + " WHERE " + Dao.PoeColAspas("CAL_ID") + " = '{0}' LIMIT 1", ToSqlLiteral(Value))).Tables[0].Rows[0];
-                return Filter;
+                return Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("CAL_ID") + " as char)  , '/' , " + Dao.PoeColAspas("CAL_DESCRICAO") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("CAL_ID") + " FROM " + Dao.PoeColAspas("tb_armas_calibre") + " WHERE " + Dao.PoeColAspas("CAL_ID") + " = '{0}' LIMIT 1", ToSqlLiteral(Value))).Tables[0].Rows[0];
             }
             catch
             {
@@ -359,8 +356,7 @@ namespace zentatro.DataProviders
             try
             {
                 Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-                DataRow Filter = Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("ID_MARCA_MB") + " as char)  , '/' , " + Dao.PoeColAspas("DESCRICAO") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("ID_MARCA_MB") + " FROM " + Dao.PoeColAspas("tb_marcas_mat_belico") + " WHERE " + Dao.PoeColAspas("ID_MARCA_MB") + " = '{0}' LIMIT 1", ToSqlLiteral(Value))).Tables[0].Rows[0];
-                return Filter;
+                return Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("ID_MARCA_MB") + " as char)  , '/' , " + Dao.PoeColAspas("DESCRICAO") + ") as DISPLAY_FIELD, " + Dao.PoeColAspas("ID_MARCA_MB") + " FROM " + Dao.PoeColAspas("tb_marcas_mat_belico") + " WHERE " + Dao.PoeColAspas("ID_MARCA_MB") + " = '{0}' LIMIT 1", ToSqlLiteral(Value))).Tables[0].Rows[0];
             }
             catch
             {
