@@ -145,12 +145,9 @@ namespace zentatro.DataProviders {
     /// the page size passed to the filler.
     /// </summary>
     public bool FillComboBox1(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter) {
-      bool Success;
       DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
       string DisplayFields = "Concat( ' ' , " + dao.PoeColAspas("ufe_no") + ")";
-      Success = Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "log_faixa_uf", DisplayFields, "ufe_sg", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
-
-      return Success;
+      return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "log_faixa_uf", DisplayFields, "ufe_sg", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
     }
 
 
@@ -190,7 +187,6 @@ namespace zentatro.DataProviders {
     /// client fields.
     /// </summary>
     public bool FillComboBox2(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter, Dictionary<string, object> ClientFields) {
-      bool Success;
       DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["banco_cep"]);
       string filter = "";
 
@@ -201,9 +197,7 @@ namespace zentatro.DataProviders {
       } catch {
       }
       string DisplayFields = "Concat( ' ' , " + dao.PoeColAspas("loc_no") + ")";
-      Success = Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "log_localidade", DisplayFields, "loc_nu_sequencial", dao, false, filter, GComboBoxOnDemandStyle.Contains, "");
-
-      return Success;
+      return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "log_localidade", DisplayFields, "loc_nu_sequencial", dao, false, filter, GComboBoxOnDemandStyle.Contains, "");
     }
 
 
