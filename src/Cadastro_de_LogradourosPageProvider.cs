@@ -148,8 +148,7 @@ namespace zentatro.DataProviders
 				
 				try
 				{
-					DataSet Ds = Dao.RunSql(String.Format( "SELECT " +"Concat( ' ' , " + Dao.PoeColAspas("ufe_no") + ") as DISPLAY_FIELD" + ", "+ Dao.PoeColAspas("ufe_sg") + " FROM " + Dao.PoeColAspas("log_faixa_uf") + " WHERE " + Dao.PoeColAspas("ufe_sg") + " = '{0}' LIMIT 1" , EscapeSqlValue(Value)));
-					Row = Ds.Tables[0].Rows[0];
+					Row = Dao.RunSql(String.Format( "SELECT " +"Concat( ' ' , " + Dao.PoeColAspas("ufe_no") + ") as DISPLAY_FIELD" + ", "+ Dao.PoeColAspas("ufe_sg") + " FROM " + Dao.PoeColAspas("log_faixa_uf") + " WHERE " + Dao.PoeColAspas("ufe_sg") + " = '{0}' LIMIT 1" , EscapeSqlValue(Value))).Tables[0].Rows[0];
 				}
 				finally
 				{
@@ -188,8 +187,7 @@ namespace zentatro.DataProviders
 
 				try
 				{
-					DataSet Ds = Dao.RunSql(String.Format( "SELECT " +"Concat( ' ' , " + Dao.PoeColAspas("loc_no") + ") as DISPLAY_FIELD" + ", "+ Dao.PoeColAspas("loc_nu_sequencial") + " FROM " + Dao.PoeColAspas("log_localidade") + " WHERE " + Dao.PoeColAspas("loc_nu_sequencial") + " = '{0}' LIMIT 1" , EscapeSqlValue(Value)));
-					Row = Ds.Tables[0].Rows[0];
+					Row = Dao.RunSql(String.Format( "SELECT " +"Concat( ' ' , " + Dao.PoeColAspas("loc_no") + ") as DISPLAY_FIELD" + ", "+ Dao.PoeColAspas("loc_nu_sequencial") + " FROM " + Dao.PoeColAspas("log_localidade") + " WHERE " + Dao.PoeColAspas("loc_nu_sequencial") + " = '{0}' LIMIT 1" , EscapeSqlValue(Value))).Tables[0].Rows[0];
 				}
 				finally
 				{
@@ -235,8 +233,7 @@ namespace zentatro.DataProviders
 
 				try
 				{
-					DataSet Ds = Dao.RunSql(String.Format( "SELECT " +"Concat( ' ' , " + Dao.PoeColAspas("bai_no") + ") as DISPLAY_FIELD" + ", "+ Dao.PoeColAspas("bai_nu_sequencial") + " FROM " + Dao.PoeColAspas("log_bairro") + " WHERE " + Dao.PoeColAspas("bai_nu_sequencial") + " = '{0}' LIMIT 1" , EscapeSqlValue(Value)));
-					Row = Ds.Tables[0].Rows[0];
+					Row = Dao.RunSql(String.Format( "SELECT " +"Concat( ' ' , " + Dao.PoeColAspas("bai_no") + ") as DISPLAY_FIELD" + ", "+ Dao.PoeColAspas("bai_nu_sequencial") + " FROM " + Dao.PoeColAspas("log_bairro") + " WHERE " + Dao.PoeColAspas("bai_nu_sequencial") + " = '{0}' LIMIT 1" , EscapeSqlValue(Value))).Tables[0].Rows[0];
 				}
 				finally
 				{
@@ -277,8 +274,7 @@ namespace zentatro.DataProviders
 				// type name itself.
 				try
 				{
-					DataSet Ds = Dao.RunSql(String.Format( "SELECT " +"Concat( ' ' , " + Dao.PoeColAspas("tipologradouro") + ") as DISPLAY_FIELD" + ", "+ Dao.PoeColAspas("tipologradouro") + " FROM " + Dao.PoeColAspas("log_tipo_logr") + " WHERE " + Dao.PoeColAspas("tipologradouro") + " = '{0}' LIMIT 1" , EscapeSqlValue(Value)));
-					Row = Ds.Tables[0].Rows[0];
+					Row = Dao.RunSql(String.Format( "SELECT " +"Concat( ' ' , " + Dao.PoeColAspas("tipologradouro") + ") as DISPLAY_FIELD" + ", "+ Dao.PoeColAspas("tipologradouro") + " FROM " + Dao.PoeColAspas("log_tipo_logr") + " WHERE " + Dao.PoeColAspas("tipologradouro") + " = '{0}' LIMIT 1" , EscapeSqlValue(Value))).Tables[0].Rows[0];
 				}
 				finally
 				{
