@@ -64,9 +64,9 @@ namespace zentatro.DataProviders
 		{
 			// Builds only the named process; nothing is executed when it yields no entries.
 			CreateProcess(ProcessName, false);
-			List<Process> PCR = new List<Process>(Process.Values);
-			if (PCR.Count > 0)
-					DataProcessEntry.ExecuteProcess(PCR, MainProvider.DataProvider.Dao);
+			List<Process> Processes = new List<Process>(Process.Values);
+			if (Processes.Count > 0)
+					DataProcessEntry.ExecuteProcess(Processes, MainProvider.DataProvider.Dao);
 		}
 
 		public void CreateProcess(string ProcessName, bool AllProcess)
