@@ -164,8 +164,7 @@ namespace zentatro.DataProviders {
                 // Backslashes are doubled before quotes so a trailing backslash cannot escape the
                 // closing quote of the MySQL literal; null is treated as empty.
                 string SafeValue = (Value ?? "").Replace("\\", "\\\\").Replace("'", "''");
-                DataRow Item = Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast("+Dao.PoeColAspas("TORRIDOR_RE_MATRICULA")+" as char)  , '|' , "+Dao.PoeColAspas("TORRIDOR_GUERRA")+" , '|' , "+Dao.PoeColAspas("TORRIDOR_NOME")+") as DISPLAY_FIELD, "+Dao.PoeColAspas("TORRIDOR_ID")+" FROM "+Dao.PoeColAspas("tb_torridor")+" WHERE "+Dao.PoeColAspas("TORRIDOR_ID")+" = '{0}' LIMIT 1", SafeValue)).Tables[0].Rows[0];
-                return Item;
+                return Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast("+Dao.PoeColAspas("TORRIDOR_RE_MATRICULA")+" as char)  , '|' , "+Dao.PoeColAspas("TORRIDOR_GUERRA")+" , '|' , "+Dao.PoeColAspas("TORRIDOR_NOME")+") as DISPLAY_FIELD, "+Dao.PoeColAspas("TORRIDOR_ID")+" FROM "+Dao.PoeColAspas("tb_torridor")+" WHERE "+Dao.PoeColAspas("TORRIDOR_ID")+" = '{0}' LIMIT 1", SafeValue)).Tables[0].Rows[0];
                 } finally {
                     // The connection is closed and the data access object disposed whether or
                     // not the query succeeds.
