@@ -98,9 +98,9 @@ namespace zentatro.DataProviders {
 
         public void ExecuteSingleProcess(string ProcessName) {
             CreateProcess(ProcessName, false);
-            List<Process> Process = new List<Process>(this.Process.Values);
-			if (Process.Count > 0)
-				DataProcessEntry.ExecuteProcess(Process, MainProvider.DataProvider.Dao);
+            List<Process> Processes = new List<Process>(this.Process.Values);
+			if (Processes.Count > 0)
+				DataProcessEntry.ExecuteProcess(Processes, MainProvider.DataProvider.Dao);
         }
 
         /// <summary>
