@@ -185,8 +185,8 @@ namespace zentatro.DataProviders {
             DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
             // Must stay the same expression as in ComboBox1_GetComboItem so the displayed text
             // matches the text that is filtered on.
-            string sql = "Concat( + ' ' + cast("+Dao.PoeColAspas("TORRIDOR_RE_MATRICULA")+" as char)  , '|' , "+Dao.PoeColAspas("TORRIDOR_GUERRA")+" , '|' , "+Dao.PoeColAspas("TORRIDOR_NOME")+")";
-            return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_torridor", sql, "TORRIDOR_ID", Dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+            string DisplayFields = "Concat( + ' ' + cast("+Dao.PoeColAspas("TORRIDOR_RE_MATRICULA")+" as char)  , '|' , "+Dao.PoeColAspas("TORRIDOR_GUERRA")+" , '|' , "+Dao.PoeColAspas("TORRIDOR_NOME")+")";
+            return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_torridor", DisplayFields, "TORRIDOR_ID", Dao, false, "", GComboBoxOnDemandStyle.Contains, "");
         }
 
         public DataRow ComboBox2_GetComboItem(string Value) {
