@@ -118,7 +118,7 @@ namespace zentatro.DataProviders {
                 // DISPLAY_FIELD is a space, then RG_FUNCIONAL_TELRALIA, a slash and NOME, for
                 // example " 123/ANA". Rows[0] throws when nothing matches, and the catch turns
                 // that into null.
-                System.Data.DataRow Row = Dao.RunSql(string.Format(("SELECT Concat( ' ' , " 
+                return Dao.RunSql(string.Format(("SELECT Concat( ' ' , " 
                         + Dao.PoeColAspas("RG_FUNCIONAL_TELRALIA") 
                         + " , \'/\' , " 
                         + Dao.PoeColAspas("NOME") + ") as DISPLAY_FIELD, " 
@@ -127,7 +127,6 @@ namespace zentatro.DataProviders {
                         + Dao.PoeColAspas("tb_colaborador") 
                         + " WHERE " 
                         + Dao.PoeColAspas("ID") + " = \'{0}\' LIMIT 1"), EscapeSqlValue(Value))).Tables[0].Rows[0];
-                return Row;
             }
             catch  {
                 return null;
@@ -164,7 +163,7 @@ namespace zentatro.DataProviders {
             COMPONENTS.Data.DataAccessObject Dao = null;
             try {
                 Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)(System.Web.HttpContext.Current.Application["Databases"]))["torridor"]);
-                System.Data.DataRow Row = Dao.RunSql(string.Format(((("SELECT Concat( ' ' , " + 
+                return Dao.RunSql(string.Format(((("SELECT Concat( ' ' , " + 
                         Dao.PoeColAspas("TIPFOL_DESCRICAO")) 
                         + (") as DISPLAY_FIELD, " 
                         + (Dao.PoeColAspas("TIPFOL_ID") 
@@ -172,7 +171,6 @@ namespace zentatro.DataProviders {
                         + (Dao.PoeColAspas("tb_tipo_folga") 
                         + (" WHERE " 
                         + (Dao.PoeColAspas("TIPFOL_ID") + " = \'{0}\' LIMIT 1")))))))), EscapeSqlValue(Value))).Tables[0].Rows[0];
-                return Row;
             }
             catch  {
                 return null;
