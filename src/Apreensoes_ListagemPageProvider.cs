@@ -174,9 +174,8 @@ namespace zentatro.DataProviders
 		{
 			Entry.EntryItems.Clear();
 			string Calc1 = "";
-			string Entry1 = Entry.Title;
 
-			switch (Entry1){
+			switch (Entry.Title){
 			}
 		}
 
