@@ -381,9 +381,8 @@ namespace zentatro.DataProviders
 		{
 			Entry.EntryItems.Clear();
 			string Calc1 = "";
-			string Entry1 = Entry.Title;
 
-			switch (Entry1){
+			switch (Entry.Title){
 			}
 		}
 
