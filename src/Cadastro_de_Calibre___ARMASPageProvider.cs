@@ -221,8 +221,7 @@ namespace zentatro.DataProviders
 		{
 			Entry.EntryItems.Clear();
 			object FieldValue = "";
-			string name = Entry.Title;
-			switch (name)
+			switch (Entry.Title)
 			{
 			}
 		}
