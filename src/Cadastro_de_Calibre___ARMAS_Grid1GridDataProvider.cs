@@ -322,8 +322,7 @@ namespace zentatro.DataProviders
 		{
 			Entry.EntryItems.Clear();
 			object FieldValue = "";
-			string name = Entry.Title;
-			switch (name)
+			switch (Entry.Title)
 			{
 			}
 		}
