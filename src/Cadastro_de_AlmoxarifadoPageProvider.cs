@@ -279,19 +279,19 @@ namespace zentatro.DataProviders
 
 		public override bool Validate(GeneralDataProviderItem ProviderItem)
 		{
-			bool ValidateError = false;
+			bool IsValid = false;
 			try
 			{
 				// CheckNotEmpty returns true when the value is present. A missing ALM_DESCRICAO
 				// alias throws and is treated as empty.
-				ValidateError = ServerValidation.CheckNotEmpty(AliasVariables["ALM_DESCRICAOField"]);
+				IsValid = ServerValidation.CheckNotEmpty(AliasVariables["ALM_DESCRICAOField"]);
 			}
 			catch (Exception)
 			{
-				ValidateError = false;
+				IsValid = false;
 			}
 
-			if (!ValidateError)
+			if (!IsValid)
 			{
 				ProviderItem.Errors.Add("ServerValidationError", "DESCRIÇÃO não pode ser vazio!");
 			}
