@@ -61,18 +61,18 @@ namespace zentatro.DataProviders
     /// </summary>
     public override bool Validate(GeneralDataProviderItem ProviderItem)
     {
-  		bool ESP_DESCRICAOValueEmpty = false;
+  		bool IsValid = false;
   		try
   		{
   		   // A missing alias key or any failure inside the check lands in the catch and counts as
   		   // empty, so the record is rejected rather than saved unchecked.
-  		   ESP_DESCRICAOValueEmpty =  ServerValidation.CheckNotEmpty(AliasVariables["ESP_DESCRICAOField"]);
+  		   IsValid =  ServerValidation.CheckNotEmpty(AliasVariables["ESP_DESCRICAOField"]);
   		}
   		catch(Exception)
   		{
-  		   ESP_DESCRICAOValueEmpty = false;
+  		   IsValid = false;
   		}
-  		if(!ESP_DESCRICAOValueEmpty)
+  		if(!IsValid)
   		{
   		   ProviderItem.Errors.Add("ServerValidationError", "DESCRICAO não pode ser vazio!");
   		}
