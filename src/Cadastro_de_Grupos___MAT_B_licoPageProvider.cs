@@ -144,15 +144,15 @@ private void Cadastro_de_Grupos___MAT_B_lico_Grid1Provider_SetRelationFields(obj
             public override Boolean Validate(GeneralDataProviderItem ProviderItem)
             {
 
-                bool Items_GRUBEL_DESCRICAO = false;
+                bool IsValid = false;
 
                 try
                 {
-                    Items_GRUBEL_DESCRICAO = ServerValidation.CheckNotEmpty(AliasVariables["GRUBEL_DESCRICAOField"]);
+                    IsValid = ServerValidation.CheckNotEmpty(AliasVariables["GRUBEL_DESCRICAOField"]);
                 } catch (Exception) {
-                    Items_GRUBEL_DESCRICAO = false;
+                    IsValid = false;
                 }
-                if (!Items_GRUBEL_DESCRICAO)
+                if (!IsValid)
                 {
                     ProviderItem.Errors.Add("ServerValidationError", "DESCRICAO não pode ser vazio!");
                 }
