@@ -72,16 +72,16 @@ namespace zentatro.DataProviders
 	{
 
 
-        bool Items_GRUBEL_DESCRICAO = false;
+        bool IsValid = false;
 
         try
         {
             // A missing alias key throws, and the throw is treated as an empty description.
-            Items_GRUBEL_DESCRICAO = ServerValidation.CheckNotEmpty(AliasVariables["GRUBEL_DESCRICAOField"]);
+            IsValid = ServerValidation.CheckNotEmpty(AliasVariables["GRUBEL_DESCRICAOField"]);
         } catch (Exception) {
-            Items_GRUBEL_DESCRICAO = false;
+            IsValid = false;
         }
-        if (!Items_GRUBEL_DESCRICAO)
+        if (!IsValid)
         {
             ProviderItem.Errors.Add("ServerValidationError", "DESCRICAO não pode ser vazio!");
         }
