@@ -167,11 +167,11 @@ namespace zentatro.DataProviders
         public bool FillComboBox1(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
         {
             DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-            string f = "Concat( ' ' , " + Dao.PoeColAspas("TORRIDOR_NOME") + ")";
+            string DisplayFields = "Concat( ' ' , " + Dao.PoeColAspas("TORRIDOR_NOME") + ")";
             // The limit of 15 is passed to Utility.FillComboBox alongside NumberOfItems. The
             // display expression must match ComboBox1_GetComboItem so that items compare the same
             // way.
-            return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_torridor", f, "TORRIDOR_ID", Dao);
+            return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_torridor", DisplayFields, "TORRIDOR_ID", Dao);
         }
 
         public DataRow ComboBox2_GetComboItem(string Value)
@@ -199,10 +199,10 @@ namespace zentatro.DataProviders
         public bool FillComboBox2(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
         {
             DataAccessObject Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-            string f = "Concat( ' ' , " + Dao.PoeColAspas("TIPFOL_DESCRICAO") + ")";
+            string DisplayFields = "Concat( ' ' , " + Dao.PoeColAspas("TIPFOL_DESCRICAO") + ")";
             // The same display expression as ComboBox2_GetComboItem is used so that text lookups
             // line up.
-            return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_tipo_folga", f, "TIPFOL_ID", Dao);
+            return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_tipo_folga", DisplayFields, "TIPFOL_ID", Dao);
         }
 
         public DataRow ComboBox3_GetComboItem(string Value)
