@@ -102,12 +102,12 @@ namespace zentatro.DataProviders
             // key order rather than the declaration order.
             if (!AllFields)
             {
-                Dictionary<string, FieldBase> d = new Dictionary<string, FieldBase>();
-                foreach (string s in FieldNames)
+                Dictionary<string, FieldBase> SelectedFields = new Dictionary<string, FieldBase>();
+                foreach (string FieldName in FieldNames)
                 {
-                    d.Add(s, Fields[s]);
+                    SelectedFields.Add(FieldName, Fields[FieldName]);
                 }
-                Fields = d;
+                Fields = SelectedFields;
             }
 
             return Fields;
