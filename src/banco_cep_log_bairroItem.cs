@@ -55,10 +55,10 @@ namespace zentatro.DataProviders
             // ArgumentException, and an empty list gives an empty result.
             if (!AllFields)
             {
-                System.Collections.Generic.Dictionary<string, COMPONENTS.Data.FieldBase> c = new System.Collections.Generic.Dictionary<string, COMPONENTS.Data.FieldBase>();
-                foreach (var fieldName in FieldNames) { c.Add(fieldName, itemFields[fieldName]); }
+                System.Collections.Generic.Dictionary<string, COMPONENTS.Data.FieldBase> selectedFields = new System.Collections.Generic.Dictionary<string, COMPONENTS.Data.FieldBase>();
+                foreach (var fieldName in FieldNames) { selectedFields.Add(fieldName, itemFields[fieldName]); }
 
-                itemFields = c;
+                itemFields = selectedFields;
             }
             return itemFields;
         }
