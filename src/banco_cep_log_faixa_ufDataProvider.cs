@@ -60,10 +60,10 @@ namespace zentatro.DataProviders
 			// that is not a column throws KeyNotFoundException, and a repeated name throws on Add.
 			if (!AllFields)
 			{
-			    Dictionary<string, FieldBase> ResultAux = new Dictionary<string, FieldBase>();
+			    Dictionary<string, FieldBase> SelectedFields = new Dictionary<string, FieldBase>();
 			    foreach (string FieldName in FieldNames)
-			        ResultAux.Add(FieldName, Result[FieldName]);
-			    Result = ResultAux;
+			        SelectedFields.Add(FieldName, Result[FieldName]);
+			    Result = SelectedFields;
 			}
 			return Result;
 		}
