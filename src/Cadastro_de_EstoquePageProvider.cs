@@ -367,10 +367,10 @@ namespace zentatro.DataProviders
             DataAccessObject vgDAO = Settings.GetDataAccessObject(((Databases) HttpContext.Current.Application["Databases"])["torridor"]);
             // This display expression must match the one in ComboBox5_GetComboItem, so that the
             // text of a looked-up item matches the text in the filled list.
-            string DisplayField1 = "Concat( + ' ' + cast(" + vgDAO.PoeColAspas("DEP_ID") + " as char)  , '/' , " + vgDAO.PoeColAspas("DEP_DESCRICAO") + ")";
+            string DisplayField = "Concat( + ' ' + cast(" + vgDAO.PoeColAspas("DEP_ID") + " as char)  , '/' , " + vgDAO.PoeColAspas("DEP_DESCRICAO") + ")";
             // The requested NumberOfItems is passed through together with a fixed 15; text
-            // filtering uses the Contains style against DisplayField1.
-            return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_departamento", DisplayField1, "DEP_ID", vgDAO, false, "", GComboBoxOnDemandStyle.Contains, "");
+            // filtering uses the Contains style against DisplayField.
+            return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_departamento", DisplayField, "DEP_ID", vgDAO, false, "", GComboBoxOnDemandStyle.Contains, "");
         }
 
         /// <summary>
@@ -427,8 +427,8 @@ namespace zentatro.DataProviders
             DataAccessObject vgDAO = Settings.GetDataAccessObject(((Databases) HttpContext.Current.Application["Databases"])["torridor"]);
             // Keep this in step with the query in ComboBox6_GetComboItem so the shown text of a
             // selected item matches the list.
-            string DisplayField1 = "Concat( + ' ' + cast(" + vgDAO.PoeColAspas("GRU_ID") + " as char)  , '/' , " + vgDAO.PoeColAspas("GRU_DESCRICAO") + ")";
-            return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_grupo", DisplayField1, "GRU_ID", vgDAO, false, "", GComboBoxOnDemandStyle.Contains, "");
+            string DisplayField = "Concat( + ' ' + cast(" + vgDAO.PoeColAspas("GRU_ID") + " as char)  , '/' , " + vgDAO.PoeColAspas("GRU_DESCRICAO") + ")";
+            return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_grupo", DisplayField, "GRU_ID", vgDAO, false, "", GComboBoxOnDemandStyle.Contains, "");
         }
 
         /// <summary>
@@ -485,8 +485,8 @@ namespace zentatro.DataProviders
             DataAccessObject vgDAO = Settings.GetDataAccessObject(((Databases) HttpContext.Current.Application["Databases"])["torridor"]);
             // Keep this in step with the query in ComboBox7_GetComboItem, including the SUB_GRUPO
             // part.
-            string DisplayField1 = "Concat( + ' ' + cast(" + vgDAO.PoeColAspas("SUB_ID") + " as char)  , '/' , " + vgDAO.PoeColAspas("SUB_GRUPO") + " , '/' , " + vgDAO.PoeColAspas("SUB_DESCRICAO") + ")";
-            return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_subgrupo", DisplayField1, "SUB_ID", vgDAO, false, "", GComboBoxOnDemandStyle.Contains, "");
+            string DisplayField = "Concat( + ' ' + cast(" + vgDAO.PoeColAspas("SUB_ID") + " as char)  , '/' , " + vgDAO.PoeColAspas("SUB_GRUPO") + " , '/' , " + vgDAO.PoeColAspas("SUB_DESCRICAO") + ")";
+            return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_subgrupo", DisplayField, "SUB_ID", vgDAO, false, "", GComboBoxOnDemandStyle.Contains, "");
         }
 
         /// <summary>
@@ -542,8 +542,8 @@ namespace zentatro.DataProviders
         {
             DataAccessObject vgDAO = Settings.GetDataAccessObject(((Databases) HttpContext.Current.Application["Databases"])["torridor"]);
             // Keep this in step with the query in ComboBox8_GetComboItem.
-            string DisplayField1 = "Concat( + ' ' + cast(" + vgDAO.PoeColAspas("FOR_ID") + " as char)  , '/' , " + vgDAO.PoeColAspas("FOR_FANTASIA") + ")";
-            return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_fornecedor", DisplayField1, "FOR_ID", vgDAO, false, "", GComboBoxOnDemandStyle.Contains, "");
+            string DisplayField = "Concat( + ' ' + cast(" + vgDAO.PoeColAspas("FOR_ID") + " as char)  , '/' , " + vgDAO.PoeColAspas("FOR_FANTASIA") + ")";
+            return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_fornecedor", DisplayField, "FOR_ID", vgDAO, false, "", GComboBoxOnDemandStyle.Contains, "");
         }
 
         /// <summary>
