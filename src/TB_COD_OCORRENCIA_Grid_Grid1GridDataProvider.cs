@@ -164,32 +164,27 @@ namespace zentatro.DataProviders
     {
       if (AliasVariables == null)
         AliasVariables = new System.Collections.Generic.Dictionary<string, object>();
-      long int64_1 = System.Convert.ToInt64(Item["OCO_ID"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
-      OCO_IDField = int64_1;
+      OCO_IDField = System.Convert.ToInt64(Item["OCO_ID"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
       if (AliasVariables.ContainsKey("OCO_IDField"))
         AliasVariables["OCO_IDField"] = (object) OCO_IDField;
       else
         AliasVariables.Add("OCO_IDField", (object) OCO_IDField);
-      string str1 = System.Convert.ToString(Item["OCO_CODIGO"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
-      OCO_CODIGOField = (string) str1;
+      OCO_CODIGOField = System.Convert.ToString(Item["OCO_CODIGO"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
       if (AliasVariables.ContainsKey("OCO_CODIGOField"))
         AliasVariables["OCO_CODIGOField"] = (object) OCO_CODIGOField;
       else
         AliasVariables.Add("OCO_CODIGOField", (object) OCO_CODIGOField);
-      string str2 = System.Convert.ToString(Item["OCO_OCORRENCIA"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
-      OCO_OCORRENCIAField = (string) str2;
+      OCO_OCORRENCIAField = System.Convert.ToString(Item["OCO_OCORRENCIA"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
       if (AliasVariables.ContainsKey("OCO_OCORRENCIAField"))
         AliasVariables["OCO_OCORRENCIAField"] = (object) OCO_OCORRENCIAField;
       else
         AliasVariables.Add("OCO_OCORRENCIAField", (object) OCO_OCORRENCIAField);
-      string str3 = System.Convert.ToString(Item["OCO_CLASSIFICACAO"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
-      OCO_CLASSIFICACAOField = (string) str3;
+      OCO_CLASSIFICACAOField = System.Convert.ToString(Item["OCO_CLASSIFICACAO"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
       if (AliasVariables.ContainsKey("OCO_CLASSIFICACAOField"))
         AliasVariables["OCO_CLASSIFICACAOField"] = (object) OCO_CLASSIFICACAOField;
       else
         AliasVariables.Add("OCO_CLASSIFICACAOField", (object) OCO_CLASSIFICACAOField);
-      string str4 = System.Convert.ToString(Item["OCO_LEI"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
-      OCO_LEIField = (string) str4;
+      OCO_LEIField = System.Convert.ToString(Item["OCO_LEI"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
       if (AliasVariables.ContainsKey("OCO_LEIField"))
         AliasVariables["OCO_LEIField"] = (object) OCO_LEIField;
       else
