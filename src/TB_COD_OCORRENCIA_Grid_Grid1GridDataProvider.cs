@@ -127,9 +127,9 @@ namespace zentatro.DataProviders
       // An empty key name is passed for this provider, unlike the page provider, which uses
       // PK_TB_COD_OCORRENCIA. The provider is named "TB_COD_OCORRENCIA_Grid_Grid1", which is the
       // name GetDataProviderItem matches on.
-      DataProvider = new torridor_tb_cod_ocorrenciaDataProvider((IGeneralDataProvider) this, TableName, DatabaseName, "", "TB_COD_OCORRENCIA_Grid_Grid1");
-      MainProvider = (GeneralGridProvider) this;
-      MainProvider.DataProvider.PageProvider = (GeneralProvider) this;
+      DataProvider = new torridor_tb_cod_ocorrenciaDataProvider(this, TableName, DatabaseName, "", "TB_COD_OCORRENCIA_Grid_Grid1");
+      MainProvider = this;
+      MainProvider.DataProvider.PageProvider = this;
     }
     
     public torridor_tb_cod_ocorrenciaItem GetDataProviderItem()
@@ -143,8 +143,8 @@ namespace zentatro.DataProviders
     public override GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider)
     {
       if (Provider.Name == "TB_COD_OCORRENCIA_Grid_Grid1")
-        return (GeneralDataProviderItem) new torridor_tb_cod_ocorrenciaItem(DatabaseName);
-      return (GeneralDataProviderItem) null;
+        return new torridor_tb_cod_ocorrenciaItem(DatabaseName);
+      return null;
     }
     
     /// <summary>
@@ -164,38 +164,38 @@ namespace zentatro.DataProviders
     {
       if (AliasVariables == null)
         AliasVariables = new System.Collections.Generic.Dictionary<string, object>();
-      OCO_IDField = System.Convert.ToInt64(Item["OCO_ID"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+      OCO_IDField = System.Convert.ToInt64(Item["OCO_ID"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
       if (AliasVariables.ContainsKey("OCO_IDField"))
-        AliasVariables["OCO_IDField"] = (object) OCO_IDField;
+        AliasVariables["OCO_IDField"] = OCO_IDField;
       else
-        AliasVariables.Add("OCO_IDField", (object) OCO_IDField);
-      OCO_CODIGOField = System.Convert.ToString(Item["OCO_CODIGO"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        AliasVariables.Add("OCO_IDField", OCO_IDField);
+      OCO_CODIGOField = System.Convert.ToString(Item["OCO_CODIGO"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
       if (AliasVariables.ContainsKey("OCO_CODIGOField"))
-        AliasVariables["OCO_CODIGOField"] = (object) OCO_CODIGOField;
+        AliasVariables["OCO_CODIGOField"] = OCO_CODIGOField;
       else
-        AliasVariables.Add("OCO_CODIGOField", (object) OCO_CODIGOField);
-      OCO_OCORRENCIAField = System.Convert.ToString(Item["OCO_OCORRENCIA"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        AliasVariables.Add("OCO_CODIGOField", OCO_CODIGOField);
+      OCO_OCORRENCIAField = System.Convert.ToString(Item["OCO_OCORRENCIA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
       if (AliasVariables.ContainsKey("OCO_OCORRENCIAField"))
-        AliasVariables["OCO_OCORRENCIAField"] = (object) OCO_OCORRENCIAField;
+        AliasVariables["OCO_OCORRENCIAField"] = OCO_OCORRENCIAField;
       else
-        AliasVariables.Add("OCO_OCORRENCIAField", (object) OCO_OCORRENCIAField);
-      OCO_CLASSIFICACAOField = System.Convert.ToString(Item["OCO_CLASSIFICACAO"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        AliasVariables.Add("OCO_OCORRENCIAField", OCO_OCORRENCIAField);
+      OCO_CLASSIFICACAOField = System.Convert.ToString(Item["OCO_CLASSIFICACAO"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
       if (AliasVariables.ContainsKey("OCO_CLASSIFICACAOField"))
-        AliasVariables["OCO_CLASSIFICACAOField"] = (object) OCO_CLASSIFICACAOField;
+        AliasVariables["OCO_CLASSIFICACAOField"] = OCO_CLASSIFICACAOField;
       else
-        AliasVariables.Add("OCO_CLASSIFICACAOField", (object) OCO_CLASSIFICACAOField);
-      OCO_LEIField = System.Convert.ToString(Item["OCO_LEI"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        AliasVariables.Add("OCO_CLASSIFICACAOField", OCO_CLASSIFICACAOField);
+      OCO_LEIField = System.Convert.ToString(Item["OCO_LEI"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
       if (AliasVariables.ContainsKey("OCO_LEIField"))
-        AliasVariables["OCO_LEIField"] = (object) OCO_LEIField;
+        AliasVariables["OCO_LEIField"] = OCO_LEIField;
       else
-        AliasVariables.Add("OCO_LEIField", (object) OCO_LEIField);
+        AliasVariables.Add("OCO_LEIField", OCO_LEIField);
       // This runs after every alias has been set, so any auxiliary lookups can read them.
       FillAuxiliarTables();
     }
     
     public override void GetTableIdentity()
     {
-      MainProvider.DataProvider.FindRecord("PK_TB_COD_OCORRENCIA", false, (object[]) new string[1]{MainProvider.DataProvider.Dao.GetIdentity(MainProvider.TableName, (string) "OCO_ID")});
+      MainProvider.DataProvider.FindRecord("PK_TB_COD_OCORRENCIA", false, new string[1]{MainProvider.DataProvider.Dao.GetIdentity(MainProvider.TableName, "OCO_ID")});
     }
     
     public override string CreateProcessBeforeInsert(string FieldName)
@@ -231,7 +231,7 @@ namespace zentatro.DataProviders
     
     public void CreateReverseProcess(string ProcessName, bool AllProcess, int Pos, string SituationProcess)
     {
-      ReverseProcess = (System.Collections.Generic.Dictionary<string, Process>) new System.Collections.Generic.Dictionary<string, Process>();
+      ReverseProcess = new System.Collections.Generic.Dictionary<string, Process>();
       ReverseProcess.Clear();
     }
     
