@@ -21,8 +21,7 @@ public class TB_INFO_CRIME_Grid1GridDataProvider : GeneralGridProvider
 
 	public override int GetMaxProcessLanc ()
 	{
-		int GetMaxProcessLanc = 1;
-		return GetMaxProcessLanc;
+		return 1;
 	}
 
 	public override GeneralDataProvider DataProvider { 
@@ -38,22 +37,19 @@ public class TB_INFO_CRIME_Grid1GridDataProvider : GeneralGridProvider
 
 	public override string TableName { 
 		get {
-			string TableName = "tb_classe_delinquente";
-			return TableName;
+			return "tb_classe_delinquente";
 		}
 	}
 
 	public override string DatabaseName { 
 		get {
-			string DatabaseName = "torridor";
-			return DatabaseName;
+			return "torridor";
 		}
 	}
 
 	public override string FormID { 
 		get {
-			string FormID = "28567";
-			return FormID;
+			return "28567";
 		}
 	}
 
@@ -201,8 +197,7 @@ public class TB_INFO_CRIME_Grid1GridDataProvider : GeneralGridProvider
 
 	public override string CreateProcessBeforeInsert (string FieldName)
 	{
-		string CreateProcessBeforeInsert = "";
-		return CreateProcessBeforeInsert;
+		return "";
 	}
 
 	public override void CreateProcess (int Pos)
