@@ -19,8 +19,7 @@ public class TB_INFO_CRIME_Grid2GridDataProvider : GeneralGridProvider
 
 	public override int GetMaxProcessLanc ()
 	{
-		int GetMaxProcessLanc = 1;
-		return GetMaxProcessLanc;
+		return 1;
 	}
 
 	public override GeneralDataProvider DataProvider { 
@@ -34,22 +33,19 @@ public class TB_INFO_CRIME_Grid2GridDataProvider : GeneralGridProvider
 
 	public override string TableName { 
 		get {
-			string TableName = "tb_apreensao";
-			return TableName;
+			return "tb_apreensao";
 		}
 	}
 
 	public override string DatabaseName { 
 		get {
-			string DatabaseName = "torridor";
-			return DatabaseName;
+			return "torridor";
 		}
 	}
 
 	public override string FormID { 
 		get {
-			string FormID = "28567";
-			return FormID;
+			return "28567";
 		}
 	}
 
@@ -187,8 +183,7 @@ public class TB_INFO_CRIME_Grid2GridDataProvider : GeneralGridProvider
 
 	public override string CreateProcessBeforeInsert (string FieldName)
 	{
-		string CreateProcessBeforeInsert = "";
-		return CreateProcessBeforeInsert;
+		return "";
 	}
 
 	public override void CreateProcess (int Pos)
