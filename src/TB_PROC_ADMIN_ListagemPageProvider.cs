@@ -50,8 +50,7 @@ namespace zentatro.DataProviders
 		
 		public override int GetMaxProcessLanc()
 		{
-            int MaxLanc = 1;
-            return MaxLanc;
+            return 1;
 		}
 		
 		public override void GetTableIdentity()
@@ -65,8 +64,7 @@ namespace zentatro.DataProviders
 		#region Create Process
 		public override string CreateProcessBeforeInsert(string FieldName)
 		{
-			string IdLog = "";
-			return IdLog;
+			return "";
 		}
 
 		public override void CreateProcess(int Pos)
