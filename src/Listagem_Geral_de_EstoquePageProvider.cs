@@ -81,8 +81,7 @@ namespace zentatro.DataProviders
 		#region " GetMaxProcessLanc "
 		public override int GetMaxProcessLanc()
 		{
-			int MaxProcessLanc = 1;
-			return MaxProcessLanc;
+			return 1;
 		}
 		#endregion
 		#region " GetTableIdentity "
@@ -303,8 +302,7 @@ namespace zentatro.DataProviders
 		#region " GetMaxProcessLanc "
 		public override int GetMaxProcessLanc()
 		{
-			int MaxProcessLanc = 1;
-			return MaxProcessLanc;
+			return 1;
 		}
 		#endregion
 		#region " Page Objects "
