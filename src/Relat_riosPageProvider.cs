@@ -117,9 +117,7 @@ namespace zentatro.DataProviders
 		/// </summary>
 		public override bool Validate( GeneralDataProviderItem ProviderItem )
 		{
-			bool Result = ProviderItem.Errors.Count == 0;
-	
-			return Result;
+			return ProviderItem.Errors.Count == 0;
 		}
 	}
 	
