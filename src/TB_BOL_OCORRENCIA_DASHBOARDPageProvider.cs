@@ -138,8 +138,7 @@ namespace zentatro.DataProviders
 
 		public override bool Validate(GeneralDataProviderItem ProviderItem)
 		{
-			bool Res = (ProviderItem.Errors.Count == 0);
-			return Res;
+			return (ProviderItem.Errors.Count == 0);
 		}
 	}
 }
