@@ -54,9 +54,7 @@ public class TB_AVALIACAO_PSICOPageProvider : GeneralProvider
     /// - Retorna a chave do Registro
     public override void GetTableIdentity()
     {
-        string identity = this.MainProvider.DataProvider.Dao.GetIdentity(this.MainProvider.TableName, "ID");
-
-        this.MainProvider.DataProvider.FindRecord("PK_TB_AVALIACAO_PSICO", false, new object[] { identity });
+        this.MainProvider.DataProvider.FindRecord("PK_TB_AVALIACAO_PSICO", false, new object[] { this.MainProvider.DataProvider.Dao.GetIdentity(this.MainProvider.TableName, "ID") });
     }
     #endregion
     #region CreateProcessBeforeInsert
