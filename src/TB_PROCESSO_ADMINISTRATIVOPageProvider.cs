@@ -111,8 +111,7 @@ namespace zentatro.DataProviders
         {
             if (Provider == this.MainProvider.DataProvider)
             {
-                torridor_tb_proc_adminItem Item = new torridor_tb_proc_adminItem(this.MainProvider.DatabaseName);
-                return Item;
+                return new torridor_tb_proc_adminItem(this.MainProvider.DatabaseName);
             }
 
 			return null;
