@@ -99,8 +99,7 @@ namespace zentatro.DataProviders
         {
             if (Provider.Name == "TB_PROCESSO_ADMINISTRATIVO_Grid1")
             {
-                torridor_tb_proc_admin_partesItem Item = new torridor_tb_proc_admin_partesItem(DatabaseName);
-                return Item;
+                return new torridor_tb_proc_admin_partesItem(DatabaseName);
             }
 			return null;
         }
