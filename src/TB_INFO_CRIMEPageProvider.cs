@@ -272,10 +272,8 @@ namespace zentatro.DataProviders
         public override string CreateProcessBeforeInsert(string FieldName)
         {
             // Metodo utilizado para execução dos numeradores automaticos.
-            string NameSpaceClass;
-            NameSpaceClass = "";
-            // An empty class name means no automatic numbering runs before insert.
-            return NameSpaceClass;
+            // An empty string means no automatic numbering runs before insert.
+            return "";
         }        
         
         public override void CreateProcess(int Pos)
