@@ -49,7 +49,7 @@ namespace zentatro.DataProviders
 		{
 			get
 			{
-				return (torridor_tb_motivo_talaoDataProvider)_DataProvider;
+				return _DataProvider;
 			}
 			set
 			{
