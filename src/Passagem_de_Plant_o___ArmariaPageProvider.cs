@@ -16,8 +16,8 @@ namespace zentatro.DataProviders
 		public List<RadComboBoxDataItem> ComboBox1Items{
 			get {
 				return new List<RadComboBoxDataItem>() {
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)(object)base.MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)(object)base.MainProvider).AppRelativeVirtualPath, "GComboBoxItem2").ToString(), "2")
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)base.MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page)base.MainProvider).AppRelativeVirtualPath, "GComboBoxItem2").ToString(), "2")
 				};
 			}
 		}
