@@ -60,7 +60,7 @@ namespace zentatro.DataProviders
 ///</summary>
         public override GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider)
         {
-            if ((object)Provider == (object)MainProvider.DataProvider)
+            if (Provider == MainProvider.DataProvider)
             {
                 return new torridor_tb_registro_ocorrenciasItem(MainProvider.DatabaseName);
             }
