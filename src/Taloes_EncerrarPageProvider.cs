@@ -69,7 +69,7 @@ namespace zentatro.DataProviders
 		public Taloes_EncerrarPageProvider(IGeneralDataProvider Provider):base()
 		{
 			MainProvider = Provider;
-			MainProvider.DataProvider = (torridor_tb_taloesDataProvider) new torridor_tb_taloesDataProvider(MainProvider, MainProvider.TableName, MainProvider.DatabaseName, "PK_TB_TALOES", "Taloes_Encerrar");
+			MainProvider.DataProvider = new torridor_tb_taloesDataProvider(MainProvider, MainProvider.TableName, MainProvider.DatabaseName, "PK_TB_TALOES", "Taloes_Encerrar");
 			MainProvider.DataProvider.PageProvider = this;
 			AUX_TB_TALOES_ALTERAR_TB_VIATURASProvider = new torridor_tb_viaturasDataProvider(MainProvider, "tb_viaturas", "torridor", "PK_TB_VIATURAS", "AUX_TB_TALOES_ALTERAR_TB_VIATURAS");
 		}
@@ -80,7 +80,7 @@ namespace zentatro.DataProviders
 		/// </summary>
 		public override GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider)
 		{
-			if ((object)Provider == (object)MainProvider.DataProvider) 
+			if (Provider == MainProvider.DataProvider) 
 			{
 				return new torridor_tb_taloesItem(MainProvider.DatabaseName);
 			}
