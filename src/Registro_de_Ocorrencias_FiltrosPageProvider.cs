@@ -72,7 +72,7 @@ namespace zentatro.DataProviders {
 		/// One process slot is reported, so process loops run at most one position.
 		/// </summary>
 		public override int GetMaxProcessLanc(){
-			return (int)1;
+			return 1;
 		}
 
 		public override void GetTableIdentity() {
@@ -186,7 +186,7 @@ namespace zentatro.DataProviders {
 		public Registro_de_Ocorrencias_FiltrosPageProvider ParentPageProvider;
 
 		public override int GetMaxProcessLanc(){
-			return (int)1;
+			return 1;
 		}
 
 		public override GeneralDataProvider DataProvider{
