@@ -189,7 +189,7 @@ namespace zentatro.DataProviders {
 			try
 			{
 				dao = Settings.GetDataAccessObject(((Databases)(HttpContext.Current.Application["Databases"]))["torridor"]);
-				DataRow vlItem = (dao.RunSql(string.Format((string)(("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + dao.PoeColAspas("VIA_PLACA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("VIA_ID") + " FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = \'{0}\' LIMIT 1")), SqlLiteral(Value))).Tables[0].Rows[0]);
+				DataRow vlItem = (dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + dao.PoeColAspas("VIA_PLACA") + ") as DISPLAY_FIELD, " + dao.PoeColAspas("VIA_ID") + " FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = \'{0}\' LIMIT 1", SqlLiteral(Value))).Tables[0].Rows[0]);
 				dao.CloseConnection();
 				dao.Dispose();
 				return vlItem;
@@ -259,7 +259,7 @@ namespace zentatro.DataProviders {
             {
                 case "Grid1_GridColumn7":
                     dao = Settings.GetDataAccessObject(((Databases)(HttpContext.Current.Application["Databases"]))["torridor"]);
-                    ItemList = dao.RunSql(string.Format((string)(("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + dao.PoeColAspas("VIA_PLACA") + ") FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = \'{0}\'")), SqlLiteral(FieldId))).Tables[0];
+                    ItemList = dao.RunSql(string.Format("SELECT Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + dao.PoeColAspas("VIA_PLACA") + ") FROM " + dao.PoeColAspas("tb_viaturas") + " WHERE " + dao.PoeColAspas("VIA_ID") + " = \'{0}\'", SqlLiteral(FieldId))).Tables[0];
                     dao.CloseConnection();
                     dao.Dispose();
                     if (ItemList.Rows.Count > 0)
