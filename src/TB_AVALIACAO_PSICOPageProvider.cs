@@ -165,11 +165,11 @@ public class TB_AVALIACAO_PSICOPageProvider : GeneralProvider
     {
         if (AllowFilter && !string.IsNullOrEmpty(TextFilter))
         {
-            return Utility.FillComboBoxItems(ComboBox, 15, (object)this.ComboBox2Items.FindAll(c => c.Text.ToLower().Contains(TextFilter.ToLower())));
+            return Utility.FillComboBoxItems(ComboBox, 15, this.ComboBox2Items.FindAll(c => c.Text.ToLower().Contains(TextFilter.ToLower())));
         }
         else
         {
-            return Utility.FillComboBoxItems(ComboBox, 15, (object)this.ComboBox2Items);
+            return Utility.FillComboBoxItems(ComboBox, 15, this.ComboBox2Items);
         }
     }
     #endregion
