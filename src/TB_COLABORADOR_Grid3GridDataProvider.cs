@@ -97,7 +97,7 @@ namespace zentatro.DataProviders
 
             if (!Check)
             {
-                ProviderItem.Errors.Add("ServerValidationError", (string) "ANO_CONCLUSAO não pode ser vazio!");
+                ProviderItem.Errors.Add("ServerValidationError", "ANO_CONCLUSAO não pode ser vazio!");
             }
             // The workload check runs even when the year check failed, so the user sees every
             // missing field in one pass.
@@ -112,7 +112,7 @@ namespace zentatro.DataProviders
 
             if (!Check)
             {
-                ProviderItem.Errors.Add("ServerValidationError", (string) "CARGA_HOR não pode ser vazio!");
+                ProviderItem.Errors.Add("ServerValidationError", "CARGA_HOR não pode ser vazio!");
             }
 
              // Errors already on the item from elsewhere also make this return false.
