@@ -229,18 +229,18 @@ namespace zentatro.DataProviders
 				}
 				// A null ID becomes 0. Numeric and date text is parsed with the server's current
 				// culture, so day/month order follows that culture.
-				ID_ELOGIOField = (Int64) Convert.ToInt64(Item["ID_ELOGIO"].GetValue(), CultureInfo.CurrentCulture);
+				ID_ELOGIOField = Convert.ToInt64(Item["ID_ELOGIO"].GetValue(), CultureInfo.CurrentCulture);
 				if (AliasVariables.ContainsKey("ID_ELOGIOField")) { AliasVariables["ID_ELOGIOField"] = ID_ELOGIOField; } else { AliasVariables.Add("ID_ELOGIOField", ID_ELOGIOField); }
-				ELO_PORTARIAField = (String) Convert.ToString(Item["ELO_PORTARIA"].GetValue(), CultureInfo.CurrentCulture);
+				ELO_PORTARIAField = Convert.ToString(Item["ELO_PORTARIA"].GetValue(), CultureInfo.CurrentCulture);
 				if (AliasVariables.ContainsKey("ELO_PORTARIAField")) { AliasVariables["ELO_PORTARIAField"] = ELO_PORTARIAField; } else { AliasVariables.Add("ELO_PORTARIAField", ELO_PORTARIAField); }
 				// A null date becomes DateTime.MinValue rather than throwing.
-				ELO_DATAField = (DateTime) Convert.ToDateTime(Item["ELO_DATA"].GetValue(), CultureInfo.CurrentCulture);
+				ELO_DATAField = Convert.ToDateTime(Item["ELO_DATA"].GetValue(), CultureInfo.CurrentCulture);
 				if (AliasVariables.ContainsKey("ELO_DATAField")) { AliasVariables["ELO_DATAField"] = ELO_DATAField; } else { AliasVariables.Add("ELO_DATAField", ELO_DATAField); }
-				ELO_NATUREZAField = (String) Convert.ToString(Item["ELO_NATUREZA"].GetValue(), CultureInfo.CurrentCulture);
+				ELO_NATUREZAField = Convert.ToString(Item["ELO_NATUREZA"].GetValue(), CultureInfo.CurrentCulture);
 				if (AliasVariables.ContainsKey("ELO_NATUREZAField")) { AliasVariables["ELO_NATUREZAField"] = ELO_NATUREZAField; } else { AliasVariables.Add("ELO_NATUREZAField", ELO_NATUREZAField); }
-				ELO_DATA_FATOField = (DateTime) Convert.ToDateTime(Item["ELO_DATA_FATO"].GetValue(), CultureInfo.CurrentCulture);
+				ELO_DATA_FATOField = Convert.ToDateTime(Item["ELO_DATA_FATO"].GetValue(), CultureInfo.CurrentCulture);
 				if (AliasVariables.ContainsKey("ELO_DATA_FATOField")) { AliasVariables["ELO_DATA_FATOField"] = ELO_DATA_FATOField; } else { AliasVariables.Add("ELO_DATA_FATOField", ELO_DATA_FATOField); }
-				ELO_RESUMOField = (String) Convert.ToString(Item["ELO_RESUMO"].GetValue(), CultureInfo.CurrentCulture);
+				ELO_RESUMOField = Convert.ToString(Item["ELO_RESUMO"].GetValue(), CultureInfo.CurrentCulture);
 				if (AliasVariables.ContainsKey("ELO_RESUMOField")) { AliasVariables["ELO_RESUMOField"] = ELO_RESUMOField; } else { AliasVariables.Add("ELO_RESUMOField", ELO_RESUMOField); }
 			}
 
