@@ -155,40 +155,40 @@ namespace zentatro.DataProviders
 			}
 			// A null value becomes 0 for Int64 fields and an empty string for String fields.
 			// Numeric text is parsed with the server's current culture.
-			FOR_IDField = (Int64) Convert.ToInt64(Item["FOR_ID"].GetValue(), CultureInfo.CurrentCulture);
+			FOR_IDField = Convert.ToInt64(Item["FOR_ID"].GetValue(), CultureInfo.CurrentCulture);
 			// Update-or-add keeps repeated calls from throwing on a duplicate key.
 			if (AliasVariables.ContainsKey("FOR_IDField")) { AliasVariables["FOR_IDField"] = FOR_IDField; } else { AliasVariables.Add("FOR_IDField", FOR_IDField); }
-			FOR_RAZAO_SOCIALField = (String) Convert.ToString(Item["FOR_RAZAO_SOCIAL"].GetValue(), CultureInfo.CurrentCulture);
+			FOR_RAZAO_SOCIALField = Convert.ToString(Item["FOR_RAZAO_SOCIAL"].GetValue(), CultureInfo.CurrentCulture);
 			if (AliasVariables.ContainsKey("FOR_RAZAO_SOCIALField")) { AliasVariables["FOR_RAZAO_SOCIALField"] = FOR_RAZAO_SOCIALField; } else { AliasVariables.Add("FOR_RAZAO_SOCIALField", FOR_RAZAO_SOCIALField); }
-			FOR_FANTASIAField = (String) Convert.ToString(Item["FOR_FANTASIA"].GetValue(), CultureInfo.CurrentCulture);
+			FOR_FANTASIAField = Convert.ToString(Item["FOR_FANTASIA"].GetValue(), CultureInfo.CurrentCulture);
 			if (AliasVariables.ContainsKey("FOR_FANTASIAField")) { AliasVariables["FOR_FANTASIAField"] = FOR_FANTASIAField; } else { AliasVariables.Add("FOR_FANTASIAField", FOR_FANTASIAField); }
-			FOR_CNPJField = (String) Convert.ToString(Item["FOR_CNPJ"].GetValue(), CultureInfo.CurrentCulture);
+			FOR_CNPJField = Convert.ToString(Item["FOR_CNPJ"].GetValue(), CultureInfo.CurrentCulture);
 			if (AliasVariables.ContainsKey("FOR_CNPJField")) { AliasVariables["FOR_CNPJField"] = FOR_CNPJField; } else { AliasVariables.Add("FOR_CNPJField", FOR_CNPJField); }
-			FOR_INS_ESTADUALField = (String) Convert.ToString(Item["FOR_INS_ESTADUAL"].GetValue(), CultureInfo.CurrentCulture);
+			FOR_INS_ESTADUALField = Convert.ToString(Item["FOR_INS_ESTADUAL"].GetValue(), CultureInfo.CurrentCulture);
 			if (AliasVariables.ContainsKey("FOR_INS_ESTADUALField")) { AliasVariables["FOR_INS_ESTADUALField"] = FOR_INS_ESTADUALField; } else { AliasVariables.Add("FOR_INS_ESTADUALField", FOR_INS_ESTADUALField); }
-			FOR_INS_MUNICIPALField = (Int64) Convert.ToInt64(Item["FOR_INS_MUNICIPAL"].GetValue(), CultureInfo.CurrentCulture);
+			FOR_INS_MUNICIPALField = Convert.ToInt64(Item["FOR_INS_MUNICIPAL"].GetValue(), CultureInfo.CurrentCulture);
 			if (AliasVariables.ContainsKey("FOR_INS_MUNICIPALField")) { AliasVariables["FOR_INS_MUNICIPALField"] = FOR_INS_MUNICIPALField; } else { AliasVariables.Add("FOR_INS_MUNICIPALField", FOR_INS_MUNICIPALField); }
-			FOR_TIPO_LOGRADOUROField = (String) Convert.ToString(Item["FOR_TIPO_LOGRADOURO"].GetValue(), CultureInfo.CurrentCulture);
+			FOR_TIPO_LOGRADOUROField = Convert.ToString(Item["FOR_TIPO_LOGRADOURO"].GetValue(), CultureInfo.CurrentCulture);
 			if (AliasVariables.ContainsKey("FOR_TIPO_LOGRADOUROField")) { AliasVariables["FOR_TIPO_LOGRADOUROField"] = FOR_TIPO_LOGRADOUROField; } else { AliasVariables.Add("FOR_TIPO_LOGRADOUROField", FOR_TIPO_LOGRADOUROField); }
-			FOR_ENDERECOField = (String) Convert.ToString(Item["FOR_ENDERECO"].GetValue(), CultureInfo.CurrentCulture);
+			FOR_ENDERECOField = Convert.ToString(Item["FOR_ENDERECO"].GetValue(), CultureInfo.CurrentCulture);
 			if (AliasVariables.ContainsKey("FOR_ENDERECOField")) { AliasVariables["FOR_ENDERECOField"] = FOR_ENDERECOField; } else { AliasVariables.Add("FOR_ENDERECOField", FOR_ENDERECOField); }
-			FOR_BAIRROField = (String) Convert.ToString(Item["FOR_BAIRRO"].GetValue(), CultureInfo.CurrentCulture);
+			FOR_BAIRROField = Convert.ToString(Item["FOR_BAIRRO"].GetValue(), CultureInfo.CurrentCulture);
 			if (AliasVariables.ContainsKey("FOR_BAIRROField")) { AliasVariables["FOR_BAIRROField"] = FOR_BAIRROField; } else { AliasVariables.Add("FOR_BAIRROField", FOR_BAIRROField); }
-			FOR_CIDADEField = (String) Convert.ToString(Item["FOR_CIDADE"].GetValue(), CultureInfo.CurrentCulture);
+			FOR_CIDADEField = Convert.ToString(Item["FOR_CIDADE"].GetValue(), CultureInfo.CurrentCulture);
 			if (AliasVariables.ContainsKey("FOR_CIDADEField")) { AliasVariables["FOR_CIDADEField"] = FOR_CIDADEField; } else { AliasVariables.Add("FOR_CIDADEField", FOR_CIDADEField); }
-			FOR_UFField = (String) Convert.ToString(Item["FOR_UF"].GetValue(), CultureInfo.CurrentCulture);
+			FOR_UFField = Convert.ToString(Item["FOR_UF"].GetValue(), CultureInfo.CurrentCulture);
 			if (AliasVariables.ContainsKey("FOR_UFField")) { AliasVariables["FOR_UFField"] = FOR_UFField; } else { AliasVariables.Add("FOR_UFField", FOR_UFField); }
-			FOR_CEPField = (String) Convert.ToString(Item["FOR_CEP"].GetValue(), CultureInfo.CurrentCulture);
+			FOR_CEPField = Convert.ToString(Item["FOR_CEP"].GetValue(), CultureInfo.CurrentCulture);
 			if (AliasVariables.ContainsKey("FOR_CEPField")) { AliasVariables["FOR_CEPField"] = FOR_CEPField; } else { AliasVariables.Add("FOR_CEPField", FOR_CEPField); }
-			FOR_TELEFONEField = (Int64) Convert.ToInt64(Item["FOR_TELEFONE"].GetValue(), CultureInfo.CurrentCulture);
+			FOR_TELEFONEField = Convert.ToInt64(Item["FOR_TELEFONE"].GetValue(), CultureInfo.CurrentCulture);
 			if (AliasVariables.ContainsKey("FOR_TELEFONEField")) { AliasVariables["FOR_TELEFONEField"] = FOR_TELEFONEField; } else { AliasVariables.Add("FOR_TELEFONEField", FOR_TELEFONEField); }
-			FOR_CONTATOField = (String) Convert.ToString(Item["FOR_CONTATO"].GetValue(), CultureInfo.CurrentCulture);
+			FOR_CONTATOField = Convert.ToString(Item["FOR_CONTATO"].GetValue(), CultureInfo.CurrentCulture);
 			if (AliasVariables.ContainsKey("FOR_CONTATOField")) { AliasVariables["FOR_CONTATOField"] = FOR_CONTATOField; } else { AliasVariables.Add("FOR_CONTATOField", FOR_CONTATOField); }
-			FOR_EMAILField = (String) Convert.ToString(Item["FOR_EMAIL"].GetValue(), CultureInfo.CurrentCulture);
+			FOR_EMAILField = Convert.ToString(Item["FOR_EMAIL"].GetValue(), CultureInfo.CurrentCulture);
 			if (AliasVariables.ContainsKey("FOR_EMAILField")) { AliasVariables["FOR_EMAILField"] = FOR_EMAILField; } else { AliasVariables.Add("FOR_EMAILField", FOR_EMAILField); }
-			FOR_SITEField = (String) Convert.ToString(Item["FOR_SITE"].GetValue(), CultureInfo.CurrentCulture);
+			FOR_SITEField = Convert.ToString(Item["FOR_SITE"].GetValue(), CultureInfo.CurrentCulture);
 			if (AliasVariables.ContainsKey("FOR_SITEField")) { AliasVariables["FOR_SITEField"] = FOR_SITEField; } else { AliasVariables.Add("FOR_SITEField", FOR_SITEField); }
-			FOR_OBSERVACAOField = (String) Convert.ToString(Item["FOR_OBSERVACAO"].GetValue(), CultureInfo.CurrentCulture);
+			FOR_OBSERVACAOField = Convert.ToString(Item["FOR_OBSERVACAO"].GetValue(), CultureInfo.CurrentCulture);
 			if (AliasVariables.ContainsKey("FOR_OBSERVACAOField")) { AliasVariables["FOR_OBSERVACAOField"] = FOR_OBSERVACAOField; } else { AliasVariables.Add("FOR_OBSERVACAOField", FOR_OBSERVACAOField); }
 
 			// Runs only after every alias for the current row has been set.
