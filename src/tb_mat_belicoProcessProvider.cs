@@ -164,7 +164,7 @@ namespace zentatro.DataProviders
 			Entries.Clear();
 			// One entry named "Lança_Item" into tb_item_saida_mat_bel; the title must match the
 			// case in CreateEntriesItems or no fields are added.
-			Entries.Add("Lança_Item", new Entry("Lança_Item", AllParentItems["AUX_tb_mat_belico_tb_item_saida_mat_bel"].Dao.PoeColAspas("tb_item_saida_mat_bel"), Convert.ToInt32(Convert.ToInt32(1)), AllParentItems["AUX_tb_mat_belico_tb_item_saida_mat_bel"].Item?.CodLan, AllParentItems["AUX_tb_mat_belico_tb_item_saida_mat_bel"], 1, 630, true));
+			Entries.Add("Lança_Item", new Entry("Lança_Item", AllParentItems["AUX_tb_mat_belico_tb_item_saida_mat_bel"].Dao.PoeColAspas("tb_item_saida_mat_bel"), 1, AllParentItems["AUX_tb_mat_belico_tb_item_saida_mat_bel"].Item?.CodLan, AllParentItems["AUX_tb_mat_belico_tb_item_saida_mat_bel"], 1, 630, true));
 		}
 
 		public void CreateEntriesItems(Entry Entry, Dictionary<string, GeneralDataProvider> AllParentItems, Dictionary<string, object> AliasVariables, int vgNparc)
