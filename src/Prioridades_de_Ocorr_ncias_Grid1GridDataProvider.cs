@@ -70,17 +70,17 @@ namespace zentatro.DataProviders
         /// </summary>
         public override bool Validate(GeneralDataProviderItem ProviderItem)
         {
-            bool isInvalid = false;
+            bool IsNotEmpty = false;
             try
             {
-			    isInvalid = ServerValidation.CheckNotEmpty(AliasVariables["PRE_DESCRICAOField"]);
+			    IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["PRE_DESCRICAOField"]);
 		    }
             catch (System.Exception)
             {
-                isInvalid = false;
+                IsNotEmpty = false;
             }
             
-		    if (!isInvalid)
+		    if (!IsNotEmpty)
             {
                 ProviderItem.Errors.Add("ServerValidationError", "PRE_DESCRICAO não pode ser vazio!");
             }
