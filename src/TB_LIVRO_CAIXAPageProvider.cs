@@ -282,17 +282,17 @@ namespace zentatro.DataProviders
         /// </summary>
         public override bool Validate(GeneralDataProviderItem ProviderItem)
         {
-            bool isInvalid = false;
+            bool IsNotEmpty = false;
             try
             {
-			    isInvalid = ServerValidation.CheckNotEmpty(AliasVariables["TIPOField"]);
+			    IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["TIPOField"]);
 		    }
             catch (System.Exception)
             {
-                isInvalid = false;
+                IsNotEmpty = false;
             }
             
-		    if (!isInvalid)
+		    if (!IsNotEmpty)
             {
                 ProviderItem.Errors.Add("ServerValidationError", "TIPO não pode ser vazio!");
             }
