@@ -132,18 +132,18 @@ namespace zentatro.DataProviders
 		}
 		public override bool Validate(GeneralDataProviderItem ProviderItem)
 		{
-			bool ValidateError = false;
+			bool IsNotEmpty = false;
 			try
 			{
 				// A missing HORARIO alias throws and is counted as empty, so the save is refused.
-				ValidateError = ServerValidation.CheckNotEmpty(AliasVariables["HORARIOField"]);
+				IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["HORARIOField"]);
 			}
 			catch (Exception)
 			{
-				ValidateError = false;
+				IsNotEmpty = false;
 			}
 
-			if (!ValidateError)
+			if (!IsNotEmpty)
 			{
 				ProviderItem.Errors.Add("ServerValidationError", "PLANTÃO HORARIO não pode ser vazio!");
 			}
