@@ -60,19 +60,19 @@ namespace zentatro.DataProviders
 		}
 		public override bool Validate(GeneralDataProviderItem ProviderItem)
 		{
-			bool ValidateError = false;
+			bool IsNotEmpty = false;
 			try
 			{
 				// This is the same rule as the page: a shift row is refused when HORARIO is empty
 				// or missing.
-				ValidateError = ServerValidation.CheckNotEmpty(AliasVariables["HORARIOField"]);
+				IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["HORARIOField"]);
 			}
 			catch (Exception)
 			{
-				ValidateError = false;
+				IsNotEmpty = false;
 			}
 
-			if (!ValidateError)
+			if (!IsNotEmpty)
 			{
 				ProviderItem.Errors.Add("ServerValidationError", "PLANTÃO HORARIO não pode ser vazio!");
 			}
