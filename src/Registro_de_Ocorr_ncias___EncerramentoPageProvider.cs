@@ -75,8 +75,8 @@ namespace zentatro.DataProviders
         public void ExecuteSingleProcess(string ProcessName)
         {
             CreateProcess(ProcessName, false);
-            List<Process> Entries = new List<Process>(this.Process.Values);
-            if (Entries.Count > 0) DataProcessEntry.ExecuteProcess(Entries, MainProvider.DataProvider.Dao);      
+            List<Process> ProcessList = new List<Process>(this.Process.Values);
+            if (ProcessList.Count > 0) DataProcessEntry.ExecuteProcess(ProcessList, MainProvider.DataProvider.Dao);      
         }
 
         public void CreateProcess(string ProcessName, bool AllProcess)
