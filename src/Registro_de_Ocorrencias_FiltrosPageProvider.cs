@@ -94,9 +94,9 @@ namespace zentatro.DataProviders {
 		public void ExecuteSingleProcess(string ProcessName)
 		{
 			CreateProcess(ProcessName, false);
-			List<Process> l = new List<Process>(Process.Values);
-			if (l.Count > 0)
-				DataProcessEntry.ExecuteProcess(l, MainProvider.DataProvider.Dao);
+			List<Process> ProcessList = new List<Process>(Process.Values);
+			if (ProcessList.Count > 0)
+				DataProcessEntry.ExecuteProcess(ProcessList, MainProvider.DataProvider.Dao);
 		}
 
 		public void CreateProcess(string ProcessName, bool AllProcess)
