@@ -75,10 +75,10 @@ public class TB_AVALIACAO_PSICOPageProvider : GeneralProvider
     {
         CreateProcess(ProcessName, false);
 
-        List<Process> l = new List<Process>(this.Process.Values);
+        List<Process> ProcessList = new List<Process>(this.Process.Values);
 
-        if(l.Count > 0)
-            DataProcessEntry.ExecuteProcess(l, this.MainProvider.DataProvider.Dao);
+        if(ProcessList.Count > 0)
+            DataProcessEntry.ExecuteProcess(ProcessList, this.MainProvider.DataProvider.Dao);
     }
 
     public void CreateProcess(string ProcessName, bool AllProcess)
