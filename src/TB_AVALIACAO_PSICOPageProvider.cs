@@ -203,52 +203,52 @@ public class TB_AVALIACAO_PSICOPageProvider : GeneralProvider
 
     public override bool Validate(GeneralDataProviderItem ProviderItem)
     {
-        bool R = false;
+        bool IsNotEmpty = false;
         try
         {
-            R = ServerValidation.CheckNotEmpty(AliasVariables["ID_TORRIDORField"]);
+            IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["ID_TORRIDORField"]);
         }
         catch (Exception E)
         {
-           R = false;
+           IsNotEmpty = false;
         }
-        if (!R)
+        if (!IsNotEmpty)
         {
             ProviderItem.Errors.Add("ServerValidationError", "ID_TORRIDOR não pode ser vazio!");
         }
         try
         {
-            R = ServerValidation.CheckNotEmpty(AliasVariables["DATA_AVALIACAOField"]);
+            IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["DATA_AVALIACAOField"]);
         }
         catch (Exception E)
         {
-           R = false;
+           IsNotEmpty = false;
         }
-        if (!R)
+        if (!IsNotEmpty)
         {
             ProviderItem.Errors.Add("ServerValidationError", "DATA DA AVALIAÇÃO não pode ser vazio!");
         }
         try
         {
-            R = ServerValidation.CheckNotEmpty(AliasVariables["DATA_PROX_AVALIACAOField"]);
+            IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["DATA_PROX_AVALIACAOField"]);
         }
         catch (Exception E)
         {
-           R = false;
+           IsNotEmpty = false;
         }
-        if (!R)
+        if (!IsNotEmpty)
         {
             ProviderItem.Errors.Add("ServerValidationError", "PRÓXIMA AVALIAÇÃO não pode ser vazio!");
         }
         try
         {
-            R = ServerValidation.CheckNotEmpty(AliasVariables["APTIDAOField"]);
+            IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["APTIDAOField"]);
         }
         catch (Exception E)
         {
-            R = false;
+            IsNotEmpty = false;
         }
-        if (!R)
+        if (!IsNotEmpty)
         {
             ProviderItem.Errors.Add("ServerValidationError", "APTIDÃO não pode ser vazio!");
         }
