@@ -330,112 +330,112 @@ namespace zentatro.DataProviders
 		#region " Validation Rules "
 		public override bool Validate(GeneralDataProviderItem ProviderItem)
 		{
-			bool Value = false;
+			bool IsNotEmpty = false;
 			try
 			{
-				Value = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_N_CONTROLEField"]);
+				IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_N_CONTROLEField"]);
 			}
 			catch (Exception)
 			{
-				Value = false;
+				IsNotEmpty = false;
 			}
-			if (!Value)
+			if (!IsNotEmpty)
 			{
 				ProviderItem.Errors.Add("ServerValidationError", "N_CONTROLE não pode ser vazio!");
 			}
 			try
 			{
-				Value = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_N_PATRIMONIOField"]);
+				IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_N_PATRIMONIOField"]);
 			}
 			catch (Exception)
 			{
-				Value = false;
+				IsNotEmpty = false;
 			}
-			if (!Value)
+			if (!IsNotEmpty)
 			{
 				ProviderItem.Errors.Add("ServerValidationError", "N_PATRIMONIO não pode ser vazio!");
 			}
 			try
 			{
-				Value = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_DESCRICAOField"]);
+				IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_DESCRICAOField"]);
 			}
 			catch (Exception)
 			{
-				Value = false;
+				IsNotEmpty = false;
 			}
-			if (!Value)
+			if (!IsNotEmpty)
 			{
 				ProviderItem.Errors.Add("ServerValidationError", "DESCRICAO não pode ser vazio!");
 			}
 			try
 			{
-				Value = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_FORNECEDORField"]);
+				IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_FORNECEDORField"]);
 			}
 			catch (Exception)
 			{
-				Value = false;
+				IsNotEmpty = false;
 			}
-			if (!Value)
+			if (!IsNotEmpty)
 			{
 				ProviderItem.Errors.Add("ServerValidationError", "FORNECEDOR não pode ser vazio!");
 			}
 			try
 			{
-				Value = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_REFERENCIAField"]);
+				IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_REFERENCIAField"]);
 			}
 			catch (Exception)
 			{
-				Value = false;
+				IsNotEmpty = false;
 			}
-			if (!Value)
+			if (!IsNotEmpty)
 			{
 				ProviderItem.Errors.Add("ServerValidationError", "REFERENCIA não pode ser vazio!");
 			}
 			try
 			{
-				Value = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_QTDEField"]);
+				IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_QTDEField"]);
 			}
 			catch (Exception)
 			{
-				Value = false;
+				IsNotEmpty = false;
 			}
-			if (!Value)
+			if (!IsNotEmpty)
 			{
 				ProviderItem.Errors.Add("ServerValidationError", "QTDE não pode ser vazio!");
 			}
 			try
 			{
-				Value = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_VALORField"]);
+				IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_VALORField"]);
 			}
 			catch (Exception)
 			{
-				Value = false;
+				IsNotEmpty = false;
 			}
-			if (!Value)
+			if (!IsNotEmpty)
 			{
 				ProviderItem.Errors.Add("ServerValidationError", "VALOR não pode ser vazio!");
 			}
 			try
 			{
-				Value = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_MINIMOField"]);
+				IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_MINIMOField"]);
 			}
 			catch (Exception)
 			{
-				Value = false;
+				IsNotEmpty = false;
 			}
-			if (!Value)
+			if (!IsNotEmpty)
 			{
 				ProviderItem.Errors.Add("ServerValidationError", "EST_MINIMO não pode ser vazio!");
 			}
 			try
 			{
-				Value = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_MAXIMOField"]);
+				IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_MAXIMOField"]);
 			}
 			catch (Exception)
 			{
-				Value = false;
+				IsNotEmpty = false;
 			}
-			if (!Value)
+			if (!IsNotEmpty)
 			{
 				ProviderItem.Errors.Add("ServerValidationError", "EST_MAXIMO não pode ser vazio!");
 			}
