@@ -111,18 +111,18 @@ namespace zentatro.DataProviders
         public override bool Validate(GeneralDataProviderItem ProviderItem)
         {
             // Starts as false, so an exception during the check counts as a failure.
-            bool TIPO = false;
+            bool IsNotEmpty = false;
             try
             {
 				//Valida o campo TIPO
-                TIPO = ServerValidation.CheckNotEmpty(AliasVariables["TIPOField"]);
+                IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["TIPOField"]);
             }
             catch (Exception)
             {
-                TIPO = false;
+                IsNotEmpty = false;
             }
 
-            if (!TIPO)
+            if (!IsNotEmpty)
             {
                 // The error goes onto the item. Errors already on it make validation fail too,
                 // even when TIPO is filled.
