@@ -16,18 +16,18 @@ public static class RepeaterPagerControler
         int currentpage = 0;
         int PageCount = Provider.PageCount;
         // Arguments 0, 0 fetch the whole result so that the row index can be mapped to a page.
-        DataTable t = Provider.SelectItems(0, 0, out PageCount);
-        if (t.Rows.Count > 0)
+        DataTable Table = Provider.SelectItems(0, 0, out PageCount);
+        if (Table.Rows.Count > 0)
         {
 
             // The N'...' prefix is stripped because DataTable.Select does not accept it; each quoted
             // value is matched whole, so an N ending a value (N'JOAN') stays. Example:
             // a match at row index 25 with PageSize 10 gives page 2.
-            DataRow[] r = t.Select(System.Text.RegularExpressions.Regex.Replace(FilterPosition, @"N?('(?:[^']|'')*')", "$1"));
-            if (r.Length > 0)
+            DataRow[] Matches = Table.Select(System.Text.RegularExpressions.Regex.Replace(FilterPosition, @"N?('(?:[^']|'')*')", "$1"));
+            if (Matches.Length > 0)
             {
-                currentpage = t.Rows.IndexOf(r[0]) / PageSize;
-                Row = r[0];
+                currentpage = Table.Rows.IndexOf(Matches[0]) / PageSize;
+                Row = Matches[0];
             }
             else
                 Row = null;
