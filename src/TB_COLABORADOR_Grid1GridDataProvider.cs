@@ -207,8 +207,7 @@ namespace zentatro.DataProviders
         {
             // Moves to the record whose FERIAS_ID was just generated, so the row that was just
             // inserted becomes current.
-            String[] Identity = { MainProvider.DataProvider.Dao.GetIdentity(MainProvider.TableName, "FERIAS_ID") };
-            MainProvider.DataProvider.FindRecord("PK_TB_FOLGAS_FERIAS_COLABORADOR", false, Identity);
+            MainProvider.DataProvider.FindRecord("PK_TB_FOLGAS_FERIAS_COLABORADOR", false, new String[] { MainProvider.DataProvider.Dao.GetIdentity(MainProvider.TableName, "FERIAS_ID") });
         }
 
         /// <summary>
