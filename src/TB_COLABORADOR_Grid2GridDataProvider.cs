@@ -215,8 +215,7 @@ namespace zentatro.DataProviders
         {
             // Moves to the record whose CUR_ID was just generated, so the row that was just
             // inserted becomes current.
-            String[] Identity = { MainProvider.DataProvider.Dao.GetIdentity(MainProvider.TableName, "CUR_ID") };
-            MainProvider.DataProvider.FindRecord("PK_TB_CURSOS_COLABORADOR", false, Identity);
+            MainProvider.DataProvider.FindRecord("PK_TB_CURSOS_COLABORADOR", false, new String[] { MainProvider.DataProvider.Dao.GetIdentity(MainProvider.TableName, "CUR_ID") });
         }
 
         /// <summary>
