@@ -276,8 +276,7 @@ namespace zentatro.DataProviders
         {
             // Finds the identity just generated for ESCOLA_ID and moves the provider onto that
             // record, so the row that was just inserted becomes current.
-            String[] Identity = { MainProvider.DataProvider.Dao.GetIdentity(MainProvider.TableName, "ESCOLA_ID") };
-            MainProvider.DataProvider.FindRecord("PK_TB_ESCOLARIDADE_COLABORADOR", false, Identity);
+            MainProvider.DataProvider.FindRecord("PK_TB_ESCOLARIDADE_COLABORADOR", false, new String[] { MainProvider.DataProvider.Dao.GetIdentity(MainProvider.TableName, "ESCOLA_ID") });
         }
 
         /// <summary>
