@@ -49,16 +49,16 @@ namespace zentatro.DataProviders
 		/// </summary>
 		public override bool Validate(GeneralDataProviderItem ProviderItem)
 		{
-		    bool vp_c = false;
+		    bool IsValid = false;
 		    try
 		    {
-				vp_c = ServerValidation.CheckNotEmpty(AliasVariables["TIPO_LEIField"]);
+				IsValid = ServerValidation.CheckNotEmpty(AliasVariables["TIPO_LEIField"]);
             }
             catch (Exception)
             {
-				vp_c = false;
+				IsValid = false;
             }
-			if (!vp_c)
+			if (!IsValid)
 			{
 				ProviderItem.Errors.Add("ServerValidationError", "TIPO LEI não pode ser vazio!");
 			}
