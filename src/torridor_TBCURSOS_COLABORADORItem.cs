@@ -51,34 +51,34 @@ namespace zentatro.DataProviders{
 
 		public static Dictionary<string, FieldBase> CreateItemFields(bool AllFields, params string[] FieldNames)
 		{
-			Dictionary<string, FieldBase> d = new Dictionary<string, FieldBase>();
+			Dictionary<string, FieldBase> ItemFields = new Dictionary<string, FieldBase>();
 
 			
         // The key column is always added first, even when not requested, because only requested
         // names survive the filtering step below.
-        d.Add("CUR_ID", new LongField("CUR_ID", "", null, false));
-        if(AllFields || Contains(FieldNames, "CUR_ID_COLABORADOR")) d.Add("CUR_ID_COLABORADOR", new LongField("CUR_ID_COLABORADOR", "", null, true));
-        if(AllFields || Contains(FieldNames, "CUR_CURSO")) d.Add("CUR_CURSO", new TextField("CUR_CURSO", "", null, true));
-        if(AllFields || Contains(FieldNames, "CUR_INSTITUICAO")) d.Add("CUR_INSTITUICAO", new TextField("CUR_INSTITUICAO", "", null, true));
-        if(AllFields || Contains(FieldNames, "CUR_ANO_INICIO")) d.Add("CUR_ANO_INICIO", new DateField("CUR_ANO_INICIO", "", null, true));
-        if(AllFields || Contains(FieldNames, "CUR_ANO_CONCLUSAO")) d.Add("CUR_ANO_CONCLUSAO", new DateField("CUR_ANO_CONCLUSAO", "", null, true));
-        if(AllFields || Contains(FieldNames, "CUR_CARGA_HORARIA")) d.Add("CUR_CARGA_HORARIA", new LongField("CUR_CARGA_HORARIA", "", null, true));
-        if(AllFields || Contains(FieldNames, "CUR_CIDADE")) d.Add("CUR_CIDADE", new TextField("CUR_CIDADE", "", null, true));
-        if(AllFields || Contains(FieldNames, "CUR_UF")) d.Add("CUR_UF", new TextField("CUR_UF", "", null, true));
+        ItemFields.Add("CUR_ID", new LongField("CUR_ID", "", null, false));
+        if(AllFields || Contains(FieldNames, "CUR_ID_COLABORADOR")) ItemFields.Add("CUR_ID_COLABORADOR", new LongField("CUR_ID_COLABORADOR", "", null, true));
+        if(AllFields || Contains(FieldNames, "CUR_CURSO")) ItemFields.Add("CUR_CURSO", new TextField("CUR_CURSO", "", null, true));
+        if(AllFields || Contains(FieldNames, "CUR_INSTITUICAO")) ItemFields.Add("CUR_INSTITUICAO", new TextField("CUR_INSTITUICAO", "", null, true));
+        if(AllFields || Contains(FieldNames, "CUR_ANO_INICIO")) ItemFields.Add("CUR_ANO_INICIO", new DateField("CUR_ANO_INICIO", "", null, true));
+        if(AllFields || Contains(FieldNames, "CUR_ANO_CONCLUSAO")) ItemFields.Add("CUR_ANO_CONCLUSAO", new DateField("CUR_ANO_CONCLUSAO", "", null, true));
+        if(AllFields || Contains(FieldNames, "CUR_CARGA_HORARIA")) ItemFields.Add("CUR_CARGA_HORARIA", new LongField("CUR_CARGA_HORARIA", "", null, true));
+        if(AllFields || Contains(FieldNames, "CUR_CIDADE")) ItemFields.Add("CUR_CIDADE", new TextField("CUR_CIDADE", "", null, true));
+        if(AllFields || Contains(FieldNames, "CUR_UF")) ItemFields.Add("CUR_UF", new TextField("CUR_UF", "", null, true));
 			// Rebuilds the dictionary in FieldNames order. An unknown name throws
 			// KeyNotFoundException, a duplicate name throws ArgumentException, and an empty list
 			// yields an empty dictionary.
 			if (!AllFields)
 			{
-				Dictionary<string, FieldBase> n = new Dictionary<string, FieldBase>();
-				foreach (string f in FieldNames)
+				Dictionary<string, FieldBase> NewFields = new Dictionary<string, FieldBase>();
+				foreach (string FieldName in FieldNames)
 				{
-					n.Add(f, d[f]);
+					NewFields.Add(FieldName, ItemFields[FieldName]);
 				}
-				d = n;
+				ItemFields = NewFields;
 			}
 
-			return d;
+			return ItemFields;
 		}
 
 		public override void Validate(GeneralDataProvider provider) {}
