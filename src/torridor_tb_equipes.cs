@@ -54,13 +54,13 @@ namespace zentatro.DataProviders
 			if (AllFields || Contains(FieldNames, "AUXILIAR3"))
 				Fields.Add("AUXILIAR3", new COMPONENTS.Data.LongField("AUXILIAR3", "", null, true));
 			// On a partial request, the result keeps exactly the requested names in their given
-			// order. A name that is not a known column makes Fields[i] throw, and a repeated name
-			// makes Add throw.
+			// order. A name that is not a known column makes Fields[FieldName] throw, and a repeated
+			// name makes Add throw.
 			if (!AllFields)
 			{
 				System.Collections.Generic.Dictionary<string, COMPONENTS.Data.FieldBase> TmpFields = new System.Collections.Generic.Dictionary<string, COMPONENTS.Data.FieldBase>();
-				foreach(string i in FieldNames)
-					TmpFields.Add(i, Fields[i]);
+				foreach(string FieldName in FieldNames)
+					TmpFields.Add(FieldName, Fields[FieldName]);
 				Fields = TmpFields;
 			}
 			return Fields;
