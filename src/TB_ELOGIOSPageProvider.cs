@@ -154,14 +154,14 @@ namespace zentatro.DataProviders
         }
 
         /// <summary>
-        /// CreateProcess below always leaves Process empty, so Entries.Count is 0 and
+        /// CreateProcess below always leaves Process empty, so ProcessList.Count is 0 and
         /// ExecuteProcess is never called from here.
         /// </summary>
         public void ExecuteSingleProcess(string ProcessName)
         {
             CreateProcess(ProcessName, false);
-            List<Process> Entries = new List<Process>(this.Process.Values);
-            if (Entries.Count > 0) DataProcessEntry.ExecuteProcess(Entries, MainProvider.DataProvider.Dao);      
+            List<Process> ProcessList = new List<Process>(this.Process.Values);
+            if (ProcessList.Count > 0) DataProcessEntry.ExecuteProcess(ProcessList, MainProvider.DataProvider.Dao);      
         }
 
         public void CreateProcess(string ProcessName, bool AllProcess)
