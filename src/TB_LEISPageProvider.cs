@@ -100,9 +100,9 @@ namespace zentatro.DataProviders
 		public void ExecuteSingleProcess(string ProcessName)
 		{
 			CreateProcess(ProcessName, false);
-			List<Process> p = new List<Process>(this.Process.Values);
-			if (p.Count > 0) 
-			DataProcessEntry.ExecuteProcess(p, MainProvider.DataProvider.Dao);
+			List<Process> ProcessList = new List<Process>(this.Process.Values);
+			if (ProcessList.Count > 0) 
+			DataProcessEntry.ExecuteProcess(ProcessList, MainProvider.DataProvider.Dao);
 		}
 
 		public void CreateProcess(string ProcessName, bool AllProcess)
