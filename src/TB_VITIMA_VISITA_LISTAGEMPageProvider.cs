@@ -125,9 +125,9 @@ namespace zentatro.DataProviders
       // created.
       CreateProcess(ProcessName, false);
 
-      var p = new List<Process>(this.Process.Values);
-      if (p.Count > 0)
-        DataProcessEntry.ExecuteProcess(p, MainProvider.DataProvider.Dao);
+      var ProcessList = new List<Process>(this.Process.Values);
+      if (ProcessList.Count > 0)
+        DataProcessEntry.ExecuteProcess(ProcessList, MainProvider.DataProvider.Dao);
     }
 
     ///<summary>
