@@ -214,9 +214,9 @@ namespace zentatro.DataProviders
         {
             CreateProcess(ProcessName, false);
 
-            List<Process> l = new List<Process>(this.Process.Values);
+            List<Process> ProcessList = new List<Process>(this.Process.Values);
             // Runs only when the process set is not empty. CreateProcess always leaves it empty.
-            if (l.Count > 0) DataProcessEntry.ExecuteProcess(l, MainProvider.DataProvider.Dao);
+            if (ProcessList.Count > 0) DataProcessEntry.ExecuteProcess(ProcessList, MainProvider.DataProvider.Dao);
         }
 
         public void CreateProcess(string ProcessName, bool AllProcess)
