@@ -66,9 +66,9 @@ CreateProcess("", true, Pos);
         {
             // Builds only the named process and not the full set.
             CreateProcess(ProcessName, false);
-            List<Process> TmpL = new System.Collections.Generic.List<Process>(Process.Values);
+            List<Process> ProcessList = new System.Collections.Generic.List<Process>(Process.Values);
             // The values are copied to a list, and execution is skipped when nothing was built.
-            if (TmpL.Count > 0) DataProcessEntry.ExecuteProcess(TmpL, MainProvider.DataProvider.Dao);
+            if (ProcessList.Count > 0) DataProcessEntry.ExecuteProcess(ProcessList, MainProvider.DataProvider.Dao);
         }
 
         public void CreateProcess(string ProcessName, bool AllProcess)
