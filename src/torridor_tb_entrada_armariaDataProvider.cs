@@ -53,12 +53,12 @@ namespace zentatro.DataProviders
 			
 			if(!AllFields)
 			{
-				Dictionary<string, FieldBase> fi = new Dictionary<string, FieldBase>();
+				Dictionary<string, FieldBase> selectedFields = new Dictionary<string, FieldBase>();
 				// A name that is not a column throws, and so does a name given twice. ("DATA",
 				// "RESUMO") returns just those two fields, without the key.
 				foreach(string fName in FieldNames)
-					fi.Add(fName, fields[fName]);
-				fields = fi;
+					selectedFields.Add(fName, fields[fName]);
+				fields = selectedFields;
 			}
 			
 			return fields;
