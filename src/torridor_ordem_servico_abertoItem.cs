@@ -61,10 +61,10 @@ namespace zentatro.DataProviders
 			// The map is rebuilt in the requested order. An empty request gives an empty map.
 			if (!AllFields)
 			{
-				Dictionary<string, FieldBase> f = new Dictionary<string, FieldBase>();
+				Dictionary<string, FieldBase> NewFields = new Dictionary<string, FieldBase>();
 				foreach (string FieldName in FieldNames)
-					f.Add(FieldName, Fields[FieldName]);
-				Fields = f;
+					NewFields.Add(FieldName, Fields[FieldName]);
+				Fields = NewFields;
 			}
 
 			return Fields;
