@@ -178,7 +178,7 @@ namespace zentatro.DataProviders
         public override void CreateEntriesItems(Entry Entry, int vgNparc)
         {
             Entry.EntryItems.Clear();
-            string x = Entry.Title;
+            string Title = Entry.Title;
         }
 	}
 }
