@@ -197,8 +197,8 @@ namespace zentatro.DataProviders
     public override void CreateEntriesItems(Entry Entry, int vgNparc)
     {
       Entry.EntryItems.Clear();
-      string Tmp;
-      Tmp = Entry.Title;
+      string Title;
+      Title = Entry.Title;
 
     }
 
