@@ -30,8 +30,7 @@ namespace zentatro.DataProviders {
         /// </summary>
         public override void CreateUniqueParameter() {
             Parameters.Clear();
-            string local = IndexName;
-            if ((local == "PK_TB_ELOGIOS")) {
+            if ((IndexName == "PK_TB_ELOGIOS")) {
                 CreateParameter(new string[] {
                             "ID_ELOGIO"});
             }
@@ -39,8 +38,7 @@ namespace zentatro.DataProviders {
         
         public override void CreateParameters() {
             Parameters.Clear();
-            string local = IndexName;
-            if ((local == "PK_TB_ELOGIOS")) {
+            if ((IndexName == "PK_TB_ELOGIOS")) {
                 CreateParameter(new string[] {
                             "ID_ELOGIO"});
             }
