@@ -83,8 +83,7 @@ namespace zentatro.DataProviders
 		
 		public override string[] GetUniqueKeyFields()
         {
-            string[] Retorno = {"CAL_ID"};
-            return Retorno;
+            return new string[] {"CAL_ID"};
         }
         #endregion
     }
