@@ -228,8 +228,7 @@ namespace zentatro.DataProviders
 
 		public override string[] GetUniqueKeyFields()
 		{
-			string[] ReturnFields = {"ID","RG","CPF"};
-			return ReturnFields;
+			return new string[] {"ID","RG","CPF"};
 		}
 
 	}
