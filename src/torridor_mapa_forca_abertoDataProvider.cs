@@ -29,8 +29,7 @@ public class torridor_mapa_forca_abertoItem : GeneralDataProviderItem{
             if (_Dao==null){
                 // Same lazy lookup as the other items: it needs application state from a live
                 // HttpContext, and the result is cached on first access.
-                Databases db = (Databases)System.Web.HttpContext.Current.Application["Databases"];
-                _Dao = Settings.GetDataAccessObject(db[DataBaseName]);
+                _Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])[DataBaseName]);
             }
             return _Dao; 
         }
