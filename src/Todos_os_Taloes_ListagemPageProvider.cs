@@ -221,8 +221,7 @@ namespace zentatro.DataProviders
             string DisplayField = "Concat( ' ' , " + Dao.PoeColAspas("VIA_VIATURA") + " , '/' , " + Dao.PoeColAspas("VIA_PLACA")  + ")";
             // The vehicle combo loads on demand, 15 items per request, matching the filter text
             // anywhere in the display field.
-            bool Ret = Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_viaturas", DisplayField, "VIA_ID", Dao, false, "", GComboBoxOnDemandStyle.Contains, "");
-            return Ret;
+            return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_viaturas", DisplayField, "VIA_ID", Dao, false, "", GComboBoxOnDemandStyle.Contains, "");
         }
         // @178-9CA7D779
         
