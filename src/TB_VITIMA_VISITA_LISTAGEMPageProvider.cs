@@ -99,9 +99,7 @@ namespace zentatro.DataProviders
     ///</summary>
     public override string CreateProcessBeforeInsert(string FieldName)
     {
-      var Result = "";
-
-      return Result;
+      return "";
     }
 
     ///<summary>
