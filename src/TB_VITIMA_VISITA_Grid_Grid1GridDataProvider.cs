@@ -314,9 +314,7 @@ namespace zentatro.DataProviders
     ///</summary>
     public override string CreateProcessBeforeInsert(string FieldName)
     {
-      string Result = "";
-
-      return Result;
+      return "";
     }
 
     ///<summary>
