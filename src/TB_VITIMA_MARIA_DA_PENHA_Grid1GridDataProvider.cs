@@ -283,8 +283,7 @@ namespace zentatro.DataProviders
 
 		public override string CreateProcessBeforeInsert(string FieldName)
 		{
-		string result = "";
-		return result;
+		return "";
 		}
 		
 		public override void CreateProcess(int Pos)
