@@ -46,7 +46,7 @@ namespace zentatro.DataProviders
             // The page's own record source is the call record table keyed by PK_TB_TALOES, and
             // this provider is registered as its page provider.
             this.MainProvider.DataProvider = new torridor_tb_taloesDataProvider(this.MainProvider, this.MainProvider.TableName, this.MainProvider.DatabaseName, "PK_TB_TALOES", "Todos_os_Taloes_Listagem");
-            ((GeneralDataProvider)MainProvider.DataProvider).PageProvider = this;
+            MainProvider.DataProvider.PageProvider = this;
 
             this.Todos_os_Taloes_Listagem_Grid1Provider = new Todos_os_Taloes_Listagem_Grid1GridDataProvider(this);
             this.Todos_os_Taloes_Listagem_Grid1Provider.SetRelationFields += new GeneralGridProvider.SetRelationFieldsEventHandler(Todos_os_Taloes_Listagem_Grid1Provider_SetRelationFields);
