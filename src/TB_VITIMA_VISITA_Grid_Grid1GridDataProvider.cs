@@ -55,7 +55,7 @@ namespace zentatro.DataProviders
       {
         // The setter accepts only torridor_tb_vitima_visitaDataProvider. Any other type is stored as
         // null, so this getter then returns null.
-        return (torridor_tb_vitima_visitaDataProvider)_DataProvider;
+        return _DataProvider;
       }
       set
       {
