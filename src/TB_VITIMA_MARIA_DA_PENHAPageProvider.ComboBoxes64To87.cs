@@ -253,9 +253,9 @@ namespace zentatro.DataProviders
 			// empty; otherwise the whole list goes to FillComboBoxItems, which still caps the
 			// drop-down at fifteen entries.
 			if (AllowFilter && !string.IsNullOrEmpty(TextFilter))
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox64Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox64Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
 			else
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox64Items);
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox64Items);
 		}
 		/// <summary>
 		/// Identical to FillComboBox64 except that it reads ComboBox65Items; the fifteen-entry cap,
@@ -267,9 +267,9 @@ namespace zentatro.DataProviders
 			// A filter that matches nothing hands an empty list to FillComboBoxItems rather than
 			// falling back to the full list.
 			if (AllowFilter && !string.IsNullOrEmpty(TextFilter))
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox65Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox65Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
 			else
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox65Items);
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox65Items);
 		}
 		/// <summary>
 		/// Same fill and filter rules as FillComboBox64, over ComboBox69Items. The methods from
@@ -278,135 +278,135 @@ namespace zentatro.DataProviders
 		public bool FillComboBox69(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
 		{
 			if (AllowFilter && !string.IsNullOrEmpty(TextFilter))
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox69Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox69Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
 			else
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox69Items);
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox69Items);
 		}
 		public bool FillComboBox70(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
 		{
 			if (AllowFilter && !string.IsNullOrEmpty(TextFilter))
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox70Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox70Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
 			else
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox70Items);
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox70Items);
 		}
 		public bool FillComboBox71(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
 		{
 			if (AllowFilter && !string.IsNullOrEmpty(TextFilter))
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox71Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox71Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
 			else
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox71Items);
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox71Items);
 		}
 		public bool FillComboBox72(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
 		{
 			if (AllowFilter && !string.IsNullOrEmpty(TextFilter))
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox72Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox72Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
 			else
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox72Items);
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox72Items);
 		}
 		public bool FillComboBox73(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
 		{
 			if (AllowFilter && !string.IsNullOrEmpty(TextFilter))
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox73Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox73Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
 			else
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox73Items);
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox73Items);
 		}
 		public bool FillComboBox74(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
 		{
 			if (AllowFilter && !string.IsNullOrEmpty(TextFilter))
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox74Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox74Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
 			else
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox74Items);
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox74Items);
 		}
 		public bool FillComboBox75(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
 		{
 			if (AllowFilter && !string.IsNullOrEmpty(TextFilter))
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox75Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox75Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
 			else
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox75Items);
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox75Items);
 		}
 		public bool FillComboBox76(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
 		{
 			if (AllowFilter && !string.IsNullOrEmpty(TextFilter))
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox76Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox76Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
 			else
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox76Items);
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox76Items);
 		}
 		public bool FillComboBox77(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
 		{
 			if (AllowFilter && !string.IsNullOrEmpty(TextFilter))
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox77Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox77Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
 			else
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox77Items);
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox77Items);
 		}
 		public bool FillComboBox78(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
 		{
 			if (AllowFilter && !string.IsNullOrEmpty(TextFilter))
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox78Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox78Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
 			else
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox78Items);
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox78Items);
 		}
 		public bool FillComboBox79(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
 		{
 			if (AllowFilter && !string.IsNullOrEmpty(TextFilter))
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox79Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox79Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
 			else
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox79Items);
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox79Items);
 		}
 		public bool FillComboBox80(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
 		{
 			if (AllowFilter && !string.IsNullOrEmpty(TextFilter))
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox80Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox80Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
 			else
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox80Items);
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox80Items);
 		}
 		public bool FillComboBox81(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
 		{
 			if (AllowFilter && !string.IsNullOrEmpty(TextFilter))
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox81Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox81Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
 			else
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox81Items);
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox81Items);
 		}
 		public bool FillComboBox82(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
 		{
 			if (AllowFilter && !string.IsNullOrEmpty(TextFilter))
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox82Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox82Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
 			else
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox82Items);
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox82Items);
 		}
 		public bool FillComboBox83(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
 		{
 			if (AllowFilter && !string.IsNullOrEmpty(TextFilter))
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox83Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox83Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
 			else
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox83Items);
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox83Items);
 		}
 		public bool FillComboBox84(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
 		{
 			if (AllowFilter && !string.IsNullOrEmpty(TextFilter))
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox84Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox84Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
 			else
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox84Items);
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox84Items);
 		}
 		public bool FillComboBox85(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
 		{
 			if (AllowFilter && !string.IsNullOrEmpty(TextFilter))
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox85Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox85Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
 			else
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox85Items);
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox85Items);
 		}
 		public bool FillComboBox86(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
 		{
 			if (AllowFilter && !string.IsNullOrEmpty(TextFilter))
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox86Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox86Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
 			else
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox86Items);
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox86Items);
 		}
 		public bool FillComboBox87(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter)
 		{
 			if (AllowFilter && !string.IsNullOrEmpty(TextFilter))
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox87Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox87Items.FindAll(p => p.Text.RemoveAccentuation().ToUpper().Contains(TextFilter.RemoveAccentuation().ToUpper())));
 			else
-				return Utility.FillComboBoxItems(ComboBox, 15, (object)ComboBox87Items);
+				return Utility.FillComboBoxItems(ComboBox, 15, ComboBox87Items);
 		}
 		#endregion
 	}
