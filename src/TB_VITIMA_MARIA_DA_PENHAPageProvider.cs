@@ -37,17 +37,16 @@ namespace zentatro.DataProviders
 			// affecting the next read. The cost is one resource lookup per item on every access.
 			get
 			{			
-				// The double cast through object compiles whatever the declared type of
-				// MainProvider is. It throws InvalidCastException at run time unless MainProvider
-				// is a Page. The page's AppRelativeVirtualPath picks the local resource file, so
-				// these keys must exist in that page's own resources, not in global ones. If a
-				// lookup yields null, the ToString call throws NullReferenceException rather than
-				// showing an empty label.
+				// The cast throws InvalidCastException at run time unless MainProvider is a Page.
+				// The page's AppRelativeVirtualPath picks the local resource file, so these keys
+				// must exist in that page's own resources, not in global ones. If a lookup yields
+				// null, the ToString call throws NullReferenceException rather than showing an
+				// empty label.
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString() ,"Ameaça"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem2").ToString() ,"Lesão"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem3").ToString() ,"Outra")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString() ,"Ameaça"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem2").ToString() ,"Lesão"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem3").ToString() ,"Outra")	
 				};				
 			}
 		}
@@ -65,9 +64,9 @@ namespace zentatro.DataProviders
 				// the three keys used by ComboBox4Items.
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem4").ToString() ,"SIM"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem5").ToString() ,"NÃO"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem6").ToString() ,"NÃO RESIDE")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem4").ToString() ,"SIM"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem5").ToString() ,"NÃO"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem6").ToString() ,"NÃO RESIDE")	
 				};				
 			}
 		}
@@ -86,8 +85,8 @@ namespace zentatro.DataProviders
 				// 8 the label for "2". ComboBox15Items continues with keys 9 and 10.
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem7").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem8").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem7").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem8").ToString() ,"2")	
 				};				
 			}
 		}
@@ -101,8 +100,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem9").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem10").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem9").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem10").ToString() ,"2")	
 				};				
 			}
 		}
@@ -112,8 +111,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem11").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem12").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem11").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem12").ToString() ,"2")	
 				};				
 			}
 		}
@@ -123,8 +122,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem13").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem14").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem13").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem14").ToString() ,"2")	
 				};				
 			}
 		}
@@ -134,8 +133,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem15").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem16").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem15").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem16").ToString() ,"2")	
 				};				
 			}
 		}
@@ -145,8 +144,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem17").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem18").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem17").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem18").ToString() ,"2")	
 				};				
 			}
 		}
@@ -156,8 +155,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem19").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem20").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem19").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem20").ToString() ,"2")	
 				};				
 			}
 		}
@@ -167,8 +166,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem21").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem22").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem21").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem22").ToString() ,"2")	
 				};				
 			}
 		}
@@ -178,8 +177,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem23").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem24").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem23").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem24").ToString() ,"2")	
 				};				
 			}
 		}
@@ -189,8 +188,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem25").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem26").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem25").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem26").ToString() ,"2")	
 				};				
 			}
 		}
@@ -200,8 +199,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem27").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem28").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem27").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem28").ToString() ,"2")	
 				};				
 			}
 		}
@@ -211,8 +210,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem29").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem30").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem29").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem30").ToString() ,"2")	
 				};				
 			}
 		}
@@ -222,8 +221,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem31").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem32").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem31").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem32").ToString() ,"2")	
 				};				
 			}
 		}
@@ -233,8 +232,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem33").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem34").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem33").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem34").ToString() ,"2")	
 				};				
 			}
 		}
@@ -244,8 +243,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem35").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem36").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem35").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem36").ToString() ,"2")	
 				};				
 			}
 		}
@@ -255,8 +254,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem37").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem38").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem37").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem38").ToString() ,"2")	
 				};				
 			}
 		}
@@ -266,8 +265,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem39").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem40").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem39").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem40").ToString() ,"2")	
 				};				
 			}
 		}
@@ -277,8 +276,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem41").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem42").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem41").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem42").ToString() ,"2")	
 				};				
 			}
 		}
@@ -288,8 +287,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem43").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem44").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem43").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem44").ToString() ,"2")	
 				};				
 			}
 		}
@@ -299,8 +298,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem45").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem46").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem45").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem46").ToString() ,"2")	
 				};				
 			}
 		}
@@ -310,8 +309,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem47").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem48").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem47").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem48").ToString() ,"2")	
 				};				
 			}
 		}
@@ -321,8 +320,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem49").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem50").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem49").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem50").ToString() ,"2")	
 				};				
 			}
 		}
@@ -332,8 +331,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem51").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem52").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem51").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem52").ToString() ,"2")	
 				};				
 			}
 		}
@@ -343,8 +342,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem53").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem54").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem53").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem54").ToString() ,"2")	
 				};				
 			}
 		}
@@ -354,8 +353,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem55").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem56").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem55").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem56").ToString() ,"2")	
 				};				
 			}
 		}
@@ -365,8 +364,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem57").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem58").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem57").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem58").ToString() ,"2")	
 				};				
 			}
 		}
@@ -376,8 +375,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem59").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem60").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem59").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem60").ToString() ,"2")	
 				};				
 			}
 		}
@@ -387,8 +386,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem61").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem62").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem61").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem62").ToString() ,"2")	
 				};				
 			}
 		}
@@ -398,8 +397,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem63").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem64").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem63").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem64").ToString() ,"2")	
 				};				
 			}
 		}
@@ -409,8 +408,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem65").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem66").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem65").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem66").ToString() ,"2")	
 				};				
 			}
 		}
@@ -420,8 +419,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem67").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem68").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem67").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem68").ToString() ,"2")	
 				};				
 			}
 		}
@@ -431,8 +430,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem69").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem70").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem69").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem70").ToString() ,"2")	
 				};				
 			}
 		}
@@ -442,8 +441,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem71").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem72").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem71").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem72").ToString() ,"2")	
 				};				
 			}
 		}
@@ -453,8 +452,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem73").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem74").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem73").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem74").ToString() ,"2")	
 				};				
 			}
 		}
@@ -464,8 +463,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem75").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem76").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem75").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem76").ToString() ,"2")	
 				};				
 			}
 		}
@@ -475,8 +474,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem77").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem78").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem77").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem78").ToString() ,"2")	
 				};				
 			}
 		}
@@ -491,8 +490,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem79").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem80").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem79").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem80").ToString() ,"2")	
 				};				
 			}
 		}
@@ -502,8 +501,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem81").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem82").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem81").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem82").ToString() ,"2")	
 				};				
 			}
 		}
@@ -513,8 +512,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem83").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem84").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem83").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem84").ToString() ,"2")	
 				};				
 			}
 		}
@@ -528,8 +527,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem85").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem86").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem85").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem86").ToString() ,"2")	
 				};				
 			}
 		}
@@ -539,8 +538,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem87").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem88").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem87").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem88").ToString() ,"2")	
 				};				
 			}
 		}
@@ -550,8 +549,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem89").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem90").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem89").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem90").ToString() ,"2")	
 				};				
 			}
 		}
@@ -561,8 +560,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem91").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem92").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem91").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem92").ToString() ,"2")	
 				};				
 			}
 		}
@@ -572,8 +571,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem93").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem94").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem93").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem94").ToString() ,"2")	
 				};				
 			}
 		}
@@ -583,8 +582,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem95").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem96").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem95").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem96").ToString() ,"2")	
 				};				
 			}
 		}
@@ -594,8 +593,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem97").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem98").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem97").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem98").ToString() ,"2")	
 				};				
 			}
 		}
@@ -605,8 +604,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem99").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem100").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem99").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem100").ToString() ,"2")	
 				};				
 			}
 		}
@@ -616,8 +615,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem101").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem102").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem101").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem102").ToString() ,"2")	
 				};				
 			}
 		}
@@ -631,8 +630,8 @@ namespace zentatro.DataProviders
 			{			
 				return new List<RadComboBoxDataItem>()
 				{
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem103").ToString() ,"1"),
-					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)(object)MainProvider).AppRelativeVirtualPath, "GComboBoxItem104").ToString() ,"2")	
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem103").ToString() ,"1"),
+					new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((Page)MainProvider).AppRelativeVirtualPath, "GComboBoxItem104").ToString() ,"2")	
 				};				
 			}
 		}
