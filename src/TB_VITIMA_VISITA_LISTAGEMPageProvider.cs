@@ -28,8 +28,8 @@ namespace zentatro.DataProviders
       // The main provider is given its data provider first, because the page and grid providers
       // below read MainProvider.DataProvider.
       MainProvider = Provider;
-      // The name "TB_VITIMA_VISITA_LISTAGEM" here is what GetDataProviderItem compares against, by
-      // reference, to pick the item type.
+      // GetDataProviderItem picks the item type by comparing against this provider by reference,
+      // not by its name "TB_VITIMA_VISITA_LISTAGEM".
       MainProvider.DataProvider = new torridor_tb_vitima_visitaDataProvider(MainProvider, MainProvider.TableName, MainProvider.DatabaseName, "PK_TB_VITIMA_VISITA", "TB_VITIMA_VISITA_LISTAGEM");
       MainProvider.DataProvider.PageProvider = this;
       // The grid provider is built after the main provider so it can reach this page provider as
