@@ -232,8 +232,7 @@ namespace zentatro.DataProviders
             {
                 // When no status matches, Find returns null and the dereference throws, so the
                 // method returns null.
-                DataRow Row = Grid1_GridColumn6Items.Find(i => i.Value == Value).ToDataRow();
-                return Row;
+                return Grid1_GridColumn6Items.Find(i => i.Value == Value).ToDataRow();
             }
             catch
             {
