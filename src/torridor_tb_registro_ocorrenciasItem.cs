@@ -56,111 +56,111 @@ namespace zentatro.DataProviders
             // The key column is added even when not requested, and unlike every other field its
             // last argument is false. The filtering step below still drops it if FieldNames omits
             // it.
-            ItemFields.Add("ID_REG_OCOR", new LongField("ID_REG_OCOR", "", ((object)null), false));
+            ItemFields.Add("ID_REG_OCOR", new LongField("ID_REG_OCOR", "", null, false));
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "REG_NUM_TALAO"))
             {
-                ItemFields.Add("REG_NUM_TALAO", new LongField("REG_NUM_TALAO", "", (object)null, true));
+                ItemFields.Add("REG_NUM_TALAO", new LongField("REG_NUM_TALAO", "", null, true));
             }
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "REG_VIATURA"))
             {
-                ItemFields.Add("REG_VIATURA", new LongField("REG_VIATURA", "", (object)null, true));
+                ItemFields.Add("REG_VIATURA", new LongField("REG_VIATURA", "", null, true));
             }
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "REG_ATENDENTE"))
             {
-                ItemFields.Add("REG_ATENDENTE", new TextField("REG_ATENDENTE", "", (object)null, true));
+                ItemFields.Add("REG_ATENDENTE", new TextField("REG_ATENDENTE", "", null, true));
             }
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "REG_PRIORIDADE"))
             {
-                ItemFields.Add("REG_PRIORIDADE", new LongField("REG_PRIORIDADE", "", (object)null, true));
+                ItemFields.Add("REG_PRIORIDADE", new LongField("REG_PRIORIDADE", "", null, true));
             }
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "REG_SOLICITANTE"))
             {
-                ItemFields.Add("REG_SOLICITANTE", new TextField("REG_SOLICITANTE", "", (object)null, true));
+                ItemFields.Add("REG_SOLICITANTE", new TextField("REG_SOLICITANTE", "", null, true));
             }
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "REG_TELEFONE"))
             {
-                ItemFields.Add("REG_TELEFONE", new TextField("REG_TELEFONE", "", (object)null, true));
+                ItemFields.Add("REG_TELEFONE", new TextField("REG_TELEFONE", "", null, true));
             }
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "REG_TIPO_LOGRADOURO"))
             {
-                ItemFields.Add("REG_TIPO_LOGRADOURO", new TextField("REG_TIPO_LOGRADOURO", "", (object)null, true));
+                ItemFields.Add("REG_TIPO_LOGRADOURO", new TextField("REG_TIPO_LOGRADOURO", "", null, true));
             }
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "REG_LOGRADOURO"))
             {
-                ItemFields.Add("REG_LOGRADOURO", new TextField("REG_LOGRADOURO", "", (object)null, true));
+                ItemFields.Add("REG_LOGRADOURO", new TextField("REG_LOGRADOURO", "", null, true));
             }
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "REG_BAIRRO"))
             {
-                ItemFields.Add("REG_BAIRRO", new TextField("REG_BAIRRO", "", (object)null, true));
+                ItemFields.Add("REG_BAIRRO", new TextField("REG_BAIRRO", "", null, true));
             }
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "REG_CIDADE"))
             {
-                ItemFields.Add("REG_CIDADE", new TextField("REG_CIDADE", "", (object)null, true));
+                ItemFields.Add("REG_CIDADE", new TextField("REG_CIDADE", "", null, true));
             }
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "REG_UF"))
             {
-                ItemFields.Add("REG_UF", new TextField("REG_UF", "", (object)null, true));
+                ItemFields.Add("REG_UF", new TextField("REG_UF", "", null, true));
             }
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "REG_CEP"))
             {
-                ItemFields.Add("REG_CEP", new TextField("REG_CEP", "", (object)null, true));
+                ItemFields.Add("REG_CEP", new TextField("REG_CEP", "", null, true));
             }
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "REG_REFERENCIA"))
             {
-                ItemFields.Add("REG_REFERENCIA", new TextField("REG_REFERENCIA", "", (object)null, true));
+                ItemFields.Add("REG_REFERENCIA", new TextField("REG_REFERENCIA", "", null, true));
             }
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "REG_NATUREZA"))
             {
-                ItemFields.Add("REG_NATUREZA", new TextField("REG_NATUREZA", "", (object)null, true));
+                ItemFields.Add("REG_NATUREZA", new TextField("REG_NATUREZA", "", null, true));
             }
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "REG_NATUREZA_FINAL"))
             {
-                ItemFields.Add("REG_NATUREZA_FINAL", new TextField("REG_NATUREZA_FINAL", "", (object)null, true));
+                ItemFields.Add("REG_NATUREZA_FINAL", new TextField("REG_NATUREZA_FINAL", "", null, true));
             }
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "REG_HISTORICO"))
             {
-                ItemFields.Add("REG_HISTORICO", new MemoField("REG_HISTORICO", "", (object)null, true));
+                ItemFields.Add("REG_HISTORICO", new MemoField("REG_HISTORICO", "", null, true));
             }
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "REG_HISTORICO_FINAL"))
             {
-                ItemFields.Add("REG_HISTORICO_FINAL", new MemoField("REG_HISTORICO_FINAL", "", (object)null, true));
+                ItemFields.Add("REG_HISTORICO_FINAL", new MemoField("REG_HISTORICO_FINAL", "", null, true));
             }
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "REG_DATA"))
             {
-                ItemFields.Add("REG_DATA", new DateField("REG_DATA", "", (object)null, true));
+                ItemFields.Add("REG_DATA", new DateField("REG_DATA", "", null, true));
             }
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "REG_DATA_FINAL"))
             {
-                ItemFields.Add("REG_DATA_FINAL", new DateField("REG_DATA_FINAL", "", (object)null, true));
+                ItemFields.Add("REG_DATA_FINAL", new DateField("REG_DATA_FINAL", "", null, true));
             }
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "REG_STATUS"))
             {
-                ItemFields.Add("REG_STATUS", new LongField("REG_STATUS", "", (object)null, true));
+                ItemFields.Add("REG_STATUS", new LongField("REG_STATUS", "", null, true));
             }
 
             if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "REG_RESUMO"))
             {
-                ItemFields.Add("REG_RESUMO", new MemoField("REG_RESUMO", "", (object)null, true));
+                ItemFields.Add("REG_RESUMO", new MemoField("REG_RESUMO", "", null, true));
             }
 
             // This rebuilds the result to hold exactly the requested names; for example,
