@@ -16,14 +16,14 @@ namespace zentatro.DataProviders
     public class torridor_tb_vitima_maria_da_penhaDataProvider : GeneralDataProvider
     {
         /// <summary>
-        /// Casts the stored item entry to FieldBase, so a column name absent from Item yields
+        /// Reads a column of the current Item by name, so a column name absent from Item yields
         /// whatever Item returns for a missing key.
         /// </summary>
         public COMPONENTS.Data.FieldBase this[string ColumnName]
         {
             get
             {
-                return ((COMPONENTS.Data.FieldBase)(Item[ColumnName]));
+                return Item[ColumnName];
             }
         }
         
