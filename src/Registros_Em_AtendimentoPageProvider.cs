@@ -164,7 +164,7 @@ public System.DateTime REG_DATA_FINALField;
     {
       get
       {
-        return (torridor_registros_em_atendimentoDataProvider)_DataProvider;
+        return _DataProvider;
       }
       set
       {
