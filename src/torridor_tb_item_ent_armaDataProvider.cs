@@ -132,8 +132,7 @@ namespace zentatro.DataProviders
 		public override string ProviderFilterExpression()
 		{
 			// The filter uses only ID_ITEM_ARMARIA, so it matches a single row.
-			Dictionary<string, FieldBase> Items = torridor_tb_item_ent_armaItem.CreateItemFields(false, GetUniqueKeyFields());
-			return GetFilterExpression(Items);
+			return GetFilterExpression(torridor_tb_item_ent_armaItem.CreateItemFields(false, GetUniqueKeyFields()));
 		}
 
 		public override string[] GetUniqueKeyFields()
