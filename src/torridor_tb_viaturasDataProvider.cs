@@ -174,8 +174,7 @@ namespace zentatro.DataProviders
 		/// </summary>
 		public override string ProviderFilterExpression()
 		{
-			Dictionary<string, FieldBase> Items = torridor_tb_viaturasItem.CreateItemFields(false, GetUniqueKeyFields());
-			return GetFilterExpression(Items);
+			return GetFilterExpression(torridor_tb_viaturasItem.CreateItemFields(false, GetUniqueKeyFields()));
 		}
 
 		public override string[] GetUniqueKeyFields()
