@@ -31,8 +31,7 @@ namespace zentatro.DataProviders {
         /// </summary>
         public override void CreateUniqueParameter() {
             Parameters.Clear();
-            string local = IndexName;
-            if ((local == "PK_TB_POSTOS_FIXOS_MAPA")) {
+            if ((IndexName == "PK_TB_POSTOS_FIXOS_MAPA")) {
                 CreateParameter(new string[] {
                             "ID_PF"});
             }
@@ -40,8 +39,7 @@ namespace zentatro.DataProviders {
         
         public override void CreateParameters() {
             Parameters.Clear();
-            string local = IndexName;
-            if ((local == "PK_TB_POSTOS_FIXOS_MAPA")) {
+            if ((IndexName == "PK_TB_POSTOS_FIXOS_MAPA")) {
                 CreateParameter(new string[] {
                             "ID_PF"});
             }
