@@ -30,8 +30,7 @@ public class torridor_tb_torridorItem : GeneralDataProviderItem{
                 // The data access object is created on first use and then reused by this item. It
                 // looks up DataBaseName in the "Databases" collection kept in application state,
                 // so it needs a live HttpContext.
-                Databases db = (Databases)System.Web.HttpContext.Current.Application["Databases"];
-                _Dao = Settings.GetDataAccessObject(db[DataBaseName]);
+                _Dao = Settings.GetDataAccessObject(((Databases)System.Web.HttpContext.Current.Application["Databases"])[DataBaseName]);
             }
             return _Dao; 
         }
