@@ -231,8 +231,7 @@ namespace zentatro.DataProviders
 			if (!AllFields) {
 				Dictionary<string, FieldBase> NewItemFields = new Dictionary<string, FieldBase>();
 				
-				string[] SelectedFieldNames = FieldNames;
-				foreach (string FieldName in SelectedFieldNames) {
+				foreach (string FieldName in FieldNames) {
 					NewItemFields.Add(FieldName, ItemFields[FieldName]);
 				}
 				
