@@ -73,8 +73,7 @@ namespace zentatro.DataProviders
 		
 		public override bool Validate(GeneralDataProviderItem ProviderItem)
 		{
-			bool Res = (ProviderItem.Errors.Count == 0);
-			return Res; 
+			return (ProviderItem.Errors.Count == 0);
 		}
 		
 		public VisitasFiltros_Grid1GridDataProvider(VisitasFiltrosPageProvider ParentProvider)
@@ -239,8 +238,7 @@ namespace zentatro.DataProviders
 		
 		public override string CreateProcessBeforeInsert(string FieldName)
 		{
-			string ProcReturn = "";
-			return ProcReturn;
+			return "";
 		}
 		
 		public override void CreateProcess(int Pos)
