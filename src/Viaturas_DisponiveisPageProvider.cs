@@ -56,11 +56,7 @@ namespace zentatro.DataProviders
 
         public override string CreateProcessBeforeInsert(string FieldName)
         {
-            string ret = "";
-			
-			
-			return ret;
-			
+            return "";
         }
 
 
