@@ -87,9 +87,9 @@ namespace zentatro.DataProviders
         {
             CreateProcess(ProcessName, false);
 
-            List<Process> l = new List<Process>(this.Process.Values);
+            List<Process> ProcessList = new List<Process>(this.Process.Values);
             // The count guard keeps ExecuteProcess from being called with an empty list.
-            if (l.Count > 0) DataProcessEntry.ExecuteProcess(l, MainProvider.DataProvider.Dao);
+            if (ProcessList.Count > 0) DataProcessEntry.ExecuteProcess(ProcessList, MainProvider.DataProvider.Dao);
         }
 
         public void CreateProcess(string ProcessName, bool AllProcess)
