@@ -47,26 +47,26 @@ namespace zentatro.DataProviders{
 
 		public static Dictionary<string, FieldBase> CreateItemFields(bool AllFields, params string[] FieldNames)
 		{
-			Dictionary<string, FieldBase> d = new Dictionary<string, FieldBase>();
+			Dictionary<string, FieldBase> Fields = new Dictionary<string, FieldBase>();
 
 			
         // The key is always present so the filtering step below can select it when only the key is
         // requested.
-        d.Add("ID_MOTIVO_TALAO", new LongField("ID_MOTIVO_TALAO", "", null, false));
-        if(AllFields || Contains(FieldNames, "MOTIVO_DESCRICAO")) d.Add("MOTIVO_DESCRICAO", new TextField("MOTIVO_DESCRICAO", "", null, true));
+        Fields.Add("ID_MOTIVO_TALAO", new LongField("ID_MOTIVO_TALAO", "", null, false));
+        if(AllFields || Contains(FieldNames, "MOTIVO_DESCRICAO")) Fields.Add("MOTIVO_DESCRICAO", new TextField("MOTIVO_DESCRICAO", "", null, true));
 			// Output follows FieldNames order; an unknown name throws KeyNotFoundException and a
 			// duplicate throws on Add.
 			if (!AllFields)
 			{
-				Dictionary<string, FieldBase> n = new Dictionary<string, FieldBase>();
-				foreach (string f in FieldNames)
+				Dictionary<string, FieldBase> NewFields = new Dictionary<string, FieldBase>();
+				foreach (string FieldName in FieldNames)
 				{
-					n.Add(f, d[f]);
+					NewFields.Add(FieldName, Fields[FieldName]);
 				}
-				d = n;
+				Fields = NewFields;
 			}
 
-			return d;
+			return Fields;
 		}
 
 		public override void Validate(GeneralDataProvider provider) {}
