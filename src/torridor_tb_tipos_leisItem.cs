@@ -47,26 +47,26 @@ namespace zentatro.DataProviders{
 
 		public static Dictionary<string, FieldBase> CreateItemFields(bool AllFields, params string[] FieldNames)
 		{
-			Dictionary<string, FieldBase> d = new Dictionary<string, FieldBase>();
+			Dictionary<string, FieldBase> Fields = new Dictionary<string, FieldBase>();
 
 			
         // ID is always added, so a request that names only ID still finds it in the filtering
         // step.
-        d.Add("ID", new LongField("ID", "", null, false));
-        if(AllFields || Contains(FieldNames, "TIPO_LEI")) d.Add("TIPO_LEI", new TextField("TIPO_LEI", "", null, true));
+        Fields.Add("ID", new LongField("ID", "", null, false));
+        if(AllFields || Contains(FieldNames, "TIPO_LEI")) Fields.Add("TIPO_LEI", new TextField("TIPO_LEI", "", null, true));
 			// Keeps just the requested names in request order; an unknown name throws and a
 			// repeated name throws on Add.
 			if (!AllFields)
 			{
-				Dictionary<string, FieldBase> n = new Dictionary<string, FieldBase>();
-				foreach (string f in FieldNames)
+				Dictionary<string, FieldBase> NewFields = new Dictionary<string, FieldBase>();
+				foreach (string FieldName in FieldNames)
 				{
-					n.Add(f, d[f]);
+					NewFields.Add(FieldName, Fields[FieldName]);
 				}
-				d = n;
+				Fields = NewFields;
 			}
 
-			return d;
+			return Fields;
 		}
 
 		public override void Validate(GeneralDataProvider provider) {}
