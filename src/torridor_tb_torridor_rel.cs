@@ -70,12 +70,12 @@ namespace zentatro.DataProviders
 
             if (!AllFields)
             {
-                Dictionary<string, FieldBase> d = new Dictionary<string, FieldBase>();
-                foreach (string s in FieldNames)
+                Dictionary<string, FieldBase> NewFields = new Dictionary<string, FieldBase>();
+                foreach (string FieldName in FieldNames)
                 {
-                    d.Add(s, Fields[s]);
+                    NewFields.Add(FieldName, Fields[FieldName]);
                 }
-                Fields = d;
+                Fields = NewFields;
             }
 
             return Fields;
