@@ -54,10 +54,10 @@ namespace zentatro.DataProviders
             // KeyNotFoundException, and a repeated name throws ArgumentException from Add.
             if (!AllFields)
             {
-                System.Collections.Generic.Dictionary<string, COMPONENTS.Data.FieldBase> c = new System.Collections.Generic.Dictionary<string, COMPONENTS.Data.FieldBase>();
-                foreach (var fieldName in FieldNames) { c.Add(fieldName, itemFields[fieldName]); }
+                System.Collections.Generic.Dictionary<string, COMPONENTS.Data.FieldBase> selectedFields = new System.Collections.Generic.Dictionary<string, COMPONENTS.Data.FieldBase>();
+                foreach (var fieldName in FieldNames) { selectedFields.Add(fieldName, itemFields[fieldName]); }
 
-                itemFields = c;
+                itemFields = selectedFields;
             }
             return itemFields;
         }
