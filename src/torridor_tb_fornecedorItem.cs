@@ -80,10 +80,10 @@ namespace zentatro.DataProviders
 			// FOR_ID is dropped unless it was listed. An empty FieldNames gives an empty map.
 			if (!AllFields)
 			{
-				Dictionary<string, FieldBase> f = new Dictionary<string, FieldBase>();
+				Dictionary<string, FieldBase> SelectedFields = new Dictionary<string, FieldBase>();
 				foreach (string FieldName in FieldNames)
-					f.Add(FieldName, Fields[FieldName]);
-				Fields = f;
+					SelectedFields.Add(FieldName, Fields[FieldName]);
+				Fields = SelectedFields;
 			}
 
 			return Fields;
