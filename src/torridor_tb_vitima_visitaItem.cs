@@ -69,10 +69,10 @@ namespace zentatro.DataProviders
 			// empty request gives an empty map.
 			if (!AllFields)
 			{
-				Dictionary<string, FieldBase> f = new Dictionary<string, FieldBase>();
+				Dictionary<string, FieldBase> SelectedFields = new Dictionary<string, FieldBase>();
 				foreach (string FieldName in FieldNames)
-					f.Add(FieldName, Fields[FieldName]);
-				Fields = f;
+					SelectedFields.Add(FieldName, Fields[FieldName]);
+				Fields = SelectedFields;
 			}
 
 			return Fields;
