@@ -60,13 +60,13 @@ namespace zentatro.DataProviders
 			
 			if(!AllFields)
 			{
-				Dictionary<string, FieldBase> fi = new Dictionary<string, FieldBase>();
+				Dictionary<string, FieldBase> selectedFields = new Dictionary<string, FieldBase>();
 				// An unknown name throws KeyNotFoundException and a duplicate throws
 				// ArgumentException. ("ES_VIATURA", "ID_ES") returns those two fields in that
 				// order.
 				foreach(string fName in FieldNames)
-					fi.Add(fName, fields[fName]);
-				fields = fi;
+					selectedFields.Add(fName, fields[fName]);
+				fields = selectedFields;
 			}
 			
 			return fields;
