@@ -58,13 +58,13 @@ namespace zentatro.DataProviders
 			
 			if(!AllFields)
 			{
-				Dictionary<string, FieldBase> fi = new Dictionary<string, FieldBase>();
+				Dictionary<string, FieldBase> selectedFields = new Dictionary<string, FieldBase>();
 				// An unknown name throws KeyNotFoundException and a repeated name makes Add throw
 				// ArgumentException. The key is kept only if named: ("OM_SETOR") returns OM_SETOR
 				// alone.
 				foreach(string fName in FieldNames)
-					fi.Add(fName, fields[fName]);
-				fields = fi;
+					selectedFields.Add(fName, fields[fName]);
+				fields = selectedFields;
 			}
 			
 			return fields;
