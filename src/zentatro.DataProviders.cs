@@ -107,9 +107,9 @@ namespace zentatro.DataProviders
             if (AllFields || Contains(FieldNames, "ARM_STATUS")) Fields.Add("ARM_STATUS", new LongField("ARM_STATUS", "", null, true));
             if (!AllFields)
             {
-                Dictionary<string, FieldBase> tmpFields = new Dictionary<string, FieldBase>();
-                foreach (string fn in FieldNames) tmpFields.Add(fn, Fields[fn]);
-                Fields = tmpFields;
+                Dictionary<string, FieldBase> NewFields = new Dictionary<string, FieldBase>();
+                foreach (string FieldName in FieldNames) NewFields.Add(FieldName, Fields[FieldName]);
+                Fields = NewFields;
             }
             return Fields;
         }
@@ -267,9 +267,9 @@ namespace zentatro.DataProviders
             if (AllFields || Contains(FieldNames, "ESP_DESCRICAO")) Fields.Add("ESP_DESCRICAO", new TextField("ESP_DESCRICAO", "", null, true));
             if (!AllFields)
             {
-                Dictionary<string, FieldBase> tmpFields = new Dictionary<string, FieldBase>();
-                foreach (string fn in FieldNames) tmpFields.Add(fn, Fields[fn]);
-                Fields = tmpFields;
+                Dictionary<string, FieldBase> NewFields = new Dictionary<string, FieldBase>();
+                foreach (string FieldName in FieldNames) NewFields.Add(FieldName, Fields[FieldName]);
+                Fields = NewFields;
             }
             return Fields;
         }
