@@ -89,8 +89,8 @@ namespace zentatro.DataProviders
          if (!AllFields)
          {
             Dictionary<string, FieldBase> fields = new Dictionary<string, FieldBase>();
-            foreach( string s in FieldNames )
-               fields.Add(s,ItemFields[s]);
+            foreach( string FieldName in FieldNames )
+               fields.Add(FieldName,ItemFields[FieldName]);
             ItemFields = fields;
          }
         
