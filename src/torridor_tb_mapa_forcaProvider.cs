@@ -43,39 +43,39 @@ namespace zentatro.DataProviders
     
     public static Dictionary<string, FieldBase> CreateItemFields(bool AllFields, params string[] FieldNames)
     {
-      Dictionary<string, FieldBase> TempFields = new Dictionary<string, FieldBase>();
+      Dictionary<string, FieldBase> Fields = new Dictionary<string, FieldBase>();
       
-      TempFields.Add("ID_MAPA", new LongField("ID_MAPA", "", null, false));
+      Fields.Add("ID_MAPA", new LongField("ID_MAPA", "", null, false));
       
-      if (AllFields || Contains(FieldNames, "STATUS")) TempFields.Add("STATUS", new LongField("STATUS", "", null, true));
+      if (AllFields || Contains(FieldNames, "STATUS")) Fields.Add("STATUS", new LongField("STATUS", "", null, true));
       
-      if (AllFields || Contains(FieldNames, "DATA")) TempFields.Add("DATA", new DateField("DATA", "", null, true));
+      if (AllFields || Contains(FieldNames, "DATA")) Fields.Add("DATA", new DateField("DATA", "", null, true));
       
-      if (AllFields || Contains(FieldNames, "HORARIO_PLANTAO")) TempFields.Add("HORARIO_PLANTAO", new LongField("HORARIO_PLANTAO", "", null, true));
+      if (AllFields || Contains(FieldNames, "HORARIO_PLANTAO")) Fields.Add("HORARIO_PLANTAO", new LongField("HORARIO_PLANTAO", "", null, true));
       
-      if (AllFields || Contains(FieldNames, "RADIO_OPERADOR")) TempFields.Add("RADIO_OPERADOR", new TextField("RADIO_OPERADOR", "", null, true));
+      if (AllFields || Contains(FieldNames, "RADIO_OPERADOR")) Fields.Add("RADIO_OPERADOR", new TextField("RADIO_OPERADOR", "", null, true));
       
-      if (AllFields || Contains(FieldNames, "EQUIPE")) TempFields.Add("EQUIPE", new LongField("EQUIPE", "", null, true));
+      if (AllFields || Contains(FieldNames, "EQUIPE")) Fields.Add("EQUIPE", new LongField("EQUIPE", "", null, true));
       
-      if (AllFields || Contains(FieldNames, "INTERESSADO")) TempFields.Add("INTERESSADO", new LongField("INTERESSADO", "", null, true));
+      if (AllFields || Contains(FieldNames, "INTERESSADO")) Fields.Add("INTERESSADO", new LongField("INTERESSADO", "", null, true));
       
-      if (AllFields || Contains(FieldNames, "RELATORIO_INICIO")) TempFields.Add("RELATORIO_INICIO", new MemoField("RELATORIO_INICIO", "", null, true));
+      if (AllFields || Contains(FieldNames, "RELATORIO_INICIO")) Fields.Add("RELATORIO_INICIO", new MemoField("RELATORIO_INICIO", "", null, true));
       
-      if (AllFields || Contains(FieldNames, "RELATORIO_FIM")) TempFields.Add("RELATORIO_FIM", new MemoField("RELATORIO_FIM", "", null, true));
+      if (AllFields || Contains(FieldNames, "RELATORIO_FIM")) Fields.Add("RELATORIO_FIM", new MemoField("RELATORIO_FIM", "", null, true));
       
       if (!AllFields)
       {
-        Dictionary<string, FieldBase> Fields = new Dictionary<string, FieldBase>();
+        Dictionary<string, FieldBase> SelectedFields = new Dictionary<string, FieldBase>();
         
         foreach (string FieldName in FieldNames)
         {
-          Fields.Add(FieldName, TempFields[FieldName]);
+          SelectedFields.Add(FieldName, Fields[FieldName]);
         }
         
-        TempFields = Fields;
+        Fields = SelectedFields;
       }
       
-      return TempFields;
+      return Fields;
     }
     
     public override void Validate(GeneralDataProvider provider)
