@@ -43,31 +43,31 @@ namespace zentatro.DataProviders
     
     public static Dictionary<string, FieldBase> CreateItemFields(bool AllFields, params string[] FieldNames)
     {
-      Dictionary<string, FieldBase> TempFields = new Dictionary<string, FieldBase>();
+      Dictionary<string, FieldBase> Fields = new Dictionary<string, FieldBase>();
       
-      TempFields.Add("ID_ITEM_ARMARIA", new LongField("ID_ITEM_ARMARIA", "", null, false));
+      Fields.Add("ID_ITEM_ARMARIA", new LongField("ID_ITEM_ARMARIA", "", null, false));
       
-      if (AllFields || Contains(FieldNames, "ID_MAT_BEL")) TempFields.Add("ID_MAT_BEL", new LongField("ID_MAT_BEL", "", null, true));
+      if (AllFields || Contains(FieldNames, "ID_MAT_BEL")) Fields.Add("ID_MAT_BEL", new LongField("ID_MAT_BEL", "", null, true));
       
-      if (AllFields || Contains(FieldNames, "ITEM_SAIDA")) TempFields.Add("ITEM_SAIDA", new LongField("ITEM_SAIDA", "", null, true));
+      if (AllFields || Contains(FieldNames, "ITEM_SAIDA")) Fields.Add("ITEM_SAIDA", new LongField("ITEM_SAIDA", "", null, true));
       
-      if (AllFields || Contains(FieldNames, "ITEM_QTDE")) TempFields.Add("ITEM_QTDE", new LongField("ITEM_QTDE", "", null, true));
+      if (AllFields || Contains(FieldNames, "ITEM_QTDE")) Fields.Add("ITEM_QTDE", new LongField("ITEM_QTDE", "", null, true));
       
-      if (AllFields || Contains(FieldNames, "ITEM_REF")) TempFields.Add("ITEM_REF", new TextField("ITEM_REF", "", null, true));
+      if (AllFields || Contains(FieldNames, "ITEM_REF")) Fields.Add("ITEM_REF", new TextField("ITEM_REF", "", null, true));
       
       if (!AllFields)
       {
-        Dictionary<string, FieldBase> Fields = new Dictionary<string, FieldBase>();
+        Dictionary<string, FieldBase> SelectedFields = new Dictionary<string, FieldBase>();
         
         foreach (string FieldName in FieldNames)
         {
-          Fields.Add(FieldName, TempFields[FieldName]);
+          SelectedFields.Add(FieldName, Fields[FieldName]);
         }
         
-        TempFields = Fields;
+        Fields = SelectedFields;
       }
       
-      return TempFields;
+      return Fields;
     }
     
     public override void Validate(GeneralDataProvider provider)
