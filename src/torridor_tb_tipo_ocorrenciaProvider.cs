@@ -43,25 +43,25 @@ namespace zentatro.DataProviders
     
     public static Dictionary<string, FieldBase> CreateItemFields(bool AllFields, params string[] FieldNames)
     {
-      Dictionary<string, FieldBase> TempFields = new Dictionary<string, FieldBase>();
+      Dictionary<string, FieldBase> Fields = new Dictionary<string, FieldBase>();
       
-      TempFields.Add("ID_TIPO_OCO", new LongField("ID_TIPO_OCO", "", null, false));
+      Fields.Add("ID_TIPO_OCO", new LongField("ID_TIPO_OCO", "", null, false));
       
-      if (AllFields || Contains(FieldNames, "TIPO_OCORRENCIA")) TempFields.Add("TIPO_OCORRENCIA", new TextField("TIPO_OCORRENCIA", "", null, true));
+      if (AllFields || Contains(FieldNames, "TIPO_OCORRENCIA")) Fields.Add("TIPO_OCORRENCIA", new TextField("TIPO_OCORRENCIA", "", null, true));
       
       if (!AllFields)
       {
-        Dictionary<string, FieldBase> Fields = new Dictionary<string, FieldBase>();
+        Dictionary<string, FieldBase> SelectedFields = new Dictionary<string, FieldBase>();
         
         foreach (string FieldName in FieldNames)
         {
-          Fields.Add(FieldName, TempFields[FieldName]);
+          SelectedFields.Add(FieldName, Fields[FieldName]);
         }
         
-        TempFields = Fields;
+        Fields = SelectedFields;
       }
       
-      return TempFields;
+      return Fields;
     }
     
     public override void Validate(GeneralDataProvider provider)
