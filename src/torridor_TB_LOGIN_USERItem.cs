@@ -38,28 +38,28 @@ namespace zentatro.DataProviders
 		/// </summary>
 		public static System.Collections.Generic.Dictionary<string, COMPONENTS.Data.FieldBase> CreateItemFields(bool AllFields, params string[] FieldNames)
 		{
-			System.Collections.Generic.Dictionary<string, COMPONENTS.Data.FieldBase> TempFields = new System.Collections.Generic.Dictionary<string, COMPONENTS.Data.FieldBase>();
+			System.Collections.Generic.Dictionary<string, COMPONENTS.Data.FieldBase> Fields = new System.Collections.Generic.Dictionary<string, COMPONENTS.Data.FieldBase>();
 			if (AllFields || zentatro.DataProviders.GeneralDataProviderItem.Contains(FieldNames, "LOGIN_GROUP_NAME"))
-			TempFields.Add("LOGIN_GROUP_NAME", new COMPONENTS.Data.TextField("LOGIN_GROUP_NAME", "", null, true));
+			Fields.Add("LOGIN_GROUP_NAME", new COMPONENTS.Data.TextField("LOGIN_GROUP_NAME", "", null, true));
 			if (AllFields || zentatro.DataProviders.GeneralDataProviderItem.Contains(FieldNames, "LOGIN_USER_LOGIN"))
-			TempFields.Add("LOGIN_USER_LOGIN", new COMPONENTS.Data.TextField("LOGIN_USER_LOGIN", "", null, true));
+			Fields.Add("LOGIN_USER_LOGIN", new COMPONENTS.Data.TextField("LOGIN_USER_LOGIN", "", null, true));
 			if (AllFields || zentatro.DataProviders.GeneralDataProviderItem.Contains(FieldNames, "LOGIN_USER_PASSWORD"))
-			TempFields.Add("LOGIN_USER_PASSWORD", new COMPONENTS.Data.TextField("LOGIN_USER_PASSWORD", "", null, true));
+			Fields.Add("LOGIN_USER_PASSWORD", new COMPONENTS.Data.TextField("LOGIN_USER_PASSWORD", "", null, true));
 			if (AllFields || zentatro.DataProviders.GeneralDataProviderItem.Contains(FieldNames, "LOGIN_USER_NAME"))
-			TempFields.Add("LOGIN_USER_NAME", new COMPONENTS.Data.TextField("LOGIN_USER_NAME", "", null, true));
+			Fields.Add("LOGIN_USER_NAME", new COMPONENTS.Data.TextField("LOGIN_USER_NAME", "", null, true));
 			if (AllFields || zentatro.DataProviders.GeneralDataProviderItem.Contains(FieldNames, "LOGIN_USER_OBS"))
-			TempFields.Add("LOGIN_USER_OBS", new COMPONENTS.Data.MemoField("LOGIN_USER_OBS", "", null, true));
+			Fields.Add("LOGIN_USER_OBS", new COMPONENTS.Data.MemoField("LOGIN_USER_OBS", "", null, true));
 			if (!AllFields)
 			{ //return only requestes fields
 				System.Collections.Generic.Dictionary<string, COMPONENTS.Data.FieldBase> ItemFields = new System.Collections.Generic.Dictionary<string,COMPONENTS.Data.FieldBase>();
 				// A requested name outside the five login columns throws KeyNotFoundException, and
 				// a repeated name throws ArgumentException.
-				foreach (string S in FieldNames)
-					ItemFields.Add(S, TempFields[S]);
+				foreach (string FieldName in FieldNames)
+					ItemFields.Add(FieldName, Fields[FieldName]);
 				return ItemFields;
 			}
 			else
-				return TempFields;
+				return Fields;
 		}
 
 		public override void Validate(GeneralDataProvider provider)
