@@ -32,22 +32,22 @@ namespace zentatro.DataProviders
 	
 		public static System.Collections.Generic.Dictionary<string, COMPONENTS.Data.FieldBase> CreateItemFields(bool AllFields, params string[] FieldNames)
 		{
-			System.Collections.Generic.Dictionary<string, COMPONENTS.Data.FieldBase> TempFields = new System.Collections.Generic.Dictionary<string, COMPONENTS.Data.FieldBase>();
+			System.Collections.Generic.Dictionary<string, COMPONENTS.Data.FieldBase> Fields = new System.Collections.Generic.Dictionary<string, COMPONENTS.Data.FieldBase>();
 			// The key ID_MARCA_MB is always added, even when not requested, so filters can use it.
-			TempFields.Add("ID_MARCA_MB", new COMPONENTS.Data.LongField("ID_MARCA_MB", "", null, false));
+			Fields.Add("ID_MARCA_MB", new COMPONENTS.Data.LongField("ID_MARCA_MB", "", null, false));
 			if (AllFields || zentatro.DataProviders.GeneralDataProviderItem.Contains(FieldNames, "DESCRICAO"))
-			TempFields.Add("DESCRICAO", new COMPONENTS.Data.TextField("DESCRICAO", "", null, true));
+			Fields.Add("DESCRICAO", new COMPONENTS.Data.TextField("DESCRICAO", "", null, true));
 			if (!AllFields)
 			{ //return only requestes fields
 				System.Collections.Generic.Dictionary<string, COMPONENTS.Data.FieldBase> ItemFields = new System.Collections.Generic.Dictionary<string,COMPONENTS.Data.FieldBase>();
 				// Returns fields in the caller's order; a name that is not a known field throws
 				// KeyNotFoundException, and a repeated name throws ArgumentException.
-				foreach (string S in FieldNames)
-					ItemFields.Add(S, TempFields[S]);
+				foreach (string FieldName in FieldNames)
+					ItemFields.Add(FieldName, Fields[FieldName]);
 				return ItemFields;
 			}
 			else
-				return TempFields;
+				return Fields;
 		}
 
 		public override void Validate(GeneralDataProvider provider)
