@@ -50,28 +50,28 @@ namespace zentatro.DataProviders
         /// </summary>
         public static Dictionary<string, FieldBase> CreateItemFields(bool AllFields, params string[] FieldNames)
 		{
-			Dictionary<string, FieldBase> TmpItemFields = new Dictionary<string, FieldBase>();
+			Dictionary<string, FieldBase> ItemFields = new Dictionary<string, FieldBase>();
 
 			// Added unconditionally so the key-only filter request can always pick it up in the
 			// second pass.
-			TmpItemFields.Add("ID_ITEM_ARMARIA", new LongField("ID_ITEM_ARMARIA", "", null, false));
+			ItemFields.Add("ID_ITEM_ARMARIA", new LongField("ID_ITEM_ARMARIA", "", null, false));
 			if (AllFields || Contains(FieldNames, "ID_ARMA"))
-				TmpItemFields.Add("ID_ARMA", new LongField("ID_ARMA", "", null, true));
+				ItemFields.Add("ID_ARMA", new LongField("ID_ARMA", "", null, true));
 			if (AllFields || Contains(FieldNames, "ITEM_ENTRADA"))
-				TmpItemFields.Add("ITEM_ENTRADA", new LongField("ITEM_ENTRADA", "", null, true));
+				ItemFields.Add("ITEM_ENTRADA", new LongField("ITEM_ENTRADA", "", null, true));
 			if (AllFields || Contains(FieldNames, "ITEM_QTDE"))
-				TmpItemFields.Add("ITEM_QTDE", new LongField("ITEM_QTDE", "", null, true));
+				ItemFields.Add("ITEM_QTDE", new LongField("ITEM_QTDE", "", null, true));
 			// Rebuilding from FieldNames drops the key unless it was named.
 			if (!AllFields)
 			{
 				Dictionary<string, FieldBase> fields = new Dictionary<string, FieldBase>();
 				foreach (var fieldname in FieldNames)
 				{
-					fields.Add(fieldname, TmpItemFields[fieldname]);
+					fields.Add(fieldname, ItemFields[fieldname]);
 				}
-				TmpItemFields = fields;
+				ItemFields = fields;
 			}
-			return TmpItemFields;
+			return ItemFields;
 		}
 
 		public override void Validate(GeneralDataProvider provider)
