@@ -57,47 +57,47 @@ namespace zentatro.DataProviders
         /// </summary>
         public static Dictionary<string, FieldBase> CreateItemFields(bool AllFields, params string[] FieldNames)
 		{
-			Dictionary<string, FieldBase> TmpItemFields = new Dictionary<string, FieldBase>();
+			Dictionary<string, FieldBase> ItemFields = new Dictionary<string, FieldBase>();
 
 			// The key column is added unconditionally, so a key-only request such as
 			// ProviderFilterExpression still finds it in the second pass.
-			TmpItemFields.Add("VIA_ID", new LongField("VIA_ID", "", null, false));
+			ItemFields.Add("VIA_ID", new LongField("VIA_ID", "", null, false));
 			if (AllFields || Contains(FieldNames, "VIA_VIATURA"))
-				TmpItemFields.Add("VIA_VIATURA", new TextField("VIA_VIATURA", "", null, true));
+				ItemFields.Add("VIA_VIATURA", new TextField("VIA_VIATURA", "", null, true));
 			if (AllFields || Contains(FieldNames, "VIA_MARCA"))
-				TmpItemFields.Add("VIA_MARCA", new TextField("VIA_MARCA", "", null, true));
+				ItemFields.Add("VIA_MARCA", new TextField("VIA_MARCA", "", null, true));
 			if (AllFields || Contains(FieldNames, "VIA_MODELO"))
-				TmpItemFields.Add("VIA_MODELO", new TextField("VIA_MODELO", "", null, true));
+				ItemFields.Add("VIA_MODELO", new TextField("VIA_MODELO", "", null, true));
 			if (AllFields || Contains(FieldNames, "VIA_VERSAO"))
-				TmpItemFields.Add("VIA_VERSAO", new TextField("VIA_VERSAO", "", null, true));
+				ItemFields.Add("VIA_VERSAO", new TextField("VIA_VERSAO", "", null, true));
 			if (AllFields || Contains(FieldNames, "VIA_PLACA"))
-				TmpItemFields.Add("VIA_PLACA", new TextField("VIA_PLACA", "", null, true));
+				ItemFields.Add("VIA_PLACA", new TextField("VIA_PLACA", "", null, true));
 			if (AllFields || Contains(FieldNames, "VIA_PREFIXO"))
-				TmpItemFields.Add("VIA_PREFIXO", new TextField("VIA_PREFIXO", "", null, true));
+				ItemFields.Add("VIA_PREFIXO", new TextField("VIA_PREFIXO", "", null, true));
 			if (AllFields || Contains(FieldNames, "VIA_COMBUSTIVEL"))
-				TmpItemFields.Add("VIA_COMBUSTIVEL", new TextField("VIA_COMBUSTIVEL", "", null, true));
+				ItemFields.Add("VIA_COMBUSTIVEL", new TextField("VIA_COMBUSTIVEL", "", null, true));
 			if (AllFields || Contains(FieldNames, "VIA_RENAVAN"))
-				TmpItemFields.Add("VIA_RENAVAN", new TextField("VIA_RENAVAN", "", null, true));
+				ItemFields.Add("VIA_RENAVAN", new TextField("VIA_RENAVAN", "", null, true));
 			if (AllFields || Contains(FieldNames, "VIA_CHASSI"))
-				TmpItemFields.Add("VIA_CHASSI", new TextField("VIA_CHASSI", "", null, true));
+				ItemFields.Add("VIA_CHASSI", new TextField("VIA_CHASSI", "", null, true));
 			if (AllFields || Contains(FieldNames, "VIA_KM"))
-				TmpItemFields.Add("VIA_KM", new LongField("VIA_KM", "", null, true));
+				ItemFields.Add("VIA_KM", new LongField("VIA_KM", "", null, true));
 			if (AllFields || Contains(FieldNames, "VIA_COR"))
-				TmpItemFields.Add("VIA_COR", new TextField("VIA_COR", "", null, true));
+				ItemFields.Add("VIA_COR", new TextField("VIA_COR", "", null, true));
 			if (AllFields || Contains(FieldNames, "VIA_TIPO"))
-				TmpItemFields.Add("VIA_TIPO", new TextField("VIA_TIPO", "", null, true));
+				ItemFields.Add("VIA_TIPO", new TextField("VIA_TIPO", "", null, true));
 			if (AllFields || Contains(FieldNames, "VIA_ANO"))
-				TmpItemFields.Add("VIA_ANO", new LongField("VIA_ANO", "", null, true));
+				ItemFields.Add("VIA_ANO", new LongField("VIA_ANO", "", null, true));
 			if (AllFields || Contains(FieldNames, "VIA_ANO_MODELO"))
-				TmpItemFields.Add("VIA_ANO_MODELO", new LongField("VIA_ANO_MODELO", "", null, true));
+				ItemFields.Add("VIA_ANO_MODELO", new LongField("VIA_ANO_MODELO", "", null, true));
 			if (AllFields || Contains(FieldNames, "VIA_DATA_AQUISICAO"))
-				TmpItemFields.Add("VIA_DATA_AQUISICAO", new DateField("VIA_DATA_AQUISICAO", "", null, true));
+				ItemFields.Add("VIA_DATA_AQUISICAO", new DateField("VIA_DATA_AQUISICAO", "", null, true));
 			if (AllFields || Contains(FieldNames, "VIA_VALOR"))
-				TmpItemFields.Add("VIA_VALOR", new DecimalField("VIA_VALOR", "", null, true));
+				ItemFields.Add("VIA_VALOR", new DecimalField("VIA_VALOR", "", null, true));
 			if (AllFields || Contains(FieldNames, "VIA_N_PATRIMONIO"))
-				TmpItemFields.Add("VIA_N_PATRIMONIO", new LongField("VIA_N_PATRIMONIO", "", null, true));
+				ItemFields.Add("VIA_N_PATRIMONIO", new LongField("VIA_N_PATRIMONIO", "", null, true));
 			if (AllFields || Contains(FieldNames, "VIA_STATUS"))
-				TmpItemFields.Add("VIA_STATUS", new LongField("VIA_STATUS", "", null, true));
+				ItemFields.Add("VIA_STATUS", new LongField("VIA_STATUS", "", null, true));
 			// Second pass rebuilds the map from FieldNames alone, so VIA_ID is dropped unless it
 			// was asked for.
 			if (!AllFields)
@@ -105,11 +105,11 @@ namespace zentatro.DataProviders
 				Dictionary<string, FieldBase> fields = new Dictionary<string, FieldBase>();
 				foreach (var fieldname in FieldNames)
 				{
-					fields.Add(fieldname, TmpItemFields[fieldname]);
+					fields.Add(fieldname, ItemFields[fieldname]);
 				}
-				TmpItemFields = fields;
+				ItemFields = fields;
 			}
-			return TmpItemFields;
+			return ItemFields;
 		}
 
 		public override void Validate(GeneralDataProvider provider)
