@@ -52,33 +52,33 @@ namespace zentatro.DataProviders
         /// <returns></returns>
         public static Dictionary<String, FieldBase> CreateItemFields(Boolean AllFields, params String[] FieldNames)
         {
-            Dictionary<String, FieldBase> rFields = new Dictionary<String, FieldBase>();
+            Dictionary<String, FieldBase> Fields = new Dictionary<String, FieldBase>();
 
             // ID_N is the key and is always added, even when it is not among the requested names.
-            rFields.Add("ID_N", new LongField("ID_N", "", null, false));
+            Fields.Add("ID_N", new LongField("ID_N", "", null, false));
 
             if (AllFields || Contains(FieldNames, "N_ID_MAPA"))
-                rFields.Add("N_ID_MAPA", new LongField("N_ID_MAPA", "", null, true));
+                Fields.Add("N_ID_MAPA", new LongField("N_ID_MAPA", "", null, true));
 
             if (AllFields || Contains(FieldNames, "N_FOLGA"))
-                rFields.Add("N_FOLGA", new TextField("N_FOLGA", "", null, true));
+                Fields.Add("N_FOLGA", new TextField("N_FOLGA", "", null, true));
 
             if (AllFields || Contains(FieldNames, "TORRIDOR_RE"))
-                rFields.Add("TORRIDOR_RE", new LongField("TORRIDOR_RE", "", null, true));
+                Fields.Add("TORRIDOR_RE", new LongField("TORRIDOR_RE", "", null, true));
 
             // For a partial item only the requested names are kept, in the order they were given;
             // an unknown name throws KeyNotFoundException and a repeated name throws on Add.
             if (!AllFields)
             {
-                Dictionary<String, FieldBase> tFields = new Dictionary<String, FieldBase>();
+                Dictionary<String, FieldBase> SelectedFields = new Dictionary<String, FieldBase>();
                 foreach (String field in FieldNames)
                 {
-                    tFields.Add(field, rFields[field]);
+                    SelectedFields.Add(field, Fields[field]);
                 }
-                rFields = tFields;
+                Fields = SelectedFields;
             }
 
-            return rFields;
+            return Fields;
         }
 
         public override void Validate(GeneralDataProvider provider)
