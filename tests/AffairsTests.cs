@@ -106,7 +106,7 @@ public class AffairsTests
 	}
 
 	[Fact]
-	public void J_COR_03_PanelChangesAGuardsStatus()
+	public void PanelChangesAGuardsStatus()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Name = "Guarda " + NewTag();
@@ -119,7 +119,7 @@ public class AffairsTests
 	}
 
 	[Fact]
-	public void J_COR_10_AdministrativeProcessWithItsParties()
+	public void AdministrativeProcessWithItsParties()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = "PA " + NewTag();
@@ -142,7 +142,7 @@ public class AffairsTests
 	}
 
 	[Fact]
-	public void J_COR_08_09_FilesOfAProcedureAreStoredListedAndServed()
+	public void FilesOfAProcedureAreStoredListedAndServed()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
@@ -163,7 +163,7 @@ public class AffairsTests
 	}
 
 	[Fact]
-	public void J_MDP_06_VisitsAreSearchedByVictimAndVehicle()
+	public void VisitsAreSearchedByVictimAndVehicle()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
@@ -187,7 +187,7 @@ public class AffairsTests
 	}
 
 	[Fact]
-	public void J_MDP_01_VictimFileWithQuestionnaireAndVisits()
+	public void VictimFileWithQuestionnaireAndVisits()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = "Vitima " + NewTag();
@@ -213,7 +213,7 @@ public class AffairsTests
 	}
 
 	[Fact]
-	public void J_MDP_02_VictimsGridEditKeepsTheAnswers()
+	public void VictimsGridEditKeepsTheAnswers()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = "Vitima " + NewTag();
@@ -226,7 +226,7 @@ public class AffairsTests
 	}
 
 	[Fact]
-	public void J_MDP_04_VisitIsEdited()
+	public void VisitIsEdited()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		long Visit = Number("INSERT INTO tb_vitima_visita (ID_VITIMA, DATA, PROT) VALUES (@p0, '2026-12-01', 'E1')", Victim("Vitima " + NewTag()));
@@ -259,7 +259,7 @@ public class AffairsTests
 	[Theory]
 	[InlineData("Registro_de_Ocorrencias", "REG_")]
 	[InlineData("Cadastro_de_Fornecedor", "FOR_")]
-	public void J_END_03_AddressListsFollowEachPick(string Screen, string Prefix)
+	public void AddressListsFollowEachPick(string Screen, string Prefix)
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
@@ -299,7 +299,7 @@ public class AffairsTests
 	}
 
 	[Fact]
-	public void J_ADM_01_InstitutionSettingsAreReadBack()
+	public void InstitutionSettingsAreReadBack()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Name = "Prefeitura " + NewTag();
@@ -320,7 +320,7 @@ public class AffairsTests
 	}
 
 	[Fact]
-	public void J_ADM_02_LoginUserIsAddedChangedAndRemoved()
+	public void LoginUserIsAddedChangedAndRemoved()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Login = "u" + NewTag();
@@ -351,7 +351,7 @@ public class AffairsTests
 	}
 
 	[Fact]
-	public void J_ADM_03_MenuListsEveryPageOfThePageList()
+	public void MenuListsEveryPageOfThePageList()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		Client.Open("Default.aspx");
@@ -362,7 +362,7 @@ public class AffairsTests
 	}
 
 	[Fact]
-	public void J_ADM_04_RecoveryEmailIsSent()
+	public void RecoveryEmailIsSent()
 	{
 		string Folder = Path.Combine(Path.GetTempPath(), "affairs-mail-" + NewTag());
 		SmtpStandIn.SmtpReceiver Receiver = new SmtpStandIn.SmtpReceiver(2525, Folder);

@@ -171,7 +171,7 @@ public class IncidentTests
 	}
 
 	[Fact]
-	public void J_OCO_01_IncidentRecordTakesItsAddressFromTheCepLookups()
+	public void IncidentRecordTakesItsAddressFromTheCepLookups()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string T = Tag();
@@ -209,7 +209,7 @@ public class IncidentTests
 	}
 
 	[Fact]
-	public void J_OCO_07_BulletinCityListFollowsTheChosenState()
+	public void BulletinCityListFollowsTheChosenState()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string T = Tag();
@@ -222,7 +222,7 @@ public class IncidentTests
 	}
 
 	[Fact]
-	public void J_OCO_02_IncidentRecordIsClosedOnBothScreens()
+	public void IncidentRecordIsClosedOnBothScreens()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string T = Tag();
@@ -265,7 +265,7 @@ public class IncidentTests
 	}
 
 	[Fact]
-	public void J_OCO_15_BulletinClosedInTheListLeavesIt()
+	public void BulletinClosedInTheListLeavesIt()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string T = Tag();
@@ -284,7 +284,7 @@ public class IncidentTests
 	}
 
 	[Fact]
-	public void J_OCO_04_RecordListEditsAndDeletesRows()
+	public void RecordListEditsAndDeletesRows()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string T = Tag();
@@ -323,7 +323,7 @@ public class IncidentTests
 	}
 
 	[Fact]
-	public void J_OCO_16_BulletinListPagesToTheNewest()
+	public void BulletinListPagesToTheNewest()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string T = Tag();
@@ -336,7 +336,7 @@ public class IncidentTests
 	}
 
 	[Fact]
-	public void J_OCO_09_BulletinKeepsItsFourGridsAndCloses()
+	public void BulletinKeepsItsFourGridsAndCloses()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string T = Tag();

@@ -24,7 +24,7 @@ public class PatrolTests
 	}
 
 	[Fact]
-	public void J_TAL_01_OpeningATalaoPutsItsVehicleInServiceOrLeavesItAvailable()
+	public void OpeningATalaoPutsItsVehicleInServiceOrLeavesItAvailable()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
@@ -55,7 +55,7 @@ public class PatrolTests
 	}
 
 	[Fact]
-	public void J_TAL_02_ClosingATalaoMakesItsVehicleAvailableAndReopeningPutsItBackInService()
+	public void ClosingATalaoMakesItsVehicleAvailableAndReopeningPutsItBackInService()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		long Car = Vehicle("VTR " + NewTag(), 3);
@@ -99,7 +99,7 @@ public class PatrolTests
 	}
 
 	[Fact]
-	public void J_TAL_05_AllTaloesGridEditsARowAndRefusesOneWithoutVehicle()
+	public void AllTaloesGridEditsARowAndRefusesOneWithoutVehicle()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
@@ -115,7 +115,7 @@ public class PatrolTests
 	}
 
 	[Fact]
-	public void J_TAL_06_TalaoSearchFillsItsDropdowns()
+	public void TalaoSearchFillsItsDropdowns()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
@@ -136,7 +136,7 @@ public class PatrolTests
 	}
 
 	[Fact]
-	public void J_TAL_07_TalaoReportShowsTheTaloesOfTheRangeFromTheReportsScreen()
+	public void TalaoReportShowsTheTaloesOfTheRangeFromTheReportsScreen()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
@@ -152,7 +152,7 @@ public class PatrolTests
 	}
 
 	[Fact]
-	public void J_TAL_08_ChartsScreenShowsTheRowsOfItsThreeCharts()
+	public void ChartsScreenShowsTheRowsOfItsThreeCharts()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
@@ -164,7 +164,7 @@ public class PatrolTests
 	}
 
 	[Fact]
-	public void J_TAL_09_TalaoReasonsAreKeptInTheFormAndTheirGrid()
+	public void TalaoReasonsAreKeptInTheFormAndTheirGrid()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
@@ -199,7 +199,7 @@ public class PatrolTests
 	}
 
 	[Fact]
-	public void J_FIS_01_CitationIsSavedWithTheSeizuresUnderIt()
+	public void CitationIsSavedWithTheSeizuresUnderIt()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
@@ -253,7 +253,7 @@ public class PatrolTests
 	}
 
 	[Fact]
-	public void J_FIS_03_CitationSearchShowsTheCitationWithItsAgent()
+	public void CitationSearchShowsTheCitationWithItsAgent()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
@@ -267,7 +267,7 @@ public class PatrolTests
 	}
 
 	[Fact]
-	public void J_INT_01_InfoCrimeRecordKeepsItsArrestsSeizuresAndOnlyItsPhotos()
+	public void InfoCrimeRecordKeepsItsArrestsSeizuresAndOnlyItsPhotos()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
@@ -311,7 +311,7 @@ public class PatrolTests
 	}
 
 	[Fact]
-	public void J_INT_02_GalleryAddsPhotosToAnInfoCrimeRecordAndServesThem()
+	public void GalleryAddsPhotosToAnInfoCrimeRecordAndServesThem()
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
