@@ -43,16 +43,15 @@ public class AffairsTests
 
 	// Plain forms: two records added, one edited and found again by its key, one deleted.
 	[Theory]
-	[InlineData("J-COR-01", "Escala_de_Apresenta__o___Corregedoria", "tb_escala_apres", "ESC_ID", "ESC_LOCAL_APRES", "F_ESC_DATA=13/12/2026;F_ESC_HORARIO=08:00;F_ESC_REFERENCIA=Ref;F_ESC_STATUS=1")]
-	[InlineData("J-COR-04", "Cadastro_Nota_de_Puni__es", "tb_nota_culpa", "NOTA_ID", "NOTA_PROCESSO", "F_NOTA_DATA=01/12/2026;F_NOTA_DATA_PUNICAO=02/12/2026;F_NOTA_PUBLICACAO=03/12/2026;C_FillComboBox2=2;T_FillComboBox2=NOTA_TIPO_PUNICAO")]
-	[InlineData("J-COR-06", "Cadastro_de_Procedimento_Disciplinar_Preliminar", "tb_proc_disc_prel", "PROC_ID", "PROC_PARTE", "F_PROC_RE_MATRICULA=1;F_PROC_ID_TORRIDOR=1;F_PROC_MOTIVO=M;F_PROC_OS=2;F_PROC_RECEBIMENTO=01/12/2026;F_PROC_PRAZO=20/12/2026;F_PROC_CONCLUSAO=C")]
-	[InlineData("J-COR-06", "Proc__Disciplinar_Preliminar", "tb_proc_disc_prel", "PROC_ID", "PROC_PARTE", "F_PROC_RE_MATRICULA=1;F_PROC_MOTIVO=M;F_PROC_OS=2;F_PROC_RECEBIMENTO=01/12/2026;F_PROC_PRAZO=20/12/2026;F_PROC_CONCLUSAO=C")]
-	[InlineData("J-MDP-03", "TB_VITIMA_VISITA", "tb_vitima_visita", "ID", "PROT", "F_DATA=12/12/2026;F_ID_VITIMA=999999")]
-	[InlineData("J-END-01", "Cadastro_de_Bairros", "banco_cep.log_bairro", "bai_nu_sequencial", "bai_no", "F_ufe_sg=SP;F_loc_nu_sequencial={SP}")]
-	[InlineData("J-END-02", "Cadastro_de_Logradouros", "banco_cep.log_logradouro", "log_nu_sequencial", "log_no", "F_ufe_sg=SP;F_loc_nu_sequencial={SP};F_cep=13000000")]
-	public void FormJob(string Job, string Screen, string Table, string Key, string Column, string Others)
+	[InlineData("Escala_de_Apresenta__o___Corregedoria", "tb_escala_apres", "ESC_ID", "ESC_LOCAL_APRES", "F_ESC_DATA=13/12/2026;F_ESC_HORARIO=08:00;F_ESC_REFERENCIA=Ref;F_ESC_STATUS=1")]
+	[InlineData("Cadastro_Nota_de_Puni__es", "tb_nota_culpa", "NOTA_ID", "NOTA_PROCESSO", "F_NOTA_DATA=01/12/2026;F_NOTA_DATA_PUNICAO=02/12/2026;F_NOTA_PUBLICACAO=03/12/2026;C_FillComboBox2=2;T_FillComboBox2=NOTA_TIPO_PUNICAO")]
+	[InlineData("Cadastro_de_Procedimento_Disciplinar_Preliminar", "tb_proc_disc_prel", "PROC_ID", "PROC_PARTE", "F_PROC_RE_MATRICULA=1;F_PROC_ID_TORRIDOR=1;F_PROC_MOTIVO=M;F_PROC_OS=2;F_PROC_RECEBIMENTO=01/12/2026;F_PROC_PRAZO=20/12/2026;F_PROC_CONCLUSAO=C")]
+	[InlineData("Proc__Disciplinar_Preliminar", "tb_proc_disc_prel", "PROC_ID", "PROC_PARTE", "F_PROC_RE_MATRICULA=1;F_PROC_MOTIVO=M;F_PROC_OS=2;F_PROC_RECEBIMENTO=01/12/2026;F_PROC_PRAZO=20/12/2026;F_PROC_CONCLUSAO=C")]
+	[InlineData("TB_VITIMA_VISITA", "tb_vitima_visita", "ID", "PROT", "F_DATA=12/12/2026;F_ID_VITIMA=999999")]
+	[InlineData("Cadastro_de_Bairros", "banco_cep.log_bairro", "bai_nu_sequencial", "bai_no", "F_ufe_sg=SP;F_loc_nu_sequencial={SP}")]
+	[InlineData("Cadastro_de_Logradouros", "banco_cep.log_logradouro", "log_nu_sequencial", "log_no", "F_ufe_sg=SP;F_loc_nu_sequencial={SP};F_cep=13000000")]
+	public void FormJob(string Screen, string Table, string Key, string Column, string Others)
 	{
-		Assert.StartsWith("J-", Job);
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
 		Others = Others.Replace("{SP}", Capital("SP").ToString());
@@ -87,15 +86,14 @@ public class AffairsTests
 
 	// Lists: a saved row shows on the list's last page.
 	[Theory]
-	[InlineData("J-COR-02", "Escala_de_Apresenta__o___Consulta", "INSERT INTO tb_escala_apres (ESC_LOCAL_APRES) VALUES (@p0)")]
-	[InlineData("J-COR-05", "Consultas_de_Nota_de_Puni__es", "INSERT INTO tb_nota_culpa (NOTA_PROCESSO) VALUES (@p0)")]
-	[InlineData("J-COR-07", "Consulta_de_Procedimento_Disciplinar_Preliminar", "INSERT INTO tb_proc_disc_prel (PROC_PARTE) VALUES (@p0)")]
-	[InlineData("J-COR-11", "TB_PROC_ADMIN_Listagem", "INSERT INTO tb_proc_admin (NUM_PROCESSO) VALUES (@p0)")]
-	[InlineData("J-MDP-02", "TB_VITIMA_MARIA_DA_PENHA_Repeater", "INSERT INTO tb_vitima_maria_da_penha (NOME) VALUES (@p0)")]
-	[InlineData("J-MDP-05", "TB_VITIMA_VISITA_LISTAGEM", "INSERT INTO tb_vitima_visita (PROT) VALUES (@p0)")]
-	public void ListJob(string Job, string Screen, string Insert)
+	[InlineData("Escala_de_Apresenta__o___Consulta", "INSERT INTO tb_escala_apres (ESC_LOCAL_APRES) VALUES (@p0)")]
+	[InlineData("Consultas_de_Nota_de_Puni__es", "INSERT INTO tb_nota_culpa (NOTA_PROCESSO) VALUES (@p0)")]
+	[InlineData("Consulta_de_Procedimento_Disciplinar_Preliminar", "INSERT INTO tb_proc_disc_prel (PROC_PARTE) VALUES (@p0)")]
+	[InlineData("TB_PROC_ADMIN_Listagem", "INSERT INTO tb_proc_admin (NUM_PROCESSO) VALUES (@p0)")]
+	[InlineData("TB_VITIMA_MARIA_DA_PENHA_Repeater", "INSERT INTO tb_vitima_maria_da_penha (NOME) VALUES (@p0)")]
+	[InlineData("TB_VITIMA_VISITA_LISTAGEM", "INSERT INTO tb_vitima_visita (PROT) VALUES (@p0)")]
+	public void ListJob(string Screen, string Insert)
 	{
-		Assert.StartsWith("J-", Job);
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = "L " + NewTag();
 		Db.Scalar(Insert, Tag);

@@ -41,13 +41,13 @@ public class ArmoryTests
 	}
 
 	[Theory]
-	[InlineData("J-ARM-01", "Cadastro_de_Esp_cie__ARMAS", "tb_armas_especie", "ESP_ID", "ESP_DESCRICAO", "")]
-	[InlineData("J-ARM-02", "Cadastro_de_Modelo___ARMAS", "tb_armas_modelo", "MOD_ID", "MOD_DESCRICAO", "MOD_ID_ESPECIE")]
-	[InlineData("J-ARM-03", "Cadastro_de_Calibre___ARMAS", "tb_armas_calibre", "CAL_ID", "CAL_DESCRICAO", "CAL_ID_MODELO")]
-	[InlineData("J-ARM-04", "Cadastro_de_Marcas_Material_Belico", "tb_marcas_mat_belico", "ID_MARCA_MB", "DESCRICAO", "")]
-	[InlineData("J-ARM-05", "Cadastro_de_Grupos___MAT_B_lico", "tb_grupo_mat_belico", "GRUBEL_ID", "GRUBEL_DESCRICAO", "")]
-	[InlineData("J-ARM-06", "Cadastro_SubGrupo___MAT_B_lico", "tb_subgrupo_mat_belico", "BELSUB_ID", "BELSUB_DESCRICAO", "BELSUB_ID_GRUPO")]
-	public void LookupTableIsMaintainedByFormAndGrid(string Job, string Screen, string Table, string Key, string Description, string Parent)
+	[InlineData("Cadastro_de_Esp_cie__ARMAS", "tb_armas_especie", "ESP_ID", "ESP_DESCRICAO", "")]
+	[InlineData("Cadastro_de_Modelo___ARMAS", "tb_armas_modelo", "MOD_ID", "MOD_DESCRICAO", "MOD_ID_ESPECIE")]
+	[InlineData("Cadastro_de_Calibre___ARMAS", "tb_armas_calibre", "CAL_ID", "CAL_DESCRICAO", "CAL_ID_MODELO")]
+	[InlineData("Cadastro_de_Marcas_Material_Belico", "tb_marcas_mat_belico", "ID_MARCA_MB", "DESCRICAO", "")]
+	[InlineData("Cadastro_de_Grupos___MAT_B_lico", "tb_grupo_mat_belico", "GRUBEL_ID", "GRUBEL_DESCRICAO", "")]
+	[InlineData("Cadastro_SubGrupo___MAT_B_lico", "tb_subgrupo_mat_belico", "BELSUB_ID", "BELSUB_DESCRICAO", "BELSUB_ID_GRUPO")]
+	public void LookupTableIsMaintainedByFormAndGrid(string Screen, string Table, string Key, string Description, string Parent)
 	{
 		string T = NewTag();
 		Dictionary<string, string> Values = new Dictionary<string, string> { { "F_" + Description, "A " + T } };
@@ -98,9 +98,9 @@ public class ArmoryTests
 	}
 
 	[Theory]
-	[InlineData("J-ARM-08", "Listagem_Geral_de_Armas")]
-	[InlineData("J-ARM-10", "Material_B_lico_Listagem")]
-	public void ListShowsTheNewestRecordOnItsLastPage(string Job, string Screen)
+	[InlineData("Listagem_Geral_de_Armas")]
+	[InlineData("Material_B_lico_Listagem")]
+	public void ListShowsTheNewestRecordOnItsLastPage(string Screen)
 	{
 		for (int i = 0; i < 11; i++)
 			WeaponWithAmmo(1);

@@ -28,28 +28,28 @@ public class FleetTests
 	}
 
 	[Theory]
-	[InlineData("J-FRO-01", "Cadastro_de_Viaturas", "tb_viaturas", "VIA_ID", "F_VIA_VIATURA=Vtr {t};F_VIA_MARCA=Fiat;F_VIA_MODELO=Uno;F_VIA_VERSAO=1.0;F_VIA_PLACA=ABC{t};F_VIA_PREFIXO=P-1;F_VIA_RENAVAN=1;F_VIA_CHASSI=C;F_VIA_KM=1000;F_VIA_COR=Branca;F_VIA_ANO=2020;F_VIA_ANO_MODELO=2021;F_VIA_DATA_AQUISICAO=13/12/2026;F_VIA_VALOR=50000,50;F_VIA_N_PATRIMONIO=77;F_VIA_STATUS=2", "F_VIA_COR", "F_VIA_PLACA", "PLACA")]
-	[InlineData("J-FRO-01", "Editar_Viaturas", "tb_viaturas", "VIA_ID", "F_VIA_VIATURA=Vtr {t};F_VIA_DATA_AQUISICAO=13/12/2026;F_VIA_VALOR=10;F_VIA_N_PATRIMONIO=5;F_VIA_STATUS=2", "F_VIA_COR", "F_VIA_VIATURA", "VEICULO")]
-	[InlineData("J-FRO-10", "Controle_de_Abastecimento", "tb_abastecimento", "AB_ID", "F_AB_VIATURA=1;F_AB_PLACA=1;F_AB_POSTO=1;F_AB_VALOR_LITRO=5,79;F_AB_LITROS_ABASTECIDOS=40;F_AB_DATA=13/12/2026", "F_AB_PLACA", "F_AB_POSTO", "POSTO")]
-	[InlineData("J-FRO-11", "Controle_de_Troca_de__leo_Filtros", "tb_troca_oleo", "OLE_ID", "F_OLE_VIATURA=1;F_OLE_OFICINA=1;F_OLE_KM_TOTAL=10000;F_OLE_PROX_TROCA=15000;F_OLE_OLEO=5W30 {t}", "F_OLE_FILTRO_AR", "F_OLE_OFICINA", "OFICINA")]
-	[InlineData("J-FRO-12", "Cadastro_de_Oficinas", "tb_oficina", "OFIC_ID", "F_OFIC_RAZAO_SOCIAL=Oficina {t};F_OFIC_CNPJ=12.345;F_OFIC_INS_ESTADUAL=1;F_OFIC_INS_MUNICIPAL=2;F_OFIC_UF=SP", "F_OFIC_EMAIL", "F_OFIC_CNPJ", "CNPJ")]
-	[InlineData("J-FRO-14", "Cadastro_de_Servi_os", "tb_servicos", "SER_ID", "F_SER_DESCRICAO=Servico {t}", "F_SER_DESCRICAO", "F_SER_DESCRICAO", "DESCRICAO")]
-	[InlineData("J-FRO-15", "Relatorio_MOTOMEC_Cadastro", "tb_rel_motomec", "RELMOT_ID", "F_RELMOT_DATA=13/12/2026;F_RELMOT_N_PROTOCOLO=501;F_RELMOT_DESCRICAO=Colisao {t};F_RELMOT_STATUS=1;F_RELMOT_VIATURA=1;F_RELMOT_PLACA=1", "F_RELMOT_RESUMO", "F_RELMOT_DESCRICAO", "DESCRICAO")]
-	[InlineData("J-FRO-15", "ADD_Fotos", "tb_rel_motomec_foto", "MOTOMECFOTO_ID", "F_MOTOMECFOTO_ID_REL=1;F_MOTOMEC_DOC_FOTO=~/Arquivos/{t}.jpg", "F_MOTOMEC_DOC_FOTO", "F_MOTOMECFOTO_ID_REL", "ID_REL_MOTOMEC")]
-	public void FormAddsEditsFindsAndDeletesRecords(string Job, string Screen, string Table, string Key, string Fields, string EditField, string Required, string Label)
+	[InlineData("Cadastro_de_Viaturas", "tb_viaturas", "VIA_ID", "F_VIA_VIATURA=Vtr {t};F_VIA_MARCA=Fiat;F_VIA_MODELO=Uno;F_VIA_VERSAO=1.0;F_VIA_PLACA=ABC{t};F_VIA_PREFIXO=P-1;F_VIA_RENAVAN=1;F_VIA_CHASSI=C;F_VIA_KM=1000;F_VIA_COR=Branca;F_VIA_ANO=2020;F_VIA_ANO_MODELO=2021;F_VIA_DATA_AQUISICAO=13/12/2026;F_VIA_VALOR=50000,50;F_VIA_N_PATRIMONIO=77;F_VIA_STATUS=2", "F_VIA_COR", "F_VIA_PLACA", "PLACA")]
+	[InlineData("Editar_Viaturas", "tb_viaturas", "VIA_ID", "F_VIA_VIATURA=Vtr {t};F_VIA_DATA_AQUISICAO=13/12/2026;F_VIA_VALOR=10;F_VIA_N_PATRIMONIO=5;F_VIA_STATUS=2", "F_VIA_COR", "F_VIA_VIATURA", "VEICULO")]
+	[InlineData("Controle_de_Abastecimento", "tb_abastecimento", "AB_ID", "F_AB_VIATURA=1;F_AB_PLACA=1;F_AB_POSTO=1;F_AB_VALOR_LITRO=5,79;F_AB_LITROS_ABASTECIDOS=40;F_AB_DATA=13/12/2026", "F_AB_PLACA", "F_AB_POSTO", "POSTO")]
+	[InlineData("Controle_de_Troca_de__leo_Filtros", "tb_troca_oleo", "OLE_ID", "F_OLE_VIATURA=1;F_OLE_OFICINA=1;F_OLE_KM_TOTAL=10000;F_OLE_PROX_TROCA=15000;F_OLE_OLEO=5W30 {t}", "F_OLE_FILTRO_AR", "F_OLE_OFICINA", "OFICINA")]
+	[InlineData("Cadastro_de_Oficinas", "tb_oficina", "OFIC_ID", "F_OFIC_RAZAO_SOCIAL=Oficina {t};F_OFIC_CNPJ=12.345;F_OFIC_INS_ESTADUAL=1;F_OFIC_INS_MUNICIPAL=2;F_OFIC_UF=SP", "F_OFIC_EMAIL", "F_OFIC_CNPJ", "CNPJ")]
+	[InlineData("Cadastro_de_Servi_os", "tb_servicos", "SER_ID", "F_SER_DESCRICAO=Servico {t}", "F_SER_DESCRICAO", "F_SER_DESCRICAO", "DESCRICAO")]
+	[InlineData("Relatorio_MOTOMEC_Cadastro", "tb_rel_motomec", "RELMOT_ID", "F_RELMOT_DATA=13/12/2026;F_RELMOT_N_PROTOCOLO=501;F_RELMOT_DESCRICAO=Colisao {t};F_RELMOT_STATUS=1;F_RELMOT_VIATURA=1;F_RELMOT_PLACA=1", "F_RELMOT_RESUMO", "F_RELMOT_DESCRICAO", "DESCRICAO")]
+	[InlineData("ADD_Fotos", "tb_rel_motomec_foto", "MOTOMECFOTO_ID", "F_MOTOMECFOTO_ID_REL=1;F_MOTOMEC_DOC_FOTO=~/Arquivos/{t}.jpg", "F_MOTOMEC_DOC_FOTO", "F_MOTOMECFOTO_ID_REL", "ID_REL_MOTOMEC")]
+	public void FormAddsEditsFindsAndDeletesRecords(string Screen, string Table, string Key, string Fields, string EditField, string Required, string Label)
 	{
 		FormAddsEditsFindsAndDeletes(Screen, Table, Key, Fields, EditField, Required, Label);
 	}
 
 	[Theory]
-	[InlineData("J-FRO-01", "Cadastro_de_Viaturas", "Cadastro_de_Viaturas_Grid1Provider", "tb_viaturas", "VIA_VIATURA", "R_VIA_VIATURA=G {t};R_VIA_DATA_AQUISICAO=01/01/2025;R_VIA_VALOR=10;R_VIA_N_PATRIMONIO=5;R_VIA_STATUS=2", "R_VIA_COR")]
-	[InlineData("J-FRO-02", "Listagem_Geral_de_Viatura", "Listagem_Geral_de_Ve_culos_GridProvider", "tb_viaturas", "VIA_VIATURA", "R_VIA_VIATURA=G {t};R_VIA_DATA_AQUISICAO=01/01/2025;R_VIA_VALOR=10", "R_VIA_COR")]
-	[InlineData("J-FRO-03", "Controle_do_Motomec", "TB_VIATURAS_Grid_Grid1Provider", "tb_viaturas", "VIA_VIATURA", "R_VIA_VIATURA=G {t};R_VIA_STATUS=3", "R_VIA_COR")]
-	[InlineData("J-FRO-10", "Controle_de_Abastecimento", "Cadastro_de_Abastecimento_GridProvider", "tb_abastecimento", "AB_PLACA", "R_AB_VIATURA=1;R_AB_PLACA=G {t};R_AB_VALOR_LITRO=6;R_AB_LITROS_ABASTECIDOS=30;R_AB_DATA=12/12/2026", "R_AB_PLACA")]
-	[InlineData("J-FRO-11", "Controle_de_Troca_de__leo_Filtros", "Controle_de_Troca_de__leo_Filtros_Grid1Provider", "tb_troca_oleo", "OLE_OLEO", "R_OLE_VIATURA=1;R_OLE_OFICINA=1;R_OLE_KM_TOTAL=9;R_OLE_PROX_TROCA=19;R_OLE_OLEO=G {t}", "R_OLE_FILTRO_AR", "INSERT INTO tb_troca_oleo (OLE_OLEO, OLE_VIATURA) VALUES (@p0, 2)", "S_OLE_OLEO=G {t};S_OLE_VIATURA=2")]
-	[InlineData("J-FRO-14", "Cadastro_de_Servi_os", "Cadastro_de_Servi_os_Grid1Provider", "tb_servicos", "SER_DESCRICAO", "R_SER_DESCRICAO=G {t}", "R_SER_DESCRICAO")]
-	[InlineData("J-FRO-16", "Consultas_de_Relatorios_MOTOMEC", "Consultas_de_Relatorios_MOTOMEC_Grid1Provider", "tb_rel_motomec", "RELMOT_DESCRICAO", "R_RELMOT_DESCRICAO=G {t};R_RELMOT_STATUS=1", "R_RELMOT_RESUMO")]
-	public void GridRowIsAddedEditedAndDeleted(string Job, string Screen, string Grid, string Table, string Column, string Fields, string EditField, string Second = "", string Searches = "")
+	[InlineData("Cadastro_de_Viaturas", "Cadastro_de_Viaturas_Grid1Provider", "tb_viaturas", "VIA_VIATURA", "R_VIA_VIATURA=G {t};R_VIA_DATA_AQUISICAO=01/01/2025;R_VIA_VALOR=10;R_VIA_N_PATRIMONIO=5;R_VIA_STATUS=2", "R_VIA_COR")]
+	[InlineData("Listagem_Geral_de_Viatura", "Listagem_Geral_de_Ve_culos_GridProvider", "tb_viaturas", "VIA_VIATURA", "R_VIA_VIATURA=G {t};R_VIA_DATA_AQUISICAO=01/01/2025;R_VIA_VALOR=10", "R_VIA_COR")]
+	[InlineData("Controle_do_Motomec", "TB_VIATURAS_Grid_Grid1Provider", "tb_viaturas", "VIA_VIATURA", "R_VIA_VIATURA=G {t};R_VIA_STATUS=3", "R_VIA_COR")]
+	[InlineData("Controle_de_Abastecimento", "Cadastro_de_Abastecimento_GridProvider", "tb_abastecimento", "AB_PLACA", "R_AB_VIATURA=1;R_AB_PLACA=G {t};R_AB_VALOR_LITRO=6;R_AB_LITROS_ABASTECIDOS=30;R_AB_DATA=12/12/2026", "R_AB_PLACA")]
+	[InlineData("Controle_de_Troca_de__leo_Filtros", "Controle_de_Troca_de__leo_Filtros_Grid1Provider", "tb_troca_oleo", "OLE_OLEO", "R_OLE_VIATURA=1;R_OLE_OFICINA=1;R_OLE_KM_TOTAL=9;R_OLE_PROX_TROCA=19;R_OLE_OLEO=G {t}", "R_OLE_FILTRO_AR", "INSERT INTO tb_troca_oleo (OLE_OLEO, OLE_VIATURA) VALUES (@p0, 2)", "S_OLE_OLEO=G {t};S_OLE_VIATURA=2")]
+	[InlineData("Cadastro_de_Servi_os", "Cadastro_de_Servi_os_Grid1Provider", "tb_servicos", "SER_DESCRICAO", "R_SER_DESCRICAO=G {t}", "R_SER_DESCRICAO")]
+	[InlineData("Consultas_de_Relatorios_MOTOMEC", "Consultas_de_Relatorios_MOTOMEC_Grid1Provider", "tb_rel_motomec", "RELMOT_DESCRICAO", "R_RELMOT_DESCRICAO=G {t};R_RELMOT_STATUS=1", "R_RELMOT_RESUMO")]
+	public void GridRowIsAddedEditedAndDeleted(string Screen, string Grid, string Table, string Column, string Fields, string EditField, string Second = "", string Searches = "")
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Mark = NewTag();
@@ -69,36 +69,36 @@ public class FleetTests
 	}
 
 	[Theory]
-	[InlineData("J-FRO-02", "Consulta_de_Viatura", "INSERT INTO tb_viaturas (VIA_VIATURA, VIA_STATUS) VALUES (@p0, 1)")]
-	[InlineData("J-FRO-04", "Viaturas_Disponiveis", "INSERT INTO tb_viaturas (VIA_VIATURA, VIA_STATUS) VALUES (@p0, 2)")]
-	[InlineData("J-FRO-05", "Viaturas_Em_Atendimento", "INSERT INTO tb_viaturas (VIA_VIATURA, VIA_STATUS) VALUES (@p0, 3)")]
-	[InlineData("J-FRO-07", "MANUTENCAO_FROTA_Listagem", "INSERT INTO tb_manutencao_frota (MANUT_DESCRICAO) VALUES (@p0)")]
-	[InlineData("J-FRO-09", "Liberar_Viaturas_Listagem", "INSERT INTO tb_liberar_manutencao (RESUMO, STATUS) VALUES (@p0, 1)")]
-	[InlineData("J-FRO-13", "Listagem_Geral_de_Oficina", "INSERT INTO tb_oficina (OFIC_RAZAO_SOCIAL) VALUES (@p0)")]
-	public void ListShowsWhatWasSaved(string Job, string Screen, string Insert)
+	[InlineData("Consulta_de_Viatura", "INSERT INTO tb_viaturas (VIA_VIATURA, VIA_STATUS) VALUES (@p0, 1)")]
+	[InlineData("Viaturas_Disponiveis", "INSERT INTO tb_viaturas (VIA_VIATURA, VIA_STATUS) VALUES (@p0, 2)")]
+	[InlineData("Viaturas_Em_Atendimento", "INSERT INTO tb_viaturas (VIA_VIATURA, VIA_STATUS) VALUES (@p0, 3)")]
+	[InlineData("MANUTENCAO_FROTA_Listagem", "INSERT INTO tb_manutencao_frota (MANUT_DESCRICAO) VALUES (@p0)")]
+	[InlineData("Liberar_Viaturas_Listagem", "INSERT INTO tb_liberar_manutencao (RESUMO, STATUS) VALUES (@p0, 1)")]
+	[InlineData("Listagem_Geral_de_Oficina", "INSERT INTO tb_oficina (OFIC_RAZAO_SOCIAL) VALUES (@p0)")]
+	public void ListShowsWhatWasSaved(string Screen, string Insert)
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Mark = "Lista " + NewTag();
 		Db.Scalar(Insert, Mark);
-		Assert.True(Lists(Client, Screen, Mark), Job + ": " + Mark + " not listed");
+		Assert.True(Lists(Client, Screen, Mark), Screen + ": " + Mark + " not listed");
 	}
 
 	[Theory]
-	[InlineData("J-FRO-06", "Manutencao_de_Viatura", "C_FillComboBox2", "tb_oficina", "OFIC_ID", "INSERT INTO tb_oficina (OFIC_FANTASIA) VALUES (@p0)")]
-	[InlineData("J-FRO-06", "Manutencao_de_Viatura", "C_FillComboBox3", "tb_servicos", "SER_ID", "INSERT INTO tb_servicos (SER_DESCRICAO) VALUES (@p0)")]
-	[InlineData("J-FRO-06", "Manutencao_de_Viatura", "C_FillComboVIATURA", "tb_viaturas", "VIA_ID", "INSERT INTO tb_viaturas (VIA_VIATURA) VALUES (@p0)")]
-	[InlineData("J-FRO-08", "Liberar_Viatura", "C_FillComboBox1", "tb_viaturas", "VIA_ID", "INSERT INTO tb_viaturas (VIA_VIATURA) VALUES (@p0)")]
-	[InlineData("J-FRO-10", "Controle_de_Abastecimento", "C_FillComboBox3", "tb_fornecedor", "FOR_ID", "INSERT INTO tb_fornecedor (FOR_FANTASIA) VALUES (@p0)")]
-	[InlineData("J-FRO-11", "Controle_de_Troca_de__leo_Filtros", "C_FillComboBox1", "tb_oficina", "OFIC_ID", "INSERT INTO tb_oficina (OFIC_FANTASIA) VALUES (@p0)")]
-	[InlineData("J-FRO-15", "Relatorio_MOTOMEC_Cadastro", "C_FillComboBox2", "tb_viaturas", "VIA_ID", "INSERT INTO tb_viaturas (VIA_VIATURA) VALUES (@p0)")]
-	public void DropdownFillsFromItsTable(string Job, string Screen, string Combo, string Table, string Key, string Insert)
+	[InlineData("Manutencao_de_Viatura", "C_FillComboBox2", "tb_oficina", "OFIC_ID", "INSERT INTO tb_oficina (OFIC_FANTASIA) VALUES (@p0)")]
+	[InlineData("Manutencao_de_Viatura", "C_FillComboBox3", "tb_servicos", "SER_ID", "INSERT INTO tb_servicos (SER_DESCRICAO) VALUES (@p0)")]
+	[InlineData("Manutencao_de_Viatura", "C_FillComboVIATURA", "tb_viaturas", "VIA_ID", "INSERT INTO tb_viaturas (VIA_VIATURA) VALUES (@p0)")]
+	[InlineData("Liberar_Viatura", "C_FillComboBox1", "tb_viaturas", "VIA_ID", "INSERT INTO tb_viaturas (VIA_VIATURA) VALUES (@p0)")]
+	[InlineData("Controle_de_Abastecimento", "C_FillComboBox3", "tb_fornecedor", "FOR_ID", "INSERT INTO tb_fornecedor (FOR_FANTASIA) VALUES (@p0)")]
+	[InlineData("Controle_de_Troca_de__leo_Filtros", "C_FillComboBox1", "tb_oficina", "OFIC_ID", "INSERT INTO tb_oficina (OFIC_FANTASIA) VALUES (@p0)")]
+	[InlineData("Relatorio_MOTOMEC_Cadastro", "C_FillComboBox2", "tb_viaturas", "VIA_ID", "INSERT INTO tb_viaturas (VIA_VIATURA) VALUES (@p0)")]
+	public void DropdownFillsFromItsTable(string Screen, string Combo, string Table, string Key, string Insert)
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		Db.Scalar(Insert, "Lista " + NewTag());
 		object First = Db.Scalar("SELECT " + Key + " FROM " + Table + " LIMIT 1");
 		Client.Open("Pages/" + Screen + ".aspx");
 		Client.Press("Novo");
-		Assert.True(Options(Client, Combo).Contains("value=\"" + First + "\""), Job + ": " + Combo + " lacks " + First);
+		Assert.True(Options(Client, Combo).Contains("value=\"" + First + "\""), Screen + ": " + Combo + " lacks " + First);
 	}
 
 	[Fact]

@@ -79,15 +79,15 @@ public class IncidentTests
 	}
 
 	[Theory]
-	[InlineData("J-OCO-07", "Boletim_de_Ocorrencia", "tb_bol_ocorrencia", "BOL_OCOR_ID", "BOL_NUMERO", "BOL_VIATURA não pode ser vazio!", "F_BOL_NUM_TALAO=5;F_BOL_DATA=13/12/2026 09:00;F_BOL_VIATURA=1", "C_FillComboBox1=SELECT MIN(ID_PRIORIDADE) FROM tb_prioridade")]
-	[InlineData("J-OCO-07", "CECOM", "tb_bol_ocorrencia", "BOL_OCOR_ID", "BOL_NUMERO", "", "F_BOL_NUM_TALAO=5", "")]
-	[InlineData("J-OCO-08", "Boletim_de_Ocorrencia_Encerramento", "tb_bol_ocorrencia", "BOL_OCOR_ID", "BOL_HISTORICO_FINAL", "BOL_NUM_TALAO não pode ser vazio!", "F_BOL_NUM_TALAO=5;F_BOL_DATA=13/12/2026;F_BOL_VIATURA=1;F_BOL_DATA_FIM=13/12/2026 12:00", "C_FillComboBox4=SELECT MIN(VIA_ID) FROM tb_viaturas")]
-	[InlineData("J-OCO-10", "Envolvidos", "tb_envolvidos", "ID_ENVOLVIDOS", "ENV_NOME", "ENV_RESUMO não pode ser vazio!", "F_BOL_ID=1;F_ENV_PONTO_REFERENCIA=Esquina;F_ENV_RESUMO=Testemunha", "C_FillComboBox1=SELECT 'Fem'")]
-	[InlineData("J-OCO-11", "Apreensoes", "tb_apreensoes", "ID_APREENSOES", "APREE_OBJETO", "", "F_BOL_ID=1;F_APREE_QTDE=2", "")]
-	[InlineData("J-OCO-13", "APOIO_bo", "tb_apoio", "id", "bo_id", "", "F_viatura=1", "C_FillComboBox1=SELECT MIN(VIA_ID) FROM tb_viaturas")]
-	[InlineData("J-OCO-14", "TORRIDOR_bo", "tb_torridor_bo", "id", "bo_id", "", "F_torridor_re=1", "C_FillComboBox1=SELECT MIN(TORRIDOR_ID) FROM tb_torridor")]
-	[InlineData("J-OCO-18", "Gerar_BO", "tb_bol_ocorrencia", "BOL_OCOR_ID", "BOL_NUMERO", "BOL_DATA não pode ser vazio!", "F_BOL_DATA=13/12/2026", "C_FillComboBox1=SELECT '1'")]
-	public void FormSavesFindsEditsAndDeletes(string Job, string Screen, string Table, string Key, string Field, string Required, string Others, string Combo)
+	[InlineData("Boletim_de_Ocorrencia", "tb_bol_ocorrencia", "BOL_OCOR_ID", "BOL_NUMERO", "BOL_VIATURA não pode ser vazio!", "F_BOL_NUM_TALAO=5;F_BOL_DATA=13/12/2026 09:00;F_BOL_VIATURA=1", "C_FillComboBox1=SELECT MIN(ID_PRIORIDADE) FROM tb_prioridade")]
+	[InlineData("CECOM", "tb_bol_ocorrencia", "BOL_OCOR_ID", "BOL_NUMERO", "", "F_BOL_NUM_TALAO=5", "")]
+	[InlineData("Boletim_de_Ocorrencia_Encerramento", "tb_bol_ocorrencia", "BOL_OCOR_ID", "BOL_HISTORICO_FINAL", "BOL_NUM_TALAO não pode ser vazio!", "F_BOL_NUM_TALAO=5;F_BOL_DATA=13/12/2026;F_BOL_VIATURA=1;F_BOL_DATA_FIM=13/12/2026 12:00", "C_FillComboBox4=SELECT MIN(VIA_ID) FROM tb_viaturas")]
+	[InlineData("Envolvidos", "tb_envolvidos", "ID_ENVOLVIDOS", "ENV_NOME", "ENV_RESUMO não pode ser vazio!", "F_BOL_ID=1;F_ENV_PONTO_REFERENCIA=Esquina;F_ENV_RESUMO=Testemunha", "C_FillComboBox1=SELECT 'Fem'")]
+	[InlineData("Apreensoes", "tb_apreensoes", "ID_APREENSOES", "APREE_OBJETO", "", "F_BOL_ID=1;F_APREE_QTDE=2", "")]
+	[InlineData("APOIO_bo", "tb_apoio", "id", "bo_id", "", "F_viatura=1", "C_FillComboBox1=SELECT MIN(VIA_ID) FROM tb_viaturas")]
+	[InlineData("TORRIDOR_bo", "tb_torridor_bo", "id", "bo_id", "", "F_torridor_re=1", "C_FillComboBox1=SELECT MIN(TORRIDOR_ID) FROM tb_torridor")]
+	[InlineData("Gerar_BO", "tb_bol_ocorrencia", "BOL_OCOR_ID", "BOL_NUMERO", "BOL_DATA não pode ser vazio!", "F_BOL_DATA=13/12/2026", "C_FillComboBox1=SELECT '1'")]
+	public void FormSavesFindsEditsAndDeletes(string Screen, string Table, string Key, string Field, string Required, string Others, string Combo)
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string T = Tag();
@@ -121,12 +121,12 @@ public class IncidentTests
 	}
 
 	[Theory]
-	[InlineData("J-OCO-20", "C_digos_de_Ocorrencias", "tb_cod_ocorrencia", "OCO_ID", "OCO_CODIGO", "CODIGO não pode ser vazio!", "C_FillComboBox1=SELECT LEI FROM tb_leis ORDER BY ID LIMIT 1")]
-	[InlineData("J-OCO-22", "Prioridades_de_Ocorr_ncias", "tb_prioridade", "ID_PRIORIDADE", "PRE_DESCRICAO", "PRE_DESCRICAO não pode ser vazio!", "")]
-	[InlineData("J-OCO-23", "Status_de_Ocorr_ncias", "tb_status_ocorrencia", "ID_STATUS", "DESCRICAO", "DESCRICAO não pode ser vazio!", "")]
-	[InlineData("J-OCO-24", "TB_LEIS", "tb_leis", "ID", "LEI", "LEI não pode ser vazio!", "C_FillComboBox1=SELECT TIPO_LEI FROM tb_tipos_leis ORDER BY ID LIMIT 1")]
-	[InlineData("J-OCO-25", "TB_TIPOS_LEIS_Grid", "tb_tipos_leis", "ID", "TIPO_LEI", "TIPO LEI não pode ser vazio!", "")]
-	public void ReferenceTableAndItsGridKeepRows(string Job, string Screen, string Table, string Key, string Field, string Required, string Combo)
+	[InlineData("C_digos_de_Ocorrencias", "tb_cod_ocorrencia", "OCO_ID", "OCO_CODIGO", "CODIGO não pode ser vazio!", "C_FillComboBox1=SELECT LEI FROM tb_leis ORDER BY ID LIMIT 1")]
+	[InlineData("Prioridades_de_Ocorr_ncias", "tb_prioridade", "ID_PRIORIDADE", "PRE_DESCRICAO", "PRE_DESCRICAO não pode ser vazio!", "")]
+	[InlineData("Status_de_Ocorr_ncias", "tb_status_ocorrencia", "ID_STATUS", "DESCRICAO", "DESCRICAO não pode ser vazio!", "")]
+	[InlineData("TB_LEIS", "tb_leis", "ID", "LEI", "LEI não pode ser vazio!", "C_FillComboBox1=SELECT TIPO_LEI FROM tb_tipos_leis ORDER BY ID LIMIT 1")]
+	[InlineData("TB_TIPOS_LEIS_Grid", "tb_tipos_leis", "ID", "TIPO_LEI", "TIPO LEI não pode ser vazio!", "")]
+	public void ReferenceTableAndItsGridKeepRows(string Screen, string Table, string Key, string Field, string Required, string Combo)
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string T = Tag();
@@ -242,10 +242,10 @@ public class IncidentTests
 	}
 
 	[Theory]
-	[InlineData("J-OCO-03", "Registros_Em_Atendimento", "Registros_Em_Atendimento_Grid1Provider", false)]
-	[InlineData("J-OCO-06", "Ocorrencias_Pendentes", "Ocorrencias_Pendentes_Grid1Provider", false)]
-	[InlineData("J-OCO-06", "Ocorrencias_Pendentes", "Ocorrencias_Pendentes_Grid2Provider", true)]
-	public void InProgressListLeavesClosedOnesOut(string Job, string Screen, string Grid, bool Bulletins)
+	[InlineData("Registros_Em_Atendimento", "Registros_Em_Atendimento_Grid1Provider", false)]
+	[InlineData("Ocorrencias_Pendentes", "Ocorrencias_Pendentes_Grid1Provider", false)]
+	[InlineData("Ocorrencias_Pendentes", "Ocorrencias_Pendentes_Grid2Provider", true)]
+	public void InProgressListLeavesClosedOnesOut(string Screen, string Grid, bool Bulletins)
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Open = Tag(), Closed = Tag();
@@ -302,12 +302,12 @@ public class IncidentTests
 	}
 
 	[Theory]
-	[InlineData("J-OCO-05", "Registro_de_Ocorrencias_Filtros", "registro_ocorrencias_Grid_Grid1Provider", "INSERT INTO tb_registro_ocorrencias (REG_ATENDENTE, REG_VIATURA) VALUES (@p0, @p1)", "VTR {t}", "S_REG_ATENDENTE={t};S_VIATURA=VTR {u}")]
-	[InlineData("J-OCO-12", "Apreensoes_Listagem", "Apreens_es_Listagem_Grid1Provider", "INSERT INTO tb_apreensoes (APREE_OBJETO, BOL_ID) VALUES (@p0, @p1)", "{t}")]
-	[InlineData("J-OCO-17", "Boletim_Ocorrencias_Filtros", "boletim_ocorrencias_Grid_Grid1Provider", "INSERT INTO tb_bol_ocorrencia (BOL_NUMERO, BOL_VIATURA) VALUES (@p0, @p1)", "VTR {t}", "S_BOL_NUMERO={t};S_VIATURA=VTR {u}")]
-	[InlineData("J-OCO-19", "TB_BOL_OCORRENCIA_DASHBOARD", "Graph1GraphProvider", "INSERT INTO tb_bol_ocorrencia (BOL_NUMERO, BOL_VIATURA) VALUES (@p0, @p1)", "{t}")]
-	[InlineData("J-OCO-21", "Listagem_Geral_de_Ocorrencias", "TB_COD_OCORRENCIA_Grid_Grid1Provider", "INSERT INTO tb_cod_ocorrencia (OCO_CODIGO, OCO_LEI) VALUES (@p0, @p1)", "{t}")]
-	public void ListShowsWhatWasSaved(string Job, string Screen, string Grid, string Insert, string Shows, string Searches = "")
+	[InlineData("Registro_de_Ocorrencias_Filtros", "registro_ocorrencias_Grid_Grid1Provider", "INSERT INTO tb_registro_ocorrencias (REG_ATENDENTE, REG_VIATURA) VALUES (@p0, @p1)", "VTR {t}", "S_REG_ATENDENTE={t};S_VIATURA=VTR {u}")]
+	[InlineData("Apreensoes_Listagem", "Apreens_es_Listagem_Grid1Provider", "INSERT INTO tb_apreensoes (APREE_OBJETO, BOL_ID) VALUES (@p0, @p1)", "{t}")]
+	[InlineData("Boletim_Ocorrencias_Filtros", "boletim_ocorrencias_Grid_Grid1Provider", "INSERT INTO tb_bol_ocorrencia (BOL_NUMERO, BOL_VIATURA) VALUES (@p0, @p1)", "VTR {t}", "S_BOL_NUMERO={t};S_VIATURA=VTR {u}")]
+	[InlineData("TB_BOL_OCORRENCIA_DASHBOARD", "Graph1GraphProvider", "INSERT INTO tb_bol_ocorrencia (BOL_NUMERO, BOL_VIATURA) VALUES (@p0, @p1)", "{t}")]
+	[InlineData("Listagem_Geral_de_Ocorrencias", "TB_COD_OCORRENCIA_Grid_Grid1Provider", "INSERT INTO tb_cod_ocorrencia (OCO_CODIGO, OCO_LEI) VALUES (@p0, @p1)", "{t}")]
+	public void ListShowsWhatWasSaved(string Screen, string Grid, string Insert, string Shows, string Searches = "")
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string T = Tag();

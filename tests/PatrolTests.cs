@@ -79,11 +79,11 @@ public class PatrolTests
 	}
 
 	[Theory]
-	[InlineData("J-TAL-03", "Taloes_em_Aberto", "TALOES_EM_ABERTO_GridProvider", true, false)]
-	[InlineData("J-TAL-04", "Taloes_Encerrados", "tb_taloes_Grid_Grid1Provider", false, true)]
-	[InlineData("J-TAL-05", "Todos_os_Taloes_Listagem", "Todos_os_Taloes_Listagem_Grid1Provider", true, true)]
-	[InlineData("J-TAL-06", "Tal_es___Filtros", "Grid_TaloesProvider", true, true)]
-	public void TalaoListShowsItsTaloes(string Job, string Screen, string Grid, bool ShowsOpen, bool ShowsClosed)
+	[InlineData("Taloes_em_Aberto", "TALOES_EM_ABERTO_GridProvider", true, false)]
+	[InlineData("Taloes_Encerrados", "tb_taloes_Grid_Grid1Provider", false, true)]
+	[InlineData("Todos_os_Taloes_Listagem", "Todos_os_Taloes_Listagem_Grid1Provider", true, true)]
+	[InlineData("Tal_es___Filtros", "Grid_TaloesProvider", true, true)]
+	public void TalaoListShowsItsTaloes(string Screen, string Grid, bool ShowsOpen, bool ShowsClosed)
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
@@ -236,9 +236,9 @@ public class PatrolTests
 	}
 
 	[Theory]
-	[InlineData("J-FIS-02", "TB_AUTUACAO_Repeater", "INSERT INTO tb_autuacao (AUT_NOME_ESTABELECIMENTO, AUT_UF, AUT_CIDADE) VALUES (@p0, 'SP', '1')")]
-	[InlineData("J-INT-03", "TB_INFO_CRIME_Repeater", "INSERT INTO tb_info_crime (NOME, DATA) VALUES (@p0, '2026-12-13')")]
-	public void ListPagesThroughItsRecords(string Job, string Screen, string Insert)
+	[InlineData("TB_AUTUACAO_Repeater", "INSERT INTO tb_autuacao (AUT_NOME_ESTABELECIMENTO, AUT_UF, AUT_CIDADE) VALUES (@p0, 'SP', '1')")]
+	[InlineData("TB_INFO_CRIME_Repeater", "INSERT INTO tb_info_crime (NOME, DATA) VALUES (@p0, '2026-12-13')")]
+	public void ListPagesThroughItsRecords(string Screen, string Insert)
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();

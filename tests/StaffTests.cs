@@ -110,20 +110,20 @@ public class StaffTests
 	/// and deleted; the dropdown Combo ("C_Fill…:table.column") lists the column's first value.
 	/// </summary>
 	[Theory]
-	[InlineData("J-OPE-03", "Equipes", "tb_equipes", "EQUIPE", "F_AUXILIAR3={G};F_SUPERVISOR={G}", "C_FillComboBox1:torridor_disponivel.TORRIDOR_ID")]
-	[InlineData("J-OPE-04", "TB_PLANTAO", "tb_plantao", "HORARIO", "", null)]
-	[InlineData("J-OPE-05", "Postos_Fixos", "tb_postos_fixos", "POSTO", "", null)]
-	[InlineData("J-OPE-06", "Setor", "tb_setor", "SETOR", "", null)]
-	[InlineData("J-OPE-07", "Ordem_Servico", "tb_ordem_servico", "OS_DESCRICAO", "F_OS_STATUS=A;F_OS_PRIORIDADE=U;F_OS_DATA=13/12/2026", null)]
-	[InlineData("J-RH-04", "Folgas_Ferias", "tb_folgas_ferias", "FERIAS_DESCRICAO", "F_FERIAS_ID_TORRIDOR={G};F_FERIAS_TIPO_FOLGA={T};F_FERIAS_DATA_TERMINO=20/12/2026;F_FERIAS_RESUMO=r", "C_FillComboBox2:tb_tipo_folga.TIPFOL_ID")]
-	[InlineData("J-RH-04", "Cadastro_de_Folgas_Ferias", "tb_folgas_ferias", "FERIAS_DESCRICAO", "F_FERIAS_ID_TORRIDOR={G};F_FERIAS_TIPO_FOLGA={T};F_FERIAS_DATA_TERMINO=20/12/2026", "C_FillComboBox1:tb_tipo_folga.TIPFOL_ID")]
-	[InlineData("J-RH-06", "Cadastro_de_Solicita__o_de_F_rias_e_Folgas", "tb_solicitacao_ferias", "SOL_DESCRICAO", "F_SOL_ID_TORRIDOR={G};F_SOL_TIPO_FOLGA={T};F_SOL_DATA_TERMINO=20/12/2026;F_SOL_SITUACAO=1", "C_FillComboBox1:tb_torridor.TORRIDOR_ID")]
-	[InlineData("J-RH-08", "Cadastro_de_Tipos_de_Folgas_F_rias", "tb_tipo_folga", "TIPFOL_DESCRICAO", "", null)]
-	[InlineData("J-RH-11", "TB_AVALIACAO_PSICO", "tb_avaliacao_psico", "RESUMO", "F_ID_TORRIDOR={G};F_DATA_AVALIACAO=13/12/2026;F_DATA_PROX_AVALIACAO=13/12/2027;F_APTIDAO=APTO", "C_FillComboBox1:tb_torridor.TORRIDOR_ID")]
-	[InlineData("J-RH-15", "TB_CURSOS_COLABORADOR", "tb_cursos_colaborador", "CUR_CURSO", "F_CUR_ID_COLABORADOR={C}", "C_FillComboBox1:tb_colaborador.ID")]
-	[InlineData("J-RH-17", "TB_ESCOLARIDADE_COLABORADOR", "tb_escolaridade_colaborador", "ESCOLA_CURSO", "F_ESCOLA_ID_COLABORADOR={C};F_ESCOLA_ANO_CONCLUSAO=01/12/2020;F_ESCOLA_CARGA_HOR=40", null)]
-	[InlineData("J-RH-18", "Cadastro_de_Folgas_Ferias_Colaborador", "tb_folgas_ferias_colaborador", "FERIAS_DESCRICAO", "F_FERIAS_ID_COLABORADOR={C};F_FERIAS_TIPO_FOLGA={T}", "C_FillComboBox2:tb_tipo_folga.TIPFOL_ID")]
-	public void FormJobSavesEditsFindsAndDeletes(string Job, string Screen, string Table, string Column, string Spec, string Combo)
+	[InlineData("Equipes", "tb_equipes", "EQUIPE", "F_AUXILIAR3={G};F_SUPERVISOR={G}", "C_FillComboBox1:torridor_disponivel.TORRIDOR_ID")]
+	[InlineData("TB_PLANTAO", "tb_plantao", "HORARIO", "", null)]
+	[InlineData("Postos_Fixos", "tb_postos_fixos", "POSTO", "", null)]
+	[InlineData("Setor", "tb_setor", "SETOR", "", null)]
+	[InlineData("Ordem_Servico", "tb_ordem_servico", "OS_DESCRICAO", "F_OS_STATUS=A;F_OS_PRIORIDADE=U;F_OS_DATA=13/12/2026", null)]
+	[InlineData("Folgas_Ferias", "tb_folgas_ferias", "FERIAS_DESCRICAO", "F_FERIAS_ID_TORRIDOR={G};F_FERIAS_TIPO_FOLGA={T};F_FERIAS_DATA_TERMINO=20/12/2026;F_FERIAS_RESUMO=r", "C_FillComboBox2:tb_tipo_folga.TIPFOL_ID")]
+	[InlineData("Cadastro_de_Folgas_Ferias", "tb_folgas_ferias", "FERIAS_DESCRICAO", "F_FERIAS_ID_TORRIDOR={G};F_FERIAS_TIPO_FOLGA={T};F_FERIAS_DATA_TERMINO=20/12/2026", "C_FillComboBox1:tb_tipo_folga.TIPFOL_ID")]
+	[InlineData("Cadastro_de_Solicita__o_de_F_rias_e_Folgas", "tb_solicitacao_ferias", "SOL_DESCRICAO", "F_SOL_ID_TORRIDOR={G};F_SOL_TIPO_FOLGA={T};F_SOL_DATA_TERMINO=20/12/2026;F_SOL_SITUACAO=1", "C_FillComboBox1:tb_torridor.TORRIDOR_ID")]
+	[InlineData("Cadastro_de_Tipos_de_Folgas_F_rias", "tb_tipo_folga", "TIPFOL_DESCRICAO", "", null)]
+	[InlineData("TB_AVALIACAO_PSICO", "tb_avaliacao_psico", "RESUMO", "F_ID_TORRIDOR={G};F_DATA_AVALIACAO=13/12/2026;F_DATA_PROX_AVALIACAO=13/12/2027;F_APTIDAO=APTO", "C_FillComboBox1:tb_torridor.TORRIDOR_ID")]
+	[InlineData("TB_CURSOS_COLABORADOR", "tb_cursos_colaborador", "CUR_CURSO", "F_CUR_ID_COLABORADOR={C}", "C_FillComboBox1:tb_colaborador.ID")]
+	[InlineData("TB_ESCOLARIDADE_COLABORADOR", "tb_escolaridade_colaborador", "ESCOLA_CURSO", "F_ESCOLA_ID_COLABORADOR={C};F_ESCOLA_ANO_CONCLUSAO=01/12/2020;F_ESCOLA_CARGA_HOR=40", null)]
+	[InlineData("Cadastro_de_Folgas_Ferias_Colaborador", "tb_folgas_ferias_colaborador", "FERIAS_DESCRICAO", "F_FERIAS_ID_COLABORADOR={C};F_FERIAS_TIPO_FOLGA={T}", "C_FillComboBox2:tb_tipo_folga.TIPFOL_ID")]
+	public void FormJobSavesEditsFindsAndDeletes(string Screen, string Table, string Column, string Spec, string Combo)
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		Client.Open("Pages/" + Screen + ".aspx");
@@ -154,29 +154,29 @@ public class StaffTests
 	/// Link is the column that ties a row to its parent ({G}, {C}, {E} or {M}).
 	/// </summary>
 	[Theory]
-	[InlineData("J-OPE-01", "Mapa_Forca", "{M}", "Mapa_Forca_Grid1Provider", "tb_postos_fixos_mapa", "PF_ID_MAPA", "PF_TORRIDOR", "")]
-	[InlineData("J-OPE-01", "Mapa_Forca", "{M}", "Mapa_Forca_Grid2Provider", "tb_especializado", "ES_ID_MAPA", "ES_ENCARREGADO", "")]
-	[InlineData("J-OPE-01", "Mapa_Forca", "{M}", "Mapa_Forca_Grid3Provider", "tb_ostensivo_mapa", "OM_ID_MAPA", "OM_ENCARREGADO", "")]
-	[InlineData("J-OPE-01", "Mapa_Forca", "{M}", "Mapa_Forca_Grid4Provider", "tb_novidades_efetivo", "N_ID_MAPA", "N_FOLGA", "")]
-	[InlineData("J-OPE-08", "Ordem_Servico_Consulta", null, "Ordem_Servico_Consulta_Grid1Provider", "tb_ordem_servico", null, "OS_DESCRICAO", "R_OS_STATUS=A")]
-	[InlineData("J-RH-01", "Cadastro_TORRIDOR", "{GK}", "Cadastro_escola_GridProvider", "tb_escolaridade", "ESCOLA_ID_TORRIDOR", "ESCOLA_CURSO", "")]
-	[InlineData("J-RH-01", "Cadastro_TORRIDOR", "{GK}", "Cadastro_Cursos_GridProvider", "tb_cursos", "CUR_ID_TORRIDOR", "CUR_CURSO", "")]
-	[InlineData("J-RH-01", "Cadastro_TORRIDOR", "{GK}", "Cadastro_TORRIDOR_Grid5Provider", "tb_proc_disc_prel", "PROC_ID_TORRIDOR", "PROC_MOTIVO", "R_PROC_RE_MATRICULA=1;R_PROC_PARTE=p;R_PROC_OS=1;R_PROC_RECEBIMENTO=01/12/2026;R_PROC_PRAZO=02/12/2026;R_PROC_CONCLUSAO=03/12/2026")]
-	[InlineData("J-RH-01", "Cadastro_TORRIDOR", "{GK}", "Cadastro_TORRIDOR_Grid6Provider", "tb_folgas_ferias", "FERIAS_ID_TORRIDOR", "FERIAS_DESCRICAO", "R_FERIAS_TIPO_FOLGA={T};R_FERIAS_DATA_TERMINO=20/12/2026;R_FERIAS_RESUMO=r")]
-	[InlineData("J-RH-01", "Cadastro_TORRIDOR", "{GK}", "Cadastro_TORRIDOR_Grid7Provider", "tb_avaliacao_psico", "ID_TORRIDOR", "RESUMO", "R_DATA_AVALIACAO=01/12/2026;R_DATA_PROX_AVALIACAO=01/12/2027;R_APTIDAO=APTO")]
-	[InlineData("J-RH-03", "Controle_de_Recursos_Humanos", null, "TB_TORRIDOR_Grid_Grid1Provider", "tb_torridor", null, "TORRIDOR_NOME", "R_TORRIDOR_RE_MATRICULA=1;R_TORRIDOR_RG=rg;R_TORRIDOR_CPF=cpf;R_TORRIDOR_STATUS=1")]
-	[InlineData("J-RH-05", "Consultas_de_Folgas_e_Ferias", null, "Consultas_de_Folgas_e_Ferias_Grid1Provider", "tb_folgas_ferias", null, "FERIAS_DESCRICAO", "R_FERIAS_ID_TORRIDOR={G};R_FERIAS_TIPO_FOLGA={T};R_FERIAS_DATA_TERMINO=20/12/2026")]
-	[InlineData("J-RH-07", "Consulta_de_Solicita__o_de_F_rias_Folgas", null, "Consulta_de_Solicita__o_de_F_rias_Folgas_Grid1Provider", "tb_solicitacao_ferias", null, "SOL_DESCRICAO", "R_SOL_ID_TORRIDOR={G};R_SOL_TIPO_FOLGA={T};R_SOL_DATA_TERMINO=20/12/2026;R_SOL_SITUACAO=1")]
-	[InlineData("J-RH-09", "Cadastro_de_Elogios", "{E}", "Cadastro_de_Elogios_Grid1Provider", "tb_torridor_elogios", "ID_ELOGIO", "ID_TORRIDOR", "")]
-	[InlineData("J-RH-09", "TB_ELOGIOS", "{E}", "TB_ELOGIOS_Grid1Provider", "tb_torridor_elogios", "ID_ELOGIO", "ID_TORRIDOR", "")]
-	[InlineData("J-RH-12", "TB_AVALIACAO_PSICO_Consulta", null, "TB_AVALIACAO_PSICO_Repeater_Grid1Provider", "tb_avaliacao_psico", null, "RESUMO", "R_ID_TORRIDOR={G};R_APTIDAO=INAPTO")]
-	[InlineData("J-RH-13", "TB_COLABORADOR", "{CK}", "TB_COLABORADOR_Grid1Provider", "tb_folgas_ferias_colaborador", "FERIAS_ID_COLABORADOR", "FERIAS_DESCRICAO", "R_FERIAS_TIPO_FOLGA={T}")]
-	[InlineData("J-RH-13", "TB_COLABORADOR", "{CK}", "TB_COLABORADOR_Grid2Provider", "tb_cursos_colaborador", "CUR_ID_COLABORADOR", "CUR_CURSO", "")]
-	[InlineData("J-RH-13", "TB_COLABORADOR", "{CK}", "TB_COLABORADOR_Grid3Provider", "tb_escolaridade_colaborador", "ESCOLA_ID_COLABORADOR", "ESCOLA_CURSO", "R_ESCOLA_ANO_CONCLUSAO=01/12/2020;R_ESCOLA_CARGA_HOR=10")]
-	[InlineData("J-RH-14", "TB_COLABORADOR_LISTAGEM", null, "TB_COLABORADOR_LISTAGEM_Grid1Provider", "tb_colaborador", null, "NOME", "R_RG_FUNCIONAL_PMJ=9;R_RG=rg;R_CPF=cpf")]
-	[InlineData("J-RH-16", "TB_CURSOS_COLABORADOR_Listagem", null, "TB_CURSOS_COLABORADOR_Listagem_Grid1Provider", "tb_cursos_colaborador", null, "CUR_CURSO", "R_CUR_ID_COLABORADOR={C}")]
-	[InlineData("J-RH-19", "Consulta_de_Folgas_F_rias___Colaborador", null, "Consulta_de_Folgas_F_rias___Colaborador_Grid1Provider", "tb_folgas_ferias_colaborador", null, "FERIAS_DESCRICAO", "R_FERIAS_ID_COLABORADOR={C}")]
-	public void GridJobAddsEditsAndDeletesRows(string Job, string Screen, string Parent, string Grid, string Table, string Link, string Column, string Spec)
+	[InlineData("Mapa_Forca", "{M}", "Mapa_Forca_Grid1Provider", "tb_postos_fixos_mapa", "PF_ID_MAPA", "PF_TORRIDOR", "")]
+	[InlineData("Mapa_Forca", "{M}", "Mapa_Forca_Grid2Provider", "tb_especializado", "ES_ID_MAPA", "ES_ENCARREGADO", "")]
+	[InlineData("Mapa_Forca", "{M}", "Mapa_Forca_Grid3Provider", "tb_ostensivo_mapa", "OM_ID_MAPA", "OM_ENCARREGADO", "")]
+	[InlineData("Mapa_Forca", "{M}", "Mapa_Forca_Grid4Provider", "tb_novidades_efetivo", "N_ID_MAPA", "N_FOLGA", "")]
+	[InlineData("Ordem_Servico_Consulta", null, "Ordem_Servico_Consulta_Grid1Provider", "tb_ordem_servico", null, "OS_DESCRICAO", "R_OS_STATUS=A")]
+	[InlineData("Cadastro_TORRIDOR", "{GK}", "Cadastro_escola_GridProvider", "tb_escolaridade", "ESCOLA_ID_TORRIDOR", "ESCOLA_CURSO", "")]
+	[InlineData("Cadastro_TORRIDOR", "{GK}", "Cadastro_Cursos_GridProvider", "tb_cursos", "CUR_ID_TORRIDOR", "CUR_CURSO", "")]
+	[InlineData("Cadastro_TORRIDOR", "{GK}", "Cadastro_TORRIDOR_Grid5Provider", "tb_proc_disc_prel", "PROC_ID_TORRIDOR", "PROC_MOTIVO", "R_PROC_RE_MATRICULA=1;R_PROC_PARTE=p;R_PROC_OS=1;R_PROC_RECEBIMENTO=01/12/2026;R_PROC_PRAZO=02/12/2026;R_PROC_CONCLUSAO=03/12/2026")]
+	[InlineData("Cadastro_TORRIDOR", "{GK}", "Cadastro_TORRIDOR_Grid6Provider", "tb_folgas_ferias", "FERIAS_ID_TORRIDOR", "FERIAS_DESCRICAO", "R_FERIAS_TIPO_FOLGA={T};R_FERIAS_DATA_TERMINO=20/12/2026;R_FERIAS_RESUMO=r")]
+	[InlineData("Cadastro_TORRIDOR", "{GK}", "Cadastro_TORRIDOR_Grid7Provider", "tb_avaliacao_psico", "ID_TORRIDOR", "RESUMO", "R_DATA_AVALIACAO=01/12/2026;R_DATA_PROX_AVALIACAO=01/12/2027;R_APTIDAO=APTO")]
+	[InlineData("Controle_de_Recursos_Humanos", null, "TB_TORRIDOR_Grid_Grid1Provider", "tb_torridor", null, "TORRIDOR_NOME", "R_TORRIDOR_RE_MATRICULA=1;R_TORRIDOR_RG=rg;R_TORRIDOR_CPF=cpf;R_TORRIDOR_STATUS=1")]
+	[InlineData("Consultas_de_Folgas_e_Ferias", null, "Consultas_de_Folgas_e_Ferias_Grid1Provider", "tb_folgas_ferias", null, "FERIAS_DESCRICAO", "R_FERIAS_ID_TORRIDOR={G};R_FERIAS_TIPO_FOLGA={T};R_FERIAS_DATA_TERMINO=20/12/2026")]
+	[InlineData("Consulta_de_Solicita__o_de_F_rias_Folgas", null, "Consulta_de_Solicita__o_de_F_rias_Folgas_Grid1Provider", "tb_solicitacao_ferias", null, "SOL_DESCRICAO", "R_SOL_ID_TORRIDOR={G};R_SOL_TIPO_FOLGA={T};R_SOL_DATA_TERMINO=20/12/2026;R_SOL_SITUACAO=1")]
+	[InlineData("Cadastro_de_Elogios", "{E}", "Cadastro_de_Elogios_Grid1Provider", "tb_torridor_elogios", "ID_ELOGIO", "ID_TORRIDOR", "")]
+	[InlineData("TB_ELOGIOS", "{E}", "TB_ELOGIOS_Grid1Provider", "tb_torridor_elogios", "ID_ELOGIO", "ID_TORRIDOR", "")]
+	[InlineData("TB_AVALIACAO_PSICO_Consulta", null, "TB_AVALIACAO_PSICO_Repeater_Grid1Provider", "tb_avaliacao_psico", null, "RESUMO", "R_ID_TORRIDOR={G};R_APTIDAO=INAPTO")]
+	[InlineData("TB_COLABORADOR", "{CK}", "TB_COLABORADOR_Grid1Provider", "tb_folgas_ferias_colaborador", "FERIAS_ID_COLABORADOR", "FERIAS_DESCRICAO", "R_FERIAS_TIPO_FOLGA={T}")]
+	[InlineData("TB_COLABORADOR", "{CK}", "TB_COLABORADOR_Grid2Provider", "tb_cursos_colaborador", "CUR_ID_COLABORADOR", "CUR_CURSO", "")]
+	[InlineData("TB_COLABORADOR", "{CK}", "TB_COLABORADOR_Grid3Provider", "tb_escolaridade_colaborador", "ESCOLA_ID_COLABORADOR", "ESCOLA_CURSO", "R_ESCOLA_ANO_CONCLUSAO=01/12/2020;R_ESCOLA_CARGA_HOR=10")]
+	[InlineData("TB_COLABORADOR_LISTAGEM", null, "TB_COLABORADOR_LISTAGEM_Grid1Provider", "tb_colaborador", null, "NOME", "R_RG_FUNCIONAL_PMJ=9;R_RG=rg;R_CPF=cpf")]
+	[InlineData("TB_CURSOS_COLABORADOR_Listagem", null, "TB_CURSOS_COLABORADOR_Listagem_Grid1Provider", "tb_cursos_colaborador", null, "CUR_CURSO", "R_CUR_ID_COLABORADOR={C}")]
+	[InlineData("Consulta_de_Folgas_F_rias___Colaborador", null, "Consulta_de_Folgas_F_rias___Colaborador_Grid1Provider", "tb_folgas_ferias_colaborador", null, "FERIAS_DESCRICAO", "R_FERIAS_ID_COLABORADOR={C}")]
+	public void GridJobAddsEditsAndDeletesRows(string Screen, string Parent, string Grid, string Table, string Link, string Column, string Spec)
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		// A guard column holds a number: the seeded guard, then numbers no seeded guard has.
@@ -269,9 +269,9 @@ public class StaffTests
 	}
 
 	[Theory]
-	[InlineData("J-RH-02", "Listagem_Geral_de_TORRIDOR", "tb_torridor", "Guarda-")]
-	[InlineData("J-RH-10", "TB_ELOGIOS_Repeater", "tb_elogios", "Portaria-")]
-	public void ListPagesToTheNewestRecord(string Job, string Screen, string Table, string Text)
+	[InlineData("Listagem_Geral_de_TORRIDOR", "tb_torridor", "Guarda-")]
+	[InlineData("TB_ELOGIOS_Repeater", "tb_elogios", "Portaria-")]
+	public void ListPagesToTheNewestRecord(string Screen, string Table, string Text)
 	{
 		// The list shows 10 rows a page in key order: the newest record is on the last page.
 		for (long i = Count(Table, "1 = 1"); i < 11; i++)

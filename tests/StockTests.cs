@@ -19,28 +19,28 @@ public class StockTests
 	}
 
 	[Theory]
-	[InlineData("J-EST-01", "Cadastro_de_Departamentos", "tb_departamento", "DEP_ID", "F_DEP_DESCRICAO=Dep {t}", "F_DEP_DESCRICAO", "F_DEP_DESCRICAO", "DESCRICAO")]
-	[InlineData("J-EST-02", "Cadastro_de_Grupos", "tb_grupo", "GRU_ID", "F_GRU_DESCRICAO=Grupo {t}", "F_GRU_DESCRICAO", "F_GRU_DESCRICAO", "DESCRICAO")]
-	[InlineData("J-EST-03", "Cadastro_de_Subgrupo", "tb_subgrupo", "SUB_ID", "F_SUB_DESCRICAO=Sub {t};F_SUB_GRUPO=1", "F_SUB_DESCRICAO", "F_SUB_GRUPO", "GRUPO")]
-	[InlineData("J-EST-04", "Cadastro_de_Fornecedor", "tb_fornecedor", "FOR_ID", "F_FOR_RAZAO_SOCIAL=Forn {t};F_FOR_CNPJ=12.345;F_FOR_INS_ESTADUAL=1;F_FOR_INS_MUNICIPAL=2;F_FOR_UF=SP", "F_FOR_FANTASIA", "F_FOR_CNPJ", "CNPJ")]
-	[InlineData("J-EST-06", "Cadastro_de_Almoxarifado", "tb_almoxarifado", "ALM_ID", "F_ALM_DESCRICAO=Mesa {t};F_ALM_N_PATRIMONIO=77;F_ALM_QTDE=2;F_ALM_VALOR=10,50", "F_ALM_OBSERVACAO", "F_ALM_DESCRICAO", "DESCRIÇÃO")]
-	[InlineData("J-EST-08", "Cadastro_de_Estoque", "tb_estoque", "ESTOQUE_ID", "F_ESTOQUE_DESCRICAO=Item {t};F_ESTOQUE_REFERENCIA=R1;F_ESTOQUE_VALOR=2,50;F_ESTOQUE_QTDE=3;F_ESTOQUE_MINIMO=1;F_ESTOQUE_MAXIMO=9;F_ESTOQUE_DEPARTAMENTO=1", "F_ESTOQUE_OBSERVACAO", "F_ESTOQUE_REFERENCIA", "REFERENCIA")]
-	[InlineData("J-FIN-01", "TB_LIVRO_CAIXA", "tb_livro_caixa", "ID", "F_TIPO=R;F_DATA=13/12/2026;F_VALOR=100;F_DESCRICAO=Caixa {t}", "F_DESCRICAO", "F_TIPO", "TIPO")]
-	public void FormAddsEditsFindsAndDeletesRecords(string Job, string Screen, string Table, string Key, string Fields, string EditField, string Required, string Label)
+	[InlineData("Cadastro_de_Departamentos", "tb_departamento", "DEP_ID", "F_DEP_DESCRICAO=Dep {t}", "F_DEP_DESCRICAO", "F_DEP_DESCRICAO", "DESCRICAO")]
+	[InlineData("Cadastro_de_Grupos", "tb_grupo", "GRU_ID", "F_GRU_DESCRICAO=Grupo {t}", "F_GRU_DESCRICAO", "F_GRU_DESCRICAO", "DESCRICAO")]
+	[InlineData("Cadastro_de_Subgrupo", "tb_subgrupo", "SUB_ID", "F_SUB_DESCRICAO=Sub {t};F_SUB_GRUPO=1", "F_SUB_DESCRICAO", "F_SUB_GRUPO", "GRUPO")]
+	[InlineData("Cadastro_de_Fornecedor", "tb_fornecedor", "FOR_ID", "F_FOR_RAZAO_SOCIAL=Forn {t};F_FOR_CNPJ=12.345;F_FOR_INS_ESTADUAL=1;F_FOR_INS_MUNICIPAL=2;F_FOR_UF=SP", "F_FOR_FANTASIA", "F_FOR_CNPJ", "CNPJ")]
+	[InlineData("Cadastro_de_Almoxarifado", "tb_almoxarifado", "ALM_ID", "F_ALM_DESCRICAO=Mesa {t};F_ALM_N_PATRIMONIO=77;F_ALM_QTDE=2;F_ALM_VALOR=10,50", "F_ALM_OBSERVACAO", "F_ALM_DESCRICAO", "DESCRIÇÃO")]
+	[InlineData("Cadastro_de_Estoque", "tb_estoque", "ESTOQUE_ID", "F_ESTOQUE_DESCRICAO=Item {t};F_ESTOQUE_REFERENCIA=R1;F_ESTOQUE_VALOR=2,50;F_ESTOQUE_QTDE=3;F_ESTOQUE_MINIMO=1;F_ESTOQUE_MAXIMO=9;F_ESTOQUE_DEPARTAMENTO=1", "F_ESTOQUE_OBSERVACAO", "F_ESTOQUE_REFERENCIA", "REFERENCIA")]
+	[InlineData("TB_LIVRO_CAIXA", "tb_livro_caixa", "ID", "F_TIPO=R;F_DATA=13/12/2026;F_VALOR=100;F_DESCRICAO=Caixa {t}", "F_DESCRICAO", "F_TIPO", "TIPO")]
+	public void FormAddsEditsFindsAndDeletesRecords(string Screen, string Table, string Key, string Fields, string EditField, string Required, string Label)
 	{
 		FormAddsEditsFindsAndDeletes(Screen, Table, Key, Fields, EditField, Required, Label);
 	}
 
 	[Theory]
-	[InlineData("J-EST-01", "Cadastro_de_Departamentos", "Cadastro_de_Departamentos_Grid1Provider", "tb_departamento", "R_DEP_DESCRICAO", "", "DESCRICAO")]
-	[InlineData("J-EST-02", "Cadastro_de_Grupos", "TB_GRUPO_Grid1Provider", "tb_grupo", "R_GRU_DESCRICAO", "", "DESCRICAO")]
-	[InlineData("J-EST-03", "Cadastro_de_Subgrupo", "Cadastro_de_Subgrupo_Grid1Provider", "tb_subgrupo", "R_SUB_DESCRICAO", "R_SUB_GRUPO=1", "DESCRICAO")]
-	[InlineData("J-EST-05", "Listagem_Geral_de_Fornecedores", "TB_FORNECEDOR_Grid_Grid1Provider", "tb_fornecedor", "R_FOR_RAZAO_SOCIAL", "R_FOR_CNPJ=1;R_FOR_INS_ESTADUAL=2;R_FOR_INS_MUNICIPAL=3", "RAZAO_SOCIAL")]
-	[InlineData("J-EST-09", "Listagem_Geral_de_Estoque", "TB_ESTOQUE_Grid_Grid1Provider", "tb_estoque", "R_ESTOQUE_DESCRICAO", "R_ESTOQUE_N_CONTROLE=1;R_ESTOQUE_N_PATRIMONIO=2;R_ESTOQUE_FORNECEDOR=1;R_ESTOQUE_REFERENCIA=r;R_ESTOQUE_QTDE=1;R_ESTOQUE_VALOR=2;R_ESTOQUE_MINIMO=1;R_ESTOQUE_MAXIMO=9", "DESCRICAO")]
-	[InlineData("J-EST-10", "Estoque_Filtros", "tb_estoque_Grid_Grid1Provider", "tb_estoque", "R_ESTOQUE_DESCRICAO", "R_ESTOQUE_GRUPO=1;R_ESTOQUE_SUBGRUPO=1;R_ESTOQUE_FORNECEDOR=1;R_ESTOQUE_DEPARTAMENTO=1", "DESCRICAO", "INSERT INTO tb_estoque (ESTOQUE_DESCRICAO, ESTOQUE_GRUPO, ESTOQUE_FORNECEDOR) VALUES (@p0, 2, 2)", "S_ESTOQUE_GRUPO=1;S_ESTOQUE_FORNECEDOR=2")]
-	[InlineData("J-EST-11", "Controle_do_Almoxarifado", "TB_almoxarifo_GridProvider", "tb_estoque", "R_ESTOQUE_DESCRICAO", "R_ESTOQUE_DEPARTAMENTO=1", "DESCRICAO")]
-	[InlineData("J-FIN-02", "Controle_Movimentacoes_Financeiras", "TB_LIVRO_CAIXA_Grid_Grid1Provider", "tb_livro_caixa", "R_DESCRICAO", "R_TIPO=D;R_VALOR=5", "TIPO")]
-	public void GridRowIsAddedEditedAndDeleted(string Job, string Screen, string Grid, string Table, string Column, string Fields, string Required, string Second = "", string Searches = "")
+	[InlineData("Cadastro_de_Departamentos", "Cadastro_de_Departamentos_Grid1Provider", "tb_departamento", "R_DEP_DESCRICAO", "", "DESCRICAO")]
+	[InlineData("Cadastro_de_Grupos", "TB_GRUPO_Grid1Provider", "tb_grupo", "R_GRU_DESCRICAO", "", "DESCRICAO")]
+	[InlineData("Cadastro_de_Subgrupo", "Cadastro_de_Subgrupo_Grid1Provider", "tb_subgrupo", "R_SUB_DESCRICAO", "R_SUB_GRUPO=1", "DESCRICAO")]
+	[InlineData("Listagem_Geral_de_Fornecedores", "TB_FORNECEDOR_Grid_Grid1Provider", "tb_fornecedor", "R_FOR_RAZAO_SOCIAL", "R_FOR_CNPJ=1;R_FOR_INS_ESTADUAL=2;R_FOR_INS_MUNICIPAL=3", "RAZAO_SOCIAL")]
+	[InlineData("Listagem_Geral_de_Estoque", "TB_ESTOQUE_Grid_Grid1Provider", "tb_estoque", "R_ESTOQUE_DESCRICAO", "R_ESTOQUE_N_CONTROLE=1;R_ESTOQUE_N_PATRIMONIO=2;R_ESTOQUE_FORNECEDOR=1;R_ESTOQUE_REFERENCIA=r;R_ESTOQUE_QTDE=1;R_ESTOQUE_VALOR=2;R_ESTOQUE_MINIMO=1;R_ESTOQUE_MAXIMO=9", "DESCRICAO")]
+	[InlineData("Estoque_Filtros", "tb_estoque_Grid_Grid1Provider", "tb_estoque", "R_ESTOQUE_DESCRICAO", "R_ESTOQUE_GRUPO=1;R_ESTOQUE_SUBGRUPO=1;R_ESTOQUE_FORNECEDOR=1;R_ESTOQUE_DEPARTAMENTO=1", "DESCRICAO", "INSERT INTO tb_estoque (ESTOQUE_DESCRICAO, ESTOQUE_GRUPO, ESTOQUE_FORNECEDOR) VALUES (@p0, 2, 2)", "S_ESTOQUE_GRUPO=1;S_ESTOQUE_FORNECEDOR=2")]
+	[InlineData("Controle_do_Almoxarifado", "TB_almoxarifo_GridProvider", "tb_estoque", "R_ESTOQUE_DESCRICAO", "R_ESTOQUE_DEPARTAMENTO=1", "DESCRICAO")]
+	[InlineData("Controle_Movimentacoes_Financeiras", "TB_LIVRO_CAIXA_Grid_Grid1Provider", "tb_livro_caixa", "R_DESCRICAO", "R_TIPO=D;R_VALOR=5", "TIPO")]
+	public void GridRowIsAddedEditedAndDeleted(string Screen, string Grid, string Table, string Column, string Fields, string Required, string Second = "", string Searches = "")
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Mark = NewTag();
@@ -68,10 +68,10 @@ public class StockTests
 	/// A list shows the rows saved last on its last page (more than one page of rows here).
 	/// </summary>
 	[Theory]
-	[InlineData("J-EST-05", "Listagem_de_Fornecedores", "INSERT INTO tb_fornecedor (FOR_RAZAO_SOCIAL) VALUES (@p0)")]
-	[InlineData("J-EST-07", "Almoxarifado___Listagem", "INSERT INTO tb_almoxarifado (ALM_DESCRICAO) VALUES (@p0)")]
-	[InlineData("J-EST-09", "Controle_de_Estoque___Consulta", "INSERT INTO tb_estoque (ESTOQUE_DESCRICAO) VALUES (@p0)")]
-	public void ListShowsSavedRowsAndPagesThroughThem(string Job, string Screen, string Insert)
+	[InlineData("Listagem_de_Fornecedores", "INSERT INTO tb_fornecedor (FOR_RAZAO_SOCIAL) VALUES (@p0)")]
+	[InlineData("Almoxarifado___Listagem", "INSERT INTO tb_almoxarifado (ALM_DESCRICAO) VALUES (@p0)")]
+	[InlineData("Controle_de_Estoque___Consulta", "INSERT INTO tb_estoque (ESTOQUE_DESCRICAO) VALUES (@p0)")]
+	public void ListShowsSavedRowsAndPagesThroughThem(string Screen, string Insert)
 	{
 		string Mark = NewTag();
 		for (int i = 0; i < 11; i++)
@@ -89,13 +89,13 @@ public class StockTests
 	/// A dropdown lists the rows of its table (the first ones: it shows at most 15).
 	/// </summary>
 	[Theory]
-	[InlineData("J-EST-03", "Cadastro_de_Subgrupo", "FillComboBox1", "INSERT INTO tb_grupo (GRU_DESCRICAO) VALUES (@p0)", "SELECT GRU_ID FROM tb_grupo LIMIT 1")]
-	[InlineData("J-EST-06", "Cadastro_de_Almoxarifado", "FillComboBox4", "INSERT INTO tb_fornecedor (FOR_RAZAO_SOCIAL) VALUES (@p0)", "SELECT FOR_ID FROM tb_fornecedor LIMIT 1")]
-	[InlineData("J-EST-08", "Cadastro_de_Estoque", "FillComboBox5", "INSERT INTO tb_departamento (DEP_DESCRICAO) VALUES (@p0)", "SELECT DEP_ID FROM tb_departamento LIMIT 1")]
-	[InlineData("J-EST-12", "Entrada_Estoque", "FillComboBox1", "INSERT INTO tb_fornecedor (FOR_RAZAO_SOCIAL) VALUES (@p0)", "SELECT FOR_ID FROM tb_fornecedor LIMIT 1")]
-	[InlineData("J-EST-13", "Saida_de_Estque", "FillComboBox1", "INSERT INTO tb_departamento (DEP_DESCRICAO) VALUES (@p0)", "SELECT DEP_ID FROM tb_departamento LIMIT 1")]
-	[InlineData("J-FIN-01", "TB_LIVRO_CAIXA", "FillComboBox2", "INSERT INTO tb_cat_caixa (DESCRICAO) VALUES (@p0)", "SELECT DESCRICAO FROM tb_cat_caixa LIMIT 1")]
-	public void DropdownFillsFromItsTable(string Job, string Screen, string Fill, string Insert, string FirstValue)
+	[InlineData("Cadastro_de_Subgrupo", "FillComboBox1", "INSERT INTO tb_grupo (GRU_DESCRICAO) VALUES (@p0)", "SELECT GRU_ID FROM tb_grupo LIMIT 1")]
+	[InlineData("Cadastro_de_Almoxarifado", "FillComboBox4", "INSERT INTO tb_fornecedor (FOR_RAZAO_SOCIAL) VALUES (@p0)", "SELECT FOR_ID FROM tb_fornecedor LIMIT 1")]
+	[InlineData("Cadastro_de_Estoque", "FillComboBox5", "INSERT INTO tb_departamento (DEP_DESCRICAO) VALUES (@p0)", "SELECT DEP_ID FROM tb_departamento LIMIT 1")]
+	[InlineData("Entrada_Estoque", "FillComboBox1", "INSERT INTO tb_fornecedor (FOR_RAZAO_SOCIAL) VALUES (@p0)", "SELECT FOR_ID FROM tb_fornecedor LIMIT 1")]
+	[InlineData("Saida_de_Estque", "FillComboBox1", "INSERT INTO tb_departamento (DEP_DESCRICAO) VALUES (@p0)", "SELECT DEP_ID FROM tb_departamento LIMIT 1")]
+	[InlineData("TB_LIVRO_CAIXA", "FillComboBox2", "INSERT INTO tb_cat_caixa (DESCRICAO) VALUES (@p0)", "SELECT DESCRICAO FROM tb_cat_caixa LIMIT 1")]
+	public void DropdownFillsFromItsTable(string Screen, string Fill, string Insert, string FirstValue)
 	{
 		Db.Scalar(Insert, "Opcao " + NewTag());
 		SiteClient Client = SiteClient.SignedIn();
@@ -130,9 +130,9 @@ public class StockTests
 	/// product or quantity is refused.
 	/// </summary>
 	[Theory]
-	[InlineData("J-EST-12", "Entrada_Estoque", "Entrada_de_Estoque_Grid1Provider", "tb_entrada_itens", "FD_QTDE_ENTRADA", "F_FD_NUMERO_NOTA_FISCAL=NF {t};F_FD_DATA=13/12/2026", "F_FD_NUMERO_NOTA_FISCAL", 1)]
-	[InlineData("J-EST-13", "Saida_de_Estque", "Sa_da_de_Estque_Grid1Provider", "tb_saida_itens", "FD_QTDE_SAIDA", "F_FD_DEPARTAMENTO=1;F_FD_DATA=13/12/2026;F_FD_RESUMO=Saida {t}", "F_FD_DEPARTAMENTO", -1)]
-	public void ItemLinesMoveTheStockOfTheirProduct(string Job, string Screen, string Grid, string Lines, string Quantity, string Header, string Required, int Sign)
+	[InlineData("Entrada_Estoque", "Entrada_de_Estoque_Grid1Provider", "tb_entrada_itens", "FD_QTDE_ENTRADA", "F_FD_NUMERO_NOTA_FISCAL=NF {t};F_FD_DATA=13/12/2026", "F_FD_NUMERO_NOTA_FISCAL", 1)]
+	[InlineData("Saida_de_Estque", "Sa_da_de_Estque_Grid1Provider", "tb_saida_itens", "FD_QTDE_SAIDA", "F_FD_DEPARTAMENTO=1;F_FD_DATA=13/12/2026;F_FD_RESUMO=Saida {t}", "F_FD_DEPARTAMENTO", -1)]
+	public void ItemLinesMoveTheStockOfTheirProduct(string Screen, string Grid, string Lines, string Quantity, string Header, string Required, int Sign)
 	{
 		string Mark = NewTag();
 		long A = Number("INSERT INTO tb_estoque (ESTOQUE_DESCRICAO, ESTOQUE_QTDE) VALUES (@p0, 100)", "A " + Mark);
@@ -180,9 +180,9 @@ public class StockTests
 	/// The revenue list shows the cash-book entries of type R, the expense list those of type D.
 	/// </summary>
 	[Theory]
-	[InlineData("J-FIN-03", "Receitas", "R", "D")]
-	[InlineData("J-FIN-04", "Despesas", "D", "R")]
-	public void FinanceListShowsOnlyItsType(string Job, string Screen, string Type, string Other)
+	[InlineData("Receitas", "R", "D")]
+	[InlineData("Despesas", "D", "R")]
+	public void FinanceListShowsOnlyItsType(string Screen, string Type, string Other)
 	{
 		string Mark = NewTag();
 		SiteClient Client = SiteClient.SignedIn();
