@@ -11,8 +11,7 @@ using static Jobs;
 
 /// <summary>
 /// Internal affairs, the Maria da Penha patrol, addresses (banco_cep) and administration on the
-/// running site: jobs J-COR-01 … J-COR-11, J-MDP-01 … J-MDP-06, J-END-01 … J-END-03,
-/// J-ADM-01 … J-ADM-04, and the rules they rest on.
+/// running site, and the rules they rest on.
 /// </summary>
 public class AffairsTests
 {

@@ -4,7 +4,7 @@ using Xunit;
 using static Jobs;
 
 /// <summary>
-/// The armory jobs (J-ARM-01 … J-ARM-22) run on the site as a user runs them: records saved,
+/// The armory jobs run on the site as a user runs them: records saved,
 /// edited, found again and deleted, grid rows under their parent, lists showing what was saved,
 /// and the checkout screens moving weapon status and ammunition stock.
 /// </summary>
@@ -173,14 +173,14 @@ public class ArmoryTests
 		long Weapon = WeaponWithAmmo(10);
 		SiteClient Client = NewRecord("Cautela_de_Equipamentos", new Dictionary<string, string> { { "F_STATUS", "1" }, { "F_ARMA", Weapon.ToString() }, { "F_MUNICAO_QTDE", "1" }, { "F_ARMEIRO", "Normal " + T } });
 		NewRecord("Cautela_Permanente_", new Dictionary<string, string> { { "F_STATUS", "10" }, { "F_ARMA", Weapon.ToString() }, { "F_MUNICAO_QTDE", "1" }, { "F_ARMEIRO", "Permanente " + T } });
-		// J-ARM-15: grid and repeater of checkouts; the repeater shows its newest rows on the last page.
+		// Grid and repeater of checkouts; the repeater shows its newest rows on the last page.
 		Client.Open("Pages/Listagem_de_Cautela_de_Material.aspx");
 		Assert.Contains("Normal " + T, Client.Html);
 		Client.Open("Pages/Listagem_de_Materiais_Cautelados.aspx");
 		if (Client.Html.Contains("value=\">>\""))
 			Client.Press(">>");
 		Assert.Contains("Permanente " + T, Client.Html);
-		// J-ARM-16: the permanent list (view cautela_permanente) shows only status 10.
+		// The permanent list (view cautela_permanente) shows only status 10.
 		Client.Open("Pages/Listagem_de_Cautela_Permanente.aspx");
 		Assert.Contains("Permanente " + T, Client.Html);
 		Assert.DoesNotContain("Normal " + T, Client.Html);
@@ -188,7 +188,7 @@ public class ArmoryTests
 		if (Client.Html.Contains("value=\">>\""))
 			Client.Press(">>");
 		Assert.Contains("Permanente " + T, Client.Html);
-		// J-ARM-17: the control panel shows the weapon and the open checkouts.
+		// The control panel shows the weapon and the open checkouts.
 		Client.Open("Pages/Controle_da_Armaria.aspx?id=" + Weapon);
 		Assert.Equal(Weapon.ToString(), Client.Value("F_ARM_ID"));
 		Assert.Contains("Normal " + T, Client.Html);
@@ -227,7 +227,7 @@ public class ArmoryTests
 		string Closed = Client.Value("F_ID_PASS_ARMARIA");
 		Client.Press("Salvar", new Dictionary<string, string> { { "F_PISTOLA", "7" } });
 		Assert.Equal(7L, Number("SELECT PISTOLA FROM tb_passa_armaria WHERE ID_PASS_ARMARIA = @p0", Closed));
-		// J-ARM-20 and J-ARM-21: the search grid shows both and searches them, the open list only status 1.
+		// The search grid shows both and searches them, the open list only status 1.
 		Client.Open("Pages/tb_passa_armaria.aspx");
 		Assert.Contains("Fechada " + T, Client.Html);
 		SearchNarrows(Client, "tb_passa_armaria", "armaria_filtro_Grid1Provider", "Aberta " + T, "Fechada " + T, "S_STATUS=1;S_PISTOLA=7");

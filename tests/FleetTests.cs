@@ -5,7 +5,7 @@ using Xunit;
 using static Jobs;
 
 /// <summary>
-/// Fleet (Frota / MOTOMEC), jobs J-FRO-01 … J-FRO-16, on the running site: vehicles, their lists
+/// Fleet (Frota / MOTOMEC) on the running site: vehicles, their lists
 /// and status views, maintenance orders and releases (which move the vehicle's VIA_STATUS:
 /// 2 available, 3 on a call, 4 in maintenance), fuel, oil changes, workshops, service types and
 /// the MOTOMEC reports with their guards and photos.

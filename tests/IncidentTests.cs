@@ -5,7 +5,7 @@ using Xunit;
 using static Jobs;
 
 /// <summary>
-/// Incidents (Ocorrências / CECOM), jobs J-OCO-01 … J-OCO-25, on the running site: incident
+/// Incidents (Ocorrências / CECOM) on the running site: incident
 /// records with their banco_cep address lookups and their closing, BOs with their four child
 /// grids and stand-alone forms, the lists and searches over the views (status 5 = closed), the
 /// dashboard and the tables of codes, priorities, statuses, laws and law types.

@@ -5,8 +5,8 @@ using Xunit;
 using static Jobs;
 
 /// <summary>
-/// Patrol logs (talões), citations and crime intelligence on the running site: jobs J-TAL-01 …
-/// J-TAL-09, J-FIS-01 … J-FIS-03, J-INT-01 … J-INT-03, and the rules they rest on.
+/// Patrol logs (talões), citations and crime intelligence on the running site, and the rules
+/// they rest on.
 /// </summary>
 public class PatrolTests
 {

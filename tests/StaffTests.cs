@@ -4,9 +4,8 @@ using System.Text.RegularExpressions;
 using Xunit;
 
 /// <summary>
-/// Operations and HR (issue 15, jobs J-OPE-01 … J-OPE-09 and J-RH-01 … J-RH-19) run on the running
-/// site: records and grid rows saved, edited, deleted and found again, dropdowns filled, lists
-/// paged, required fields refused.
+/// Operations and HR run on the running site: records and grid rows saved, edited, deleted
+/// and found again, dropdowns filled, lists paged, required fields refused.
 /// </summary>
 public class StaffTests
 {
@@ -206,7 +205,7 @@ public class StaffTests
 	[Fact]
 	public void ForceMapOpenIsListedUntilClosed()
 	{
-		// J-OPE-01 / J-OPE-02: the map's team and shift dropdowns fill from their tables; an open
+		// The map's team and shift dropdowns fill from their tables; an open
 		// map (STATUS 1) is listed with its team and shift names, a closed one (2) is not.
 		long Team = Convert.ToInt64(Db.Scalar("INSERT INTO tb_equipes (EQUIPE, AUXILIAR3) VALUES (@p0, 1)", "Equipe " + Tag));
 		long Shift = Convert.ToInt64(Db.Scalar("INSERT INTO tb_plantao (HORARIO) VALUES (@p0)", "07-19 " + Tag));
@@ -228,7 +227,7 @@ public class StaffTests
 	[Fact]
 	public void SupervisionPanelShowsOnlyOpenServiceOrders()
 	{
-		// J-OPE-09: ordem_servico_aberto holds the orders with status A.
+		// ordem_servico_aberto holds the orders with status A.
 		Db.Scalar("INSERT INTO tb_ordem_servico (OS_STATUS, OS_DESCRICAO) VALUES ('A', @p0), ('E', @p1)", "Aberta " + Tag, "Encerrada " + Tag);
 		SiteClient Client = SiteClient.SignedIn();
 		Client.Open("Pages/Controle_Supervisao.aspx");
@@ -239,7 +238,7 @@ public class StaffTests
 	[Fact]
 	public void GuardIsRegisteredAndEditedThroughItsKeyWithItsPhotoKept()
 	{
-		// J-RH-01: RE, RG and CPF are part of tb_torridor's key; editing one must still write the
+		// RE, RG and CPF are part of tb_torridor's key; editing one must still write the
 		// record (it used to find no row and say "Registro salvo."), and the photo uploaded with it
 		// stays, shown on the form.
 		SiteClient Client = SiteClient.SignedIn();
@@ -259,7 +258,7 @@ public class StaffTests
 	[Fact]
 	public void GuardGridEditWritesAChangedKeyColumn()
 	{
-		// J-RH-03: the guards grid edits the RE (a key column) of a stored row.
+		// The guards grid edits the RE (a key column) of a stored row.
 		long Re = Convert.ToInt64(Seed("{GK}").Split('|')[1]);
 		SiteClient Client = SiteClient.SignedIn();
 		Client.Open("Pages/Controle_de_Recursos_Humanos.aspx");
@@ -289,7 +288,7 @@ public class StaffTests
 	[Fact]
 	public void StaffIsRegisteredAndOffersItsMunicipalIdToTheLeaveScreen()
 	{
-		// J-RH-13: a staff member saved and edited through RG (part of the key); the leave screen
+		// A staff member saved and edited through RG (part of the key); the leave screen
 		// lists staff as " <RG_FUNCIONAL_TELRALIA>/<NOME>", the schema's mirror of RG_FUNCIONAL_PMJ.
 		SiteClient Client = SiteClient.SignedIn();
 		Client.Open("Pages/TB_COLABORADOR.aspx");

@@ -6,7 +6,7 @@ using Xunit;
 using static Jobs;
 
 /// <summary>
-/// Stock (Almoxarifado / Estoque) and finance, jobs J-EST-01 … J-EST-13 and J-FIN-01 … J-FIN-04,
+/// Stock (Almoxarifado / Estoque) and finance
 /// on the running site: departments, groups, sub-groups, suppliers, warehouse assets and stock
 /// items with their lists, the stock receipt and issue whose item lines move
 /// tb_estoque.ESTOQUE_QTDE of their product, and the cash book with its revenue and expense views.
