@@ -49,7 +49,7 @@ public class AffairsTests
 	[InlineData("TB_VITIMA_VISITA", "tb_vitima_visita", "ID", "PROT", "F_DATA=12/12/2026;F_ID_VITIMA=999999")]
 	[InlineData("Cadastro_de_Bairros", "banco_cep.log_bairro", "bai_nu_sequencial", "bai_no", "F_ufe_sg=SP;F_loc_nu_sequencial={SP}")]
 	[InlineData("Cadastro_de_Logradouros", "banco_cep.log_logradouro", "log_nu_sequencial", "log_no", "F_ufe_sg=SP;F_loc_nu_sequencial={SP};F_cep=13000000")]
-	public void FormJob(string Screen, string Table, string Key, string Column, string Others)
+	public void FormAddsEditsFindsAndDeletesRecords(string Screen, string Table, string Key, string Column, string Others)
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = NewTag();
@@ -91,7 +91,7 @@ public class AffairsTests
 	[InlineData("TB_PROC_ADMIN_Listagem", "INSERT INTO tb_proc_admin (NUM_PROCESSO) VALUES (@p0)")]
 	[InlineData("TB_VITIMA_MARIA_DA_PENHA_Repeater", "INSERT INTO tb_vitima_maria_da_penha (NOME) VALUES (@p0)")]
 	[InlineData("TB_VITIMA_VISITA_LISTAGEM", "INSERT INTO tb_vitima_visita (PROT) VALUES (@p0)")]
-	public void ListJob(string Screen, string Insert)
+	public void ListShowsASavedRowOnItsLastPage(string Screen, string Insert)
 	{
 		SiteClient Client = SiteClient.SignedIn();
 		string Tag = "L " + NewTag();
