@@ -183,7 +183,7 @@ public class StaffTests
 		string[] Texts = Guard ? new[] { Seed("{G}"), "900001", "900007" } : new[] { "A " + Tag, "B " + Tag, "B2 " + Tag };
 		string Page = "Pages/" + Screen + ".aspx?" + (Parent == null ? "" : "id=" + Uri.EscapeDataString(Seed(Parent)) + "&");
 		string Where = Link == null ? Column + " LIKE @p0" : Link + " = @p0";
-		object Key = Link == null ? (object)("% " + Tag) : Seed(Parent).Split('|')[0];
+		object Key = Link == null ? "% " + Tag : Seed(Parent).Split('|')[0];
 		foreach (string Text in new[] { Texts[0], Texts[1] })
 		{
 			Client.Open(Page + "grid=" + Grid + "&row=new");
