@@ -53,8 +53,7 @@ public class StaffTests
 		Dictionary<string, string> Result = new Dictionary<string, string>();
 		foreach (string Pair in Spec.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
 		{
-			string Text = Pair.Substring(Pair.IndexOf('=') + 1);
-			Result[Pair.Substring(0, Pair.IndexOf('='))] = Seed(Text);
+			Result[Pair.Substring(0, Pair.IndexOf('='))] = Seed(Pair.Substring(Pair.IndexOf('=') + 1));
 		}
 		if (Field != null)
 			Result[Field] = Value;
