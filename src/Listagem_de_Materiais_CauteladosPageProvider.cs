@@ -18,8 +18,8 @@ namespace zentatro.DataProviders
       MainProvider = Provider;
       // The data provider takes the table and database names from the incoming provider, so
       // whatever Provider reports here decides which table this page reads.
-      MainProvider.DataProvider = (GeneralDataProvider) new torridor_tb_saida_armariaDataProvider((IGeneralDataProvider) MainProvider, MainProvider.TableName, MainProvider.DatabaseName, "PK_TB_SAIDA_ARMARIA", "Listagem_de_Materiais_Cautelados");
-      MainProvider.DataProvider.PageProvider = (GeneralProvider) this;
+      MainProvider.DataProvider = new torridor_tb_saida_armariaDataProvider(MainProvider, MainProvider.TableName, MainProvider.DatabaseName, "PK_TB_SAIDA_ARMARIA", "Listagem_de_Materiais_Cautelados");
+      MainProvider.DataProvider.PageProvider = this;
       Repeater1RepeaterProvider = new Listagem_de_Materiais_CauteladosPageProvider.tb_saida_armariaRepeaterDataProvider(this);
     }
     
@@ -52,7 +52,7 @@ namespace zentatro.DataProviders
     /// </summary>
     public override void GetTableIdentity()
     {
-      MainProvider.DataProvider.FindRecord("PK_TB_SAIDA_ARMARIA", false, (object[]) new string[1]{MainProvider.DataProvider.Dao.GetIdentity(MainProvider.TableName, (string) "ID_SAIDA_ARMARIA")});
+      MainProvider.DataProvider.FindRecord("PK_TB_SAIDA_ARMARIA", false, new string[1]{MainProvider.DataProvider.Dao.GetIdentity(MainProvider.TableName, "ID_SAIDA_ARMARIA")});
     }
     
     public override string CreateProcessBeforeInsert(string FieldName)
@@ -77,7 +77,7 @@ namespace zentatro.DataProviders
       // The list is a snapshot of Process.Values, so it is not affected if the dictionary is
       // replaced during execution.
       System.Collections.Generic.List<Process> processes =
-        new System.Collections.Generic.List<Process>((System.Collections.Generic.IEnumerable<Process>) Process.Values);
+        new System.Collections.Generic.List<Process>(Process.Values);
       
       if (processes.Count > 0)
         DataProcessEntry.ExecuteProcess(processes, MainProvider.DataProvider.Dao);
@@ -106,7 +106,7 @@ namespace zentatro.DataProviders
     /// </summary>
     public override void CreateReverseProcess(int Pos, string SituationProcess)
     {
-      ReverseProcess = (System.Collections.Generic.Dictionary<string, Process>) new System.Collections.Generic.Dictionary<string, Process>();
+      ReverseProcess = new System.Collections.Generic.Dictionary<string, Process>();
       ReverseProcess.Clear();
     }
     
@@ -259,9 +259,9 @@ namespace zentatro.DataProviders
         ParentPageProvider = ParentProvider;
         // The data provider is assigned before MainProvider, because the next lines reach it
         // through MainProvider.DataProvider.
-        DataProvider = new torridor_tb_saida_armariaDataProvider((IGeneralDataProvider) this, TableName, DatabaseName, "PK_TB_SAIDA_ARMARIA", "tb_saida_armaria");
-        MainProvider = (GeneralListControlProvider) this;
-        MainProvider.DataProvider.PageProvider = (GeneralProvider) this;
+        DataProvider = new torridor_tb_saida_armariaDataProvider(this, TableName, DatabaseName, "PK_TB_SAIDA_ARMARIA", "tb_saida_armaria");
+        MainProvider = this;
+        MainProvider.DataProvider.PageProvider = this;
       }
       
       public torridor_tb_saida_armariaItem GetDataProviderItem()
@@ -276,8 +276,8 @@ namespace zentatro.DataProviders
       public override GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider)
       {
         if (Provider.Name == "tb_saida_armaria")
-          return (GeneralDataProviderItem) new torridor_tb_saida_armariaItem(DatabaseName);
-        return (GeneralDataProviderItem) null;
+          return new torridor_tb_saida_armariaItem(DatabaseName);
+        return null;
       }
       
       public override void SetParametersValues(GeneralDataProvider Provider)
@@ -296,180 +296,180 @@ namespace zentatro.DataProviders
         // Convert.ToInt64 returns 0 for null, but it throws on DBNull or on text that is not
         // numeric in the current culture. Any empty numeric column in the row stops the whole
         // method there.
-        long int64_1 = System.Convert.ToInt64(Item["ID_SAIDA_ARMARIA"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        long int64_1 = System.Convert.ToInt64(Item["ID_SAIDA_ARMARIA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         ID_SAIDA_ARMARIAField = int64_1;
         if (AliasVariables.ContainsKey("ID_SAIDA_ARMARIAField"))
-          AliasVariables["ID_SAIDA_ARMARIAField"] = (object) ID_SAIDA_ARMARIAField;
+          AliasVariables["ID_SAIDA_ARMARIAField"] = ID_SAIDA_ARMARIAField;
         else
-          AliasVariables.Add("ID_SAIDA_ARMARIAField", (object) ID_SAIDA_ARMARIAField);
-        long int64_2 = System.Convert.ToInt64(Item["STATUS"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+          AliasVariables.Add("ID_SAIDA_ARMARIAField", ID_SAIDA_ARMARIAField);
+        long int64_2 = System.Convert.ToInt64(Item["STATUS"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         STATUSField = int64_2;
         if (AliasVariables.ContainsKey("STATUSField"))
-          AliasVariables["STATUSField"] = (object) STATUSField;
+          AliasVariables["STATUSField"] = STATUSField;
         else
-          AliasVariables.Add("STATUSField", (object) STATUSField);
-        long int64_3 = System.Convert.ToInt64(Item["TORRIDOR_RE"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+          AliasVariables.Add("STATUSField", STATUSField);
+        long int64_3 = System.Convert.ToInt64(Item["TORRIDOR_RE"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         TORRIDOR_REField = int64_3;
         if (AliasVariables.ContainsKey("TORRIDOR_REField"))
-          AliasVariables["TORRIDOR_REField"] = (object) TORRIDOR_REField;
+          AliasVariables["TORRIDOR_REField"] = TORRIDOR_REField;
         else
-          AliasVariables.Add("TORRIDOR_REField", (object) TORRIDOR_REField);
+          AliasVariables.Add("TORRIDOR_REField", TORRIDOR_REField);
         // Convert.ToString turns null into an empty string and DBNull into an empty string, so the
         // string fields never throw on a missing value.
-        string str1 = System.Convert.ToString(Item["ARMEIRO"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
-        ARMEIROField = (string) str1;
+        string str1 = System.Convert.ToString(Item["ARMEIRO"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
+        ARMEIROField = str1;
         if (AliasVariables.ContainsKey("ARMEIROField"))
-          AliasVariables["ARMEIROField"] = (object) ARMEIROField;
+          AliasVariables["ARMEIROField"] = ARMEIROField;
         else
-          AliasVariables.Add("ARMEIROField", (object) ARMEIROField);
-        string str2 = System.Convert.ToString(Item["TORRIDOR_NOME"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
-        TORRIDOR_NOMEField = (string) str2;
+          AliasVariables.Add("ARMEIROField", ARMEIROField);
+        string str2 = System.Convert.ToString(Item["TORRIDOR_NOME"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
+        TORRIDOR_NOMEField = str2;
         if (AliasVariables.ContainsKey("TORRIDOR_NOMEField"))
-          AliasVariables["TORRIDOR_NOMEField"] = (object) TORRIDOR_NOMEField;
+          AliasVariables["TORRIDOR_NOMEField"] = TORRIDOR_NOMEField;
         else
-          AliasVariables.Add("TORRIDOR_NOMEField", (object) TORRIDOR_NOMEField);
+          AliasVariables.Add("TORRIDOR_NOMEField", TORRIDOR_NOMEField);
         // Convert.ToDateTime returns DateTime.MinValue for null and throws on DBNull. Text dates
         // are parsed with the server's current culture.
-        System.DateTime dateTime1 = System.Convert.ToDateTime(Item["DATA"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        System.DateTime dateTime1 = System.Convert.ToDateTime(Item["DATA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         DATAField = dateTime1;
         if (AliasVariables.ContainsKey("DATAField"))
-          AliasVariables["DATAField"] = (object) DATAField;
+          AliasVariables["DATAField"] = DATAField;
         else
-          AliasVariables.Add("DATAField", (object) DATAField);
-        long int64_4 = System.Convert.ToInt64(Item["ARMA"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+          AliasVariables.Add("DATAField", DATAField);
+        long int64_4 = System.Convert.ToInt64(Item["ARMA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         ARMAField = int64_4;
         if (AliasVariables.ContainsKey("ARMAField"))
-          AliasVariables["ARMAField"] = (object) ARMAField;
+          AliasVariables["ARMAField"] = ARMAField;
         else
-          AliasVariables.Add("ARMAField", (object) ARMAField);
-        long int64_5 = System.Convert.ToInt64(Item["ARMA_DEV"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+          AliasVariables.Add("ARMAField", ARMAField);
+        long int64_5 = System.Convert.ToInt64(Item["ARMA_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         ARMA_DEVField = int64_5;
         if (AliasVariables.ContainsKey("ARMA_DEVField"))
-          AliasVariables["ARMA_DEVField"] = (object) ARMA_DEVField;
+          AliasVariables["ARMA_DEVField"] = ARMA_DEVField;
         else
-          AliasVariables.Add("ARMA_DEVField", (object) ARMA_DEVField);
-        long int64_6 = System.Convert.ToInt64(Item["MUNICAO_QTDE"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+          AliasVariables.Add("ARMA_DEVField", ARMA_DEVField);
+        long int64_6 = System.Convert.ToInt64(Item["MUNICAO_QTDE"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         MUNICAO_QTDEField = int64_6;
         if (AliasVariables.ContainsKey("MUNICAO_QTDEField"))
-          AliasVariables["MUNICAO_QTDEField"] = (object) MUNICAO_QTDEField;
+          AliasVariables["MUNICAO_QTDEField"] = MUNICAO_QTDEField;
         else
-          AliasVariables.Add("MUNICAO_QTDEField", (object) MUNICAO_QTDEField);
-        long int64_7 = System.Convert.ToInt64(Item["MUNICAO_DEV_QTDE"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+          AliasVariables.Add("MUNICAO_QTDEField", MUNICAO_QTDEField);
+        long int64_7 = System.Convert.ToInt64(Item["MUNICAO_DEV_QTDE"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         MUNICAO_DEV_QTDEField = int64_7;
         if (AliasVariables.ContainsKey("MUNICAO_DEV_QTDEField"))
-          AliasVariables["MUNICAO_DEV_QTDEField"] = (object) MUNICAO_DEV_QTDEField;
+          AliasVariables["MUNICAO_DEV_QTDEField"] = MUNICAO_DEV_QTDEField;
         else
-          AliasVariables.Add("MUNICAO_DEV_QTDEField", (object) MUNICAO_DEV_QTDEField);
-        long int64_8 = System.Convert.ToInt64(Item["CARREGADOR"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+          AliasVariables.Add("MUNICAO_DEV_QTDEField", MUNICAO_DEV_QTDEField);
+        long int64_8 = System.Convert.ToInt64(Item["CARREGADOR"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         CARREGADORField = int64_8;
         if (AliasVariables.ContainsKey("CARREGADORField"))
-          AliasVariables["CARREGADORField"] = (object) CARREGADORField;
+          AliasVariables["CARREGADORField"] = CARREGADORField;
         else
-          AliasVariables.Add("CARREGADORField", (object) CARREGADORField);
-        long int64_9 = System.Convert.ToInt64(Item["CARREGADOR_DEV"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+          AliasVariables.Add("CARREGADORField", CARREGADORField);
+        long int64_9 = System.Convert.ToInt64(Item["CARREGADOR_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         CARREGADOR_DEVField = int64_9;
         if (AliasVariables.ContainsKey("CARREGADOR_DEVField"))
-          AliasVariables["CARREGADOR_DEVField"] = (object) CARREGADOR_DEVField;
+          AliasVariables["CARREGADOR_DEVField"] = CARREGADOR_DEVField;
         else
-          AliasVariables.Add("CARREGADOR_DEVField", (object) CARREGADOR_DEVField);
-        long int64_10 = System.Convert.ToInt64(Item["RADIOHT"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+          AliasVariables.Add("CARREGADOR_DEVField", CARREGADOR_DEVField);
+        long int64_10 = System.Convert.ToInt64(Item["RADIOHT"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         RADIOHTField = int64_10;
         if (AliasVariables.ContainsKey("RADIOHTField"))
-          AliasVariables["RADIOHTField"] = (object) RADIOHTField;
+          AliasVariables["RADIOHTField"] = RADIOHTField;
         else
-          AliasVariables.Add("RADIOHTField", (object) RADIOHTField);
-        long int64_11 = System.Convert.ToInt64(Item["RADIOHT_DEV"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+          AliasVariables.Add("RADIOHTField", RADIOHTField);
+        long int64_11 = System.Convert.ToInt64(Item["RADIOHT_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         RADIOHT_DEVField = int64_11;
         if (AliasVariables.ContainsKey("RADIOHT_DEVField"))
-          AliasVariables["RADIOHT_DEVField"] = (object) RADIOHT_DEVField;
+          AliasVariables["RADIOHT_DEVField"] = RADIOHT_DEVField;
         else
-          AliasVariables.Add("RADIOHT_DEVField", (object) RADIOHT_DEVField);
-        string str3 = System.Convert.ToString(Item["ALGEMA"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
-        ALGEMAField = (string) str3;
+          AliasVariables.Add("RADIOHT_DEVField", RADIOHT_DEVField);
+        string str3 = System.Convert.ToString(Item["ALGEMA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
+        ALGEMAField = str3;
         if (AliasVariables.ContainsKey("ALGEMAField"))
-          AliasVariables["ALGEMAField"] = (object) ALGEMAField;
+          AliasVariables["ALGEMAField"] = ALGEMAField;
         else
-          AliasVariables.Add("ALGEMAField", (object) ALGEMAField);
-        string str4 = System.Convert.ToString(Item["ALGEMA_DEV"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
-        ALGEMA_DEVField = (string) str4;
+          AliasVariables.Add("ALGEMAField", ALGEMAField);
+        string str4 = System.Convert.ToString(Item["ALGEMA_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
+        ALGEMA_DEVField = str4;
         if (AliasVariables.ContainsKey("ALGEMA_DEVField"))
-          AliasVariables["ALGEMA_DEVField"] = (object) ALGEMA_DEVField;
+          AliasVariables["ALGEMA_DEVField"] = ALGEMA_DEVField;
         else
-          AliasVariables.Add("ALGEMA_DEVField", (object) ALGEMA_DEVField);
-        string str5 = System.Convert.ToString(Item["COLETE"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
-        COLETEField = (string) str5;
+          AliasVariables.Add("ALGEMA_DEVField", ALGEMA_DEVField);
+        string str5 = System.Convert.ToString(Item["COLETE"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
+        COLETEField = str5;
         if (AliasVariables.ContainsKey("COLETEField"))
-          AliasVariables["COLETEField"] = (object) COLETEField;
+          AliasVariables["COLETEField"] = COLETEField;
         else
-          AliasVariables.Add("COLETEField", (object) COLETEField);
-        string str6 = System.Convert.ToString(Item["COLETE_DEV"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
-        COLETE_DEVField = (string) str6;
+          AliasVariables.Add("COLETEField", COLETEField);
+        string str6 = System.Convert.ToString(Item["COLETE_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
+        COLETE_DEVField = str6;
         if (AliasVariables.ContainsKey("COLETE_DEVField"))
-          AliasVariables["COLETE_DEVField"] = (object) COLETE_DEVField;
+          AliasVariables["COLETE_DEVField"] = COLETE_DEVField;
         else
-          AliasVariables.Add("COLETE_DEVField", (object) COLETE_DEVField);
-        string str7 = System.Convert.ToString(Item["TONFA"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
-        TONFAField = (string) str7;
+          AliasVariables.Add("COLETE_DEVField", COLETE_DEVField);
+        string str7 = System.Convert.ToString(Item["TONFA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
+        TONFAField = str7;
         if (AliasVariables.ContainsKey("TONFAField"))
-          AliasVariables["TONFAField"] = (object) TONFAField;
+          AliasVariables["TONFAField"] = TONFAField;
         else
-          AliasVariables.Add("TONFAField", (object) TONFAField);
-        string str8 = System.Convert.ToString(Item["TONFA_DEV"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
-        TONFA_DEVField = (string) str8;
+          AliasVariables.Add("TONFAField", TONFAField);
+        string str8 = System.Convert.ToString(Item["TONFA_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
+        TONFA_DEVField = str8;
         if (AliasVariables.ContainsKey("TONFA_DEVField"))
-          AliasVariables["TONFA_DEVField"] = (object) TONFA_DEVField;
+          AliasVariables["TONFA_DEVField"] = TONFA_DEVField;
         else
-          AliasVariables.Add("TONFA_DEVField", (object) TONFA_DEVField);
-        long int64_12 = System.Convert.ToInt64(Item["SEG_ARMA"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+          AliasVariables.Add("TONFA_DEVField", TONFA_DEVField);
+        long int64_12 = System.Convert.ToInt64(Item["SEG_ARMA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         SEG_ARMAField = int64_12;
         if (AliasVariables.ContainsKey("SEG_ARMAField"))
-          AliasVariables["SEG_ARMAField"] = (object) SEG_ARMAField;
+          AliasVariables["SEG_ARMAField"] = SEG_ARMAField;
         else
-          AliasVariables.Add("SEG_ARMAField", (object) SEG_ARMAField);
-        long int64_13 = System.Convert.ToInt64(Item["SEG_ARMA_DEV"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+          AliasVariables.Add("SEG_ARMAField", SEG_ARMAField);
+        long int64_13 = System.Convert.ToInt64(Item["SEG_ARMA_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         SEG_ARMA_DEVField = int64_13;
         if (AliasVariables.ContainsKey("SEG_ARMA_DEVField"))
-          AliasVariables["SEG_ARMA_DEVField"] = (object) SEG_ARMA_DEVField;
+          AliasVariables["SEG_ARMA_DEVField"] = SEG_ARMA_DEVField;
         else
-          AliasVariables.Add("SEG_ARMA_DEVField", (object) SEG_ARMA_DEVField);
-        string str9 = System.Convert.ToString(Item["ARMEIRO_DEV"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
-        ARMEIRO_DEVField = (string) str9;
+          AliasVariables.Add("SEG_ARMA_DEVField", SEG_ARMA_DEVField);
+        string str9 = System.Convert.ToString(Item["ARMEIRO_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
+        ARMEIRO_DEVField = str9;
         if (AliasVariables.ContainsKey("ARMEIRO_DEVField"))
-          AliasVariables["ARMEIRO_DEVField"] = (object) ARMEIRO_DEVField;
+          AliasVariables["ARMEIRO_DEVField"] = ARMEIRO_DEVField;
         else
-          AliasVariables.Add("ARMEIRO_DEVField", (object) ARMEIRO_DEVField);
+          AliasVariables.Add("ARMEIRO_DEVField", ARMEIRO_DEVField);
         // DATA_DEV follows the same rule as DATA. A row with a DBNull return date throws here, and
         // none of the fields after it get set.
-        System.DateTime dateTime2 = System.Convert.ToDateTime(Item["DATA_DEV"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+        System.DateTime dateTime2 = System.Convert.ToDateTime(Item["DATA_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         DATA_DEVField = dateTime2;
         if (AliasVariables.ContainsKey("DATA_DEVField"))
-          AliasVariables["DATA_DEVField"] = (object) DATA_DEVField;
+          AliasVariables["DATA_DEVField"] = DATA_DEVField;
         else
-          AliasVariables.Add("DATA_DEVField", (object) DATA_DEVField);
-        long int64_14 = System.Convert.ToInt64(Item["MUNICAO_QTDE_SEG"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+          AliasVariables.Add("DATA_DEVField", DATA_DEVField);
+        long int64_14 = System.Convert.ToInt64(Item["MUNICAO_QTDE_SEG"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         MUNICAO_QTDE_SEGField = int64_14;
         if (AliasVariables.ContainsKey("MUNICAO_QTDE_SEGField"))
-          AliasVariables["MUNICAO_QTDE_SEGField"] = (object) MUNICAO_QTDE_SEGField;
+          AliasVariables["MUNICAO_QTDE_SEGField"] = MUNICAO_QTDE_SEGField;
         else
-          AliasVariables.Add("MUNICAO_QTDE_SEGField", (object) MUNICAO_QTDE_SEGField);
-        long int64_15 = System.Convert.ToInt64(Item["MUNICAO_DEV_SEG"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+          AliasVariables.Add("MUNICAO_QTDE_SEGField", MUNICAO_QTDE_SEGField);
+        long int64_15 = System.Convert.ToInt64(Item["MUNICAO_DEV_SEG"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         MUNICAO_DEV_SEGField = int64_15;
         if (AliasVariables.ContainsKey("MUNICAO_DEV_SEGField"))
-          AliasVariables["MUNICAO_DEV_SEGField"] = (object) MUNICAO_DEV_SEGField;
+          AliasVariables["MUNICAO_DEV_SEGField"] = MUNICAO_DEV_SEGField;
         else
-          AliasVariables.Add("MUNICAO_DEV_SEGField", (object) MUNICAO_DEV_SEGField);
-        string str10 = System.Convert.ToString(Item["RESUMO"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
-        RESUMOField = (string) str10;
+          AliasVariables.Add("MUNICAO_DEV_SEGField", MUNICAO_DEV_SEGField);
+        string str10 = System.Convert.ToString(Item["RESUMO"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
+        RESUMOField = str10;
         if (AliasVariables.ContainsKey("RESUMOField"))
-          AliasVariables["RESUMOField"] = (object) RESUMOField;
+          AliasVariables["RESUMOField"] = RESUMOField;
         else
-          AliasVariables.Add("RESUMOField", (object) RESUMOField);
-        long int64_16 = System.Convert.ToInt64(Item["MUNICAO_DEV"].GetValue(), (System.IFormatProvider) System.Globalization.CultureInfo.CurrentCulture);
+          AliasVariables.Add("RESUMOField", RESUMOField);
+        long int64_16 = System.Convert.ToInt64(Item["MUNICAO_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         MUNICAO_DEVField = int64_16;
         if (AliasVariables.ContainsKey("MUNICAO_DEVField"))
-          AliasVariables["MUNICAO_DEVField"] = (object) MUNICAO_DEVField;
+          AliasVariables["MUNICAO_DEVField"] = MUNICAO_DEVField;
         else
-          AliasVariables.Add("MUNICAO_DEVField", (object) MUNICAO_DEVField);
+          AliasVariables.Add("MUNICAO_DEVField", MUNICAO_DEVField);
       }
       
       /// <summary>
