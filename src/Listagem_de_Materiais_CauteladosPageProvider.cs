@@ -296,176 +296,148 @@ namespace zentatro.DataProviders
         // Convert.ToInt64 returns 0 for null, but it throws on DBNull or on text that is not
         // numeric in the current culture. Any empty numeric column in the row stops the whole
         // method there.
-        long int64_1 = System.Convert.ToInt64(Item["ID_SAIDA_ARMARIA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        ID_SAIDA_ARMARIAField = int64_1;
+        ID_SAIDA_ARMARIAField = System.Convert.ToInt64(Item["ID_SAIDA_ARMARIA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("ID_SAIDA_ARMARIAField"))
           AliasVariables["ID_SAIDA_ARMARIAField"] = ID_SAIDA_ARMARIAField;
         else
           AliasVariables.Add("ID_SAIDA_ARMARIAField", ID_SAIDA_ARMARIAField);
-        long int64_2 = System.Convert.ToInt64(Item["STATUS"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        STATUSField = int64_2;
+        STATUSField = System.Convert.ToInt64(Item["STATUS"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("STATUSField"))
           AliasVariables["STATUSField"] = STATUSField;
         else
           AliasVariables.Add("STATUSField", STATUSField);
-        long int64_3 = System.Convert.ToInt64(Item["TORRIDOR_RE"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        TORRIDOR_REField = int64_3;
+        TORRIDOR_REField = System.Convert.ToInt64(Item["TORRIDOR_RE"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("TORRIDOR_REField"))
           AliasVariables["TORRIDOR_REField"] = TORRIDOR_REField;
         else
           AliasVariables.Add("TORRIDOR_REField", TORRIDOR_REField);
         // Convert.ToString turns null into an empty string and DBNull into an empty string, so the
         // string fields never throw on a missing value.
-        string str1 = System.Convert.ToString(Item["ARMEIRO"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        ARMEIROField = str1;
+        ARMEIROField = System.Convert.ToString(Item["ARMEIRO"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("ARMEIROField"))
           AliasVariables["ARMEIROField"] = ARMEIROField;
         else
           AliasVariables.Add("ARMEIROField", ARMEIROField);
-        string str2 = System.Convert.ToString(Item["TORRIDOR_NOME"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        TORRIDOR_NOMEField = str2;
+        TORRIDOR_NOMEField = System.Convert.ToString(Item["TORRIDOR_NOME"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("TORRIDOR_NOMEField"))
           AliasVariables["TORRIDOR_NOMEField"] = TORRIDOR_NOMEField;
         else
           AliasVariables.Add("TORRIDOR_NOMEField", TORRIDOR_NOMEField);
         // Convert.ToDateTime returns DateTime.MinValue for null and throws on DBNull. Text dates
         // are parsed with the server's current culture.
-        System.DateTime dateTime1 = System.Convert.ToDateTime(Item["DATA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        DATAField = dateTime1;
+        DATAField = System.Convert.ToDateTime(Item["DATA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("DATAField"))
           AliasVariables["DATAField"] = DATAField;
         else
           AliasVariables.Add("DATAField", DATAField);
-        long int64_4 = System.Convert.ToInt64(Item["ARMA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        ARMAField = int64_4;
+        ARMAField = System.Convert.ToInt64(Item["ARMA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("ARMAField"))
           AliasVariables["ARMAField"] = ARMAField;
         else
           AliasVariables.Add("ARMAField", ARMAField);
-        long int64_5 = System.Convert.ToInt64(Item["ARMA_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        ARMA_DEVField = int64_5;
+        ARMA_DEVField = System.Convert.ToInt64(Item["ARMA_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("ARMA_DEVField"))
           AliasVariables["ARMA_DEVField"] = ARMA_DEVField;
         else
           AliasVariables.Add("ARMA_DEVField", ARMA_DEVField);
-        long int64_6 = System.Convert.ToInt64(Item["MUNICAO_QTDE"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        MUNICAO_QTDEField = int64_6;
+        MUNICAO_QTDEField = System.Convert.ToInt64(Item["MUNICAO_QTDE"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("MUNICAO_QTDEField"))
           AliasVariables["MUNICAO_QTDEField"] = MUNICAO_QTDEField;
         else
           AliasVariables.Add("MUNICAO_QTDEField", MUNICAO_QTDEField);
-        long int64_7 = System.Convert.ToInt64(Item["MUNICAO_DEV_QTDE"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        MUNICAO_DEV_QTDEField = int64_7;
+        MUNICAO_DEV_QTDEField = System.Convert.ToInt64(Item["MUNICAO_DEV_QTDE"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("MUNICAO_DEV_QTDEField"))
           AliasVariables["MUNICAO_DEV_QTDEField"] = MUNICAO_DEV_QTDEField;
         else
           AliasVariables.Add("MUNICAO_DEV_QTDEField", MUNICAO_DEV_QTDEField);
-        long int64_8 = System.Convert.ToInt64(Item["CARREGADOR"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        CARREGADORField = int64_8;
+        CARREGADORField = System.Convert.ToInt64(Item["CARREGADOR"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("CARREGADORField"))
           AliasVariables["CARREGADORField"] = CARREGADORField;
         else
           AliasVariables.Add("CARREGADORField", CARREGADORField);
-        long int64_9 = System.Convert.ToInt64(Item["CARREGADOR_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        CARREGADOR_DEVField = int64_9;
+        CARREGADOR_DEVField = System.Convert.ToInt64(Item["CARREGADOR_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("CARREGADOR_DEVField"))
           AliasVariables["CARREGADOR_DEVField"] = CARREGADOR_DEVField;
         else
           AliasVariables.Add("CARREGADOR_DEVField", CARREGADOR_DEVField);
-        long int64_10 = System.Convert.ToInt64(Item["RADIOHT"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        RADIOHTField = int64_10;
+        RADIOHTField = System.Convert.ToInt64(Item["RADIOHT"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("RADIOHTField"))
           AliasVariables["RADIOHTField"] = RADIOHTField;
         else
           AliasVariables.Add("RADIOHTField", RADIOHTField);
-        long int64_11 = System.Convert.ToInt64(Item["RADIOHT_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        RADIOHT_DEVField = int64_11;
+        RADIOHT_DEVField = System.Convert.ToInt64(Item["RADIOHT_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("RADIOHT_DEVField"))
           AliasVariables["RADIOHT_DEVField"] = RADIOHT_DEVField;
         else
           AliasVariables.Add("RADIOHT_DEVField", RADIOHT_DEVField);
-        string str3 = System.Convert.ToString(Item["ALGEMA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        ALGEMAField = str3;
+        ALGEMAField = System.Convert.ToString(Item["ALGEMA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("ALGEMAField"))
           AliasVariables["ALGEMAField"] = ALGEMAField;
         else
           AliasVariables.Add("ALGEMAField", ALGEMAField);
-        string str4 = System.Convert.ToString(Item["ALGEMA_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        ALGEMA_DEVField = str4;
+        ALGEMA_DEVField = System.Convert.ToString(Item["ALGEMA_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("ALGEMA_DEVField"))
           AliasVariables["ALGEMA_DEVField"] = ALGEMA_DEVField;
         else
           AliasVariables.Add("ALGEMA_DEVField", ALGEMA_DEVField);
-        string str5 = System.Convert.ToString(Item["COLETE"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        COLETEField = str5;
+        COLETEField = System.Convert.ToString(Item["COLETE"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("COLETEField"))
           AliasVariables["COLETEField"] = COLETEField;
         else
           AliasVariables.Add("COLETEField", COLETEField);
-        string str6 = System.Convert.ToString(Item["COLETE_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        COLETE_DEVField = str6;
+        COLETE_DEVField = System.Convert.ToString(Item["COLETE_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("COLETE_DEVField"))
           AliasVariables["COLETE_DEVField"] = COLETE_DEVField;
         else
           AliasVariables.Add("COLETE_DEVField", COLETE_DEVField);
-        string str7 = System.Convert.ToString(Item["TONFA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        TONFAField = str7;
+        TONFAField = System.Convert.ToString(Item["TONFA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("TONFAField"))
           AliasVariables["TONFAField"] = TONFAField;
         else
           AliasVariables.Add("TONFAField", TONFAField);
-        string str8 = System.Convert.ToString(Item["TONFA_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        TONFA_DEVField = str8;
+        TONFA_DEVField = System.Convert.ToString(Item["TONFA_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("TONFA_DEVField"))
           AliasVariables["TONFA_DEVField"] = TONFA_DEVField;
         else
           AliasVariables.Add("TONFA_DEVField", TONFA_DEVField);
-        long int64_12 = System.Convert.ToInt64(Item["SEG_ARMA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        SEG_ARMAField = int64_12;
+        SEG_ARMAField = System.Convert.ToInt64(Item["SEG_ARMA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("SEG_ARMAField"))
           AliasVariables["SEG_ARMAField"] = SEG_ARMAField;
         else
           AliasVariables.Add("SEG_ARMAField", SEG_ARMAField);
-        long int64_13 = System.Convert.ToInt64(Item["SEG_ARMA_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        SEG_ARMA_DEVField = int64_13;
+        SEG_ARMA_DEVField = System.Convert.ToInt64(Item["SEG_ARMA_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("SEG_ARMA_DEVField"))
           AliasVariables["SEG_ARMA_DEVField"] = SEG_ARMA_DEVField;
         else
           AliasVariables.Add("SEG_ARMA_DEVField", SEG_ARMA_DEVField);
-        string str9 = System.Convert.ToString(Item["ARMEIRO_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        ARMEIRO_DEVField = str9;
+        ARMEIRO_DEVField = System.Convert.ToString(Item["ARMEIRO_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("ARMEIRO_DEVField"))
           AliasVariables["ARMEIRO_DEVField"] = ARMEIRO_DEVField;
         else
           AliasVariables.Add("ARMEIRO_DEVField", ARMEIRO_DEVField);
         // DATA_DEV follows the same rule as DATA. A row with a DBNull return date throws here, and
         // none of the fields after it get set.
-        System.DateTime dateTime2 = System.Convert.ToDateTime(Item["DATA_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        DATA_DEVField = dateTime2;
+        DATA_DEVField = System.Convert.ToDateTime(Item["DATA_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("DATA_DEVField"))
           AliasVariables["DATA_DEVField"] = DATA_DEVField;
         else
           AliasVariables.Add("DATA_DEVField", DATA_DEVField);
-        long int64_14 = System.Convert.ToInt64(Item["MUNICAO_QTDE_SEG"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        MUNICAO_QTDE_SEGField = int64_14;
+        MUNICAO_QTDE_SEGField = System.Convert.ToInt64(Item["MUNICAO_QTDE_SEG"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("MUNICAO_QTDE_SEGField"))
           AliasVariables["MUNICAO_QTDE_SEGField"] = MUNICAO_QTDE_SEGField;
         else
           AliasVariables.Add("MUNICAO_QTDE_SEGField", MUNICAO_QTDE_SEGField);
-        long int64_15 = System.Convert.ToInt64(Item["MUNICAO_DEV_SEG"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        MUNICAO_DEV_SEGField = int64_15;
+        MUNICAO_DEV_SEGField = System.Convert.ToInt64(Item["MUNICAO_DEV_SEG"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("MUNICAO_DEV_SEGField"))
           AliasVariables["MUNICAO_DEV_SEGField"] = MUNICAO_DEV_SEGField;
         else
           AliasVariables.Add("MUNICAO_DEV_SEGField", MUNICAO_DEV_SEGField);
-        string str10 = System.Convert.ToString(Item["RESUMO"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        RESUMOField = str10;
+        RESUMOField = System.Convert.ToString(Item["RESUMO"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("RESUMOField"))
           AliasVariables["RESUMOField"] = RESUMOField;
         else
           AliasVariables.Add("RESUMOField", RESUMOField);
-        long int64_16 = System.Convert.ToInt64(Item["MUNICAO_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
-        MUNICAO_DEVField = int64_16;
+        MUNICAO_DEVField = System.Convert.ToInt64(Item["MUNICAO_DEV"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
         if (AliasVariables.ContainsKey("MUNICAO_DEVField"))
           AliasVariables["MUNICAO_DEVField"] = MUNICAO_DEVField;
         else
