@@ -11,8 +11,8 @@ namespace zentatro.DataProviders
     public Listagem_Geral_de_OcorrenciasPageProvider(IGeneralDataProvider Provider): base()
     {
       MainProvider = Provider;
-      MainProvider.DataProvider = (GeneralDataProvider) new torridor_tb_cod_ocorrenciaDataProvider((IGeneralDataProvider) MainProvider, MainProvider.TableName, MainProvider.DatabaseName, "PK_TB_COD_OCORRENCIA", "Listagem_Geral_de_Ocorrencias");
-      MainProvider.DataProvider.PageProvider = (GeneralProvider) this;
+      MainProvider.DataProvider = new torridor_tb_cod_ocorrenciaDataProvider(MainProvider, MainProvider.TableName, MainProvider.DatabaseName, "PK_TB_COD_OCORRENCIA", "Listagem_Geral_de_Ocorrencias");
+      MainProvider.DataProvider.PageProvider = this;
       TB_COD_OCORRENCIA_Grid_Grid1Provider = new TB_COD_OCORRENCIA_Grid_Grid1GridDataProvider(this);
       // The handler is attached after the grid is built, so the grid raises SetRelationFields back
       // into this page.
@@ -58,7 +58,7 @@ namespace zentatro.DataProviders
     /// </summary>
     public override void GetTableIdentity()
     {
-      MainProvider.DataProvider.FindRecord("PK_TB_COD_OCORRENCIA", false, (object[]) new string[1]{MainProvider.DataProvider.Dao.GetIdentity(MainProvider.TableName, (string) "OCO_ID")});
+      MainProvider.DataProvider.FindRecord("PK_TB_COD_OCORRENCIA", false, new string[1]{MainProvider.DataProvider.Dao.GetIdentity(MainProvider.TableName, "OCO_ID")});
     }
     
     public override string CreateProcessBeforeInsert(string FieldName)
@@ -79,7 +79,7 @@ namespace zentatro.DataProviders
       CreateProcess(ProcessName, false);
 
       System.Collections.Generic.List<Process> processes =
-        new System.Collections.Generic.List<Process>((System.Collections.Generic.IEnumerable<Process>) Process.Values);
+        new System.Collections.Generic.List<Process>(Process.Values);
       
       if (processes.Count > 0)
         DataProcessEntry.ExecuteProcess(processes, MainProvider.DataProvider.Dao);
@@ -101,7 +101,7 @@ namespace zentatro.DataProviders
     
     public override void CreateReverseProcess(int Pos, string SituationProcess)
     {
-      ReverseProcess = (System.Collections.Generic.Dictionary<string, Process>) new System.Collections.Generic.Dictionary<string, Process>();
+      ReverseProcess = new System.Collections.Generic.Dictionary<string, Process>();
       ReverseProcess.Clear();
     }
     
