@@ -35,8 +35,8 @@ namespace zentatro.DataProviders
         {
             return new List<RadComboBoxDataItem>()
             {
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "10"),
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem2").ToString(), "2")
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem1").ToString(), "10"),
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem2").ToString(), "2")
             };
         }
     }
@@ -50,16 +50,16 @@ namespace zentatro.DataProviders
         {
             return new List<RadComboBoxDataItem>()
             {
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem3").ToString(), "1"),
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem4").ToString(), "2"),
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem5").ToString(), "3"),
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem6").ToString(), "4"),
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem7").ToString(), "5"),
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem8").ToString(), "6"),
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem9").ToString(), "7"),
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem10").ToString(), "8"),
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem11").ToString(), "9"),
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem12").ToString(), "10")
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem3").ToString(), "1"),
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem4").ToString(), "2"),
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem5").ToString(), "3"),
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem6").ToString(), "4"),
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem7").ToString(), "5"),
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem8").ToString(), "6"),
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem9").ToString(), "7"),
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem10").ToString(), "8"),
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem11").ToString(), "9"),
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem12").ToString(), "10")
             };
         }
     }
@@ -69,16 +69,16 @@ namespace zentatro.DataProviders
         {
             return new List<RadComboBoxDataItem>()
             {
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem13").ToString(), "1"),
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem14").ToString(), "2"),
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem15").ToString(), "3"),
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem16").ToString(), "4"),
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem17").ToString(), "5"),
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem18").ToString(), "6"),
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem19").ToString(), "7"),
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem20").ToString(), "8"),
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem21").ToString(), "9"),
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem22").ToString(), "10")
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem13").ToString(), "1"),
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem14").ToString(), "2"),
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem15").ToString(), "3"),
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem16").ToString(), "4"),
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem17").ToString(), "5"),
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem18").ToString(), "6"),
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem19").ToString(), "7"),
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem20").ToString(), "8"),
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem21").ToString(), "9"),
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem22").ToString(), "10")
             };
         }
     }
@@ -92,8 +92,8 @@ namespace zentatro.DataProviders
         {
             return new List<RadComboBoxDataItem>()
             {
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem23").ToString(), "S"),
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem24").ToString(), "N")
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem23").ToString(), "S"),
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem24").ToString(), "N")
             };
         }
     }
@@ -103,8 +103,8 @@ namespace zentatro.DataProviders
         {
             return new List<RadComboBoxDataItem>()
             {
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem25").ToString(), "S"),
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem26").ToString(), "N")
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem25").ToString(), "S"),
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem26").ToString(), "N")
             };
         }
     }
@@ -114,8 +114,8 @@ namespace zentatro.DataProviders
         {
             return new List<RadComboBoxDataItem>()
             {
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem27").ToString(), "S"),
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem28").ToString(), "N")
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem27").ToString(), "S"),
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem28").ToString(), "N")
             };
         }
     }
@@ -125,8 +125,8 @@ namespace zentatro.DataProviders
         {
             return new List<RadComboBoxDataItem>()
             {
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem29").ToString(), "S"),
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem30").ToString(), "N")
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem29").ToString(), "S"),
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem30").ToString(), "N")
             };
         }
     }
@@ -136,8 +136,8 @@ namespace zentatro.DataProviders
         {
             return new List<RadComboBoxDataItem>()
             {
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem31").ToString(), "S"),
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem32").ToString(), "N")
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem31").ToString(), "S"),
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem32").ToString(), "N")
             };
         }
     }
@@ -147,8 +147,8 @@ namespace zentatro.DataProviders
         {
             return new List<RadComboBoxDataItem>()
             {
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem33").ToString(), "S"),
-              new RadComboBoxDataItem((string) HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem34").ToString(), "N")
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem33").ToString(), "S"),
+              new RadComboBoxDataItem(HttpContext.GetLocalResourceObject(((System.Web.UI.Page) MainProvider).AppRelativeVirtualPath, "GComboBoxItem34").ToString(), "N")
             };
         }
     }
