@@ -131,7 +131,7 @@ namespace zentatro.DataProviders
 			}
 			// A null value becomes 0; text that is not a number throws FormatException, and a
 			// value out of range throws OverflowException, using the current culture.
-			this.PF_POSTOField = Convert.ToInt64((object)(Item["PF_POSTO"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.PF_POSTOField = Convert.ToInt64(Item["PF_POSTO"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			// Existing keys are overwritten rather than added again, so repeated calls do not
 			// throw on duplicates.
 			if (this.AliasVariables.ContainsKey("PF_POSTOField"))			
@@ -142,7 +142,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("PF_POSTOField", this.PF_POSTOField);
 			}
-			this.PF_TORRIDORField = Convert.ToInt64((object)(Item["PF_TORRIDOR"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.PF_TORRIDORField = Convert.ToInt64(Item["PF_TORRIDOR"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("PF_TORRIDORField"))			
 			{
 				this.AliasVariables["PF_TORRIDORField"] = this.PF_TORRIDORField;
@@ -151,7 +151,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("PF_TORRIDORField", this.PF_TORRIDORField);
 			}
-			this.PF_TORRIDOR2Field = Convert.ToInt64((object)(Item["PF_TORRIDOR2"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.PF_TORRIDOR2Field = Convert.ToInt64(Item["PF_TORRIDOR2"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("PF_TORRIDOR2Field"))			
 			{
 				this.AliasVariables["PF_TORRIDOR2Field"] = this.PF_TORRIDOR2Field;
@@ -160,7 +160,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("PF_TORRIDOR2Field", this.PF_TORRIDOR2Field);
 			}
-			this.PF_TORRIDOR3Field = Convert.ToInt64((object)(Item["PF_TORRIDOR3"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.PF_TORRIDOR3Field = Convert.ToInt64(Item["PF_TORRIDOR3"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("PF_TORRIDOR3Field"))			
 			{
 				this.AliasVariables["PF_TORRIDOR3Field"] = this.PF_TORRIDOR3Field;
@@ -169,7 +169,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("PF_TORRIDOR3Field", this.PF_TORRIDOR3Field);
 			}
-			this.PF_HORARIOField = Convert.ToInt64((object)(Item["PF_HORARIO"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.PF_HORARIOField = Convert.ToInt64(Item["PF_HORARIO"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("PF_HORARIOField"))			
 			{
 				this.AliasVariables["PF_HORARIOField"] = this.PF_HORARIOField;
@@ -178,7 +178,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("PF_HORARIOField", this.PF_HORARIOField);
 			}
-			this.ID_PFField = Convert.ToInt64((object)(Item["ID_PF"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.ID_PFField = Convert.ToInt64(Item["ID_PF"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("ID_PFField"))			
 			{
 				this.AliasVariables["ID_PFField"] = this.ID_PFField;
@@ -187,7 +187,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("ID_PFField", this.ID_PFField);
 			}
-			this.PF_ID_MAPAField = Convert.ToInt64((object)(Item["PF_ID_MAPA"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.PF_ID_MAPAField = Convert.ToInt64(Item["PF_ID_MAPA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("PF_ID_MAPAField"))			
 			{
 				this.AliasVariables["PF_ID_MAPAField"] = this.PF_ID_MAPAField;
@@ -196,7 +196,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("PF_ID_MAPAField", this.PF_ID_MAPAField);
 			}
-			this.PF_TORRIDOR4Field = Convert.ToInt64((object)(Item["PF_TORRIDOR4"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.PF_TORRIDOR4Field = Convert.ToInt64(Item["PF_TORRIDOR4"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("PF_TORRIDOR4Field"))			
 			{
 				this.AliasVariables["PF_TORRIDOR4Field"] = this.PF_TORRIDOR4Field;
@@ -205,7 +205,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("PF_TORRIDOR4Field", this.PF_TORRIDOR4Field);
 			}
-			this.PF_TORRIDOR5Field = Convert.ToInt64((object)(Item["PF_TORRIDOR5"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.PF_TORRIDOR5Field = Convert.ToInt64(Item["PF_TORRIDOR5"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("PF_TORRIDOR5Field"))			
 			{
 				this.AliasVariables["PF_TORRIDOR5Field"] = this.PF_TORRIDOR5Field;
