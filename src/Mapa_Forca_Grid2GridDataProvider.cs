@@ -135,7 +135,7 @@ namespace zentatro.DataProviders
 			}
 			// A null value converts to 0; non-numeric text throws FormatException and a value past
 			// the long range throws OverflowException, read in the current culture.
-			this.ES_VIATURAField = Convert.ToInt64((object)(Item["ES_VIATURA"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.ES_VIATURAField = Convert.ToInt64(Item["ES_VIATURA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			// Update-or-add keeps exactly one entry per alias key over repeated calls.
 			if (this.AliasVariables.ContainsKey("ES_VIATURAField"))			
 			{
@@ -145,7 +145,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("ES_VIATURAField", this.ES_VIATURAField);
 			}
-			this.ES_ENCARREGADOField = Convert.ToInt64((object)(Item["ES_ENCARREGADO"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.ES_ENCARREGADOField = Convert.ToInt64(Item["ES_ENCARREGADO"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("ES_ENCARREGADOField"))			
 			{
 				this.AliasVariables["ES_ENCARREGADOField"] = this.ES_ENCARREGADOField;
@@ -154,7 +154,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("ES_ENCARREGADOField", this.ES_ENCARREGADOField);
 			}
-			this.ES_MOTORISTAField = Convert.ToInt64((object)(Item["ES_MOTORISTA"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.ES_MOTORISTAField = Convert.ToInt64(Item["ES_MOTORISTA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("ES_MOTORISTAField"))			
 			{
 				this.AliasVariables["ES_MOTORISTAField"] = this.ES_MOTORISTAField;
@@ -163,7 +163,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("ES_MOTORISTAField", this.ES_MOTORISTAField);
 			}
-			this.ES_AUXILIARField = Convert.ToInt64((object)(Item["ES_AUXILIAR"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.ES_AUXILIARField = Convert.ToInt64(Item["ES_AUXILIAR"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("ES_AUXILIARField"))			
 			{
 				this.AliasVariables["ES_AUXILIARField"] = this.ES_AUXILIARField;
@@ -172,7 +172,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("ES_AUXILIARField", this.ES_AUXILIARField);
 			}
-			this.ES_SETORField = Convert.ToInt64((object)(Item["ES_SETOR"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.ES_SETORField = Convert.ToInt64(Item["ES_SETOR"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("ES_SETORField"))			
 			{
 				this.AliasVariables["ES_SETORField"] = this.ES_SETORField;
@@ -181,7 +181,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("ES_SETORField", this.ES_SETORField);
 			}
-			this.ES_HORARIOField = Convert.ToInt64((object)(Item["ES_HORARIO"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.ES_HORARIOField = Convert.ToInt64(Item["ES_HORARIO"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("ES_HORARIOField"))			
 			{
 				this.AliasVariables["ES_HORARIOField"] = this.ES_HORARIOField;
@@ -190,7 +190,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("ES_HORARIOField", this.ES_HORARIOField);
 			}
-			this.ID_ESField = Convert.ToInt64((object)(Item["ID_ES"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.ID_ESField = Convert.ToInt64(Item["ID_ES"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("ID_ESField"))			
 			{
 				this.AliasVariables["ID_ESField"] = this.ID_ESField;
@@ -199,7 +199,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("ID_ESField", this.ID_ESField);
 			}
-			this.ES_ID_MAPAField = Convert.ToInt64((object)(Item["ES_ID_MAPA"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.ES_ID_MAPAField = Convert.ToInt64(Item["ES_ID_MAPA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("ES_ID_MAPAField"))			
 			{
 				this.AliasVariables["ES_ID_MAPAField"] = this.ES_ID_MAPAField;
@@ -208,7 +208,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("ES_ID_MAPAField", this.ES_ID_MAPAField);
 			}
-			this.ES_AUXILIAR2Field = Convert.ToInt64((object)(Item["ES_AUXILIAR2"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.ES_AUXILIAR2Field = Convert.ToInt64(Item["ES_AUXILIAR2"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("ES_AUXILIAR2Field"))			
 			{
 				this.AliasVariables["ES_AUXILIAR2Field"] = this.ES_AUXILIAR2Field;
@@ -217,7 +217,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("ES_AUXILIAR2Field", this.ES_AUXILIAR2Field);
 			}
-			this.ES_AUXILIAR3Field = Convert.ToInt64((object)(Item["ES_AUXILIAR3"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.ES_AUXILIAR3Field = Convert.ToInt64(Item["ES_AUXILIAR3"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("ES_AUXILIAR3Field"))			
 			{
 				this.AliasVariables["ES_AUXILIAR3Field"] = this.ES_AUXILIAR3Field;
