@@ -142,7 +142,7 @@ namespace zentatro.DataProviders
 			// Convert.ToInt64 returns 0 for a null value and throws FormatException for text that
 			// is not a number, and OverflowException past the long range; parsing follows the
 			// current culture.
-			this.OM_VIATURAField = Convert.ToInt64((object)(Item["OM_VIATURA"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.OM_VIATURAField = Convert.ToInt64(Item["OM_VIATURA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			// Each alias key is updated in place or added once, so repeated calls never add a
 			// duplicate key.
 			if (this.AliasVariables.ContainsKey("OM_VIATURAField"))			
@@ -153,7 +153,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("OM_VIATURAField", this.OM_VIATURAField);
 			}
-			this.OM_ENCARREGADOField = Convert.ToInt64((object)(Item["OM_ENCARREGADO"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.OM_ENCARREGADOField = Convert.ToInt64(Item["OM_ENCARREGADO"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("OM_ENCARREGADOField"))			
 			{
 				this.AliasVariables["OM_ENCARREGADOField"] = this.OM_ENCARREGADOField;
@@ -162,7 +162,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("OM_ENCARREGADOField", this.OM_ENCARREGADOField);
 			}
-			this.OM_MOTORISTAField = Convert.ToInt64((object)(Item["OM_MOTORISTA"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.OM_MOTORISTAField = Convert.ToInt64(Item["OM_MOTORISTA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("OM_MOTORISTAField"))			
 			{
 				this.AliasVariables["OM_MOTORISTAField"] = this.OM_MOTORISTAField;
@@ -171,7 +171,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("OM_MOTORISTAField", this.OM_MOTORISTAField);
 			}
-			this.OM_AUXILIARField = Convert.ToInt64((object)(Item["OM_AUXILIAR"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.OM_AUXILIARField = Convert.ToInt64(Item["OM_AUXILIAR"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("OM_AUXILIARField"))			
 			{
 				this.AliasVariables["OM_AUXILIARField"] = this.OM_AUXILIARField;
@@ -180,7 +180,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("OM_AUXILIARField", this.OM_AUXILIARField);
 			}
-			this.OM_SETORField = Convert.ToInt64((object)(Item["OM_SETOR"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.OM_SETORField = Convert.ToInt64(Item["OM_SETOR"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("OM_SETORField"))			
 			{
 				this.AliasVariables["OM_SETORField"] = this.OM_SETORField;
@@ -189,7 +189,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("OM_SETORField", this.OM_SETORField);
 			}
-			this.OM_HORARIOField = Convert.ToInt64((object)(Item["OM_HORARIO"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.OM_HORARIOField = Convert.ToInt64(Item["OM_HORARIO"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("OM_HORARIOField"))			
 			{
 				this.AliasVariables["OM_HORARIOField"] = this.OM_HORARIOField;
@@ -198,7 +198,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("OM_HORARIOField", this.OM_HORARIOField);
 			}
-			this.ID_OMField = Convert.ToInt64((object)(Item["ID_OM"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.ID_OMField = Convert.ToInt64(Item["ID_OM"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("ID_OMField"))			
 			{
 				this.AliasVariables["ID_OMField"] = this.ID_OMField;
@@ -207,7 +207,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("ID_OMField", this.ID_OMField);
 			}
-			this.OM_ID_MAPAField = Convert.ToInt64((object)(Item["OM_ID_MAPA"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.OM_ID_MAPAField = Convert.ToInt64(Item["OM_ID_MAPA"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("OM_ID_MAPAField"))			
 			{
 				this.AliasVariables["OM_ID_MAPAField"] = this.OM_ID_MAPAField;
@@ -216,7 +216,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("OM_ID_MAPAField", this.OM_ID_MAPAField);
 			}
-			this.OM_AUXILIAR2Field = Convert.ToInt64((object)(Item["OM_AUXILIAR2"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.OM_AUXILIAR2Field = Convert.ToInt64(Item["OM_AUXILIAR2"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("OM_AUXILIAR2Field"))			
 			{
 				this.AliasVariables["OM_AUXILIAR2Field"] = this.OM_AUXILIAR2Field;
@@ -225,7 +225,7 @@ namespace zentatro.DataProviders
 			{
 				this.AliasVariables.Add("OM_AUXILIAR2Field", this.OM_AUXILIAR2Field);
 			}
-			this.OM_AUXILIAR3Field = Convert.ToInt64((object)(Item["OM_AUXILIAR3"].GetValue()), System.Globalization.CultureInfo.CurrentCulture);
+			this.OM_AUXILIAR3Field = Convert.ToInt64(Item["OM_AUXILIAR3"].GetValue(), System.Globalization.CultureInfo.CurrentCulture);
 			if (this.AliasVariables.ContainsKey("OM_AUXILIAR3Field"))			
 			{
 				this.AliasVariables["OM_AUXILIAR3Field"] = this.OM_AUXILIAR3Field;
