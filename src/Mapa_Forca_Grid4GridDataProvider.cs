@@ -157,8 +157,8 @@ namespace zentatro.DataProviders
 		public override void PositionParentsProvider()
 		{
 			
-			((Mapa_ForcaPageProvider)ParentPageProvider).MainProvider.DataProvider.Dao = MainProvider.DataProvider.Dao;
-			((Mapa_ForcaPageProvider)ParentPageProvider).MainProvider.DataProvider.SelectItem(((Mapa_ForcaPageProvider)ParentPageProvider).MainProvider.DataProvider.PageNumber,FormPositioningEnum.Current);
+			ParentPageProvider.MainProvider.DataProvider.Dao = MainProvider.DataProvider.Dao;
+			ParentPageProvider.MainProvider.DataProvider.SelectItem(ParentPageProvider.MainProvider.DataProvider.PageNumber,FormPositioningEnum.Current);
 		}
 		
 		public override string CreateProcessBeforeInsert(string FieldName)
