@@ -22,7 +22,7 @@ public class Grid_CorregedoriaGridDataProvider : GeneralGridProvider
     /// </summary>
     public override GeneralDataProvider DataProvider
     {
-      get => (GeneralDataProvider) _DataProvider;
+      get => _DataProvider;
       set => _DataProvider = value as torridor_tb_torridorDataProvider;
     }
 
