@@ -657,14 +657,14 @@ public class Grid_CorregedoriaGridDataProvider : GeneralGridProvider
     public void CreateProcess(string ProcessName, bool AllProcess, int Pos)
     {
       var processName = "";
-      var one1 = (object) "";
-      var two1 = (object) "";
+      var oldValue = (object) "";
+      var newValue = (object) "";
       Process = new Dictionary<string, Process>();
       Process.Clear();
       // Refreshes the alias fields from the current item, so values match the record being
       // processed.
       InitializeAlias(MainProvider.DataProvider.Item);
-      GeneralDataProviderItem uaa;
+      GeneralDataProviderItem item;
     }
     #endregion
     #region "Reverse Process"
@@ -681,12 +681,12 @@ public class Grid_CorregedoriaGridDataProvider : GeneralGridProvider
       string SituationProcess)
     {
       var processName = "";
-      var one1 = (object) "";
-      var two1 = (object) "";
+      var oldValue = (object) "";
+      var newValue = (object) "";
       // A new dictionary on each call; it ends empty because no reverse process is added.
       ReverseProcess = new Dictionary<string, Process>();
       ReverseProcess.Clear();
-      GeneralDataProviderItem uaa;
+      GeneralDataProviderItem item;
       var code = new Dictionary<string, bool>();
     }
     #endregion
