@@ -256,7 +256,7 @@ namespace zentatro.DataProviders {
 		public DataRow ComboBox1_GetComboItem(string Value) {
 			DataAccessObject vDao = null;
 			try {
-				vDao = (DataAccessObject)Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				vDao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow vDataRow = vDao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + vDao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + vDao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + vDao.PoeColAspas("TORRIDOR_NOME") + ") as DISPLAY_FIELD, " + vDao.PoeColAspas("TORRIDOR_ID") + " FROM " + vDao.PoeColAspas("tb_torridor") + " WHERE " + vDao.PoeColAspas("TORRIDOR_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 				vDao.CloseConnection();
 				vDao.Dispose();
@@ -275,7 +275,7 @@ namespace zentatro.DataProviders {
 		/// </summary>
 		public bool FillComboBox1(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter) {
 			DataAccessObject vDao;
-			vDao = (DataAccessObject)Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+			vDao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 			string vDisplayColumns = "Concat( + ' ' + cast(" + vDao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + vDao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + vDao.PoeColAspas("TORRIDOR_NOME") + ")";
 			bool vResult = Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_torridor", vDisplayColumns, "TORRIDOR_ID", vDao, false, "", GComboBoxOnDemandStyle.Contains, "");
 			return vResult;
@@ -284,7 +284,7 @@ namespace zentatro.DataProviders {
 		public DataRow Grid1_GridColumn3_ComboBox_GetComboItem(string Value) {
 			DataAccessObject vDao = null;
 			try {
-				vDao = (DataAccessObject)Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				vDao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow vDataRow = vDao.RunSql(String.Format("SELECT Concat( ' ' , " + vDao.PoeColAspas("MATBEL_DESCRICAO") + " , '/' , " + vDao.PoeColAspas("MATBEL_MODELO") + ") as DISPLAY_FIELD, " + vDao.PoeColAspas("MATBEL_ID") + " FROM " + vDao.PoeColAspas("tb_mat_belico") + " WHERE " + vDao.PoeColAspas("MATBEL_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 				vDao.CloseConnection();
 				vDao.Dispose();
@@ -299,7 +299,7 @@ namespace zentatro.DataProviders {
 		}
 		public bool FillGrid1_GridColumn3_ComboBox(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter) {
 			DataAccessObject vDao;
-			vDao = (DataAccessObject)Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+			vDao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 			string vDisplayColumns = "Concat( ' ' , " + vDao.PoeColAspas("MATBEL_DESCRICAO") + " , '/' , " + vDao.PoeColAspas("MATBEL_MODELO") + ")";
 			bool vResult = Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_mat_belico", vDisplayColumns, "MATBEL_ID", vDao, false, "", GComboBoxOnDemandStyle.Contains, "");
 			return vResult;
@@ -308,7 +308,7 @@ namespace zentatro.DataProviders {
 		public DataRow Grid2_GridColumn7_ComboBox_GetComboItem(string Value) {
 			DataAccessObject vDao = null;
 			try {
-				vDao = (DataAccessObject)Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+				vDao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 				DataRow vDataRow = vDao.RunSql(String.Format("SELECT Concat( + ' ' + cast(" + vDao.PoeColAspas("ARM_NUM_DO_REGISTRO") + " as char)  , '/' , " + vDao.PoeColAspas("ARM_ESPECIE") + " , '/' , " + vDao.PoeColAspas("ARM_MODELO_M") + ") as DISPLAY_FIELD, " + vDao.PoeColAspas("ARM_ID") + " FROM " + vDao.PoeColAspas("arma_cautelada") + " WHERE " + vDao.PoeColAspas("ARM_ID") + " = '{0}' LIMIT 1", EscapeSqlValue(Value))).Tables[0].Rows[0];
 				vDao.CloseConnection();
 				vDao.Dispose();
@@ -323,7 +323,7 @@ namespace zentatro.DataProviders {
 		}
 		public bool FillGrid2_GridColumn7_ComboBox(RadComboBox ComboBox, int NumberOfItems, string TextFilter, bool AllowFilter) {
 			DataAccessObject vDao;
-			vDao = (DataAccessObject)Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+			vDao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 			string vDisplayColumns = "Concat( + ' ' + cast(" + vDao.PoeColAspas("ARM_NUM_DO_REGISTRO") + " as char)  , '/' , " + vDao.PoeColAspas("ARM_ESPECIE") + " , '/' , " + vDao.PoeColAspas("ARM_MODELO_M") + ")";
 			bool vResult = Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "arma_cautelada", vDisplayColumns, "ARM_ID", vDao, false, "", GComboBoxOnDemandStyle.Contains, "");
 			return vResult;
@@ -337,7 +337,7 @@ namespace zentatro.DataProviders {
 
 			switch (GridColumnId) {
 				case "Grid1_GridColumn3":
-					DataAccessObject vDao_Grid1_GridColumn3 = (DataAccessObject)Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+					DataAccessObject vDao_Grid1_GridColumn3 = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 					DataTable vTable_Grid1_GridColumn3 = vDao_Grid1_GridColumn3.RunSql(
 						string.Format("SELECT Concat( ' ' , " 
 							+ vDao_Grid1_GridColumn3.PoeColAspas("MATBEL_DESCRICAO") 
@@ -357,7 +357,7 @@ namespace zentatro.DataProviders {
 					}
 						break;
 				case "Grid2_GridColumn7":
-					DataAccessObject vDao_Grid2_GridColumn7 = (DataAccessObject)Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
+					DataAccessObject vDao_Grid2_GridColumn7 = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 					DataTable vTable_Grid2_GridColumn7 = vDao_Grid2_GridColumn7.RunSql(
 						string.Format("SELECT Concat( + ' ' + cast(" 
 							+ vDao_Grid2_GridColumn7.PoeColAspas("ARM_NUM_DO_REGISTRO") 
