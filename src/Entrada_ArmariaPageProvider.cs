@@ -180,8 +180,7 @@ namespace zentatro.DataProviders {
 		
 		public override string CreateProcessBeforeInsert(string FieldName)
 {
-			string vID = "";
-			return vID;
+			return "";
 		}
 		public override void CreateProcess(int Pos)
 {
@@ -277,8 +276,7 @@ namespace zentatro.DataProviders {
 			DataAccessObject vDao;
 			vDao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 			string vDisplayColumns = "Concat( + ' ' + cast(" + vDao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + vDao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + vDao.PoeColAspas("TORRIDOR_NOME") + ")";
-			bool vResult = Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_torridor", vDisplayColumns, "TORRIDOR_ID", vDao, false, "", GComboBoxOnDemandStyle.Contains, "");
-			return vResult;
+			return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_torridor", vDisplayColumns, "TORRIDOR_ID", vDao, false, "", GComboBoxOnDemandStyle.Contains, "");
 		}
 
 		public DataRow Grid1_GridColumn3_ComboBox_GetComboItem(string Value) {
@@ -301,8 +299,7 @@ namespace zentatro.DataProviders {
 			DataAccessObject vDao;
 			vDao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 			string vDisplayColumns = "Concat( ' ' , " + vDao.PoeColAspas("MATBEL_DESCRICAO") + " , '/' , " + vDao.PoeColAspas("MATBEL_MODELO") + ")";
-			bool vResult = Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_mat_belico", vDisplayColumns, "MATBEL_ID", vDao, false, "", GComboBoxOnDemandStyle.Contains, "");
-			return vResult;
+			return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_mat_belico", vDisplayColumns, "MATBEL_ID", vDao, false, "", GComboBoxOnDemandStyle.Contains, "");
 		}
 
 		public DataRow Grid2_GridColumn7_ComboBox_GetComboItem(string Value) {
@@ -325,8 +322,7 @@ namespace zentatro.DataProviders {
 			DataAccessObject vDao;
 			vDao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 			string vDisplayColumns = "Concat( + ' ' + cast(" + vDao.PoeColAspas("ARM_NUM_DO_REGISTRO") + " as char)  , '/' , " + vDao.PoeColAspas("ARM_ESPECIE") + " , '/' , " + vDao.PoeColAspas("ARM_MODELO_M") + ")";
-			bool vResult = Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "arma_cautelada", vDisplayColumns, "ARM_ID", vDao, false, "", GComboBoxOnDemandStyle.Contains, "");
-			return vResult;
+			return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "arma_cautelada", vDisplayColumns, "ARM_ID", vDao, false, "", GComboBoxOnDemandStyle.Contains, "");
 		}
 		/// <summary>
 		/// Resolves the display text of a lookup cell in a grid from its stored id. Unknown column
