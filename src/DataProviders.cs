@@ -477,12 +477,12 @@ namespace zentatro.DataProviders
         }
 
         /// <summary>
-        /// The cast goes through object and throws InvalidCastException if ParentProvider is not a
+        /// The cast throws InvalidCastException if ParentProvider is not a
         /// Boletim_Ocorrencias_FiltrosPageProvider.
         /// </summary>
         public override void RefreshParentProvider(GeneralProvider ParentProvider)
         {
-            ParentPageProvider = (Boletim_Ocorrencias_FiltrosPageProvider)(object) ParentProvider;
+            ParentPageProvider = (Boletim_Ocorrencias_FiltrosPageProvider) ParentProvider;
         }
         /// <summary>
         /// Copies each column of the row into its typed field and into AliasVariables under the
