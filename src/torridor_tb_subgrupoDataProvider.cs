@@ -48,11 +48,11 @@ namespace zentatro.DataProviders
         public static Dictionary<string, COMPONENTS.Data.FieldBase> CreateItemFields(bool AllFields, params string[] FieldNames)
         {
             Dictionary<string, COMPONENTS.Data.FieldBase> Fields = new Dictionary<string, COMPONENTS.Data.FieldBase>();
-            if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "SUB_DESCRICAO")) Fields.Add("SUB_DESCRICAO", new COMPONENTS.Data.TextField(@"SUB_DESCRICAO", "", (object)null, true));
-            if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "SUB_GRUPO")) Fields.Add("SUB_GRUPO", new COMPONENTS.Data.LongField(@"SUB_GRUPO", "", (object)null, true));
+            if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "SUB_DESCRICAO")) Fields.Add("SUB_DESCRICAO", new COMPONENTS.Data.TextField(@"SUB_DESCRICAO", "", null, true));
+            if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "SUB_GRUPO")) Fields.Add("SUB_GRUPO", new COMPONENTS.Data.LongField(@"SUB_GRUPO", "", null, true));
             // Nullable flag is false here, unlike the two data columns, because the key identifies
             // the row.
-            Fields.Add("SUB_ID", new COMPONENTS.Data.LongField(@"SUB_ID", "", (object)null, false));
+            Fields.Add("SUB_ID", new COMPONENTS.Data.LongField(@"SUB_ID", "", null, false));
             if (!AllFields)
             {
                 Dictionary<string, COMPONENTS.Data.FieldBase> SelectedFields = new Dictionary<string, COMPONENTS.Data.FieldBase>();
