@@ -251,7 +251,7 @@ public Listagem_de_B_OcorrenciasPageProvider(IGeneralDataProvider Provider)
 				// provider.
 				MainProvider = this;
 				
-				MainProvider.DataProvider.PageProvider = (IGeneralProvider)this;
+				MainProvider.DataProvider.PageProvider = this;
 			}
 			
 			public torridor_tb_bol_ocorrenciaItem GetDataProviderItem()
