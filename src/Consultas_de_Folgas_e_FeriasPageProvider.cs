@@ -62,7 +62,7 @@ namespace zentatro.DataProviders
         public override GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider)
         {
             #region torridor_tb_folgas_feriasProvider
-            if ((object)Provider == (object)MainProvider.DataProvider)
+            if (Provider == MainProvider.DataProvider)
             {
                 return new torridor_tb_folgas_feriasItem(MainProvider.DatabaseName);
             }
