@@ -84,8 +84,7 @@ namespace zentatro.DataProviders
         /// </summary>
         public override int GetMaxProcessLanc()
         {
-             int Total = 1;
-             return Total;  
+             return 1;
         }
 
         /// <summary>
@@ -237,8 +236,7 @@ namespace zentatro.DataProviders
             COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 
             string DisplayText = "Concat( + ' ' + cast(" + Dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + Dao.PoeColAspas("TORRIDOR_GUERRA") + " , '/' , " + Dao.PoeColAspas("TORRIDOR_NOME") + ")";
-            bool FillResult = Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_torridor", DisplayText, "TORRIDOR_ID", Dao, false, "", GComboBoxOnDemandStyle.Contains, "");
-            return FillResult;
+            return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_torridor", DisplayText, "TORRIDOR_ID", Dao, false, "", GComboBoxOnDemandStyle.Contains, "");
         }
         /// <summary>
         /// Prepare the Combo Box Relation data to show when a item of the combo is selected
@@ -272,8 +270,7 @@ namespace zentatro.DataProviders
             COMPONENTS.Data.DataAccessObject Dao = COMPONENTS.Configuration.Settings.GetDataAccessObject(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["torridor"]);
 
             string DisplayText = "Concat( ' ' , " + Dao.PoeColAspas("TIPFOL_DESCRICAO") + ")";
-            bool FillResult = Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_tipo_folga", DisplayText, "TIPFOL_ID", Dao, false, "", GComboBoxOnDemandStyle.Contains, "");
-            return FillResult;
+            return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_tipo_folga", DisplayText, "TIPFOL_ID", Dao, false, "", GComboBoxOnDemandStyle.Contains, "");
         }
         #region  Methods
 
