@@ -36,7 +36,7 @@ public class emailEmailProvider
     {
         get
         {
-            return "suporte@helpdesk.example".ToString();
+            return "suporte@helpdesk.example";
         }
     }
     /*DestinatárioNome*/
@@ -52,7 +52,7 @@ public class emailEmailProvider
     {
         get
         {
-            return "suporte@helpdesk.example".ToString();
+            return "suporte@helpdesk.example";
         }
     }
     /*RemetenteNome*/
@@ -60,7 +60,7 @@ public class emailEmailProvider
     {
         get
         {
-            return "Suporte Tecnico - Helpdesk".ToString();
+            return "Suporte Tecnico - Helpdesk";
         }
     }
     /*Usuário*/
@@ -68,7 +68,7 @@ public class emailEmailProvider
     {
         get
         {
-            return "suporte@helpdesk.example".ToString();
+            return "suporte@helpdesk.example";
         }
     }
     /*Senha*/
@@ -76,7 +76,7 @@ public class emailEmailProvider
     {
         get
         {
-            return "<SMTP_PASSWORD>".ToString();
+            return "<SMTP_PASSWORD>";
         }
     }
     /*Assunto*/
@@ -84,7 +84,7 @@ public class emailEmailProvider
     {
         get
         {
-            return "Recuperação de Email".ToString();
+            return "Recuperação de Email";
         }
     }
     /*Conteúdo*/
@@ -109,7 +109,7 @@ public class emailEmailProvider
     {
         get
         {
-            return (System.Configuration.ConfigurationManager.AppSettings["Smtp"] ?? "smtp.gmail.com").ToString();
+            return System.Configuration.ConfigurationManager.AppSettings["Smtp"] ?? "smtp.gmail.com";
         }
     }
     /*Porta*/
