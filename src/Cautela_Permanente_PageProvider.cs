@@ -149,8 +149,8 @@ public class Cautela_Permanente_PageProvider : GeneralProvider {
     SQLValue = AUX_Saida_Armaria_tb_armasProvider.Dao.ToSql(AUX_Saida_Armaria_tb_armasProvider.Item["ARM_STATUS"].GetFormattedValue(), FieldType.Integer);
     // The filter comes from the aux provider's current record, so only that weapon row is updated.
     Wher = AUX_Saida_Armaria_tb_armasProvider.ProviderFilterExpression();
-    Process P5739 = new Process(AUX_Saida_Armaria_tb_armasProvider.Dao.PoeColAspas("tb_armas"),AUX_Saida_Armaria_tb_armasProvider.Dao.PoeColAspas("ARM_STATUS") , SQLValue, Wher, 1, false);
-    Process.Add("Cautelar_Mat318595",P5739);
+    Process StatusProcess = new Process(AUX_Saida_Armaria_tb_armasProvider.Dao.PoeColAspas("tb_armas"),AUX_Saida_Armaria_tb_armasProvider.Dao.PoeColAspas("ARM_STATUS") , SQLValue, Wher, 1, false);
+    Process.Add("Cautelar_Mat318595",StatusProcess);
     }
 }
     // This condition is the exact negation of the one above, so for one status value only one of
@@ -163,8 +163,8 @@ public class Cautela_Permanente_PageProvider : GeneralProvider {
     AUX_Saida_Armaria_tb_armasProvider.Item["ARM_STATUS"].SetValue(CSValue);
     SQLValue = AUX_Saida_Armaria_tb_armasProvider.Dao.ToSql(AUX_Saida_Armaria_tb_armasProvider.Item["ARM_STATUS"].GetFormattedValue(), FieldType.Integer);
     Wher = AUX_Saida_Armaria_tb_armasProvider.ProviderFilterExpression();
-    Process P5740 = new Process(AUX_Saida_Armaria_tb_armasProvider.Dao.PoeColAspas("tb_armas"),AUX_Saida_Armaria_tb_armasProvider.Dao.PoeColAspas("ARM_STATUS") , SQLValue, Wher, 1, false);
-    Process.Add("Descautelar_mat318595",P5740);
+    Process StatusProcess = new Process(AUX_Saida_Armaria_tb_armasProvider.Dao.PoeColAspas("tb_armas"),AUX_Saida_Armaria_tb_armasProvider.Dao.PoeColAspas("ARM_STATUS") , SQLValue, Wher, 1, false);
+    Process.Add("Descautelar_mat318595",StatusProcess);
     }
 }
     // Like the weapon updates, this compares STATUSField against 10 (permanent checkout).
@@ -179,8 +179,8 @@ public class Cautela_Permanente_PageProvider : GeneralProvider {
     AUX_Cautela_Permanente_tb_mat_belicoProvider.Item["MATBEL_QTDE"].SetValue(CSValue);
     SQLValue = AUX_Cautela_Permanente_tb_mat_belicoProvider.Dao.ToSql(AUX_Cautela_Permanente_tb_mat_belicoProvider.Item["MATBEL_QTDE"].GetFormattedValue(), FieldType.Integer);
     Wher = AUX_Cautela_Permanente_tb_mat_belicoProvider.ProviderFilterExpression();
-    Process P5741 = new Process(AUX_Cautela_Permanente_tb_mat_belicoProvider.Dao.PoeColAspas("tb_mat_belico"),AUX_Cautela_Permanente_tb_mat_belicoProvider.Dao.PoeColAspas("MATBEL_QTDE") , SQLValue, Wher, 2, false);
-    Process.Add("atualiza_qtde316108",P5741);
+    Process StockProcess = new Process(AUX_Cautela_Permanente_tb_mat_belicoProvider.Dao.PoeColAspas("tb_mat_belico"),AUX_Cautela_Permanente_tb_mat_belicoProvider.Dao.PoeColAspas("MATBEL_QTDE") , SQLValue, Wher, 2, false);
+    Process.Add("atualiza_qtde316108",StockProcess);
     }
 }
     if (AUX_Cautela_Permanente_tb_mat_belicoProvider.PageNumber > 0 && (ProcessName == "retorna_qtde" || AllProcess && Pos == 2))
@@ -194,8 +194,8 @@ public class Cautela_Permanente_PageProvider : GeneralProvider {
     AUX_Cautela_Permanente_tb_mat_belicoProvider.Item["MATBEL_QTDE"].SetValue(CSValue);
     SQLValue = AUX_Cautela_Permanente_tb_mat_belicoProvider.Dao.ToSql(AUX_Cautela_Permanente_tb_mat_belicoProvider.Item["MATBEL_QTDE"].GetFormattedValue(), FieldType.Integer);
     Wher = AUX_Cautela_Permanente_tb_mat_belicoProvider.ProviderFilterExpression();
-    Process P5742 = new Process(AUX_Cautela_Permanente_tb_mat_belicoProvider.Dao.PoeColAspas("tb_mat_belico"),AUX_Cautela_Permanente_tb_mat_belicoProvider.Dao.PoeColAspas("MATBEL_QTDE") , SQLValue, Wher, 2, false);
-    Process.Add("retorna_qtde316108",P5742);
+    Process StockProcess = new Process(AUX_Cautela_Permanente_tb_mat_belicoProvider.Dao.PoeColAspas("tb_mat_belico"),AUX_Cautela_Permanente_tb_mat_belicoProvider.Dao.PoeColAspas("MATBEL_QTDE") , SQLValue, Wher, 2, false);
+    Process.Add("retorna_qtde316108",StockProcess);
     }
 }
     }
