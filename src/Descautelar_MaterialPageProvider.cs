@@ -323,8 +323,8 @@ AUX_Material_tb_mat_belico_seg_ArmaProvider.SelectItem(1, FormPositioningEnum.Fi
                             sqlWhere = AUX_Descautelar_Material_tb_armasProvider.ProviderFilterExpression();
                             // The fifth argument matches the position number, 1 to 4, that this
                             // block answers to in Pos.
-                            Process tmp = new Process(AUX_Descautelar_Material_tb_armasProvider.Dao.PoeColAspas("tb_armas"), AUX_Descautelar_Material_tb_armasProvider.Dao.PoeColAspas("ARM_STATUS"), pVal, sqlWhere, 1, false);                        
-                            Process.Add("Novo_Descautelar318595", tmp);
+                            Process statusProcess = new Process(AUX_Descautelar_Material_tb_armasProvider.Dao.PoeColAspas("tb_armas"), AUX_Descautelar_Material_tb_armasProvider.Dao.PoeColAspas("ARM_STATUS"), pVal, sqlWhere, 1, false);                        
+                            Process.Add("Novo_Descautelar318595", statusProcess);
                         }
                                     }
                                 if (AUX_Descautelar_Material_tb_armasProvider.PageNumber > 0 && (ProcessName == "Novo_Cautelar" || AllProcess == true && Pos == 1))
@@ -335,8 +335,8 @@ AUX_Material_tb_mat_belico_seg_ArmaProvider.SelectItem(1, FormPositioningEnum.Fi
                             AUX_Descautelar_Material_tb_armasProvider.Item["ARM_STATUS"].SetValue(Val);
                             pVal = AUX_Descautelar_Material_tb_armasProvider.Dao.ToSql(AUX_Descautelar_Material_tb_armasProvider.Item["ARM_STATUS"].GetFormattedValue(), FieldType.Number);
                             sqlWhere = AUX_Descautelar_Material_tb_armasProvider.ProviderFilterExpression();
-                            Process tmp = new Process(AUX_Descautelar_Material_tb_armasProvider.Dao.PoeColAspas("tb_armas"), AUX_Descautelar_Material_tb_armasProvider.Dao.PoeColAspas("ARM_STATUS"), pVal, sqlWhere, 1, false);                        
-                            Process.Add("Novo_Cautelar318595", tmp);
+                            Process statusProcess = new Process(AUX_Descautelar_Material_tb_armasProvider.Dao.PoeColAspas("tb_armas"), AUX_Descautelar_Material_tb_armasProvider.Dao.PoeColAspas("ARM_STATUS"), pVal, sqlWhere, 1, false);                        
+                            Process.Add("Novo_Cautelar318595", statusProcess);
                         }
                                     }
                 
@@ -355,8 +355,8 @@ AUX_Material_tb_mat_belico_seg_ArmaProvider.SelectItem(1, FormPositioningEnum.Fi
                             AUX_Descautelar_Material_tb_mat_belicoProvider.Item["MATBEL_QTDE"].SetValue(Val);
                             pVal = AUX_Descautelar_Material_tb_mat_belicoProvider.Dao.ToSql(AUX_Descautelar_Material_tb_mat_belicoProvider.Item["MATBEL_QTDE"].GetFormattedValue(), FieldType.Number);
                             sqlWhere = AUX_Descautelar_Material_tb_mat_belicoProvider.ProviderFilterExpression();
-                            Process tmp = new Process(AUX_Descautelar_Material_tb_mat_belicoProvider.Dao.PoeColAspas("tb_mat_belico"), AUX_Descautelar_Material_tb_mat_belicoProvider.Dao.PoeColAspas("MATBEL_QTDE"), pVal, sqlWhere, 2, false);                        
-                            Process.Add("Atualiza_Qtde316108", tmp);
+                            Process stockProcess = new Process(AUX_Descautelar_Material_tb_mat_belicoProvider.Dao.PoeColAspas("tb_mat_belico"), AUX_Descautelar_Material_tb_mat_belicoProvider.Dao.PoeColAspas("MATBEL_QTDE"), pVal, sqlWhere, 2, false);                        
+                            Process.Add("Atualiza_Qtde316108", stockProcess);
                         }
                                     }
                                 if (AUX_Descautelar_Material_tb_mat_belicoProvider.PageNumber > 0 && (ProcessName == "Retorna_Qtde" || AllProcess == true && Pos == 2))
@@ -370,8 +370,8 @@ AUX_Material_tb_mat_belico_seg_ArmaProvider.SelectItem(1, FormPositioningEnum.Fi
                             AUX_Descautelar_Material_tb_mat_belicoProvider.Item["MATBEL_QTDE"].SetValue(Val);
                             pVal = AUX_Descautelar_Material_tb_mat_belicoProvider.Dao.ToSql(AUX_Descautelar_Material_tb_mat_belicoProvider.Item["MATBEL_QTDE"].GetFormattedValue(), FieldType.Number);
                             sqlWhere = AUX_Descautelar_Material_tb_mat_belicoProvider.ProviderFilterExpression();
-                            Process tmp = new Process(AUX_Descautelar_Material_tb_mat_belicoProvider.Dao.PoeColAspas("tb_mat_belico"), AUX_Descautelar_Material_tb_mat_belicoProvider.Dao.PoeColAspas("MATBEL_QTDE"), pVal, sqlWhere, 2, false);                        
-                            Process.Add("Retorna_Qtde316108", tmp);
+                            Process stockProcess = new Process(AUX_Descautelar_Material_tb_mat_belicoProvider.Dao.PoeColAspas("tb_mat_belico"), AUX_Descautelar_Material_tb_mat_belicoProvider.Dao.PoeColAspas("MATBEL_QTDE"), pVal, sqlWhere, 2, false);                        
+                            Process.Add("Retorna_Qtde316108", stockProcess);
                         }
                                     }
                 
@@ -390,8 +390,8 @@ AUX_Material_tb_mat_belico_seg_ArmaProvider.SelectItem(1, FormPositioningEnum.Fi
                             AUX_Descautelar_Segunda_armaProvider.Item["ARM_STATUS"].SetValue(Val);
                             pVal = AUX_Descautelar_Segunda_armaProvider.Dao.ToSql(AUX_Descautelar_Segunda_armaProvider.Item["ARM_STATUS"].GetFormattedValue(), FieldType.Number);
                             sqlWhere = AUX_Descautelar_Segunda_armaProvider.ProviderFilterExpression();
-                            Process tmp = new Process(AUX_Descautelar_Segunda_armaProvider.Dao.PoeColAspas("tb_armas"), AUX_Descautelar_Segunda_armaProvider.Dao.PoeColAspas("ARM_STATUS"), pVal, sqlWhere, 3, false);                        
-                            Process.Add("Descautelar_Seg_arma318595", tmp);
+                            Process statusProcess = new Process(AUX_Descautelar_Segunda_armaProvider.Dao.PoeColAspas("tb_armas"), AUX_Descautelar_Segunda_armaProvider.Dao.PoeColAspas("ARM_STATUS"), pVal, sqlWhere, 3, false);                        
+                            Process.Add("Descautelar_Seg_arma318595", statusProcess);
                         }
                                     }
                                 if (AUX_Descautelar_Segunda_armaProvider.PageNumber > 0 && (ProcessName == "Cautelar_Seg_arma" || AllProcess == true && Pos == 3))
@@ -402,8 +402,8 @@ AUX_Material_tb_mat_belico_seg_ArmaProvider.SelectItem(1, FormPositioningEnum.Fi
                             AUX_Descautelar_Segunda_armaProvider.Item["ARM_STATUS"].SetValue(Val);
                             pVal = AUX_Descautelar_Segunda_armaProvider.Dao.ToSql(AUX_Descautelar_Segunda_armaProvider.Item["ARM_STATUS"].GetFormattedValue(), FieldType.Number);
                             sqlWhere = AUX_Descautelar_Segunda_armaProvider.ProviderFilterExpression();
-                            Process tmp = new Process(AUX_Descautelar_Segunda_armaProvider.Dao.PoeColAspas("tb_armas"), AUX_Descautelar_Segunda_armaProvider.Dao.PoeColAspas("ARM_STATUS"), pVal, sqlWhere, 3, false);                        
-                            Process.Add("Cautelar_Seg_arma318595", tmp);
+                            Process statusProcess = new Process(AUX_Descautelar_Segunda_armaProvider.Dao.PoeColAspas("tb_armas"), AUX_Descautelar_Segunda_armaProvider.Dao.PoeColAspas("ARM_STATUS"), pVal, sqlWhere, 3, false);                        
+                            Process.Add("Cautelar_Seg_arma318595", statusProcess);
                         }
                                     }
                 
@@ -422,8 +422,8 @@ AUX_Material_tb_mat_belico_seg_ArmaProvider.SelectItem(1, FormPositioningEnum.Fi
                             AUX_Material_tb_mat_belico_seg_ArmaProvider.Item["MATBEL_QTDE"].SetValue(Val);
                             pVal = AUX_Material_tb_mat_belico_seg_ArmaProvider.Dao.ToSql(AUX_Material_tb_mat_belico_seg_ArmaProvider.Item["MATBEL_QTDE"].GetFormattedValue(), FieldType.Number);
                             sqlWhere = AUX_Material_tb_mat_belico_seg_ArmaProvider.ProviderFilterExpression();
-                            Process tmp = new Process(AUX_Material_tb_mat_belico_seg_ArmaProvider.Dao.PoeColAspas("tb_mat_belico"), AUX_Material_tb_mat_belico_seg_ArmaProvider.Dao.PoeColAspas("MATBEL_QTDE"), pVal, sqlWhere, 4, false);                        
-                            Process.Add("Atualiza_Qtde_seg316108", tmp);
+                            Process stockProcess = new Process(AUX_Material_tb_mat_belico_seg_ArmaProvider.Dao.PoeColAspas("tb_mat_belico"), AUX_Material_tb_mat_belico_seg_ArmaProvider.Dao.PoeColAspas("MATBEL_QTDE"), pVal, sqlWhere, 4, false);                        
+                            Process.Add("Atualiza_Qtde_seg316108", stockProcess);
                         }
                                     }
                                 if (AUX_Material_tb_mat_belico_seg_ArmaProvider.PageNumber > 0 && (ProcessName == "Retorna_Qtde_Seg" || AllProcess == true && Pos == 4))
@@ -436,8 +436,8 @@ AUX_Material_tb_mat_belico_seg_ArmaProvider.SelectItem(1, FormPositioningEnum.Fi
                             AUX_Material_tb_mat_belico_seg_ArmaProvider.Item["MATBEL_QTDE"].SetValue(Val);
                             pVal = AUX_Material_tb_mat_belico_seg_ArmaProvider.Dao.ToSql(AUX_Material_tb_mat_belico_seg_ArmaProvider.Item["MATBEL_QTDE"].GetFormattedValue(), FieldType.Number);
                             sqlWhere = AUX_Material_tb_mat_belico_seg_ArmaProvider.ProviderFilterExpression();
-                            Process tmp = new Process(AUX_Material_tb_mat_belico_seg_ArmaProvider.Dao.PoeColAspas("tb_mat_belico"), AUX_Material_tb_mat_belico_seg_ArmaProvider.Dao.PoeColAspas("MATBEL_QTDE"), pVal, sqlWhere, 4, false);                        
-                            Process.Add("Retorna_Qtde_Seg316108", tmp);
+                            Process stockProcess = new Process(AUX_Material_tb_mat_belico_seg_ArmaProvider.Dao.PoeColAspas("tb_mat_belico"), AUX_Material_tb_mat_belico_seg_ArmaProvider.Dao.PoeColAspas("MATBEL_QTDE"), pVal, sqlWhere, 4, false);                        
+                            Process.Add("Retorna_Qtde_Seg316108", stockProcess);
                         }
                                     }
                             }
