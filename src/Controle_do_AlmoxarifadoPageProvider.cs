@@ -190,10 +190,10 @@ namespace zentatro.DataProviders
             try
             {
                 Dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-                DataRow Filter = Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("SUB_ID") + " as char) ) as DISPLAY_FIELD, " + Dao.PoeColAspas("SUB_ID") + " FROM " + Dao.PoeColAspas("tb_subgrupo") + " WHERE " + Dao.PoeColAspas("SUB_ID") + " = '{0}' LIMIT 1", ToSqlLiteral(Value))).Tables[0].Rows[0];
+                DataRow Row = Dao.RunSql(string.Format("SELECT Concat( + ' ' + cast(" + Dao.PoeColAspas("SUB_ID") + " as char) ) as DISPLAY_FIELD, " + Dao.PoeColAspas("SUB_ID") + " FROM " + Dao.PoeColAspas("tb_subgrupo") + " WHERE " + Dao.PoeColAspas("SUB_ID") + " = '{0}' LIMIT 1", ToSqlLiteral(Value))).Tables[0].Rows[0];
                 Dao.CloseConnection();
                 Dao.Dispose();
-                return Filter;
+                return Row;
             }
             catch
             {
