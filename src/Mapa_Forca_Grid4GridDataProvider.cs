@@ -163,8 +163,7 @@ namespace zentatro.DataProviders
 		
 		public override string CreateProcessBeforeInsert(string FieldName)
 		{
-			string Concatenate = "";
-			return Concatenate;
+			return "";
 		}
 
 		public override void CreateProcess(Int32 Pos)
