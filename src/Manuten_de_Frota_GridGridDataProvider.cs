@@ -284,8 +284,7 @@ namespace zentatro.DataProviders
 		#region CreateProcessBeforeInsert
 		public override string CreateProcessBeforeInsert(string FieldName)
 		{
-			string ProcessResultField = "";
-			return ProcessResultField;
+			return "";
 		}
 		#endregion
 		#region CreateProcess
