@@ -107,8 +107,7 @@ else
 		}
 		public override string CreateProcessBeforeInsert(string FieldName)
 		{
-			string AliasName = "";
-			return AliasName;
+			return "";
 			}
 		public override void CreateProcess(int Pos)
 		{
@@ -584,8 +583,7 @@ else
 		}
 		public override string CreateProcessBeforeInsert(string FieldName)
 		{
-			string AliasName = "";
-			return AliasName;
+			return "";
 			}
 		public override void CreateProcess(int Pos)
 		{
