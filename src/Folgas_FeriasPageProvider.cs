@@ -57,8 +57,7 @@ namespace zentatro.DataProviders
         // Campo chave obrigatório em relacionamentos para não dar erro de not null no insert, e indicar o campo de ligação com o modelo de dados, no primeiro registro quando o relacionamento estiver em branco
         public override String CreateProcessBeforeInsert(String FieldName)
         {
-            String Retorno = "";
-            return Retorno;
+            return "";
         }
 
         //********  Criar processos usado na fase 1 e 2
