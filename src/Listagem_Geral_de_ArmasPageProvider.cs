@@ -56,8 +56,7 @@ namespace zentatro.DataProviders
         public override string CreateProcessBeforeInsert(string FieldName)
         {
             // An empty string means no error text is reported before insert.
-            string ErrorSave = "";
-            return ErrorSave;
+            return "";
         }
         
         public override void CreateProcess(int Pos)
