@@ -72,9 +72,7 @@ namespace zentatro.DataProviders
         /*CodeFile-End*/
         public override String CreateProcessBeforeInsert(String FieldName)
         {
-            String Result = "";
-            
-            return Result;
+            return "";
         }
         
         public override void CreateProcess(int Pos)
