@@ -251,9 +251,7 @@ namespace zentatro.DataProviders
 
         public override string CreateProcessBeforeInsert(string FieldName)
         {
-            string ProcessCode = "";
-
-            return ProcessCode;
+            return "";
         }
 
         #endregion Field_Processes
@@ -727,9 +725,7 @@ namespace zentatro.DataProviders
 
         public override string CreateProcessBeforeInsert(string FieldName)
         {
-            string ProcessCode = "";
-
-            return ProcessCode;
+            return "";
         }
 
         #endregion Field_Processes
