@@ -81,8 +81,7 @@ public class Controle_de_Recursos_HumanosPageProvider : GeneralProvider
 
 	public override int GetMaxProcessLanc ()
 	{
-		int GetMaxProcessLanc = 1;
-		return GetMaxProcessLanc;
+		return 1;
 	}
 
 	public override void GetTableIdentity ()
@@ -94,8 +93,7 @@ public class Controle_de_Recursos_HumanosPageProvider : GeneralProvider
 
 	public override string CreateProcessBeforeInsert (string FieldName)
 	{
-		string CreateProcessBeforeInsert = "";
-		return CreateProcessBeforeInsert;
+		return "";
 	}
 
 	public override void CreateProcess (int Pos)
