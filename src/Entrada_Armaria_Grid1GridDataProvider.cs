@@ -225,8 +225,7 @@ namespace zentatro.DataProviders
 		
 		public override string CreateProcessBeforeInsert(string FieldName)
 {
-			string vID = "";
-			return vID;
+			return "";
 		}
 		public override void CreateProcess(int Pos)
 {
