@@ -70,8 +70,7 @@ namespace zentatro.DataProviders
     /* cria os codigos de processo */
     public override string CreateProcessBeforeInsert(string FieldName)
     {
-      string Code = "";
-        return Code;
+      return "";
     }
 		public override void CreateProcess(int Pos)
 		{
