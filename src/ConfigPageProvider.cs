@@ -68,8 +68,7 @@ namespace zentatro.DataProviders {
         /// </summary>
         public override string CreateProcessBeforeInsert(string FieldName)
         {
-            string vlPreID = "";
-			return vlPreID;
+            return "";
         }
         
         public override void CreateProcess(int Pos)
