@@ -193,8 +193,7 @@ namespace zentatro.DataProviders
 		#region CreateProcessBeforeInsert
 		public override string CreateProcessBeforeInsert(string FieldName)
 		{
-			string ProcessResultField = "";
-			return ProcessResultField;
+			return "";
 		}
 		#endregion
 		#region CreateProcess
