@@ -108,9 +108,7 @@ namespace zentatro.DataProviders
 		}
 		public override string CreateProcessBeforeInsert(string FieldName)
 		{
-			string sqlScript = "";
-			
-			return sqlScript;
+			return "";
 		}
 		
 		public override void CreateProcess(int Pos)
