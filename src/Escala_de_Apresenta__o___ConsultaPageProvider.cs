@@ -47,8 +47,7 @@ namespace zentatro.DataProviders
         {
             if (Provider == this.MainProvider.DataProvider)
             {
-                torridor_tb_escala_apresItem Item = new torridor_tb_escala_apresItem(this.MainProvider.DatabaseName);
-                return Item;
+                return new torridor_tb_escala_apresItem(this.MainProvider.DatabaseName);
             }
 
 			return null;
@@ -231,8 +230,7 @@ namespace zentatro.DataProviders
 	        {
 	            if (Provider.Name == "TB_ESCALA_APRES")
 	            {
-	                torridor_tb_escala_apresItem Item = new torridor_tb_escala_apresItem(DatabaseName);
-	                return Item;
+	                return new torridor_tb_escala_apresItem(DatabaseName);
 	            }
 				return null;
 	        }
