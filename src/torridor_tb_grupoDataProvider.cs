@@ -51,11 +51,11 @@ namespace zentatro.DataProviders
 			if (AllFields || GeneralDataProviderItem.Contains(FieldNames, "GRU_DESCRICAO")) fields.Add("GRU_DESCRICAO", new COMPONENTS.Data.TextField("GRU_DESCRICAO","", null,true));
 			if(!AllFields)
 			{
-				Dictionary<string, COMPONENTS.Data.FieldBase> v = new Dictionary<string, COMPONENTS.Data.FieldBase>();
+				Dictionary<string, COMPONENTS.Data.FieldBase> requestedFields = new Dictionary<string, COMPONENTS.Data.FieldBase>();
 				// The result keeps only the requested names. An unknown name throws
 				// KeyNotFoundException, and a repeated name throws ArgumentException.
-				foreach(string n in FieldNames){v.Add(n,fields[n]);}
-				fields = v;
+				foreach(string n in FieldNames){requestedFields.Add(n,fields[n]);}
+				fields = requestedFields;
 			}
 			return fields;
 		}
