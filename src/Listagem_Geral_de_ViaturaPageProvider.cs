@@ -151,7 +151,7 @@ else
 			ReverseProcess = new Dictionary<string, Process>();
 			ReverseProcess.Clear();
 			GeneralDataProviderItem Item = null;
-			Dictionary<string,bool> ees = new Dictionary<string, bool>();
+			Dictionary<string,bool> Situations = new Dictionary<string, bool>();
 		}
 		public override void CreateEntries(EntryCommand EntryCommand)
 		{
@@ -619,7 +619,7 @@ else
 			ReverseProcess = new Dictionary<string, Process>();
 			ReverseProcess.Clear();
 			GeneralDataProviderItem Item = null;
-			Dictionary<string,bool> ees = new Dictionary<string, bool>();
+			Dictionary<string,bool> Situations = new Dictionary<string, bool>();
 		}
 		public override void CreateEntries(EntryCommand EntryCommand)
 		{
