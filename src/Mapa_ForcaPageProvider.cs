@@ -644,8 +644,8 @@ namespace zentatro.DataProviders
        // Team list, loaded on demand. The display text has a leading space and the value is ID.
        // Items are matched with Contains and fetched in pages of 15.
        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-       string HtmlTexto = "Concat( ' ' , " + dao.PoeColAspas("EQUIPE") + ")";
-       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_equipes", HtmlTexto, "ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+       string DisplayFields = "Concat( ' ' , " + dao.PoeColAspas("EQUIPE") + ")";
+       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_equipes", DisplayFields, "ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
     }
 
     /// <summary>
@@ -691,8 +691,8 @@ namespace zentatro.DataProviders
        // Guard list, loaded on demand. It uses the same display expression as
        // ComboBox2_GetComboItem, so a resolved value shows the same text as the list item.
        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-       string HtmlTexto = "Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ")";
-       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "torridor_disponivel", HtmlTexto, "TORRIDOR_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+       string DisplayFields = "Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ")";
+       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "torridor_disponivel", DisplayFields, "TORRIDOR_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
     }
 
     /// <summary>
@@ -735,8 +735,8 @@ namespace zentatro.DataProviders
     {
        // Shift list, loaded on demand, shown as HORARIO with a leading space.
        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-       string HtmlTexto = "Concat( ' ' , " + dao.PoeColAspas("HORARIO") + ")";
-       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_plantao", HtmlTexto, "ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+       string DisplayFields = "Concat( ' ' , " + dao.PoeColAspas("HORARIO") + ")";
+       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_plantao", DisplayFields, "ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
     }
 
     /// <summary>
@@ -780,8 +780,8 @@ namespace zentatro.DataProviders
        // Vehicle list for Grid3. The display expression must stay the same as the
        // Grid3_GridColumnViatura case in GetGridComboText.
        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-       string HtmlTexto = "Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + ")";
-       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "viaturas_disponiveis", HtmlTexto, "VIA_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+       string DisplayFields = "Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + ")";
+       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "viaturas_disponiveis", DisplayFields, "VIA_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
     }
 
     /// <summary>
@@ -825,8 +825,8 @@ namespace zentatro.DataProviders
     {
        // Guard list for Grid3 column 27, paged in 15s with a Contains match.
        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-       string HtmlTexto = "Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ")";
-       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "torridor_disponivel", HtmlTexto, "TORRIDOR_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+       string DisplayFields = "Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ")";
+       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "torridor_disponivel", DisplayFields, "TORRIDOR_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
     }
 
     /// <summary>
@@ -869,8 +869,8 @@ namespace zentatro.DataProviders
     {
        // Guard list for Grid3 column 28.
        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-       string HtmlTexto = "Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ")";
-       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "torridor_disponivel", HtmlTexto, "TORRIDOR_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+       string DisplayFields = "Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ")";
+       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "torridor_disponivel", DisplayFields, "TORRIDOR_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
     }
 
     /// <summary>
@@ -913,8 +913,8 @@ namespace zentatro.DataProviders
     {
        // Guard list for Grid3 column 29.
        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-       string HtmlTexto = "Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ")";
-       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "torridor_disponivel", HtmlTexto, "TORRIDOR_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+       string DisplayFields = "Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ")";
+       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "torridor_disponivel", DisplayFields, "TORRIDOR_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
     }
 
     /// <summary>
@@ -957,8 +957,8 @@ namespace zentatro.DataProviders
     {
        // Sector list for Grid3, shown as SETOR with a leading space.
        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-       string HtmlTexto = "Concat( ' ' , " + dao.PoeColAspas("SETOR") + ")";
-       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_setor", HtmlTexto, "ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+       string DisplayFields = "Concat( ' ' , " + dao.PoeColAspas("SETOR") + ")";
+       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_setor", DisplayFields, "ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
     }
 
     /// <summary>
@@ -1001,8 +1001,8 @@ namespace zentatro.DataProviders
     {
        // Shift list for Grid3 column 33.
        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-       string HtmlTexto = "Concat( ' ' , " + dao.PoeColAspas("HORARIO") + ")";
-       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_plantao", HtmlTexto, "ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+       string DisplayFields = "Concat( ' ' , " + dao.PoeColAspas("HORARIO") + ")";
+       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_plantao", DisplayFields, "ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
     }
 
     /// <summary>
@@ -1045,8 +1045,8 @@ namespace zentatro.DataProviders
     {
        // Vehicle list for Grid2 column 12.
        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-       string HtmlTexto = "Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + ")";
-       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "viaturas_disponiveis", HtmlTexto, "VIA_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+       string DisplayFields = "Concat( ' ' , " + dao.PoeColAspas("VIA_VIATURA") + ")";
+       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "viaturas_disponiveis", DisplayFields, "VIA_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
     }
 
     /// <summary>
@@ -1089,8 +1089,8 @@ namespace zentatro.DataProviders
     {
        // Guard list for Grid2 column 13.
        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-       string HtmlTexto = "Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ")";
-       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "torridor_disponivel", HtmlTexto, "TORRIDOR_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+       string DisplayFields = "Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ")";
+       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "torridor_disponivel", DisplayFields, "TORRIDOR_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
     }
 
     /// <summary>
@@ -1133,8 +1133,8 @@ namespace zentatro.DataProviders
     {
        // Guard list for Grid2 column 14.
        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-       string HtmlTexto = "Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ")";
-       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "torridor_disponivel", HtmlTexto, "TORRIDOR_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+       string DisplayFields = "Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ")";
+       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "torridor_disponivel", DisplayFields, "TORRIDOR_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
     }
 
     /// <summary>
@@ -1177,8 +1177,8 @@ namespace zentatro.DataProviders
     {
        // Guard list for Grid2 column 15.
        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-       string HtmlTexto = "Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ")";
-       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "torridor_disponivel", HtmlTexto, "TORRIDOR_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+       string DisplayFields = "Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ")";
+       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "torridor_disponivel", DisplayFields, "TORRIDOR_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
     }
 
     /// <summary>
@@ -1221,8 +1221,8 @@ namespace zentatro.DataProviders
     {
        // Sector list for Grid2 column 18.
        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-       string HtmlTexto = "Concat( ' ' , " + dao.PoeColAspas("SETOR") + ")";
-       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_setor", HtmlTexto, "ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+       string DisplayFields = "Concat( ' ' , " + dao.PoeColAspas("SETOR") + ")";
+       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_setor", DisplayFields, "ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
     }
 
     /// <summary>
@@ -1265,8 +1265,8 @@ namespace zentatro.DataProviders
     {
        // Shift list for Grid2 column 19.
        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-       string HtmlTexto = "Concat( ' ' , " + dao.PoeColAspas("HORARIO") + ")";
-       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_plantao", HtmlTexto, "ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+       string DisplayFields = "Concat( ' ' , " + dao.PoeColAspas("HORARIO") + ")";
+       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_plantao", DisplayFields, "ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
     }
 
     /// <summary>
@@ -1309,8 +1309,8 @@ namespace zentatro.DataProviders
     {
        // Fixed-post list for Grid1, shown as POSTO with a leading space.
        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-       string HtmlTexto = "Concat( ' ' , " + dao.PoeColAspas("POSTO") + ")";
-       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_postos_fixos", HtmlTexto, "ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+       string DisplayFields = "Concat( ' ' , " + dao.PoeColAspas("POSTO") + ")";
+       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_postos_fixos", DisplayFields, "ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
     }
 
     /// <summary>
@@ -1353,8 +1353,8 @@ namespace zentatro.DataProviders
     {
        // Guard list for Grid1 column 4.
        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-       string HtmlTexto = "Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ")";
-       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "torridor_disponivel", HtmlTexto, "TORRIDOR_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+       string DisplayFields = "Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ")";
+       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "torridor_disponivel", DisplayFields, "TORRIDOR_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
     }
 
     /// <summary>
@@ -1397,8 +1397,8 @@ namespace zentatro.DataProviders
     {
        // Guard list for Grid1 column 5.
        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-       string HtmlTexto = "Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ")";
-       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "torridor_disponivel", HtmlTexto, "TORRIDOR_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+       string DisplayFields = "Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ")";
+       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "torridor_disponivel", DisplayFields, "TORRIDOR_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
     }
 
     /// <summary>
@@ -1441,8 +1441,8 @@ namespace zentatro.DataProviders
     {
        // Guard list for Grid1 column 6.
        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-       string HtmlTexto = "Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ")";
-       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "torridor_disponivel", HtmlTexto, "TORRIDOR_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+       string DisplayFields = "Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ")";
+       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "torridor_disponivel", DisplayFields, "TORRIDOR_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
     }
 
     /// <summary>
@@ -1485,8 +1485,8 @@ namespace zentatro.DataProviders
     {
        // Shift list for Grid1 column 9.
        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-       string HtmlTexto = "Concat( ' ' , " + dao.PoeColAspas("HORARIO") + ")";
-       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_plantao", HtmlTexto, "ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+       string DisplayFields = "Concat( ' ' , " + dao.PoeColAspas("HORARIO") + ")";
+       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "tb_plantao", DisplayFields, "ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
     }
 
     /// <summary>
@@ -1529,8 +1529,8 @@ namespace zentatro.DataProviders
     {
        // Guard list for Grid4 column 23, the only lookup column of Grid4.
        DataAccessObject dao = Settings.GetDataAccessObject(((Databases)HttpContext.Current.Application["Databases"])["torridor"]);
-       string HtmlTexto = "Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ")";
-       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "torridor_disponivel", HtmlTexto, "TORRIDOR_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
+       string DisplayFields = "Concat( + ' ' + cast(" + dao.PoeColAspas("TORRIDOR_RE_MATRICULA") + " as char)  , '/' , " + dao.PoeColAspas("TORRIDOR_GUERRA") + ")";
+       return Utility.FillComboBox(ComboBox, NumberOfItems, TextFilter, AllowFilter, 15, "torridor_disponivel", DisplayFields, "TORRIDOR_ID", dao, false, "", GComboBoxOnDemandStyle.Contains, "");
     }
 
     /// <summary>
