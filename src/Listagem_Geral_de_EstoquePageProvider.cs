@@ -330,112 +330,112 @@ namespace zentatro.DataProviders
 		#region " Validation Rules "
 		public override bool Validate(GeneralDataProviderItem ProviderItem)
 		{
-			bool IsNotEmpty = false;
+			bool IsValid = false;
 			try
 			{
-				IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_N_CONTROLEField"]);
+				IsValid = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_N_CONTROLEField"]);
 			}
 			catch (Exception)
 			{
-				IsNotEmpty = false;
+				IsValid = false;
 			}
-			if (!IsNotEmpty)
+			if (!IsValid)
 			{
 				ProviderItem.Errors.Add("ServerValidationError", "N_CONTROLE não pode ser vazio!");
 			}
 			try
 			{
-				IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_N_PATRIMONIOField"]);
+				IsValid = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_N_PATRIMONIOField"]);
 			}
 			catch (Exception)
 			{
-				IsNotEmpty = false;
+				IsValid = false;
 			}
-			if (!IsNotEmpty)
+			if (!IsValid)
 			{
 				ProviderItem.Errors.Add("ServerValidationError", "N_PATRIMONIO não pode ser vazio!");
 			}
 			try
 			{
-				IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_DESCRICAOField"]);
+				IsValid = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_DESCRICAOField"]);
 			}
 			catch (Exception)
 			{
-				IsNotEmpty = false;
+				IsValid = false;
 			}
-			if (!IsNotEmpty)
+			if (!IsValid)
 			{
 				ProviderItem.Errors.Add("ServerValidationError", "DESCRICAO não pode ser vazio!");
 			}
 			try
 			{
-				IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_FORNECEDORField"]);
+				IsValid = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_FORNECEDORField"]);
 			}
 			catch (Exception)
 			{
-				IsNotEmpty = false;
+				IsValid = false;
 			}
-			if (!IsNotEmpty)
+			if (!IsValid)
 			{
 				ProviderItem.Errors.Add("ServerValidationError", "FORNECEDOR não pode ser vazio!");
 			}
 			try
 			{
-				IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_REFERENCIAField"]);
+				IsValid = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_REFERENCIAField"]);
 			}
 			catch (Exception)
 			{
-				IsNotEmpty = false;
+				IsValid = false;
 			}
-			if (!IsNotEmpty)
+			if (!IsValid)
 			{
 				ProviderItem.Errors.Add("ServerValidationError", "REFERENCIA não pode ser vazio!");
 			}
 			try
 			{
-				IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_QTDEField"]);
+				IsValid = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_QTDEField"]);
 			}
 			catch (Exception)
 			{
-				IsNotEmpty = false;
+				IsValid = false;
 			}
-			if (!IsNotEmpty)
+			if (!IsValid)
 			{
 				ProviderItem.Errors.Add("ServerValidationError", "QTDE não pode ser vazio!");
 			}
 			try
 			{
-				IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_VALORField"]);
+				IsValid = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_VALORField"]);
 			}
 			catch (Exception)
 			{
-				IsNotEmpty = false;
+				IsValid = false;
 			}
-			if (!IsNotEmpty)
+			if (!IsValid)
 			{
 				ProviderItem.Errors.Add("ServerValidationError", "VALOR não pode ser vazio!");
 			}
 			try
 			{
-				IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_MINIMOField"]);
+				IsValid = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_MINIMOField"]);
 			}
 			catch (Exception)
 			{
-				IsNotEmpty = false;
+				IsValid = false;
 			}
-			if (!IsNotEmpty)
+			if (!IsValid)
 			{
 				ProviderItem.Errors.Add("ServerValidationError", "EST_MINIMO não pode ser vazio!");
 			}
 			try
 			{
-				IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_MAXIMOField"]);
+				IsValid = ServerValidation.CheckNotEmpty(AliasVariables["ESTOQUE_MAXIMOField"]);
 			}
 			catch (Exception)
 			{
-				IsNotEmpty = false;
+				IsValid = false;
 			}
-			if (!IsNotEmpty)
+			if (!IsValid)
 			{
 				ProviderItem.Errors.Add("ServerValidationError", "EST_MAXIMO não pode ser vazio!");
 			}

@@ -217,17 +217,17 @@ namespace zentatro.DataProviders
         /// </summary>
         public override bool Validate(GeneralDataProviderItem ProviderItem)
         {
-            bool IsNotEmpty = false;
+            bool IsValid = false;
             try
             {
-			    IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["PRE_DESCRICAOField"]);
+			    IsValid = ServerValidation.CheckNotEmpty(AliasVariables["PRE_DESCRICAOField"]);
 		    }
             catch (System.Exception)
             {
-                IsNotEmpty = false;
+                IsValid = false;
             }
             
-		    if (!IsNotEmpty)
+		    if (!IsValid)
             {
                 ProviderItem.Errors.Add("ServerValidationError", "PRE_DESCRICAO não pode ser vazio!");
             }

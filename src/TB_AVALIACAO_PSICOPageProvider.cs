@@ -203,52 +203,52 @@ public class TB_AVALIACAO_PSICOPageProvider : GeneralProvider
 
     public override bool Validate(GeneralDataProviderItem ProviderItem)
     {
-        bool IsNotEmpty = false;
+        bool IsValid = false;
         try
         {
-            IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["ID_TORRIDORField"]);
+            IsValid = ServerValidation.CheckNotEmpty(AliasVariables["ID_TORRIDORField"]);
         }
         catch (Exception E)
         {
-           IsNotEmpty = false;
+           IsValid = false;
         }
-        if (!IsNotEmpty)
+        if (!IsValid)
         {
             ProviderItem.Errors.Add("ServerValidationError", "ID_TORRIDOR não pode ser vazio!");
         }
         try
         {
-            IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["DATA_AVALIACAOField"]);
+            IsValid = ServerValidation.CheckNotEmpty(AliasVariables["DATA_AVALIACAOField"]);
         }
         catch (Exception E)
         {
-           IsNotEmpty = false;
+           IsValid = false;
         }
-        if (!IsNotEmpty)
+        if (!IsValid)
         {
             ProviderItem.Errors.Add("ServerValidationError", "DATA DA AVALIAÇÃO não pode ser vazio!");
         }
         try
         {
-            IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["DATA_PROX_AVALIACAOField"]);
+            IsValid = ServerValidation.CheckNotEmpty(AliasVariables["DATA_PROX_AVALIACAOField"]);
         }
         catch (Exception E)
         {
-           IsNotEmpty = false;
+           IsValid = false;
         }
-        if (!IsNotEmpty)
+        if (!IsValid)
         {
             ProviderItem.Errors.Add("ServerValidationError", "PRÓXIMA AVALIAÇÃO não pode ser vazio!");
         }
         try
         {
-            IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["APTIDAOField"]);
+            IsValid = ServerValidation.CheckNotEmpty(AliasVariables["APTIDAOField"]);
         }
         catch (Exception E)
         {
-            IsNotEmpty = false;
+            IsValid = false;
         }
-        if (!IsNotEmpty)
+        if (!IsValid)
         {
             ProviderItem.Errors.Add("ServerValidationError", "APTIDÃO não pode ser vazio!");
         }

@@ -282,17 +282,17 @@ namespace zentatro.DataProviders
         /// </summary>
         public override bool Validate(GeneralDataProviderItem ProviderItem)
         {
-            bool IsNotEmpty = false;
+            bool IsValid = false;
             try
             {
-			    IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["TIPOField"]);
+			    IsValid = ServerValidation.CheckNotEmpty(AliasVariables["TIPOField"]);
 		    }
             catch (System.Exception)
             {
-                IsNotEmpty = false;
+                IsValid = false;
             }
             
-		    if (!IsNotEmpty)
+		    if (!IsValid)
             {
                 ProviderItem.Errors.Add("ServerValidationError", "TIPO não pode ser vazio!");
             }

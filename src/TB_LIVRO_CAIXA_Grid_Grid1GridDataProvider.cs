@@ -111,18 +111,18 @@ namespace zentatro.DataProviders
         public override bool Validate(GeneralDataProviderItem ProviderItem)
         {
             // Starts as false, so an exception during the check counts as a failure.
-            bool IsNotEmpty = false;
+            bool IsValid = false;
             try
             {
 				//Valida o campo TIPO
-                IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["TIPOField"]);
+                IsValid = ServerValidation.CheckNotEmpty(AliasVariables["TIPOField"]);
             }
             catch (Exception)
             {
-                IsNotEmpty = false;
+                IsValid = false;
             }
 
-            if (!IsNotEmpty)
+            if (!IsValid)
             {
                 // The error goes onto the item. Errors already on it make validation fail too,
                 // even when TIPO is filled.

@@ -132,18 +132,18 @@ namespace zentatro.DataProviders
 		}
 		public override bool Validate(GeneralDataProviderItem ProviderItem)
 		{
-			bool IsNotEmpty = false;
+			bool IsValid = false;
 			try
 			{
 				// A missing HORARIO alias throws and is counted as empty, so the save is refused.
-				IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["HORARIOField"]);
+				IsValid = ServerValidation.CheckNotEmpty(AliasVariables["HORARIOField"]);
 			}
 			catch (Exception)
 			{
-				IsNotEmpty = false;
+				IsValid = false;
 			}
 
-			if (!IsNotEmpty)
+			if (!IsValid)
 			{
 				ProviderItem.Errors.Add("ServerValidationError", "PLANTÃO HORARIO não pode ser vazio!");
 			}

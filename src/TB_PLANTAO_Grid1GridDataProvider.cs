@@ -60,19 +60,19 @@ namespace zentatro.DataProviders
 		}
 		public override bool Validate(GeneralDataProviderItem ProviderItem)
 		{
-			bool IsNotEmpty = false;
+			bool IsValid = false;
 			try
 			{
 				// This is the same rule as the page: a shift row is refused when HORARIO is empty
 				// or missing.
-				IsNotEmpty = ServerValidation.CheckNotEmpty(AliasVariables["HORARIOField"]);
+				IsValid = ServerValidation.CheckNotEmpty(AliasVariables["HORARIOField"]);
 			}
 			catch (Exception)
 			{
-				IsNotEmpty = false;
+				IsValid = false;
 			}
 
-			if (!IsNotEmpty)
+			if (!IsValid)
 			{
 				ProviderItem.Errors.Add("ServerValidationError", "PLANTÃO HORARIO não pode ser vazio!");
 			}
