@@ -108,8 +108,8 @@ namespace zentatro.DataProviders
 
 			// Rebuilds the process list for the given name; nothing runs when the list is empty.
 			this.CreateProcess(ProcessName, false);
-			List<Process> Processes = new List<Process>(Process.Values);
-			if (Processes.Count > 0) DataProcessEntry.ExecuteProcess(Processes, MainProvider.DataProvider.Dao);
+			List<Process> ProcessList = new List<Process>(Process.Values);
+			if (ProcessList.Count > 0) DataProcessEntry.ExecuteProcess(ProcessList, MainProvider.DataProvider.Dao);
 		}
 		
 		/// <summary>

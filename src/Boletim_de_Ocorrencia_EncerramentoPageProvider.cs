@@ -71,9 +71,9 @@ public class Boletim_de_Ocorrencia_EncerramentoPageProvider : GeneralProvider
 		CreateProcess(ProcessName,false);
 		// CreateProcess leaves Process empty, so the count check keeps ExecuteProcess from
 		// running.
-		List<Process> Processes = new List<Process>(Process.Values);
-		if (Processes.Count > 0)
-			DataProcessEntry.ExecuteProcess(Processes, MainProvider.DataProvider.Dao);
+		List<Process> ProcessList = new List<Process>(Process.Values);
+		if (ProcessList.Count > 0)
+			DataProcessEntry.ExecuteProcess(ProcessList, MainProvider.DataProvider.Dao);
 	}
 
 

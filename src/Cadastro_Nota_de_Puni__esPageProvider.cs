@@ -98,9 +98,9 @@ namespace zentatro.DataProviders {
 
         public void ExecuteSingleProcess(string ProcessName) {
             CreateProcess(ProcessName, false);
-            List<Process> Processes = new List<Process>(this.Process.Values);
-			if (Processes.Count > 0)
-				DataProcessEntry.ExecuteProcess(Processes, MainProvider.DataProvider.Dao);
+            List<Process> ProcessList = new List<Process>(this.Process.Values);
+			if (ProcessList.Count > 0)
+				DataProcessEntry.ExecuteProcess(ProcessList, MainProvider.DataProvider.Dao);
         }
 
         /// <summary>

@@ -67,8 +67,8 @@ namespace zentatro.DataProviders {
 
     public void ExecuteSingleProcess(string ProcessName) {
       CreateProcess(ProcessName, false);
-      List<Process> Processes = new List<Process>(Process.Values);
-      if (Processes.Count > 0) DataProcessEntry.ExecuteProcess(Processes, MainProvider.DataProvider.Dao);
+      List<Process> ProcessList = new List<Process>(Process.Values);
+      if (ProcessList.Count > 0) DataProcessEntry.ExecuteProcess(ProcessList, MainProvider.DataProvider.Dao);
     }
     public void CreateProcess(string ProcessName, bool AllProcess) {
       CreateProcess(ProcessName, AllProcess, -1);

@@ -137,10 +137,10 @@ public class Cadastro_de_GruposPageProvider : GeneralProvider
         // CreateProcess rebuilds the Process dictionary, so the list copied below reflects only
         // this call.
         CreateProcess(ProcessName, false);
-        System.Collections.Generic.List<Process> Processes = new System.Collections.Generic.List<Process>(Process.Values);
+        System.Collections.Generic.List<Process> ProcessList = new System.Collections.Generic.List<Process>(Process.Values);
         // Nothing is sent to the database when no process was registered.
-        if (Processes.Count > 0)
-            DataProcessEntry.ExecuteProcess(Processes, MainProvider.DataProvider.Dao);
+        if (ProcessList.Count > 0)
+            DataProcessEntry.ExecuteProcess(ProcessList, MainProvider.DataProvider.Dao);
     }
 
     /// <summary>

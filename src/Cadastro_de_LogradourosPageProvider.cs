@@ -64,9 +64,9 @@ namespace zentatro.DataProviders
 		{
 			// Builds only the named process; nothing is executed when it yields no entries.
 			CreateProcess(ProcessName, false);
-			List<Process> Processes = new List<Process>(Process.Values);
-			if (Processes.Count > 0)
-					DataProcessEntry.ExecuteProcess(Processes, MainProvider.DataProvider.Dao);
+			List<Process> ProcessList = new List<Process>(Process.Values);
+			if (ProcessList.Count > 0)
+					DataProcessEntry.ExecuteProcess(ProcessList, MainProvider.DataProvider.Dao);
 		}
 
 		public void CreateProcess(string ProcessName, bool AllProcess)
