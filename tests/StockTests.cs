@@ -31,6 +31,24 @@ public class StockTests
 		FormAddsEditsFindsAndDeletes(Screen, Table, Key, Fields, EditField, Required, Label);
 	}
 
+	[Fact]
+	public void StockItemSavedWithATypedKeyIsTheOneShownAndEdited()
+	{
+		SiteClient Client = SiteClient.SignedIn();
+		string Mark = NewTag();
+		Dictionary<string, string> Fields = Values("F_ESTOQUE_DESCRICAO=Item {t};F_ESTOQUE_REFERENCIA=R1;F_ESTOQUE_VALOR=2,50;F_ESTOQUE_QTDE=3;F_ESTOQUE_MINIMO=1;F_ESTOQUE_MAXIMO=9;F_ESTOQUE_DEPARTAMENTO=1", Mark);
+		Client.Open("Pages/Cadastro_de_Estoque.aspx");
+		Client.Press("Novo");
+		Client.Press("Salvar", Fields);
+		string Key = (Number("SELECT MAX(ESTOQUE_ID) FROM tb_estoque") + 100).ToString();
+		Fields["F_ESTOQUE_ID"] = Key;
+		Client.Press("Novo");
+		Client.Press("Salvar", Fields);
+		Assert.Equal(Key, Client.Value("F_ESTOQUE_ID"));
+		Client.Press("Salvar", new Dictionary<string, string> { { "F_ESTOQUE_OBSERVACAO", "Editado " + Mark } });
+		Assert.Equal("Editado " + Mark, Db.Scalar("SELECT ESTOQUE_OBSERVACAO FROM tb_estoque WHERE ESTOQUE_ID = @p0", Key));
+	}
+
 	[Theory]
 	[InlineData("Cadastro_de_Departamentos", "Cadastro_de_Departamentos_Grid1Provider", "tb_departamento", "R_DEP_DESCRICAO", "", "DESCRICAO")]
 	[InlineData("Cadastro_de_Grupos", "TB_GRUPO_Grid1Provider", "tb_grupo", "R_GRU_DESCRICAO", "", "DESCRICAO")]

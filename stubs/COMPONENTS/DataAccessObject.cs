@@ -32,13 +32,14 @@ namespace COMPONENTS.Data
 
 	/// <summary>
 	/// Runs SQL on one database. The connection opens on first use and stays open until
-	/// CloseConnection or Dispose, so LAST_INSERT_ID() and a transaction span several calls;
+	/// CloseConnection or Dispose, so a transaction spans several calls;
 	/// between BeginTrans and CommitTrans/RollBack every command runs in the transaction.
 	/// </summary>
 	public class DataAccessObject : IDisposable
 	{
 		private MySqlConnection _Connection;
 		private MySqlTransaction _Transaction;
+		private long _LastInsertedId;
 
 		public DataAccessObject(Database Database)
 		{
@@ -199,20 +200,22 @@ namespace COMPONENTS.Data
 		{
 			using (MySqlCommand Command = CreateCommand(Sql, Parameters))
 			{
-				return Command.ExecuteNonQuery();
+				int Count = Command.ExecuteNonQuery();
+				if (Command.LastInsertedId > 0)
+				{
+					_LastInsertedId = Command.LastInsertedId;
+				}
+				return Count;
 			}
 		}
 
 		/// <summary>
-		/// The AUTO_INCREMENT value of the last insert on this connection ("0" when none);
-		/// the table and column names are not needed by MySQL.
+		/// The AUTO_INCREMENT value of the last row inserted through this object, generated or
+		/// typed ("0" when none); the table and column names are not needed by MySQL.
 		/// </summary>
 		public string GetIdentity(string TableName, string FieldName)
 		{
-			using (MySqlCommand Command = CreateCommand("SELECT LAST_INSERT_ID()", null))
-			{
-				return Convert.ToString(Command.ExecuteScalar(), System.Globalization.CultureInfo.InvariantCulture);
-			}
+			return Convert.ToString(_LastInsertedId, System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>
